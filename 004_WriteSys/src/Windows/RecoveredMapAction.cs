@@ -1,0 +1,11 @@
+namespace WriteSys.Windows
+{
+    /// <summary>
+    /// Two outcomes only: open the recovered map, or leave it unopened.
+    /// </summary>
+    public enum RecoveredMapAction
+    {
+        OpenRecoveredMap,
+        DoNothing,
+    }
+}

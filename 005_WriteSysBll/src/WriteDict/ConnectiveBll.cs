@@ -1,0 +1,13 @@
+using WriteSysDao.WriteSent;
+using WriteSysUtil;
+using WriteSysEntity.DB;
+
+namespace WriteSysBll.WriteDict
+{
+    /// <summary>
+    /// Internal class with no members, so nothing outside this assembly can use it.
+    /// </summary>
+    class ConnectiveBll
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace WriteSysBll.WriteOnline
+{
+    /// <summary>
+    /// Internal class with no members, so nothing outside this assembly can use it.
+    /// </summary>
+    class QQInfoBll
+    {
+    }
+}

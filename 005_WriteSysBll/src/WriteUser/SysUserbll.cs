@@ -1,0 +1,9 @@
+namespace WriteSysBll.WriteUser
+{
+    /// <summary>
+    /// Internal class with no members.
+    /// </summary>
+    class SysUserBll
+    {
+    }
+}

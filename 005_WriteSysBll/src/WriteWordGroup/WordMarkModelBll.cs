@@ -1,0 +1,17 @@
+using WriteSysUtil;
+using System.Data.Objects;
+using System.Data.Entity;
+using WriteSysEntity.DB;
+using LinqKit;
+
+using WriteSysDao.WriteWordGroup;
+
+namespace WriteSysBll.WriteWordGroup
+{
+    /// <summary>
+    /// This class has no members.
+    /// </summary>
+    class WordMarkModelBll
+    {
+    }
+}

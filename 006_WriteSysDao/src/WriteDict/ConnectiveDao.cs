@@ -1,0 +1,11 @@
+using WriteSysEntity.DB;
+
+namespace WriteSysDao.WriteDict
+{
+    /// <summary>
+    /// Holds no members yet.
+    /// </summary>
+    class ConnectiveDao
+    {
+    }
+}

@@ -1,0 +1,11 @@
+using WriteSysUtil;
+
+namespace WriteSysDao.WriteExercise
+{
+    /// <summary>
+    /// Has no members.
+    /// </summary>
+    class EntireMarkModelDao
+    {
+    }
+}

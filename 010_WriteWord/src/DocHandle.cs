@@ -1,0 +1,227 @@
+using NLPHelp;
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Text.RegularExpressions;
+using WriteWord.DocHelp;
+using WriteWord.DocMember;
+using WriteWord.EvviriaHelp;
+
+namespace WriteWord
+{
+    /// <summary>
+    /// Builds the paragraph, sentence and word statistics and the readability indices for one
+    /// essay.
+    /// </summary>
+    public class DocHandle
+    {
+        EnHelp myEnHelp = new NLPHelp.EnHelp();
+        SpellCheck.CheckHelp myCheckHelp = new SpellCheck.CheckHelp();
+        /// <summary>
+        /// 获取文档阅读分析数据
+        /// </summary>
+        /// <param name="docText">文档文本</param>
+        /// <returns></returns>
+        public DocInfo GetReadAnalysis(string docText)
+        {
+
+            // Part-of-speech counts come from a separate pass over the whole text before
+            // paragraphs are split; on failure they stay at their defaults.
+            DocInfo myDocInfo = GetDocPos(docText);
+
+            // Paragraphs are split on CRLF only; text using bare LF becomes a single paragraph.
+            // Empty lines are dropped, so paragraph ids count only non-empty lines.
+            string[] paragArray = docText.Split(new string[] { "\r\n" }, StringSplitOptions.RemoveEmptyEntries);
+
+            if (paragArray != null)
+            {
+                if (paragArray.Any())
+                {
+                    myDocInfo.Paragraphs = new List<ParagraphDef>();
+                    int paraId = 1;
+                    foreach (string paragTemp in paragArray)
+                    {
+                        List<SentencesDef> sentences = GetSentences(paragTemp);
+                        ParagraphDef writePara = new ParagraphDef();
+                        writePara.ParagraphId = paraId;
+                        writePara.ParagraphText = paragTemp.Trim();
+                        writePara.Sentences = sentences;
+                        writePara.TotalWord = sentences.Select((p) => p.TotalWord).Sum();
+                        writePara.TotalSent = sentences.Count;
+                        writePara.TotalSyllables = sentences.Select((p) => p.TotalSyllables).Sum();
+                        writePara.TotalCharactersLength = sentences.Select((p) => p.TotalCharactersLength).Sum();
+                        writePara.TotalComplexWord = sentences.Select((p) => p.TotalComplexWord).Sum();
+                        writePara.TotalSpellError = sentences.Select((p) => p.TotalSpellError).Sum();
+                        writePara.SpellErrorList = sentences.Select((p) => p.SpellErrorList).SelectMany(p => p).ToList();
+                        writePara.TotalIngWord = sentences.Select((p) => p.TotalIngWord).Sum();
+                        myDocInfo.Paragraphs.Add(writePara);
+                        paraId++;
+                    }
+
+                    myDocInfo.TotalComplexWord = myDocInfo.Paragraphs.Select((p) => p.TotalComplexWord).Sum();
+                    myDocInfo.TotalWord = myDocInfo.Paragraphs.Select((p) => p.TotalWord).Sum();
+                    // Integer division: averages and percentages are truncated. A text with no
+                    // tokenised words or no sentences throws here or in the divisions below.
+                    myDocInfo.AvgWordLenght = myDocInfo.Paragraphs.Select((p) => p.TotalCharactersLength).Sum() / myDocInfo.TotalWord;
+                    myDocInfo.TotalSent = myDocInfo.Paragraphs.Select((p) => p.TotalSent).Sum();
+                    myDocInfo.AvgSentLength = myDocInfo.TotalWord / myDocInfo.TotalSent;
+                    myDocInfo.TotalParagraph = paragArray.Count();
+                    myDocInfo.AvgParagraphLenght = myDocInfo.TotalSent / myDocInfo.TotalParagraph;
+                    myDocInfo.TotalIngWord = myDocInfo.Paragraphs.Select((p) => p.TotalIngWord).Sum();
+                    myDocInfo.TotalSyllables = myDocInfo.Paragraphs.Select((p) => p.TotalSyllables).Sum();
+                    myDocInfo.TotalCharacters = myDocInfo.Paragraphs.Select((p) => p.TotalCharactersLength).Sum();
+                    myDocInfo.TotalSpellError = myDocInfo.Paragraphs.Select((p) => p.TotalSpellError).Sum();
+                    myDocInfo.SpellErrorList = myDocInfo.Paragraphs.Select((p) => p.SpellErrorList).SelectMany(p => p).ToList();
+                    // Whole-number percentage, e.g. 7 prepositions in 40 words gives 700/40 = 17.
+                    myDocInfo.PercentPreposition = 100 * myDocInfo.TotalPreposition / myDocInfo.TotalWord;
+                    myDocInfo.PercentContentWord = 100 * myDocInfo.TotalContentWord / myDocInfo.TotalWord;
+                    //flesch_ease
+                    double flesch_ease = 206.835 - 1.015 * ((double)myDocInfo.TotalWord / (double)myDocInfo.TotalSent) - 84.6 * ((double)myDocInfo.TotalSyllables / (double)myDocInfo.TotalWord);
+                    myDocInfo.FleschEase = flesch_ease;
+                    //flesch_level
+                    double flesch_level = 0.39 * ((double)myDocInfo.TotalWord / (double)myDocInfo.TotalSent) + 11.8 * ((double)myDocInfo.TotalSyllables / (double)myDocInfo.TotalWord) - 15.59;
+                    myDocInfo.FleschLevel = flesch_level;
+                    //ari
+                    double ari = 4.71 * (double)myDocInfo.TotalCharacters / (double)myDocInfo.TotalWord + 0.5 * (double)myDocInfo.TotalWord / (double)myDocInfo.TotalSent - 21.43;
+                    myDocInfo.ari = ari;
+                    //cl
+                    double cl = 5.89 * (double)myDocInfo.TotalCharacters / (double)myDocInfo.TotalWord - 30 * (double)myDocInfo.TotalSent / (double)myDocInfo.TotalWord - 15.8;
+                    myDocInfo.cl = cl;
+                    //fog
+                    double fog = 0.4 * ((double)myDocInfo.TotalWord / (double)myDocInfo.TotalSent + 100.0 * (double)myDocInfo.TotalComplexWord / (double)myDocInfo.TotalWord);
+                    myDocInfo.fog = fog;
+
+                    //smog
+                    double smog = Math.Sqrt((double)myDocInfo.TotalComplexWord * 30.0 / (double)myDocInfo.TotalSent) + 3;
+                    myDocInfo.smog = smog;
+
+
+                }
+
+            }
+            return myDocInfo;
+        }
+
+        /// <summary>
+        /// Sentence split is delegated to EnHelp; each sentence gets 1-based ids and totals summed
+        /// from its words.
+        /// </summary>
+        public List<SentencesDef> GetSentences(string text)
+        {
+            List<SentencesDef> sentList = new List<SentencesDef>();
+            List<string> sentenceArray = myEnHelp.btnSplit_Click(text);
+            int senId = 1;
+            foreach (string sentTemp in sentenceArray)
+            {
+                List<WordDef> words = GetWords(sentTemp);
+                SentencesDef writeSen = new SentencesDef();
+                writeSen.SentId = senId;
+                writeSen.SentText = sentTemp.Trim();
+                writeSen.Words = words;
+                writeSen.TotalWord = words.Count;
+                writeSen.TotalSyllables = words.Select((p) => p.SyllablesCount).Sum();
+                writeSen.TotalCharactersLength = words.Select((p) => p.CharactersLength).Sum();
+                writeSen.TotalComplexWord = words.Where((p) => p.IsComplexWord).Count();
+                // IsSpellError holds the result of CheckWord, so words where that is false are
+                // counted and listed as spelling errors.
+                writeSen.TotalSpellError = words.Where((p) => !p.IsSpellError).Count();
+                writeSen.SpellErrorList = words.Where((p) => !p.IsSpellError).Select((p) => p.WordText).ToList();
+                writeSen.TotalIngWord = words.Where((p) => p.IsIng).Count();
+                sentList.Add(writeSen);
+                senId++;
+            }
+
+            return sentList;
+        }
+
+        /// <summary>
+        /// Tokenises with DocUtil.TokeniseWord; syllables and length use the raw token, while text,
+        /// spelling and -ing checks use the EnHelp-tokenised form.
+        /// </summary>
+        public List<WordDef> GetWords(string text)
+        {
+            List<WordDef> wordList = new List<WordDef>();
+            List<string> wordArray = DocUtil.TokeniseWord(text);
+            int wordId = 1;
+            foreach (string wordTemp in wordArray)
+            {
+                WordDef writeWord = new WordDef();
+
+                string word = myEnHelp.btnTokenize_Click(wordTemp);
+                writeWord.WordId = wordId;
+                writeWord.WordText = word.Trim();
+                writeWord.SyllablesCount = DocUtil.NumberOfSyllables(wordTemp);
+                // Three or more syllables by NumberOfSyllables marks a complex word, feeding the
+                // fog and SMOG indices.
+                writeWord.IsComplexWord = writeWord.SyllablesCount >= 3 ? true : false;//估计是否复杂词
+                writeWord.CharactersLength = wordTemp.Length;
+                writeWord.IsSpellError = myCheckHelp.CheckWord(word.Trim());
+                writeWord.IsIng = CheckIng(word.Trim());
+                wordList.Add(writeWord);
+                wordId++;
+            }
+
+
+            return wordList;
+        }
+
+        /// <summary>
+        /// Counts POS tags in the tagger output by matching "/TAG " followed by a space, so a tag
+        /// at the very end of the output with no trailing space is not counted.
+        /// </summary>
+        private DocInfo GetDocPos(string docText)
+        {
+            DocInfo docInfo = new DocInfo();
+            try
+            {
+                string patternPro = @"/IN ";
+                string patternCon = @"/VB |/VBD |/JJ |/VBG |/JJR |/VBN |/JJS |/VBP |/VBZ |/NN |/WP |/NNP |/WP\$ |/NNPS |/WRB |/NNS |/PRP |/PRP\$ |/RB |/RBR |/RBS ";
+                // Counted as punctuation, this pattern matches the personal pronoun tags, which
+                // are also in the content-word pattern.
+                string patternPun = @"/PRP |/PRP\$ ";
+                string docPOS = myEnHelp.btnPOSTag_Click(docText);
+                docInfo.TotalPreposition = Regex.Matches(docPOS, patternPro).Count;
+                docInfo.TotalContentWord = Regex.Matches(docPOS, patternCon).Count;
+                docInfo.TotalPunctuation = Regex.Matches(docPOS, patternPun).Count;
+            }
+            catch (Exception)
+            {
+            }
+
+            return docInfo;
+        }
+
+        /// <summary>
+        /// A word counts as -ing when it ends in "ing" (case-insensitive) and is not in
+        /// WordLists.notInt; that list lookup is case-sensitive on the trimmed word.
+        /// </summary>
+        public bool CheckIng(string word)
+        {
+            bool uIng = false;
+            try
+            {
+
+                if (WordLists.notInt.Contains(word) == false)
+                {
+                    if (word.ToLower().EndsWith("ing"))
+                    {
+                        uIng = true;
+
+                    }
+                    else
+                    {
+                        uIng = false;
+                    }
+
+                }
+            }
+            catch (Exception)
+            {
+                uIng = false;
+
+            }
+            return uIng;
+
+        }
+    }
+}
