@@ -1,0 +1,6 @@
+#!/usr/bin/env bash
+# Builds every part (WriteSys.sln) and runs all the tests under Mono; the last line is "N passed, N failed".
+set -euo pipefail
+cd "$(dirname "$0")"
+dotnet build WriteSys.sln -nologo -v:q -clp:ErrorsOnly
+bash .ci/test
