@@ -1,0 +1,84 @@
+// Stands in for the NAudio voice-recorder sample's MainWindowViewModel, which the client's voiceRecord windows
+// name without a using inside WriteSys.voiceRecord, so it is declared in that namespace. It records from the
+// default input device to a wave file through NAudio while its view is open; where no device exists (as on
+// this Linux machine) it records nothing and says so in Status.
+using System;
+using System.IO;
+using GalaSoft.MvvmLight;
+using GalaSoft.MvvmLight.Threading;
+using NAudio.Wave;
+
+namespace WriteSys.voiceRecord
+{
+    public class MainWindowViewModel : ViewModelBase, IDisposable
+    {
+        public const string RecorderView = "RecorderView";
+
+        readonly object gate = new object();
+        WaveInEvent waveIn;
+        WaveFileWriter writer;
+        string status;
+
+        /// <summary>A new recording into a fresh wave file in the temp folder.</summary>
+        public MainWindowViewModel()
+            : this(RecorderView, new VoiceRecorderState(
+                Path.Combine(Path.GetTempPath(), "voice_" + DateTime.Now.ToString("yyyyMMddHHmmssfff") + ".wav"), null))
+        {
+        }
+
+        /// <summary>Opens the given view over the state: the recorder view records into its file; any other
+        /// view (such as "SaveView") only holds the finished recording.</summary>
+        public MainWindowViewModel(string view, VoiceRecorderState state)
+        {
+            State = state;
+            if (view == RecorderView) Start();
+            else Status = File.Exists(state.RecordingFileName) ? state.RecordingFileName : "no recording";
+        }
+
+        public VoiceRecorderState State { get; private set; }
+
+        public string Status
+        {
+            get { return status; }
+            private set { status = value; RaisePropertyChanged("Status"); }
+        }
+
+        void Start()
+        {
+            try
+            {
+                if (WaveIn.DeviceCount == 0) { Status = "no recording device"; return; }
+                waveIn = new WaveInEvent { WaveFormat = new WaveFormat(16000, 16, 1) };
+                writer = new WaveFileWriter(State.RecordingFileName, waveIn.WaveFormat);
+                waveIn.DataAvailable += (s, e) =>
+                {
+                    lock (gate) if (writer != null) writer.Write(e.Buffer, 0, e.BytesRecorded);
+                };
+                waveIn.RecordingStopped += (s, e) =>
+                {
+                    if (e.Exception != null) DispatcherHelper.CheckBeginInvokeOnUI(() => Status = e.Exception.Message);
+                };
+                waveIn.StartRecording();
+                Status = "recording to " + State.RecordingFileName;
+            }
+            catch (Exception ex)
+            {
+                // No sound system (winmm.dll missing) or the device refused: nothing is recorded.
+                Stop();
+                Status = "cannot record: " + ex.Message;
+            }
+        }
+
+        void Stop()
+        {
+            if (waveIn != null) { waveIn.StopRecording(); waveIn.Dispose(); waveIn = null; }
+            lock (gate) if (writer != null) { writer.Dispose(); writer = null; }
+        }
+
+        /// <summary>Stops recording and closes the wave file, which then holds the whole recording.</summary>
+        public void Dispose()
+        {
+            Stop();
+        }
+    }
+}
