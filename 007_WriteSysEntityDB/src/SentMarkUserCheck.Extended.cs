@@ -17,7 +17,7 @@ namespace WriteSysEntity.DB
         /// <summary>
         /// Creates a new SentMarkUserCheck with the given key and required values.
         /// </summary>
-        public static SentMarkUserCheck CreateSentMarkUserCheck(long sentMarkUserCheckId, int stuExerID, int sentSplitId, int userCheckTypeId)
+        public static SentMarkUserCheck CreateSentMarkUserCheck(int sentMarkUserCheckId, int stuExerID, int sentSplitId, int userCheckTypeId)
         {
             // The factory fills the key and all three non-nullable ids. CheckContent stays null
             // until it is assigned.
@@ -31,7 +31,7 @@ namespace WriteSysEntity.DB
         
         [DataMemberAttribute()]
         [EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
-        public long SentMarkUserCheckId
+        public int SentMarkUserCheckId
         {
             get
             {
@@ -39,8 +39,8 @@ namespace WriteSysEntity.DB
             }
             set
             {
-                // This key is a long, unlike the other int ids. The equality check keeps an
-                // assignment of the same value from being reported as a key change.
+                // The equality check keeps an assignment of the same value from being reported
+                // as a key change.
                 if (_SentMarkUserCheckId != value)
                 {
                     this.ReportPropertyChanging("SentMarkUserCheckId");
@@ -49,7 +49,7 @@ namespace WriteSysEntity.DB
                 }
             }
         }
-        private long _SentMarkUserCheckId;
+        private int _SentMarkUserCheckId;
         
         [DataMemberAttribute()]
         [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]

@@ -2286,6 +2286,19 @@ namespace WriteSysEntity.DB
             }
         }
         private ObjectSet<WordUsageLib> _WordUsageLib;
+
+        public ObjectSet<WordUserMarkHistory> WordUserMarkHistory
+        {
+            get
+            {
+                if ((_WordUserMarkHistory == null))
+                {
+                    _WordUserMarkHistory = base.CreateObjectSet<WordUserMarkHistory>("WordUserMarkHistory");
+                }
+                return _WordUserMarkHistory;
+            }
+        }
+        private ObjectSet<WordUserMarkHistory> _WordUserMarkHistory;
     
         public ObjectSet<WriteFormat> WriteFormat
         {
@@ -3217,6 +3230,11 @@ namespace WriteSysEntity.DB
         public void AddToWordUsageLib(WordUsageLib wordUsageLib)
         {
             base.AddObject("WordUsageLib", wordUsageLib);
+        }
+
+        public void AddToWordUserMarkHistory(WordUserMarkHistory wordUserMarkHistory)
+        {
+            base.AddObject("WordUserMarkHistory", wordUserMarkHistory);
         }
 
         public void AddToWriteFormat(WriteFormat writeFormat)

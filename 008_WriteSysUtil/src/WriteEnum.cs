@@ -1,5 +1,4 @@
 using System.Management;
-using WriteConvert;
 
 namespace WriteSysUtil
 {

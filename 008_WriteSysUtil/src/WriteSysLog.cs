@@ -24,7 +24,7 @@ namespace WriteSysUtil
                 // caller.
                 try
                 {
-                    string dir = System.AppDomain.CurrentDomain.BaseDirectory + "log\\";   //指定文件夹，放在debug文件夹中
+                    string dir = Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory, "log") + Path.DirectorySeparatorChar;   //指定文件夹，放在debug文件夹中
                     if (!Directory.Exists(dir))
                     {
                         Directory.CreateDirectory(dir);  //没有文件夹，则创建文件夹
@@ -52,6 +52,15 @@ namespace WriteSysUtil
         }
 
     }
-    
-   
+
+    /// <summary>
+    /// 在错误信息上直接写日志：e.Message.PrintLog(方法, 类)
+    /// </summary>
+    public static class WriteSysLogExtension
+    {
+        public static void PrintLog(this string errorMessage, string errorMethod, string errorClass)
+        {
+            WriteSysLog.PrintLog(errorMessage, errorMethod, errorClass);
+        }
+    }
 }

@@ -56,7 +56,7 @@ namespace WriteSysUtil
         /// <summary>
         /// 替换半角:.为:
         /// </summary>
-        public static string RegReplace(string sent, string src, string tar, out int SignCount)
+        public static string RegReplace(string sent, string src, string tar, ref int SignCount)
         {
 
             // Only dots are escaped. The rest of src is still read as a regex pattern.
