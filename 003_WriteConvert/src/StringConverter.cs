@@ -166,7 +166,7 @@ namespace WriteConvert
         /// <summary>
         /// Same conversion as the overload above, but without the list of converted characters.
         /// </summary>
-        public static string ToDBC(string input,out int CharNum)
+        public static string ToDBC(string input,ref int CharNum)
         {
             CharNum = 0;
             char[] c = input.ToCharArray();

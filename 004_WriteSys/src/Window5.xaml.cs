@@ -7,17 +7,7 @@ using WriteConvert;
 using WriteTheme;
 using WriteWord;
 using System.Text.RegularExpressions;
-using WriteEntity.Speak;
-using WriteEntity.Speak.Plugin;
-using WriteSys.Plugin.Engine;
-using LangAnalysis.SpeakEngine;
-using LangAnalysis.Helper;
-using LangAnalysis.Xtion;
-using LangAnalysis.PIUtil;
-using NAudio.Wave;
 using WriteSysUtil;
-using WriteSys.SqlHelper;
-using PicSearch;
 
 namespace WriteSys
 {
@@ -37,7 +27,7 @@ namespace WriteSys
             // hence the Trim.
             TextRange range = new TextRange(textBox1.Document.ContentStart, textBox1.Document.ContentEnd);
             DocHandle handle = new DocHandle();
-            DocMember.DocInfo docInfo = handle.GetReadAnalysis(range.Text.Trim());
+            WriteWord.DocMember.DocInfo docInfo = handle.GetReadAnalysis(range.Text.Trim());
         }
 
         private void button2_Click(object sender, RoutedEventArgs e)

@@ -191,10 +191,10 @@ namespace WriteWord
             finally
             {
                 wordDoc.Close(ref saveChanges, ref missing, ref missing);
-                System.Runtime.InteropServices.Marshal.ReleaseComObject(wordDoc);
+                ComObject.Release(wordDoc);
                 wordDoc = null;
                 wordapp.Quit(ref missing, ref missing, ref missing);
-                System.Runtime.InteropServices.Marshal.ReleaseComObject(wordapp);
+                ComObject.Release(wordapp);
                 wordapp = null;
             }
             // Because the catch swallows every error, the caller may receive a result with only
@@ -560,13 +560,13 @@ namespace WriteWord
                 if (_mWordDoc != null)
                 {
                     _mWordDoc.Close(ref _saveChanges, ref _oMissing, ref _oMissing);
-                    System.Runtime.InteropServices.Marshal.ReleaseComObject(_mWordDoc);
+                    ComObject.Release(_mWordDoc);
                     _mWordDoc = null;
 
                     if (_mWordApp != null)
                     {
                         _mWordApp.Quit(ref _oMissing, ref _oMissing, ref _oMissing);
-                        System.Runtime.InteropServices.Marshal.ReleaseComObject(_mWordApp);
+                        ComObject.Release(_mWordApp);
                         _mWordApp = null;
                     }
                 }
@@ -653,10 +653,10 @@ namespace WriteWord
             finally
             {
                 _mWordDoc.Close(ref _saveChanges, ref _oMissing, ref _oMissing);
-                System.Runtime.InteropServices.Marshal.ReleaseComObject(_mWordDoc);
+                ComObject.Release(_mWordDoc);
                 _mWordDoc = null;
                 _mWordApp.Quit(ref _oMissing, ref _oMissing, ref _oMissing);
-                System.Runtime.InteropServices.Marshal.ReleaseComObject(_mWordApp);
+                ComObject.Release(_mWordApp);
                 _mWordApp = null;
             }//finall end
             return resultList;
@@ -737,10 +737,10 @@ namespace WriteWord
             finally
             {
                 _mWordDoc.Close(ref _saveChanges, ref _oMissing, ref _oMissing);
-                System.Runtime.InteropServices.Marshal.ReleaseComObject(_mWordDoc);
+                ComObject.Release(_mWordDoc);
                 _mWordDoc = null;
                 _mWordApp.Quit(ref _oMissing, ref _oMissing, ref _oMissing);
-                System.Runtime.InteropServices.Marshal.ReleaseComObject(_mWordApp);
+                ComObject.Release(_mWordApp);
                 _mWordApp = null;
             }//finall end
             return resultList;
@@ -833,10 +833,10 @@ namespace WriteWord
             finally
             {
                 wordDoc.Close(ref saveChanges, ref missing, ref missing);
-                System.Runtime.InteropServices.Marshal.ReleaseComObject(wordDoc);
+                ComObject.Release(wordDoc);
                 wordDoc = null;
                 wordapp.Quit(ref missing, ref missing, ref missing);
-                System.Runtime.InteropServices.Marshal.ReleaseComObject(wordapp);
+                ComObject.Release(wordapp);
                 wordapp = null;
             }
             return resultList;
@@ -918,13 +918,13 @@ namespace WriteWord
                 if (_mWordDoc != null)
                 {
                     _mWordDoc.Close(ref _saveChanges, ref _oMissing, ref _oMissing);
-                    System.Runtime.InteropServices.Marshal.ReleaseComObject(_mWordDoc);
+                    ComObject.Release(_mWordDoc);
                     _mWordDoc = null;
 
                     if (_mWordApp != null)
                     {
                         _mWordApp.Quit(ref _oMissing, ref _oMissing, ref _oMissing);
-                        System.Runtime.InteropServices.Marshal.ReleaseComObject(_mWordApp);
+                        ComObject.Release(_mWordApp);
                         _mWordApp = null;
                     }
                 }
@@ -972,10 +972,10 @@ namespace WriteWord
             finally
             {
                 _mWordDoc.Close(ref _saveChanges, ref _oMissing, ref _oMissing);
-                System.Runtime.InteropServices.Marshal.ReleaseComObject(_mWordDoc);
+                ComObject.Release(_mWordDoc);
                 _mWordDoc = null;
                 _mWordApp.Quit(ref _oMissing, ref _oMissing, ref _oMissing);
-                System.Runtime.InteropServices.Marshal.ReleaseComObject(_mWordApp);
+                ComObject.Release(_mWordApp);
                 _mWordApp = null;
             }
             return resultList;
@@ -1025,13 +1025,13 @@ namespace WriteWord
                 if (_mWordDoc != null)
                 {
                     _mWordDoc.Close(ref _saveChanges, ref _oMissing, ref _oMissing);
-                    System.Runtime.InteropServices.Marshal.ReleaseComObject(_mWordDoc);
+                    ComObject.Release(_mWordDoc);
                     _mWordDoc = null;
 
                     if (_mWordApp != null)
                     {
                         _mWordApp.Quit(ref _oMissing, ref _oMissing, ref _oMissing);
-                        System.Runtime.InteropServices.Marshal.ReleaseComObject(_mWordApp);
+                        ComObject.Release(_mWordApp);
                         _mWordApp = null;
                     }
                 }
@@ -1578,10 +1578,10 @@ namespace WriteWord
             finally
             {
                 wordDoc.Close(ref saveChanges, ref missing, ref missing);
-                System.Runtime.InteropServices.Marshal.ReleaseComObject(wordDoc);
+                ComObject.Release(wordDoc);
                 wordDoc = null;
                 wordapp.Quit(ref missing, ref missing, ref missing);
-                System.Runtime.InteropServices.Marshal.ReleaseComObject(wordapp);
+                ComObject.Release(wordapp);
                 wordapp = null;
             }
             return resultList;

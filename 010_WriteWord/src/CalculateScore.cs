@@ -52,7 +52,7 @@ namespace WriteWord
             UniversitySource myUnivertity = new UniversitySource();
 
             PingGai pingGai = new PingGai();
-            List<AnalysisEntity.ComClass> raList = null;
+            List<WriteSysUtil.AnalysisEntity.ComClass> raList = null;
             List<string> plList = null;
 
             AScore myAScore = new AScore();

@@ -5,7 +5,6 @@ using System.Linq;
 using System.Text.RegularExpressions;
 using WriteWord.DocHelp;
 using WriteWord.DocMember;
-using WriteWord.EvviriaHelp;
 
 namespace WriteWord
 {
@@ -193,7 +192,7 @@ namespace WriteWord
 
         /// <summary>
         /// A word counts as -ing when it ends in "ing" (case-insensitive) and is not in
-        /// WordLists.notInt; that list lookup is case-sensitive on the trimmed word.
+        /// W.notInt; that list lookup is case-sensitive on the trimmed word.
         /// </summary>
         public bool CheckIng(string word)
         {
@@ -201,7 +200,7 @@ namespace WriteWord
             try
             {
 
-                if (WordLists.notInt.Contains(word) == false)
+                if (W.notInt.Contains(word) == false)
                 {
                     if (word.ToLower().EndsWith("ing"))
                     {

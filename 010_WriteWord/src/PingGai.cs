@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Text;
-using WriteSysBll.WriteConfig;
 using WriteSysEntity.DB;
 using WriteSysUtil;
 using WriteSysUtil.AnalysisEntity;
@@ -23,7 +22,7 @@ namespace WriteWord
     /// Essay checks. Paragraph lengths are checked through a hidden Word instance, and counts come
     /// from dictionary lists that each method reloads through a new Bll instance on every call.
     /// </summary>
-    public class PingGai
+    public partial class PingGai
     {
         #region 方法
 
@@ -121,13 +120,13 @@ namespace WriteWord
                 if (wordDoc != null)
                 {
                     wordDoc.Close(ref falseObj, ref missing, ref missing);
-                    Marshal.ReleaseComObject(wordDoc);
+                    ComObject.Release(wordDoc);
                     wordDoc = null;
                 }
                 if (wordApp != null)
                 {
                     wordApp.Quit(ref missing, ref missing, ref missing);
-                    Marshal.ReleaseComObject(wordApp);
+                    ComObject.Release(wordApp);
                     wordApp = null;
                 }
             }
@@ -570,7 +569,8 @@ namespace WriteWord
             IQueryable<TokenConvertWord> ListdbWord = bll.GetAllTokenConvertWord();
 
             IQueryable<WordInfo> tempWord = ListdbWord.Where(myWord => StuContent.Contains(myWord.WordStr)).Select(myWord => new WordInfo() { wordId = myWord.TokenConvertWordId, wordStr = myWord.TokenSrcWord.WordStr, wordConvertStr = myWord.WordStr });
-            IQueryable<j<string>> tempWord1 = tempWord.GroupBy(myWord => myWord.wordStr).Select(g => new j<string>(g.Key));
+            // Grouped in memory: LINQ to Entities cannot construct j<T> from an argument.
+            IEnumerable<j<string>> tempWord1 = tempWord.AsEnumerable().GroupBy(myWord => myWord.wordStr).Select(g => new j<string>(g.Key));
             List<string> tempWordList = tempWord.Select(p => p.wordConvertStr).ToList();
             IEnumerable<WordInfo> tb_RandomWord = StuContent.Where(myWord => !tempWordList.Contains(myWord)).Select(myWord => new WordInfo() { wordId = 0, wordStr = myWord, wordConvertStr = myWord });
             IEnumerable<j<string>> tb_RandomWord1 = tb_RandomWord.GroupBy(myWord => myWord.wordStr).Select(g => new j<string>(g.Key));

@@ -1,4 +1,3 @@
-using System.Data.Metadata.Edm;
 using System.Data.Objects;
 using System.Linq;
 using WriteSysEntity.DB;
@@ -8,21 +7,20 @@ namespace WriteSysEntity.Tests
 {
     public class EntityModelTests
     {
-        // EF4 reads the entity classes and the assembly's relationship declarations before it can map
-        // them to the model; a navigation property whose relationship, role or end type is not declared,
-        // or a set without its class, makes this load fail.
+        // The context reads its model (WriteSysModel.csdl/.ssdl/.msl) through the configured connection
+        // string, and each set's class has to agree with the model's entity type and its table mapping:
+        // a property, type, nullability, key or relationship the metadata lacks makes a set fail here.
         [Fact]
-        public void EveryEntitySetLoadsAsAnObjectSpaceType()
+        public void EveryEntitySetMapsToItsTable()
         {
-            var items = new ObjectItemCollection();
-            items.LoadFromAssembly(typeof(WriteSysEntities).Assembly);
-            var loaded = items.GetItems<EntityType>().Select(t => t.Name).ToList();
-            var sets = typeof(WriteSysEntities).GetProperties()
-                .Where(p => p.PropertyType.IsGenericType && p.PropertyType.GetGenericTypeDefinition() == typeof(ObjectSet<>))
-                .Select(p => p.PropertyType.GetGenericArguments()[0].Name).ToList();
-            Assert.Equal(172, sets.Count);
-            Assert.Empty(sets.Except(loaded));
-            Assert.All(items.GetItems<AssociationType>(), a => Assert.Equal(2, a.AssociationEndMembers.Count));
+            EfPostgres.Postgres.Install();
+            using (var ctx = new WriteSysEntities())
+            {
+                var sets = typeof(WriteSysEntities).GetProperties()
+                    .Where(p => p.PropertyType.IsGenericType && p.PropertyType.GetGenericTypeDefinition() == typeof(ObjectSet<>)).ToList();
+                Assert.Equal(172, sets.Count);
+                Assert.All(sets, p => Assert.Contains("[dbo].[" + p.Name + "]", ((ObjectQuery)p.GetValue(ctx, null)).ToTraceString()));
+            }
         }
     }
 }

@@ -5,7 +5,6 @@ using WriteSys.WriteManager.PersonnelManage;
 using WriteSysUtil;
 using WriteSysEntity;
 using WriteSysEntity.DB;
-using WriteSysLinq.DAL;
 using WriteSys.WriteSysService;
 using Microsoft.Win32;
 

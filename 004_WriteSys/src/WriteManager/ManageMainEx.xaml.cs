@@ -7,10 +7,7 @@ using WriteSys.WriteManager.ClassInfoManage;
 using WriteSys.SystemSetting;
 using System.Windows.Media.Animation;
 using WriteSysUtil;
-using WriteSys.WriteAccess;
 using WriteSys.WriteSysService;
-using WriteSys.AnalyseQuery;
-using WriteSysUtil.Tool;
 
 namespace WriteSys.WriteManager
 {
@@ -65,7 +62,7 @@ namespace WriteSys.WriteManager
         /// </summary>
         private void rbtnClassInfoManage_Click(object sender, RoutedEventArgs e)
         {
-            ClassInfoManage newClassInfoManage = new ClassInfoManage();
+            ClassInfoManage.ClassInfoManage newClassInfoManage = new ClassInfoManage.ClassInfoManage();
             newClassInfoManage.WindowStartupLocation = WindowStartupLocation.CenterScreen;
             newClassInfoManage.Owner = this;
             newClassInfoManage.ShowDialog();

@@ -4,7 +4,6 @@ using System.Windows.Controls;
 using System.Windows.Input;
 using System.Windows.Media.Animation;
 using WriteSys.SystemSetting;
-using WriteSys.Utility;
 using System.Windows.Threading;
 using WriteSys.WriteTeacher.WriteStuExer;
 using WriteSys.WriteTeacher.ExerPractice;

@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using WriteSys.WriteManager;
 namespace WriteSys.WriteTeacher
 {
     /// <summary>

@@ -4,7 +4,6 @@ using System.Linq;
 using WriteSysEntity.DB;
 using WriteSysDao.ReplyListDao;
 using WriteSysDao.BlogReplyDAO;
-using WriteSysDao.WriteBlog;
 
 using WriteSysUtil;
 using WriteSysEntity.DBManager;

@@ -71,7 +71,8 @@ namespace WriteSysBll.ExcelImport
             finally
             {
                 // Objects are released innermost first, and Quit comes before the application is
-                // released, so the Excel process can exit.
+                // released, so the Excel process can exit. Only COM objects are released: the
+                // managed stand-in's objects (stubs/Office) have no COM reference to give up.
                 if (excelApp != null)
                 {
                     if (wbs != null)
@@ -82,28 +83,28 @@ namespace WriteSysBll.ExcelImport
                             {
                                 if (range != null)
                                 {
-                                    System.Runtime.InteropServices.Marshal.ReleaseComObject(range);
+                                    if (System.Runtime.InteropServices.Marshal.IsComObject(range)) System.Runtime.InteropServices.Marshal.ReleaseComObject(range);
                                     range = null;
                                 }
 
-                                System.Runtime.InteropServices.Marshal.ReleaseComObject(ws);
+                                if (System.Runtime.InteropServices.Marshal.IsComObject(ws)) System.Runtime.InteropServices.Marshal.ReleaseComObject(ws);
                                 ws = null;
                             }
 
                             // False discards any changes, so closing raises no save prompt.
                             wb.Close(false, Missing.Value, Missing.Value);
-                            System.Runtime.InteropServices.Marshal.ReleaseComObject(wb);
+                            if (System.Runtime.InteropServices.Marshal.IsComObject(wb)) System.Runtime.InteropServices.Marshal.ReleaseComObject(wb);
                             wb = null;
                         }
 
                         wbs.Close();
-                        System.Runtime.InteropServices.Marshal.ReleaseComObject(wbs);
+                        if (System.Runtime.InteropServices.Marshal.IsComObject(wbs)) System.Runtime.InteropServices.Marshal.ReleaseComObject(wbs);
                         wbs = null;
                     }
 
                     excelApp.Application.Workbooks.Close();
                     excelApp.Quit();
-                    System.Runtime.InteropServices.Marshal.ReleaseComObject(excelApp);
+                    if (System.Runtime.InteropServices.Marshal.IsComObject(excelApp)) System.Runtime.InteropServices.Marshal.ReleaseComObject(excelApp);
                     excelApp = null;
 
                     // Collects leftover COM wrappers so their references to Excel are dropped.

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using WriteSysDao.SentLibManage;
+using SentLibDao_bak = WriteSysDao.SentLibManage.StuExerSentDao; // the older name of StuExerSentDao, which holds all its members
 using WriteSysUtil;
 using WriteSysEntity.DB;
 

@@ -4,6 +4,7 @@ using WriteSysEntity.DB;
 using WriteSysEntity.DBManager;
 using WriteSysUtil;
 using WriteSysDao.SentLibManage;
+using SentLibDao_bak = WriteSysDao.SentLibManage.StuExerSentDao; // the older name of StuExerSentDao, which holds all its members
 
 namespace WriteSysBll.SentLibBll
 {

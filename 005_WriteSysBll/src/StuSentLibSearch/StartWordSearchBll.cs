@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
 using WriteSysDao.WriteSent;
-using WriteSysDao.ClauseManage;
 using WriteSysUtil;
 using WriteSysEntity.DB;
 

@@ -4,10 +4,7 @@ using WriteSysDao.WriteDict;
 using System.Data.Objects;
 using System.Data.Entity;
 using WriteSysEntity.DB;
-using LinqKit;
-using WriteSysDao.WriteTestWork;
 using WriteSysEntity.DBManager;
-using WriteSysBll.WriteReflection;
 
 namespace WriteSysBll.WriteDict
 {

@@ -2,7 +2,6 @@ using WriteSysUtil;
 using System.Data.Objects;
 using System.Data.Entity;
 using WriteSysEntity.DB;
-using LinqKit;
 
 using WriteSysDao.WriteDict;
 namespace WriteSysBll.WriteDict

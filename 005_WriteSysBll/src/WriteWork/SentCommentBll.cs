@@ -1,4 +1,3 @@
-using WriteSysDao.UserReplyListDao;
 using WriteSysEntity.DB;
 
 namespace WriteSysBll.WriteWork

@@ -4,7 +4,6 @@ using System.Linq;
 using WriteSysUtil;
 using WriteSysEntity.DBManager;
 using WriteSysEntity.DB;
-using NLPHelp;
 
 namespace WriteSysDao.ExerAnalysis
 {

@@ -5,7 +5,6 @@ using System.Text;
 using System.Text.RegularExpressions;
 using WriteSysEntity.DB;
 using WriteSysUtil;
-using NLPHelp;
 using WriteSysLinq;
 
 
@@ -152,6 +151,42 @@ namespace WriteSysDao.SentLibManage
         }
 
         /// <summary>
+        /// 按主键获取学生句（无此记录时 First 抛出异常）
+        /// </summary>
+        public StuExerSent GetStuExerSentById(int sentId)
+        {
+            return DBContext.StuExerSent.First(p => p.StuExerSentId == sentId);
+        }
+
+        /// <summary>
+        /// 一篇学生作文各句的索引词
+        /// </summary>
+        public IQueryable<string> GetStuExerSentIndexByStuExerId(int stuExerId)
+        {
+            return from m in DBContext.StuExerSentIndex
+                   where m.StuExerSent.StuExerID == stuExerId
+                   select m.WordName;
+        }
+
+        /// <summary>
+        /// 一个任务作文下所有学生作文各句的索引记录
+        /// </summary>
+        public IQueryable<StuExerSentIndex> GetStuExerSentIndexByTeaExerId(int teaExerId)
+        {
+            return from m in DBContext.StuExerSentIndex
+                   where m.StuExerSent.StuExer.TeachExerID == teaExerId
+                   select m;
+        }
+
+        /// <summary>
+        /// 一个任务作文下所有学生作文各句的索引词
+        /// </summary>
+        public IQueryable<string> GetStuExerSentIndexByTeachExerId(int teaExerId)
+        {
+            return GetStuExerSentIndexByTeaExerId(teaExerId).Select(m => m.WordName);
+        }
+
+        /// <summary>
         /// 学生句库修改方法
         /// </summary>
         /// <param name="sent"></param>
@@ -294,7 +329,7 @@ namespace WriteSysDao.SentLibManage
         /// 句子匹配，返回匹配句
         /// </summary>
         /// <returns></returns>
-        public int SentCheck(String sent, int matchSum, int TopCount, out string pMsg, out List<MatchSent> memSentList, int StuExerId)
+        public int SentCheck(String sent, int matchSum, int TopCount, out string pMsg, out List<MatchSent> memSentList, int StuExerId, List<int> compareStuExerIds = null)
         {
             // Always returns 0 with a success message. An input with no tokens shows only as a
             // null memSentList.
@@ -314,7 +349,7 @@ namespace WriteSysDao.SentLibManage
                 arr[i] = _sentIndexWord[i].word;
             }
             // SignCount is 0 here, so only tokens count toward the length.
-            memSentList = GetMatchSentenceEx(sent, arr, matchSum, TopCount, SignCount, out pMsg, StuExerId);
+            memSentList = GetMatchSentenceEx(sent, arr, matchSum, TopCount, SignCount, out pMsg, StuExerId, compareStuExerIds);
             pMsg = "获取成功";
             return Errnum;
         }
@@ -331,7 +366,7 @@ namespace WriteSysDao.SentLibManage
         /// <param name="SignCount"></param>
         /// <param name="pMsg"></param>
         /// <returns></returns>
-        public List<MatchSent> GetMatchSentenceEx(string memSentence, string[] arrayWord, int matchSum, int TopCount, int SignCount, out string pMsg, int stuExerId)
+        public List<MatchSent> GetMatchSentenceEx(string memSentence, string[] arrayWord, int matchSum, int TopCount, int SignCount, out string pMsg, int stuExerId, List<int> compareStuExerIds = null)
         {
             List<MatchSent> strReturn = new List<MatchSent>();
             double dblRate;
@@ -361,7 +396,7 @@ namespace WriteSysDao.SentLibManage
                 {
                     // Rows come one per indexed word of each candidate, so the same sentence is
                     // processed once for each of its words.
-                    IQueryable<MatchSent> matchSentList = getSentceByWordListEx(arrayWord.ToList(), minRecNum, maxRecNum, minSentLen, maxSentLen, stuExerId);
+                    IQueryable<MatchSent> matchSentList = getSentceByWordListEx(arrayWord.ToList(), minRecNum, maxRecNum, minSentLen, maxSentLen, stuExerId, compareStuExerIds);
 
                     foreach (var oneSent in matchSentList)
                     {
@@ -470,7 +505,7 @@ namespace WriteSysDao.SentLibManage
         /// <param name="minSentLen"></param>
         /// <param name="maxSentLen"></param>
         /// <returns></returns>
-        public IQueryable<MatchSent> getSentceByWordListEx(List<string> wordList, int minRecNum, int maxRecNum, int minSentLen, int maxSentLen, int stuExerId)
+        public IQueryable<MatchSent> getSentceByWordListEx(List<string> wordList, int minRecNum, int maxRecNum, int minSentLen, int maxSentLen, int stuExerId, List<int> compareStuExerIds = null)
         {
             IQueryable<MatchSent> mList;
             try
@@ -478,11 +513,18 @@ namespace WriteSysDao.SentLibManage
                 int countNum;
                 //获取出关联到一个空间练习单的句子，然后去找到符合条件的句子。
                 var exerSentIdInts = DBContext.StuExerSent.Where(sentIdList => sentIdList.StuExerID == stuExerId).Select(sentIdList => sentIdList.StuExerSentId).ToList<int>();
+                // compareStuExerIds, when given, limits the candidates to the sentences of those exercises.
+                IQueryable<StuExerSentIndex> indexRows = DBContext.StuExerSentIndex;
+                if (compareStuExerIds != null)
+                {
+                    var compareSentIds = DBContext.StuExerSent.Where(s => compareStuExerIds.Contains((int)s.StuExerID)).Select(s => s.StuExerSentId).ToList<int>();
+                    indexRows = indexRows.Where(x => compareSentIds.Contains((int)x.StuExerSentId));
+                }
 
                 // Keeps sentences whose index rows share words with the query, whose length is
                 // inside the window, and which have at least minRecNum matching rows. A word
                 // repeated in a candidate counts once per occurrence.
-                var sentIdDistinct = (from sentIndexList in DBContext.StuExerSentIndex
+                var sentIdDistinct = (from sentIndexList in indexRows
                                       where wordList.Distinct().Contains(sentIndexList.WordName)
                                       && (sentIndexList.SentLength >= minSentLen && sentIndexList.SentLength <= maxSentLen)
                                       && !exerSentIdInts.Contains((int)sentIndexList.StuExerSentId)
@@ -524,6 +566,23 @@ namespace WriteSysDao.SentLibManage
             }
 
             return mList;
+        }
+
+        /// <summary>
+        /// 句检查：只与另一篇学生作文（comStuExerId）的句子匹配
+        /// </summary>
+        public int SentCheckStu(string sent, int matchSum, int TopCount, out string pMsg, out List<MatchSent> memSentList, int stuExerId, int comStuExerId)
+        {
+            return SentCheck(sent, matchSum, TopCount, out pMsg, out memSentList, stuExerId, new List<int> { comStuExerId });
+        }
+
+        /// <summary>
+        /// 句检查：只与学生 comStuId 在任务作文 teaExerId 下所写作文的句子匹配
+        /// </summary>
+        public int SentCheckBySimilarStu(string sent, int matchSum, int TopCount, out string pMsg, out List<MatchSent> memSentList, int stuExerId, int comStuId, int teaExerId)
+        {
+            List<int> comStuExerIds = DBContext.StuExer.Where(e => e.SysUserID == comStuId && e.TeachExerID == teaExerId).Select(e => e.StuExerID).ToList();
+            return SentCheck(sent, matchSum, TopCount, out pMsg, out memSentList, stuExerId, comStuExerIds);
         }
         #endregion
         #region 编辑距离

@@ -7,7 +7,6 @@ using WriteSysEntity.DBManager;
 
 using WriteSysUtil;
 
-using NLPHelp;
 
 namespace WriteSysDao.WriteDict
 {

@@ -3,7 +3,6 @@ using System.Linq;
 using WriteSysEntity.DB;
 using WriteSysEntity.DBManager;
 using System.Data.Objects;
-using WriteSysEntity.Help;
 using WriteSysUtil;
 
 namespace WriteSysDao.WriteDict

@@ -9,10 +9,10 @@ namespace WriteSysDao.WriteDocument
     using System.Data.Objects;
     using System.Linq.Expressions;
     using WriteSysEntity;
+    using DBEntity = WriteSysEntity.DBEntity;
     using WriteSysEntity.DB;
     using WriteSysEntity.DBManager;
     using WriteSysUtil;
-    using WriteSysLinq.utils;
 
     public class SpeDictLibDao
     {

@@ -4,9 +4,6 @@ using System.Linq;
 using WriteSysEntity.DB;
 using WriteSysEntity.DBManager;
 using System.Data.Objects;
-using WriteSysEntity.Help;
-using WriteSysDao.WriteSysHelp;
-using WriteSysDao.WriteHelp;
 using WriteSysUtil;
 
 namespace WriteSysDao.WriteExercise

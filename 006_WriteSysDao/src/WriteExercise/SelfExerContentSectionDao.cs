@@ -3,7 +3,6 @@ using System.Linq;
 using WriteSysUtil;
 using WriteSysEntity.DBManager;
 using WriteSysEntity.DB;
-using WriteSysEntity.Common;
 using System.Data.Objects;
 using System.Data.Objects.DataClasses;
 namespace WriteSysDao.WriteExercise

@@ -1,9 +1,6 @@
 using WriteSysDao;
 using WriteSysEntity;
 using WriteSysEntity.DB;
-using WriteSysEntity.StudentEntity;
-using WriteSysEntity.TeacherEntity;
-using WriteSysEntity.WriteExercise;
 using WriteSysLinq;
 using WriteSysUtil;
 using System;

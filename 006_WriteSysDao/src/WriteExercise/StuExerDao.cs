@@ -12,7 +12,7 @@ namespace WriteSysDao.WriteExercise
     /// <summary>
     /// 学生作文Dao层
     /// </summary>
-    public class StuExerDao
+    public partial class StuExerDao
     {
         private const string className = "StuExerDao";
 

@@ -1,13 +1,11 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using WriteSysDao.WritePic;
 using WriteSysEntity.LinqDB;
 using System.Data.Linq.SqlClient;
 using System.Linq.Expressions;
 using WriteSysLinq.DB;
 using System.IO;
-using NLPHelp;
 using System.Text.RegularExpressions;
 
 namespace WriteSysDao.WriteSearch

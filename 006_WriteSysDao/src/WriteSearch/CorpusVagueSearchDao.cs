@@ -6,7 +6,6 @@ using System.Linq.Expressions;
 using WriteSysEntity;
 using WriteSysEntity.LinqDB;
 using System.IO;
-using NLPHelp;
 using System.Text.RegularExpressions;
 
 namespace WriteSysDao.WriteSearch

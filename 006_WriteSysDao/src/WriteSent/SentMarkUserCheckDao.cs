@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using WriteSysEntity.DB;
-using WriteSysEntity.Wrapper;
 using WriteSysEntity.DBManager;
 using WriteSysUtil;
 using System.Data.Objects;

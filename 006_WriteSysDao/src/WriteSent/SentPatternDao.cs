@@ -1,7 +1,6 @@
 using System;
 using System.Data.Objects;
 using System.Linq;
-using WriteSysEntity.Query;
 using WriteSysEntity;
 using WriteSysEntity.DB;
 using WriteSysEntity.DBManager; 

@@ -102,7 +102,6 @@ namespace WriteSysDao.WriteSetting
                 query.Standaed_fleshkincaid = m_ExerNorm.Standaed_fleshkincaid;
                 query.Standaed_Startcharacter = m_ExerNorm.Standaed_Startcharacter;
                 query.Standaed_Endcharacter = m_ExerNorm.Standaed_Endcharacter;
-                query.StandardNameID = m_ExerNorm.StandardNameID;
                 // If every copied value already matches the stored row, nothing is modified,
                 // SaveChanges returns 0 and the method reports false.
                 int temp = DBContext.SaveChanges();

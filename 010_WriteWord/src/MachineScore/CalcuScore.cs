@@ -6,10 +6,7 @@ namespace WriteWord.MachineScore
     using System.Text;
     using System.Text.RegularExpressions;
     using WriteSysUtil.AnalysisEntity;
-    using WriteSysUtil.SpellCheckEntity;
     using WriteSysBll.WriteDocument;
-    using WriteSysUtil.DBUitl;
-    using ResourceFile.Src;
     using WriteSysUtil;
     using WriteWord.DocMember;
     using WriteSysEntity.DB;
@@ -78,6 +75,7 @@ namespace WriteWord.MachineScore
             m_DocParameter.tpThree = GlossaryStatPercent;
             m_DocParameter.tpFour = ThemeAndThoughtPercent;
             m_DocParameter.tpFive = ArtContextStatPercent;
+            m_DocParameter.exerNormArray = m_DocParameter.exerNormArray ?? exerNormArray;
 
             // Recomputed after the loop so that dimensions absent from tpLists still get a part
             // score from their default weight.

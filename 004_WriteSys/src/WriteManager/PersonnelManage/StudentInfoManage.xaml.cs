@@ -4,7 +4,6 @@ using System.Windows;
 using WriteSys.WriteSysService;
 using WriteSysEntity.DB;
 using Microsoft.Win32;
-using WriteSys.PublicForms;
 using System.Collections.Generic;
 using System.Reflection;
 using System.IO;

@@ -1,7 +1,5 @@
 using System.Windows;
 using System.Windows.Controls;
-using WriteSys.WriteEntity;
-using WriteSys.Util;
 
 namespace WriteSys.WriteManager.SelfExer
 {

@@ -7,8 +7,6 @@ using WriteSys.WriteSysService;
 using WriteSysEntity.DB;
 using WriteSysUtil;
 using WriteSys.WriteTeacher.WriteStuExer;
-using WriteSys.WriteTeacher.TeacheGroup;
-using WriteSys.WriteTeacher.WriteExpExp;
 
 namespace WriteSys.WriteManager.WeeklyManagement
 {

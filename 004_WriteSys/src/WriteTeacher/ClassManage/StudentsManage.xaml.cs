@@ -5,7 +5,6 @@ using System.Windows;
 using System.Windows.Controls;
 using WriteSysEntity.DB;
 using WriteSysEntity;
-using WriteSysEntity.DTO;
 using WriteSysUtil;
 
 namespace WriteSys.WriteTeacher.ClassManage

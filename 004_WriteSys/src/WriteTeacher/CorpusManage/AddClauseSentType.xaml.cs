@@ -3,9 +3,7 @@ using System.Windows;
 using System.Windows.Controls;
 using WriteSys.WriteSysService;
 using WriteSysLinq;
-using WriteSysEntity.ViewModel;
 using WriteSysEntity;
-using WriteSys.Windows;
 using WriteSysUtil;
 using WriteSysEntity.DB;
 

@@ -6,7 +6,6 @@ using WriteSys.WriteSysService;
 using WriteSysEntity;
 using WriteSysUtil;
 using WriteSysEntity.DB;
-using Bookvar.Common;
 
 namespace WriteSys.WriteTeacher.CorpusManage
 {

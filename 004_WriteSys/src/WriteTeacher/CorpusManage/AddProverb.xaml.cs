@@ -3,7 +3,6 @@ using System.Windows;
 using System.Windows.Controls;
 using WriteSysEntity.DB;
 using WriteSysEntity;
-using WriteSys.WriteTeachClass;
 using System.Linq;
 using System.Windows.Documents;
 

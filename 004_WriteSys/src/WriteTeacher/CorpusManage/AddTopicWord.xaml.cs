@@ -1,13 +1,11 @@
 using System;
 using System.Windows;
 using System.Windows.Controls;
-using WriteSys.WriteOption;
 using WriteSys.WriteSysService;
 using WriteSysEntity.DB;
 using WriteSysUtil;
 using System.Windows.Documents;
 using System.Linq;
-using J832.Wpf.Controls;
 
 namespace WriteSys.WriteTeacher.CorpusManage
 {

@@ -7,7 +7,6 @@ using System.Windows.Media.Animation;
 using WriteSys.WriteSysService;
 using WriteSysEntity.DB;
 using WriteSysUtil;
-using WriteSys.WriteWelcome;
 
 namespace WriteSys.WriteTeacher.CorpusManage
 {

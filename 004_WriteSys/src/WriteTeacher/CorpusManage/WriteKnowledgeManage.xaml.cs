@@ -9,9 +9,7 @@ using Excel = Microsoft.Office.Interop.Excel;
 using System.Data.OleDb;
 using System.Data;
 using WriteSys.WriteSysService;
-using WriteSys.SystemInitialize;
 using WriteSysEntity.DB;
-using WriteSys.WritePage;
 
 using WriterControl;
 using WriteSysUtil;

@@ -5,6 +5,8 @@ using System.Windows.Controls;
 using System.Windows.Documents;
 using WriteSysEntity.DB;
 using WriteSysLinq.DB;
+using SentLib = WriteSysLinq.DB.SentLib;
+using StuExerSent = WriteSysLinq.DB.StuExerSent;
 using WriteSys.WriteSysService;
 using WriteSysUtil;
 

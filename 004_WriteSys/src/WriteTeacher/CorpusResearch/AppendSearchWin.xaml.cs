@@ -9,7 +9,6 @@ using WriteSys.WriteSysService;
 using System.Windows.Threading; //用于Dispatcher网络异步加载 SentSearch
 using WriteSysUtil;
 using System.Text.RegularExpressions;
-using WriteSys.WriteSysTeacherService;
 
 
 

@@ -10,6 +10,8 @@ using Microsoft.Win32;
 using System.IO;
 using WriteSysUtil;
 using WriteSysLinq.DB;
+using SentLib = WriteSysLinq.DB.SentLib;
+using StuExerSent = WriteSysLinq.DB.StuExerSent;
 using WriteSys.WriteSysService;
 using WriteSysEntity.DB;
 

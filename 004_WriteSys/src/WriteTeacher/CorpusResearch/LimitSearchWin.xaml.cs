@@ -11,6 +11,8 @@ using System.ServiceModel;
 using WriteTheme;
 using WriteSysUtil;
 using WriteSysLinq.DB;
+using SentLib = WriteSysLinq.DB.SentLib;
+using StuExerSent = WriteSysLinq.DB.StuExerSent;
 
 namespace WriteSys.WriteTeacher.CorpusResearch
 {

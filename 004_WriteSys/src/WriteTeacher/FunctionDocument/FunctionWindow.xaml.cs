@@ -11,12 +11,8 @@ using WriteSys.WriteSysService;
 
 using WriteSysEntity.DB;
 using WriteSysLinq;
-using Bookvar.Windows.Controls;
-using J832.Wpf.GradientLib;
 
 using System.Windows.Controls.Primitives;
-using Bookvar.Collections.ObjectModel;
-using Bookvar.Collections;
 using System.Windows.Threading;
 
 namespace WriteSys.WriteTeacher.FunctionDocument

@@ -465,7 +465,6 @@ namespace WriteSys.WriteTeacher.SentManage
                                                                                          , nothing
                                                                                          , nothing
                                                                                          , nothing
-                                                                                         , nothing
                                                                                          , nothing);
 
                 //定义要访问的工作簿

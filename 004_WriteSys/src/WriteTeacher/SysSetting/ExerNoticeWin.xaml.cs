@@ -5,7 +5,6 @@ using System.Windows;
 using System.Windows.Controls;
 using WriteSysEntity.DB;
 using WriteSysUtil;
-using WriteSysUtil.Extension;
 
 namespace WriteSys.WriteTeacher.SysSetting
 {

@@ -77,7 +77,7 @@ namespace WriteSys.WriteTeacher.TeaBBS
                         titlelist.reply_count = (n.reply_count + 1);
                         // The last-reply time equals the saved reply's time, stored as text in
                         // this format.
-                        titlelist.reply_endtime = replylist.reply_time.ToString("yyyy-MM-dd HH:mm:ss");
+                        titlelist.reply_endtime = replylist.reply_time.Value.ToString("yyyy-MM-dd HH:mm:ss");
 
                         myWriteSysService.UpdateTitlelist(titlelist);
 

@@ -17,6 +17,7 @@ using System.Windows.Threading;
 using WriteSysUtil;
 using WriteSysEntity.DB;
 using WriteConvert;
+using StringConverter = WriteConvert.StringConverter;
 using System.IO;
 using WriteSys.WriteExer;
 

@@ -4,10 +4,6 @@ using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
 using WriteSysUtil;
-using WriteWord.Entity;
-using WriteSpeak;
-using LangAnalysis.Xtion;
-using WriteSys.SqlHelper;
 using System.Windows.Controls.DataVisualization.Charting;
 using System.Collections.ObjectModel;
 

@@ -13,7 +13,6 @@ using System.ComponentModel;
 using System.Threading;
 
 using WriteSys.WriteSysService;
-using WriteSysEntity.Helper;
 using WriteSys.Properties;
 using WriteSysUtil;
 using WriteSysEntity.DB;

@@ -15,7 +15,6 @@ using System.Windows.Annotations.Storage;
 using WriteSys.WriteSysService;
 using System.Collections.ObjectModel;
 using WriteSysEntity.DB;
-using WriteSysEntity.UIModels.WriteStuExer;
 using WriteSysUtil;
 
 

@@ -7,10 +7,7 @@ using System.Windows.Data;
 using System.Windows.Documents;
 using WriteSysEntity.DB;
 using WriteSys.WriteSysService;
-using WriteSysEntity.Entity;
 using System.Windows.Interop;
-using WriteSys.WriteTeacher.WriteWorkCenter;
-using WriteSys.Common;
 using System.ServiceModel;
 using System.Windows.Media.Animation;
 

@@ -6,7 +6,6 @@ using System.Windows.Controls;
 using WriteSysUtil;
 using WriteSysEntity.DB;
 using WriteSys.WriteSysService;
-using WriteSysLinq.LinqProvider;
 using System;
 using System.Windows.Input;
 

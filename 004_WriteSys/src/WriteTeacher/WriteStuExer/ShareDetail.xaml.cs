@@ -8,14 +8,10 @@ using System.Windows.Documents;
 using WriteSysEntity.DB;
 using WriteSysUtil;
 using WriteSysLinq;
-using WriteSys.WriteDesktop.WriteSpace;
-using WriteTheme.ThemeDeal;
-using WriteSys.WriteDesktop.WriteClass;
 using System.IO.IsolatedStorage;
 using WriteConvert;
 using System.Xml.Serialization;
 using System.Windows.Threading;
-using WriteSys.WriteDesktop;
 
 namespace WriteSys.WriteTeacher.WriteStuExer
 {

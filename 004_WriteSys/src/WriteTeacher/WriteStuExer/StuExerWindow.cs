@@ -1,7 +1,5 @@
 namespace WriteSys.WriteTeacher.WriteStuExer
 {
-    using WriteSys.AjaxEdit;
-    using WriteSys.Browser;
     using WriteSys.WriteSysService;
     using System;
     using System.Collections.Generic;

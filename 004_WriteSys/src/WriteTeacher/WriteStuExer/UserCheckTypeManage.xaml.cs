@@ -4,8 +4,6 @@ using System.Windows.Controls;
 using System.Windows.Interop;
 using WriteSysEntity.DB;
 using WriteSys.WriteSysService;
-using WriteSysEntity.Entity;
-using WriteSys.Common;
 
 namespace WriteSys.WriteTeacher.WriteStuExer
 {

@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.Windows;
 using System.Windows.Controls;
 using System.Linq;
-using WriteSysEntity.Common;
-using WriteSys.HttpFileService;
 using WriteSysEntity.DB;
 using System.ServiceModel;
 using WriteSysUtil;

@@ -1,5 +1,5 @@
 using System.Windows;
-using NorlaNo.WriteSys;
+using WriteSys;
 using System;
 using System.Windows.Controls.DataVisualization.Charting;
 using System.Linq;
@@ -12,7 +12,7 @@ namespace NorlaNo.WriteTeacher.UsageManage
     /// </summary>
     public partial class StuSatisticsByTeaExerWin : Window
     {
-        private int SysUserID = NorlaNo.WriteSys.Properties.Settings.Default.teaId;
+        private int SysUserID = WriteSys.Properties.Settings.Default.teaId;
         protected const int Num = 10;//每页显示的教师作业数
         /// <summary>
         /// This is set from the server's page count after each query. It stays 0 until then, so Go
@@ -29,7 +29,7 @@ namespace NorlaNo.WriteTeacher.UsageManage
         public StuSatisticsByTeaExerWin()
         {
             InitializeComponent();
-            myWriteSysService = NorlaNo.WriteSys.WcfManager.GetWriteSysService();
+            myWriteSysService = WriteSys.WcfManager.GetWriteSysService();
         }
 
         private void Window_Loaded(object sender, RoutedEventArgs e)
@@ -67,9 +67,9 @@ namespace NorlaNo.WriteTeacher.UsageManage
         private void dgCustomerSelect_SelectionChanged(object sender,
                                                               System.Windows.Controls.SelectionChangedEventArgs e)
         {
-            NorlaNo.WriteSysUtil.StuExerFilter filter = new NorlaNo.WriteSysUtil.StuExerFilter();
-            NorlaNo.WriteSysUtil.TeachExerStatistic teachExer = CustomerSelect.SelectedItem 
-                                                                        as NorlaNo.WriteSysUtil.TeachExerStatistic;
+            WriteSysUtil.StuExerFilter filter = new WriteSysUtil.StuExerFilter();
+            WriteSysUtil.TeachExerStatistic teachExer = CustomerSelect.SelectedItem 
+                                                                        as WriteSysUtil.TeachExerStatistic;
             // Resetting the grid's ItemsSource in QueryMethod clears the selection and raises this
             // event with no item. Returning leaves the student list unchanged.
             if (teachExer == null)
@@ -153,7 +153,7 @@ namespace NorlaNo.WriteTeacher.UsageManage
                 {
                     if (this.StartDateTime.Text != null && this.StartDateTime.Text != "")
                     {
-                        NorlaNo.WriteSysUtil.TeacherExerFilter filter = new NorlaNo.WriteSysUtil.TeacherExerFilter();
+                        WriteSysUtil.TeacherExerFilter filter = new WriteSysUtil.TeacherExerFilter();
                         filter.DStart = Convert.ToDateTime(this.StartDateTime.Text);
                         filter.DEnd = Convert.ToDateTime(this.EndDateTime.Text);
                         filter.teaId = SysUserID;
@@ -167,7 +167,7 @@ namespace NorlaNo.WriteTeacher.UsageManage
                         }
                         // The server may return a different current page, and QueryMethod adopts
                         // it.
-                        var page = new NorlaNo.WriteSysUtil.PageInfo();
+                        var page = new WriteSysUtil.PageInfo();
                         page.PageSize = 18;
                         page.CurrentPage = CURRENT;
                         QueryMethod(filter, page);
@@ -188,10 +188,10 @@ namespace NorlaNo.WriteTeacher.UsageManage
 
 
         ////根据查询信息来查询老师练习信息
-        private void QueryMethod(NorlaNo.WriteSysUtil.TeacherExerFilter filter, NorlaNo.WriteSysUtil.PageInfo page)
+        private void QueryMethod(WriteSysUtil.TeacherExerFilter filter, WriteSysUtil.PageInfo page)
         {
-            NorlaNo.WriteSysUtil.PageInfo info = new NorlaNo.WriteSysUtil.PageInfo();
-            NorlaNo.WriteSysUtil.TeachExerStatistic[] teaExers = myWriteSysService.GetTeachExerFilterByPage(out info, filter, page);
+            WriteSysUtil.PageInfo info = new WriteSysUtil.PageInfo();
+            WriteSysUtil.TeachExerStatistic[] teaExers = myWriteSysService.GetTeachExerFilterByPage(out info, filter, page);
 
             // CURRENT and maxNum are taken from the server's reply, so the paging buttons check
             // bounds against what it reports.
@@ -223,9 +223,9 @@ namespace NorlaNo.WriteTeacher.UsageManage
         {
             // Only the exercises on the shown page are passed. This is null before the first
             // query.
-            NorlaNo.WriteSysUtil.TeachExerStatistic[] teaExers = (CustomerSelect.ItemsSource)
-                                                                        as NorlaNo.WriteSysUtil.TeachExerStatistic[];
-            NorlaNo.WriteSys.WriteTeacher.UsageManage.StuSatisticsOverallScoreWin win = new NorlaNo.WriteSys.WriteTeacher.UsageManage.StuSatisticsOverallScoreWin();
+            WriteSysUtil.TeachExerStatistic[] teaExers = (CustomerSelect.ItemsSource)
+                                                                        as WriteSysUtil.TeachExerStatistic[];
+            WriteSys.WriteTeacher.UsageManage.StuSatisticsOverallScoreWin win = new WriteSys.WriteTeacher.UsageManage.StuSatisticsOverallScoreWin();
             win.teaExers = teaExers;
             win.WindowStartupLocation = WindowStartupLocation.CenterScreen;
             win.ShowDialog();

@@ -12,7 +12,6 @@ using WriteSys.WriteSysService;
 using WriteSysUtil;
 using WriteSysEntity.DB;
 using WriteSys.WriteTeacher.UsageManage;
-using WriteSys.WriteHomework;
 
 namespace NorlaNo.WriteTeacher.UsageManage
 {

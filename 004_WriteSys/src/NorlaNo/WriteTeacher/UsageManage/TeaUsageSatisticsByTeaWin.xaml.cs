@@ -1,5 +1,5 @@
 using System.Windows;
-using NorlaNo.WriteSys;
+using WriteSys;
 using System.Windows.Controls.DataVisualization.Charting;
 using System;
 using System.Data;
@@ -13,13 +13,13 @@ namespace NorlaNo.WriteTeacher.UsageManage
     public partial class TeaUsageSatisticsByTeaWin : Window
     {
         WriteSys.WriteSysService.WriteSysServiceClient myWriteSysService = null;
-        private int SysUserID = NorlaNo.WriteSys.Properties.Settings.Default.teaId;
+        private int SysUserID = WriteSys.Properties.Settings.Default.teaId;
         private int year;
 
         public TeaUsageSatisticsByTeaWin()
         {
             InitializeComponent();
-            myWriteSysService = NorlaNo.WriteSys.WcfManager.GetWriteSysService();
+            myWriteSysService = WriteSys.WcfManager.GetWriteSysService();
         }
          //班级选择改变函数
         private void ClassSetList_SelectionChanged(object sender, System.Windows.Controls.SelectionChangedEventArgs e)
@@ -31,7 +31,7 @@ namespace NorlaNo.WriteTeacher.UsageManage
         {
             if (this.StartDateTime.Text != null && this.StartDateTime.Text != "")
             {
-                NorlaNo.WriteSysUtil.TeacherExerFilter filter = new NorlaNo.WriteSysUtil.TeacherExerFilter();
+                WriteSysUtil.TeacherExerFilter filter = new WriteSysUtil.TeacherExerFilter();
                 filter.DStart = Convert.ToDateTime(this.StartDateTime.Text);
                 filter.DEnd = Convert.ToDateTime(this.EndDateTime.Text);
                 filter.exerType = "0";
@@ -47,7 +47,7 @@ namespace NorlaNo.WriteTeacher.UsageManage
         private void Button_Click(object sender, RoutedEventArgs e)
         {
 
-            NorlaNo.WriteSysUtil.TeacherExerFilter filter = new NorlaNo.WriteSysUtil.TeacherExerFilter();
+            WriteSysUtil.TeacherExerFilter filter = new WriteSysUtil.TeacherExerFilter();
             filter.DStart = Convert.ToDateTime(this.StartDateTime.Text);
             filter.DEnd = Convert.ToDateTime(this.EndDateTime.Text);
             int beginYear = filter.DStart.Year;
@@ -62,9 +62,9 @@ namespace NorlaNo.WriteTeacher.UsageManage
 
 
         ////根据查询信息来查询老师练习信息
-        private void QueryMethod(NorlaNo.WriteSysUtil.TeacherExerFilter filter)
+        private void QueryMethod(WriteSysUtil.TeacherExerFilter filter)
         {
-            NorlaNo.WriteSysUtil.StuExerStatistic[] teaExers = null;
+            WriteSysUtil.StuExerStatistic[] teaExers = null;
                 teaExers = myWriteSysService.GetTeachExerFilterByTea(filter);
                 dgStuUsages.ItemsSource = null;
                 dgStuUsages.ItemsSource = teaExers;
@@ -78,13 +78,13 @@ namespace NorlaNo.WriteTeacher.UsageManage
         {
             // If Search skipped the query because no start date was picked, this is the earlier
             // result or null. ChartLoad ignores null and empty arrays.
-            NorlaNo.WriteSysUtil.StuExerStatistic[] teaExers = (dgStuUsages.ItemsSource) as NorlaNo.WriteSysUtil.StuExerStatistic[];
+            WriteSysUtil.StuExerStatistic[] teaExers = (dgStuUsages.ItemsSource) as WriteSysUtil.StuExerStatistic[];
 
             ChartLoad(teaExers);
         }
         
 
-        private void ChartLoad(NorlaNo.WriteSysUtil.StuExerStatistic[] teaExers)
+        private void ChartLoad(WriteSysUtil.StuExerStatistic[] teaExers)
         {
             if (teaExers != null)
             {
@@ -139,7 +139,7 @@ namespace NorlaNo.WriteTeacher.UsageManage
             }
         }
 
-        private void SetDependentValuesToSmallPositiveIntegers(NorlaNo.WriteSysUtil.StuExerStatistic[] teaExers)//用于设置标注内容
+        private void SetDependentValuesToSmallPositiveIntegers(WriteSysUtil.StuExerStatistic[] teaExers)//用于设置标注内容
         {
             for (int i = 0; i < _data.Count(); i++)
             {

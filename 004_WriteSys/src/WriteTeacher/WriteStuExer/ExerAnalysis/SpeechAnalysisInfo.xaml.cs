@@ -5,9 +5,7 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Documents;
 using WriteSysUtil;
-using WriteSysEntity.WriteSysDB;
 using WriteSysLinq;
-using Bookvar.ObjectModel;
 
 namespace WriteSys.WriteTeacher.WriteStuExer.ExerAnalysis
 {

@@ -1,0 +1,63 @@
+using System;
+using System.Windows;
+using WriteSys.WriteSysService;
+using WriteSysUtil;
+
+namespace WriteSys.WriteTeacher.TeaBlog
+{
+    /// <summary>
+    /// 分类管理 of the teacher's own blog (opened from BlogHome): lists his categories, optionally
+    /// by name, and refreshes BlogHome's category list when closed. The service offers no
+    /// operation that adds, renames or deletes a blog category.
+    /// </summary>
+    public partial class CatagoryManage : Window
+    {
+        private WriteSysServiceClient myWriteSysService = null;
+        public BlogHome bhome = null;
+
+        public CatagoryManage()
+        {
+            InitializeComponent();
+            myWriteSysService = WcfManager.GetWriteSysService();
+        }
+
+        private void Window_Loaded(object sender, RoutedEventArgs e)
+        {
+            Search();
+        }
+
+        private void Search()
+        {
+            try
+            {
+                BlogCategoryFilter filter = new BlogCategoryFilter();
+                filter.UserId = WriteSys.Properties.Settings.Default.teaId;
+                filter.RoleId = 2;
+                filter.CategoryName = txtCategoryName.Text.Trim();
+                dgCategory.ItemsSource = myWriteSysService.GetBlogCategory(filter);
+            }
+            catch (Exception ex)
+            {
+                WriteSysLog.PrintLog(ex.Message, "Search", "CatagoryManage");
+            }
+        }
+
+        private void btnSearch_Click(object sender, RoutedEventArgs e)
+        {
+            Search();
+        }
+
+        private void Window_Closed(object sender, EventArgs e)
+        {
+            if (bhome != null)
+            {
+                bhome.BlogCategoryData();
+            }
+        }
+
+        private void btnClose_Click(object sender, RoutedEventArgs e)
+        {
+            Close();
+        }
+    }
+}

@@ -1,0 +1,43 @@
+using System;
+using System.Linq;
+using WriteWord;
+using WriteWord.DocMember;
+using Xunit;
+
+public class AnalysisTests
+{
+    [Fact]
+    public void ReadAnalysisCountsParagraphsSentencesWordsSyllablesAndReadability()
+    {
+        string text = "Running every day keeps me healthy. I enjoy runing in the morning.\r\n\r\nThe king told a simple story about education.";
+        DocInfo info = new DocHandle().GetReadAnalysis(text);
+
+        Assert.Equal(2, info.TotalParagraph);
+        Assert.Equal(new[] { 2, 1 }, info.Paragraphs.Select(p => p.TotalSent));
+        Assert.Equal(20, info.TotalWord);
+        // Running(2) every(2: "ery"->"ry") day keeps me healthy(2) I enjoy(2) runing(2) in the morning(2)
+        // The king told a simple(2) story(2) about(2) education(4, "tion" has two vowel runs)
+        Assert.Equal(32, info.TotalSyllables);
+        Assert.Equal(1, info.TotalComplexWord);
+        // "morning" and "king" are in the list of words that only look like -ing forms.
+        Assert.Equal(2, info.TotalIngWord);
+        Assert.Equal(new[] { "runing" }, info.SpellErrorList);
+        Assert.Equal(1, info.TotalSpellError);
+        Assert.Equal(206.835 - 1.015 * 20 / 3 - 84.6 * 32 / 20, info.FleschEase, 6);
+        Assert.Equal(0.39 * 20 / 3 + 11.8 * 32 / 20 - 15.59, info.FleschLevel, 6);
+        Assert.Equal(Math.Sqrt(1 * 30.0 / 3) + 3, info.smog, 6);
+    }
+
+    [Fact]
+    public void SpellAndGrammarStatisticsListsEachSentenceWithItsMisspellings()
+    {
+        var result = new Analysis().SpellAndGrammarErrorStatistics("I like my scool. It is near home.");
+
+        Assert.Equal(new[] { 1, 2 }, result.Select(s => s.sentId));
+        var check = Assert.Single(result[0].checkContents);
+        Assert.Equal("拼写错误", check.checkType);
+        Assert.StartsWith("<fontcolor=red>scool</font>建议使用:<fontcolor=green>", check.checkContent);
+        Assert.Contains("school", check.checkContent);
+        Assert.Null(result[1].checkContents);
+    }
+}
