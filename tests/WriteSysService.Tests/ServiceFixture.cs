@@ -29,7 +29,12 @@ public class ServiceFixture : IDisposable
         p.WaitForExit();
         if (p.ExitCode != 0) throw new InvalidOperationException("db/start.sh failed: " + log);
         EfPostgres.Postgres.Install();
-        EfPostgres.Postgres.CreateTables("name=WriteSysEntities");
+        // Other test runs may be making the same tables at once: IF NOT EXISTS can still race, so try again.
+        for (int i = 0; ; i++)
+        {
+            try { EfPostgres.Postgres.CreateTables("name=WriteSysEntities"); break; }
+            catch (Exception) { if (i == 4) throw; System.Threading.Thread.Sleep(2000); }
+        }
         var probe = new TcpListener(IPAddress.Loopback, 0);
         probe.Start();
         string ip = "127.0.0.1:" + ((IPEndPoint)probe.LocalEndpoint).Port;
