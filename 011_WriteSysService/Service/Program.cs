@@ -16,6 +16,8 @@ namespace WriteSysService
         {
             EfPostgres.Postgres.Install();
             EfPostgres.Postgres.CreateTables("name=WriteSysEntities");
+            // "--tables": only make the model's tables (db/start.sh's hook), then stop.
+            if (Array.IndexOf(args, "--tables") >= 0) return 0;
             string ip = ConfigurationManager.AppSettings["ip"] ?? "127.0.0.1";
             using (ServiceHost host = CreateHost(ip))
             {
