@@ -511,7 +511,7 @@ namespace WriteSys.WriteManager.PersonnelManage
                     workSheet.Cells[rowIndex, 12] = stu.Address;
                 }
                 workBook.SaveAs(path, Microsoft.Office.Interop.Excel.XlFileFormat.xlExcel8, missing, missing, missing, missing, Microsoft.Office.Interop.Excel.XlSaveAsAccessMode.xlNoChange, missing, missing, missing, missing, missing);
-                System.Runtime.InteropServices.Marshal.ReleaseComObject(workBook);
+                if (System.Runtime.InteropServices.Marshal.IsComObject(workBook)) System.Runtime.InteropServices.Marshal.ReleaseComObject(workBook);
                 workBook = null;
             }
             catch (Exception ee)
@@ -525,7 +525,7 @@ namespace WriteSys.WriteManager.PersonnelManage
                     if (excel != null)
                     {
                         excel.Quit();
-                        System.Runtime.InteropServices.Marshal.ReleaseComObject(excel);
+                        if (System.Runtime.InteropServices.Marshal.IsComObject(excel)) System.Runtime.InteropServices.Marshal.ReleaseComObject(excel);
                         excel = null;
                     }
                 }
@@ -647,24 +647,24 @@ namespace WriteSys.WriteManager.PersonnelManage
                             {
                                 if (range != null)
                                 {
-                                    System.Runtime.InteropServices.Marshal.ReleaseComObject(range);
+                                    if (System.Runtime.InteropServices.Marshal.IsComObject(range)) System.Runtime.InteropServices.Marshal.ReleaseComObject(range);
                                     range = null;
                                 }
-                                System.Runtime.InteropServices.Marshal.ReleaseComObject(wsheet);
+                                if (System.Runtime.InteropServices.Marshal.IsComObject(wsheet)) System.Runtime.InteropServices.Marshal.ReleaseComObject(wsheet);
                                 wsheet = null;
                             }
                             wbk.Close(false, missing, missing);
-                            System.Runtime.InteropServices.Marshal.ReleaseComObject(wbk);
+                            if (System.Runtime.InteropServices.Marshal.IsComObject(wbk)) System.Runtime.InteropServices.Marshal.ReleaseComObject(wbk);
                             wbk = null;
                         }
                         wbks.Close();
-                        System.Runtime.InteropServices.Marshal.ReleaseComObject(wbks);
+                        if (System.Runtime.InteropServices.Marshal.IsComObject(wbks)) System.Runtime.InteropServices.Marshal.ReleaseComObject(wbks);
                         wbks = null;
                     }
                     //退出Excel程序
                     excel.Application.Workbooks.Close();
                     excel.Quit();
-                    System.Runtime.InteropServices.Marshal.ReleaseComObject(excel);
+                    if (System.Runtime.InteropServices.Marshal.IsComObject(excel)) System.Runtime.InteropServices.Marshal.ReleaseComObject(excel);
                     excel = null;
                     //强行回收Excel进程
                     GC.Collect();

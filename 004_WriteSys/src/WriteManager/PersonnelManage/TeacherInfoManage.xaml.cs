@@ -527,24 +527,24 @@ namespace WriteSys.WriteManager.PersonnelManage
 							{
 								if (rang != null)
 								{
-									System.Runtime.InteropServices.Marshal.ReleaseComObject(rang);
+									if (System.Runtime.InteropServices.Marshal.IsComObject(rang)) System.Runtime.InteropServices.Marshal.ReleaseComObject(rang);
 									rang = null;
 								}
-								System.Runtime.InteropServices.Marshal.ReleaseComObject(worksheetData);
+								if (System.Runtime.InteropServices.Marshal.IsComObject(worksheetData)) System.Runtime.InteropServices.Marshal.ReleaseComObject(worksheetData);
 								worksheetData = null;
 							}
 
 							((Microsoft.Office.Interop.Excel._Workbook)workbookData).Close(false, Nothing, Nothing);
-							System.Runtime.InteropServices.Marshal.ReleaseComObject(workbookData);
+							if (System.Runtime.InteropServices.Marshal.IsComObject(workbookData)) System.Runtime.InteropServices.Marshal.ReleaseComObject(workbookData);
 							workbookData = null;
 						}
 						workbooks.Close();
-						System.Runtime.InteropServices.Marshal.ReleaseComObject(workbooks);
+						if (System.Runtime.InteropServices.Marshal.IsComObject(workbooks)) System.Runtime.InteropServices.Marshal.ReleaseComObject(workbooks);
 						workbooks = null;
 					}
 					excelClass.Application.Workbooks.Close();
 					excelClass.Quit();
-					System.Runtime.InteropServices.Marshal.ReleaseComObject(excelClass);
+					if (System.Runtime.InteropServices.Marshal.IsComObject(excelClass)) System.Runtime.InteropServices.Marshal.ReleaseComObject(excelClass);
 					excelClass = null;
 					GC.Collect();
 				}
@@ -660,7 +660,7 @@ namespace WriteSys.WriteManager.PersonnelManage
 				}
 
 				workBook.SaveAs(path, Microsoft.Office.Interop.Excel.XlFileFormat.xlExcel8, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Microsoft.Office.Interop.Excel.XlSaveAsAccessMode.xlNoChange, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing);
-				System.Runtime.InteropServices.Marshal.ReleaseComObject(workBook);
+				if (System.Runtime.InteropServices.Marshal.IsComObject(workBook)) System.Runtime.InteropServices.Marshal.ReleaseComObject(workBook);
 				workBook = null;
 			}
 			catch (Exception ex)
@@ -674,7 +674,7 @@ namespace WriteSys.WriteManager.PersonnelManage
 					if (excel != null)
 					{
 						excel.Quit();
-						System.Runtime.InteropServices.Marshal.ReleaseComObject(excel);
+						if (System.Runtime.InteropServices.Marshal.IsComObject(excel)) System.Runtime.InteropServices.Marshal.ReleaseComObject(excel);
 						excel = null;
 					}
 				}

@@ -414,23 +414,23 @@ namespace WriteSys.WriteTeacher.CorpusManage
                             {
                                 if (myRange != null)
                                 {
-                                    Marshal.ReleaseComObject(myRange);
+                                    if (Marshal.IsComObject(myRange)) Marshal.ReleaseComObject(myRange);
                                     myRange = null;
                                 }
-                                Marshal.ReleaseComObject(myWorksheet);
+                                if (Marshal.IsComObject(myWorksheet)) Marshal.ReleaseComObject(myWorksheet);
                                 myWorksheet = null;
                             }
                             myWorkbook.Close(false, missing, missing);
-                            Marshal.ReleaseComObject(myWorkbook);
+                            if (Marshal.IsComObject(myWorkbook)) Marshal.ReleaseComObject(myWorkbook);
                             myWorkbook = null;
                         }
                         myWorkbooks.Close();
-                        Marshal.ReleaseComObject(myWorkbooks);
+                        if (Marshal.IsComObject(myWorkbooks)) Marshal.ReleaseComObject(myWorkbooks);
                         myWorkbooks = null;
                     }
                     myExcelApplication.Application.Workbooks.Close();
                     myExcelApplication.Quit();
-                    Marshal.ReleaseComObject(myExcelApplication);
+                    if (Marshal.IsComObject(myExcelApplication)) Marshal.ReleaseComObject(myExcelApplication);
                     myExcelApplication = null;
                     // Forces collection of any remaining runtime callable wrappers so the Excel
                     // process can exit.
@@ -501,7 +501,7 @@ namespace WriteSys.WriteTeacher.CorpusManage
                 myWorksbook.SaveAs(path, missing, missing, missing, missing,
                                                 missing, Excel.XlSaveAsAccessMode.xlNoChange,
                                                 missing, missing, missing, missing, missing);
-                Marshal.ReleaseComObject(myWorksbook);
+                if (Marshal.IsComObject(myWorksbook)) Marshal.ReleaseComObject(myWorksbook);
                 myWorksbook = null;
             }
             catch (Exception ex)
@@ -513,7 +513,7 @@ namespace WriteSys.WriteTeacher.CorpusManage
                 if (myExcel != null)
                 {
                     myExcel.Quit();
-                    Marshal.ReleaseComObject(myExcel);
+                    if (Marshal.IsComObject(myExcel)) Marshal.ReleaseComObject(myExcel);
                     myExcel = null;
                 }
             }

@@ -237,26 +237,26 @@ namespace WriteSys.WriteTeacher.CorpusManage
                             {
                                 if (range != null)
                                 {
-                                    System.Runtime.InteropServices.Marshal.ReleaseComObject(range);
+                                    if (System.Runtime.InteropServices.Marshal.IsComObject(range)) System.Runtime.InteropServices.Marshal.ReleaseComObject(range);
                                     range = null;
                                 }
-                                System.Runtime.InteropServices.Marshal.ReleaseComObject(workSheet);
+                                if (System.Runtime.InteropServices.Marshal.IsComObject(workSheet)) System.Runtime.InteropServices.Marshal.ReleaseComObject(workSheet);
                                 workSheet = null;
                             }
 
                             ((_Workbook)workBook).Close(false, Nothing, Nothing);
-                            System.Runtime.InteropServices.Marshal.ReleaseComObject(workBook);
+                            if (System.Runtime.InteropServices.Marshal.IsComObject(workBook)) System.Runtime.InteropServices.Marshal.ReleaseComObject(workBook);
                             workBook = null;
                         }
 
                         workBooks.Close();
-                        System.Runtime.InteropServices.Marshal.ReleaseComObject(workBooks);
+                        if (System.Runtime.InteropServices.Marshal.IsComObject(workBooks)) System.Runtime.InteropServices.Marshal.ReleaseComObject(workBooks);
                         workBooks = null;
                     }
 
                     excelApp.Application.Workbooks.Close();//关闭Workbooks
                     excelApp.Quit();
-                    System.Runtime.InteropServices.Marshal.ReleaseComObject(excelApp);
+                    if (System.Runtime.InteropServices.Marshal.IsComObject(excelApp)) System.Runtime.InteropServices.Marshal.ReleaseComObject(excelApp);
                     excelApp = null;
                     // This collects any runtime callable wrappers still alive, so the Excel
                     // instance started here can exit.
@@ -315,7 +315,7 @@ namespace WriteSys.WriteTeacher.CorpusManage
                 }
                 _workbook.SaveAs(path, Nothing, Nothing, Nothing, Nothing, Nothing, Microsoft.Office.Interop.Excel.XlSaveAsAccessMode.xlNoChange,
                     Nothing, Nothing, Nothing, Nothing, Nothing);
-                System.Runtime.InteropServices.Marshal.ReleaseComObject(_workbook);
+                if (System.Runtime.InteropServices.Marshal.IsComObject(_workbook)) System.Runtime.InteropServices.Marshal.ReleaseComObject(_workbook);
                 _workbook = null;
             }
             catch (Exception error)
@@ -327,7 +327,7 @@ namespace WriteSys.WriteTeacher.CorpusManage
                 if (application != null)
                 {
                     application.Quit();
-                    System.Runtime.InteropServices.Marshal.ReleaseComObject(application);
+                    if (System.Runtime.InteropServices.Marshal.IsComObject(application)) System.Runtime.InteropServices.Marshal.ReleaseComObject(application);
                     application = null;
                 }
             }

@@ -417,29 +417,29 @@ namespace WriteSys.WriteTeacher.CorpusManage
                             {
                                 if (range != null)
                                 {
-                                    System.Runtime.InteropServices.Marshal.ReleaseComObject(range);
+                                    if (System.Runtime.InteropServices.Marshal.IsComObject(range)) System.Runtime.InteropServices.Marshal.ReleaseComObject(range);
                                     range = null;
                                 }
 
-                                System.Runtime.InteropServices.Marshal.ReleaseComObject(wsss);
+                                if (System.Runtime.InteropServices.Marshal.IsComObject(wsss)) System.Runtime.InteropServices.Marshal.ReleaseComObject(wsss);
 
                                 wsss = null;
                             }
 
                             // Passing false discards any changes made to the source file.
                             wbss.Close(false, missing, missing);
-                            System.Runtime.InteropServices.Marshal.ReleaseComObject(wbss);
+                            if (System.Runtime.InteropServices.Marshal.IsComObject(wbss)) System.Runtime.InteropServices.Marshal.ReleaseComObject(wbss);
                             wbss = null;
 
                         }
                         wbsss.Close();
-                        System.Runtime.InteropServices.Marshal.ReleaseComObject(wbsss);
+                        if (System.Runtime.InteropServices.Marshal.IsComObject(wbsss)) System.Runtime.InteropServices.Marshal.ReleaseComObject(wbsss);
                         wbsss = null;
                     }
                     excelApp.Application.Workbooks.Close();
                     excelApp.Quit();
 
-                    System.Runtime.InteropServices.Marshal.ReleaseComObject(excelApp);
+                    if (System.Runtime.InteropServices.Marshal.IsComObject(excelApp)) System.Runtime.InteropServices.Marshal.ReleaseComObject(excelApp);
                     excelApp = null;
 
                     GC.Collect();
@@ -504,7 +504,7 @@ namespace WriteSys.WriteTeacher.CorpusManage
                 wb.SaveAs(path, missing, missing, missing, missing, missing, Excel.XlSaveAsAccessMode.xlNoChange, missing, missing, missing, missing, missing);
 
                 //释放Excel资源
-                System.Runtime.InteropServices.Marshal.ReleaseComObject(wb);
+                if (System.Runtime.InteropServices.Marshal.IsComObject(wb)) System.Runtime.InteropServices.Marshal.ReleaseComObject(wb);
                 wb = null;
             }
             catch (Exception e)
@@ -519,7 +519,7 @@ namespace WriteSys.WriteTeacher.CorpusManage
                 if (excelApp != null)
                 {
                     excelApp.Quit();
-                    System.Runtime.InteropServices.Marshal.ReleaseComObject(excelApp);
+                    if (System.Runtime.InteropServices.Marshal.IsComObject(excelApp)) System.Runtime.InteropServices.Marshal.ReleaseComObject(excelApp);
                     excelApp = null;
                 }
             }

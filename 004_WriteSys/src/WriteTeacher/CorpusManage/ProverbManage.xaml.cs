@@ -424,25 +424,25 @@ namespace WriteSys.WriteTeacher.CorpusManage
                             {
                                 if (range != null)
                                 {
-                                    System.Runtime.InteropServices.Marshal.ReleaseComObject(range);
+                                    if (System.Runtime.InteropServices.Marshal.IsComObject(range)) System.Runtime.InteropServices.Marshal.ReleaseComObject(range);
                                     range = null;
                                 }
-                                System.Runtime.InteropServices.Marshal.ReleaseComObject(worksheet);
+                                if (System.Runtime.InteropServices.Marshal.IsComObject(worksheet)) System.Runtime.InteropServices.Marshal.ReleaseComObject(worksheet);
                                 worksheet = null;
                             }
                             // Closing with false discards any changes, so the source file is left
                             // as it was.
                             workbook.Close(false, missing, missing);
-                            System.Runtime.InteropServices.Marshal.ReleaseComObject(workbook);
+                            if (System.Runtime.InteropServices.Marshal.IsComObject(workbook)) System.Runtime.InteropServices.Marshal.ReleaseComObject(workbook);
                             workbook = null;
                         }
                         workbooks.Close();
-                        System.Runtime.InteropServices.Marshal.ReleaseComObject(workbooks);
+                        if (System.Runtime.InteropServices.Marshal.IsComObject(workbooks)) System.Runtime.InteropServices.Marshal.ReleaseComObject(workbooks);
                         workbooks = null;
                     }
                     excelApp.Application.Workbooks.Close();
                     excelApp.Quit();
-                    System.Runtime.InteropServices.Marshal.ReleaseComObject(excelApp);
+                    if (System.Runtime.InteropServices.Marshal.IsComObject(excelApp)) System.Runtime.InteropServices.Marshal.ReleaseComObject(excelApp);
                     excelApp = null;
                     // Collecting here finalizes any remaining runtime callable wrappers so the
                     // Excel process can exit.
@@ -534,7 +534,7 @@ namespace WriteSys.WriteTeacher.CorpusManage
                    Microsoft.Office.Interop.Excel.XlSaveAsAccessMode.xlNoChange, missing,
                     missing, missing, missing, missing);
                 //释放工作簿
-                System.Runtime.InteropServices.Marshal.ReleaseComObject(xBk);
+                if (System.Runtime.InteropServices.Marshal.IsComObject(xBk)) System.Runtime.InteropServices.Marshal.ReleaseComObject(xBk);
                 xBk = null;
             }
             catch (Exception ex)
@@ -546,7 +546,7 @@ namespace WriteSys.WriteTeacher.CorpusManage
                 if (app != null)
                 {
                     app.Quit();
-                    System.Runtime.InteropServices.Marshal.ReleaseComObject(app);
+                    if (System.Runtime.InteropServices.Marshal.IsComObject(app)) System.Runtime.InteropServices.Marshal.ReleaseComObject(app);
                     app = null;
                 }
             }

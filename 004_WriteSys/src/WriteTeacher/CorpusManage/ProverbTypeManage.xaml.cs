@@ -188,25 +188,25 @@ namespace WriteSys.WriteTeacher.CorpusManage
                             {
                                 if (range != null)
                                 {
-                                    Marshal.ReleaseComObject(range);
+                                    if (Marshal.IsComObject(range)) Marshal.ReleaseComObject(range);
                                     range = null;
                                 }
-                                Marshal.ReleaseComObject(worksheet);
+                                if (Marshal.IsComObject(worksheet)) Marshal.ReleaseComObject(worksheet);
                                 worksheet = null;
                             }
                             ((Microsoft.Office.Interop.Excel._Workbook)workbook).Close(false, missing, missing);
-                            Marshal.ReleaseComObject(workbook);
+                            if (Marshal.IsComObject(workbook)) Marshal.ReleaseComObject(workbook);
                             workbook = null;
 
                         }
                         workbooks.Close();
-                        Marshal.ReleaseComObject(workbooks);
+                        if (Marshal.IsComObject(workbooks)) Marshal.ReleaseComObject(workbooks);
                         workbooks = null;
 
                     }
                     myExcel.Application.Workbooks.Close();
                     myExcel.Quit();
-                    Marshal.ReleaseComObject(myExcel);
+                    if (Marshal.IsComObject(myExcel)) Marshal.ReleaseComObject(myExcel);
                     myExcel = null;
                     GC.Collect();
                 }
@@ -257,7 +257,7 @@ namespace WriteSys.WriteTeacher.CorpusManage
 
                 }
                 WorkBook.SaveAs(path, missing, missing, missing, missing, missing, Microsoft.Office.Interop.Excel.XlSaveAsAccessMode.xlNoChange, missing, missing, missing, missing, missing);
-                Marshal.ReleaseComObject(WorkBook);
+                if (Marshal.IsComObject(WorkBook)) Marshal.ReleaseComObject(WorkBook);
                 WorkBook = null;
             }
             catch (Exception ex)
@@ -272,7 +272,7 @@ namespace WriteSys.WriteTeacher.CorpusManage
                     if (m_XlApp != null)
                     {
                         m_XlApp.Quit();
-                        Marshal.ReleaseComObject(m_XlApp);
+                        if (Marshal.IsComObject(m_XlApp)) Marshal.ReleaseComObject(m_XlApp);
                         m_XlApp = null;
                     }
 

@@ -520,7 +520,7 @@ namespace WriteSys.WriteTeacher.CorpusManage
                 xBook.SaveAs(path, Value, Value, Value, Value, Value,
 Excel.XlSaveAsAccessMode.xlNoChange, Value, Value, Value, Value, Value);
 
-                System.Runtime.InteropServices.Marshal.ReleaseComObject(xBook);
+                if (System.Runtime.InteropServices.Marshal.IsComObject(xBook)) System.Runtime.InteropServices.Marshal.ReleaseComObject(xBook);
                 xBook = null;
             }
             catch (Exception)
@@ -539,7 +539,7 @@ Excel.XlSaveAsAccessMode.xlNoChange, Value, Value, Value, Value, Value);
                     myExcel.Quit();
                     // Releasing the COM reference and collecting lets the Excel process end once
                     // Quit has run.
-                    System.Runtime.InteropServices.Marshal.ReleaseComObject(myExcel);
+                    if (System.Runtime.InteropServices.Marshal.IsComObject(myExcel)) System.Runtime.InteropServices.Marshal.ReleaseComObject(myExcel);
                     myExcel = null;
                 }
             }
@@ -709,25 +709,25 @@ Excel.XlSaveAsAccessMode.xlNoChange, Value, Value, Value, Value, Value);
                         {
                             if (range != null)
                             {
-                                System.Runtime.InteropServices.Marshal.ReleaseComObject(range);
+                                if (System.Runtime.InteropServices.Marshal.IsComObject(range)) System.Runtime.InteropServices.Marshal.ReleaseComObject(range);
                                 range = null;
                             }
-                            System.Runtime.InteropServices.Marshal.ReleaseComObject(mySheet);
+                            if (System.Runtime.InteropServices.Marshal.IsComObject(mySheet)) System.Runtime.InteropServices.Marshal.ReleaseComObject(mySheet);
                             mySheet = null;
                         }
                         (myBook as Excel._Workbook).Close(false, oMissing, oMissing);
-                        System.Runtime.InteropServices.Marshal.ReleaseComObject(myBook);
+                        if (System.Runtime.InteropServices.Marshal.IsComObject(myBook)) System.Runtime.InteropServices.Marshal.ReleaseComObject(myBook);
                         myBook = null;
                     }
                     if (myBooks != null)
                     {
                         myBooks.Close();
-                        System.Runtime.InteropServices.Marshal.ReleaseComObject(myBooks);
+                        if (System.Runtime.InteropServices.Marshal.IsComObject(myBooks)) System.Runtime.InteropServices.Marshal.ReleaseComObject(myBooks);
                         myBooks = null;
                     }
                     myExcel.Application.Workbooks.Close();
                     myExcel.Quit();
-                    System.Runtime.InteropServices.Marshal.ReleaseComObject(myExcel);
+                    if (System.Runtime.InteropServices.Marshal.IsComObject(myExcel)) System.Runtime.InteropServices.Marshal.ReleaseComObject(myExcel);
                     myExcel = null;
                     GC.Collect(); //系统自动回收资源  
 

@@ -343,26 +343,26 @@ namespace WriteSys.WriteTeacher.CorpusManage
                             {
                                 if (range != null)
                                 {
-                                    System.Runtime.InteropServices.Marshal.ReleaseComObject(range);
+                                    if (System.Runtime.InteropServices.Marshal.IsComObject(range)) System.Runtime.InteropServices.Marshal.ReleaseComObject(range);
                                     range = null;
                                 }
-                                System.Runtime.InteropServices.Marshal.ReleaseComObject(worksheet);
+                                if (System.Runtime.InteropServices.Marshal.IsComObject(worksheet)) System.Runtime.InteropServices.Marshal.ReleaseComObject(worksheet);
                                 worksheet = null;
                             }
 
                             ((Excel._Workbook)workbook).Close(false, missing, missing);
-                            System.Runtime.InteropServices.Marshal.ReleaseComObject(workbook);
+                            if (System.Runtime.InteropServices.Marshal.IsComObject(workbook)) System.Runtime.InteropServices.Marshal.ReleaseComObject(workbook);
                             workbook = null;
                         }
 
                         workbooks.Close();
-                        System.Runtime.InteropServices.Marshal.ReleaseComObject(workbooks);
+                        if (System.Runtime.InteropServices.Marshal.IsComObject(workbooks)) System.Runtime.InteropServices.Marshal.ReleaseComObject(workbooks);
                         workbooks = null;
                     }
 
                     excel_app.Application.Workbooks.Close();
                     excel_app.Quit();
-                    System.Runtime.InteropServices.Marshal.ReleaseComObject(excel_app);
+                    if (System.Runtime.InteropServices.Marshal.IsComObject(excel_app)) System.Runtime.InteropServices.Marshal.ReleaseComObject(excel_app);
                     excel_app = null;
 
                     // garbage collection

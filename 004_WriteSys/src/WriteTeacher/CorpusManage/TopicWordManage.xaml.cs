@@ -389,7 +389,7 @@ namespace WriteSys.WriteTeacher.CorpusManage
 
                 // Missing for every optional argument lets Excel use its defaults.
                 workbooks.SaveAs(path, value, value, value, value, value, Microsoft.Office.Interop.Excel.XlSaveAsAccessMode.xlNoChange, value, value, value, value, value);
-                System.Runtime.InteropServices.Marshal.ReleaseComObject(workbooks);
+                if (System.Runtime.InteropServices.Marshal.IsComObject(workbooks)) System.Runtime.InteropServices.Marshal.ReleaseComObject(workbooks);
                 workbooks = null;
             }
             catch (Exception ex)
@@ -401,7 +401,7 @@ namespace WriteSys.WriteTeacher.CorpusManage
                 if (excel!= null)
                 {
                     excel.Quit();
-                    System.Runtime.InteropServices.Marshal.ReleaseComObject(excel);
+                    if (System.Runtime.InteropServices.Marshal.IsComObject(excel)) System.Runtime.InteropServices.Marshal.ReleaseComObject(excel);
                     excel = null;
                 }
             }
@@ -574,13 +574,13 @@ namespace WriteSys.WriteTeacher.CorpusManage
                 if (wordDoc != null)
                 {
                     wordDoc.Close(ref isVisable, ref oMissing, ref oMissing);
-                    System.Runtime.InteropServices.Marshal.ReleaseComObject(wordDoc);
+                    if (System.Runtime.InteropServices.Marshal.IsComObject(wordDoc)) System.Runtime.InteropServices.Marshal.ReleaseComObject(wordDoc);
                     wordDoc = null;
                 }
                 if (wordApp != null)
                 {
                     wordApp.Quit(ref oMissing, ref oMissing, ref isAddRecent);
-                    System.Runtime.InteropServices.Marshal.ReleaseComObject(wordApp);
+                    if (System.Runtime.InteropServices.Marshal.IsComObject(wordApp)) System.Runtime.InteropServices.Marshal.ReleaseComObject(wordApp);
                     wordApp = null;
                 }
 
@@ -741,13 +741,13 @@ namespace WriteSys.WriteTeacher.CorpusManage
                     // beyond the SaveAs above. If Open failed, wordDoc is null and only Word
                     // itself is quit and released.
                     wordDoc.Close(ref isVisable, ref oMissing, ref oMissing);
-                    System.Runtime.InteropServices.Marshal.ReleaseComObject(wordDoc);
+                    if (System.Runtime.InteropServices.Marshal.IsComObject(wordDoc)) System.Runtime.InteropServices.Marshal.ReleaseComObject(wordDoc);
                     wordDoc = null;
                 }
                 if (wordApp != null)
                 {
                     wordApp.Quit(ref oMissing, ref oMissing, ref isAddRecent);
-                    System.Runtime.InteropServices.Marshal.ReleaseComObject(wordApp);
+                    if (System.Runtime.InteropServices.Marshal.IsComObject(wordApp)) System.Runtime.InteropServices.Marshal.ReleaseComObject(wordApp);
                     wordApp = null;
                 }
 

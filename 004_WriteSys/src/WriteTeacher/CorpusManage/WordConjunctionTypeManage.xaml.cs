@@ -224,25 +224,25 @@ namespace WriteSys.WriteTeacher.CorpusManage
                         {
                             if (range != null)
                             {
-                                Marshal.ReleaseComObject(range);
+                                if (Marshal.IsComObject(range)) Marshal.ReleaseComObject(range);
                                 range = null;
                             }
                             if (workSheet != null)
                             {
-                                Marshal.ReleaseComObject(workSheet);
+                                if (Marshal.IsComObject(workSheet)) Marshal.ReleaseComObject(workSheet);
                                 workSheet = null;
                             }
                             workBook.Close(false, missing, missing);
-                            Marshal.ReleaseComObject(workBook);
+                            if (Marshal.IsComObject(workBook)) Marshal.ReleaseComObject(workBook);
                             workBook = null;
                         }
                         workbooks.Close();
-                        Marshal.ReleaseComObject(workbooks);
+                        if (Marshal.IsComObject(workbooks)) Marshal.ReleaseComObject(workbooks);
                         workbooks = null;
                     }
                     excelApp.Application.Workbooks.Close();
                     excelApp.Quit();
-                    Marshal.ReleaseComObject(excelApp);
+                    if (Marshal.IsComObject(excelApp)) Marshal.ReleaseComObject(excelApp);
                     excelApp = null;
                     // This collects any runtime callable wrappers still holding Excel references
                     // so the process can exit.
@@ -300,7 +300,7 @@ namespace WriteSys.WriteTeacher.CorpusManage
                     range2.Value2 = p.ConjunctionTypeName;
                 }
                 workBook.SaveAs(path, missing, missing, missing, missing, missing, Excel.XlSaveAsAccessMode.xlNoChange, missing, missing, missing, missing, missing);
-                Marshal.ReleaseComObject(workBook);
+                if (Marshal.IsComObject(workBook)) Marshal.ReleaseComObject(workBook);
                 workBook = null;
 
             }
@@ -315,7 +315,7 @@ namespace WriteSys.WriteTeacher.CorpusManage
                 if (excelApp != null)
                 {
                     excelApp.Quit();
-                    Marshal.ReleaseComObject(excelApp);
+                    if (Marshal.IsComObject(excelApp)) Marshal.ReleaseComObject(excelApp);
                     excelApp = null;
                 }
             }

@@ -381,25 +381,25 @@ namespace WriteSys.WriteTeacher.CorpusManage
                             {
                                 if (range != null)
                                 {
-                                    System.Runtime.InteropServices.Marshal.ReleaseComObject(range);
+                                    if (System.Runtime.InteropServices.Marshal.IsComObject(range)) System.Runtime.InteropServices.Marshal.ReleaseComObject(range);
                                     range = null;
                                 }
-                                System.Runtime.InteropServices.Marshal.ReleaseComObject(xlSht);
+                                if (System.Runtime.InteropServices.Marshal.IsComObject(xlSht)) System.Runtime.InteropServices.Marshal.ReleaseComObject(xlSht);
                                 xlSht = null;
                             }
                             // Passing false closes the workbook without saving, so the source file
                             // is never written.
                             xlWbk.Close(false, ojb, ojb);
-                            System.Runtime.InteropServices.Marshal.ReleaseComObject(xlWbk);
+                            if (System.Runtime.InteropServices.Marshal.IsComObject(xlWbk)) System.Runtime.InteropServices.Marshal.ReleaseComObject(xlWbk);
                             xlWbk = null;
                         }
                         xlWbks.Close();
-                        System.Runtime.InteropServices.Marshal.ReleaseComObject(xlWbks);
+                        if (System.Runtime.InteropServices.Marshal.IsComObject(xlWbks)) System.Runtime.InteropServices.Marshal.ReleaseComObject(xlWbks);
                         xlWbks = null;
                     }
                     xlApp.Application.Workbooks.Close();
                     xlApp.Quit();
-                    System.Runtime.InteropServices.Marshal.ReleaseComObject(xlApp);
+                    if (System.Runtime.InteropServices.Marshal.IsComObject(xlApp)) System.Runtime.InteropServices.Marshal.ReleaseComObject(xlApp);
                     xlApp = null;
                     GC.Collect();
                 }
@@ -505,7 +505,7 @@ namespace WriteSys.WriteTeacher.CorpusManage
                     missing, missing, missing, missing, missing,
                     Microsoft.Office.Interop.Excel.XlSaveAsAccessMode.xlNoChange,
                     missing, missing, missing, missing, missing);
-                Marshal.ReleaseComObject(book);
+                if (Marshal.IsComObject(book)) Marshal.ReleaseComObject(book);
                 book = null;
 
                 #endregion
@@ -520,7 +520,7 @@ namespace WriteSys.WriteTeacher.CorpusManage
                 if (excel != null)
                 {
                     excel.Quit();
-                    Marshal.ReleaseComObject(excel);
+                    if (Marshal.IsComObject(excel)) Marshal.ReleaseComObject(excel);
                     excel = null;
                 }
             }

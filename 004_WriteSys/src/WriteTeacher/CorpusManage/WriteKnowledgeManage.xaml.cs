@@ -388,26 +388,26 @@ namespace WriteSys.WriteTeacher.CorpusManage
                             {
                                 if (range != null)
                                 {
-                                    System.Runtime.InteropServices.Marshal.ReleaseComObject(range);
+                                    if (System.Runtime.InteropServices.Marshal.IsComObject(range)) System.Runtime.InteropServices.Marshal.ReleaseComObject(range);
                                     range = null;
                                 }
 
-                                System.Runtime.InteropServices.Marshal.ReleaseComObject(worksheet);
+                                if (System.Runtime.InteropServices.Marshal.IsComObject(worksheet)) System.Runtime.InteropServices.Marshal.ReleaseComObject(worksheet);
                                 worksheet = null;
                             }
                             workbook.Close(false, missing, missing);
-                            System.Runtime.InteropServices.Marshal.ReleaseComObject(workbook);
+                            if (System.Runtime.InteropServices.Marshal.IsComObject(workbook)) System.Runtime.InteropServices.Marshal.ReleaseComObject(workbook);
                             workbook = null;
                         }
                         workbooks.Close();
-                        System.Runtime.InteropServices.Marshal.ReleaseComObject(workbooks);
+                        if (System.Runtime.InteropServices.Marshal.IsComObject(workbooks)) System.Runtime.InteropServices.Marshal.ReleaseComObject(workbooks);
                         workbooks = null;
                     }
 
                     excelApp.Application.Workbooks.Close();
 
                     excelApp.Quit();
-                    System.Runtime.InteropServices.Marshal.ReleaseComObject(excelApp);
+                    if (System.Runtime.InteropServices.Marshal.IsComObject(excelApp)) System.Runtime.InteropServices.Marshal.ReleaseComObject(excelApp);
                     excelApp = null;
                     GC.Collect();
                 }
@@ -464,7 +464,7 @@ namespace WriteSys.WriteTeacher.CorpusManage
                     c2.Value2 = myItem.WriteKnowledgeContent;
                 }
                 bookDest.SaveAs(path, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Excel.XlSaveAsAccessMode.xlNoChange, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing);
-                System.Runtime.InteropServices.Marshal.ReleaseComObject(bookDest);
+                if (System.Runtime.InteropServices.Marshal.IsComObject(bookDest)) System.Runtime.InteropServices.Marshal.ReleaseComObject(bookDest);
                 bookDest = null;
             }
             catch (Exception ex)
@@ -479,7 +479,7 @@ namespace WriteSys.WriteTeacher.CorpusManage
                 {
 
                     excel.Quit();
-                    System.Runtime.InteropServices.Marshal.ReleaseComObject(excel);
+                    if (System.Runtime.InteropServices.Marshal.IsComObject(excel)) System.Runtime.InteropServices.Marshal.ReleaseComObject(excel);
                     excel = null;
                 }
             }

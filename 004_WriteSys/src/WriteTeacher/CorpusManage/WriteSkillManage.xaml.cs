@@ -326,25 +326,25 @@ namespace WriteSys.WriteTeacher.CorpusManage
                                 if (excelRange != null)
                                 {
                                     //释放内存
-                                    System.Runtime.InteropServices.Marshal.ReleaseComObject(excelRange);
+                                    if (System.Runtime.InteropServices.Marshal.IsComObject(excelRange)) System.Runtime.InteropServices.Marshal.ReleaseComObject(excelRange);
                                     excelRange = null;
                                 }
-                                System.Runtime.InteropServices.Marshal.ReleaseComObject(excelWorksheet);
+                                if (System.Runtime.InteropServices.Marshal.IsComObject(excelWorksheet)) System.Runtime.InteropServices.Marshal.ReleaseComObject(excelWorksheet);
                                 excelWorksheet = null;
                             }
                             //不保存，直接关闭
                             excelWorkbook.Close(false, missing, missing);
-                            System.Runtime.InteropServices.Marshal.ReleaseComObject(excelWorkbook);
+                            if (System.Runtime.InteropServices.Marshal.IsComObject(excelWorkbook)) System.Runtime.InteropServices.Marshal.ReleaseComObject(excelWorkbook);
                             excelWorkbook = null;
                         }
                         excelWorkbooks.Close();
-                        System.Runtime.InteropServices.Marshal.ReleaseComObject(excelWorkbooks);
+                        if (System.Runtime.InteropServices.Marshal.IsComObject(excelWorkbooks)) System.Runtime.InteropServices.Marshal.ReleaseComObject(excelWorkbooks);
                         excelWorkbooks = null;
                     }
                     //关闭excel
                     excel.Application.Workbooks.Close();
                     excel.Quit();
-                    System.Runtime.InteropServices.Marshal.ReleaseComObject(excel);
+                    if (System.Runtime.InteropServices.Marshal.IsComObject(excel)) System.Runtime.InteropServices.Marshal.ReleaseComObject(excel);
                     excel = null;
                     //释放dispose对象的资源 
                     GC.Collect();
@@ -417,7 +417,7 @@ namespace WriteSys.WriteTeacher.CorpusManage
 
                 Microsoft.Office.Interop.Excel.XlSaveAsAccessMode.xlNoChange, missing, missing, missing, missing, missing);
                 //释放内存，Excel进程才会自动消失
-                System.Runtime.InteropServices.Marshal.ReleaseComObject(workbook);
+                if (System.Runtime.InteropServices.Marshal.IsComObject(workbook)) System.Runtime.InteropServices.Marshal.ReleaseComObject(workbook);
                 workbook = null;
             }
             catch (Exception ex)
@@ -431,7 +431,7 @@ namespace WriteSys.WriteTeacher.CorpusManage
                 try
                 {
                     excel.Quit();
-                    System.Runtime.InteropServices.Marshal.ReleaseComObject(excel);
+                    if (System.Runtime.InteropServices.Marshal.IsComObject(excel)) System.Runtime.InteropServices.Marshal.ReleaseComObject(excel);
                     excel = null;
                 }
                 catch

@@ -412,26 +412,26 @@ namespace WriteSys.WriteTeacher.CorpusManage
                             {
                                 if (rg != null)
                                 {
-                                    Marshal.ReleaseComObject(rg);
+                                    if (Marshal.IsComObject(rg)) Marshal.ReleaseComObject(rg);
                                     rg = null;
                                 }
-                                Marshal.ReleaseComObject(ws);
+                                if (Marshal.IsComObject(ws)) Marshal.ReleaseComObject(ws);
                                 ws = null;
                             }
 
                             ((Excel._Workbook)wb).Close(false, missing, missing);
-                            Marshal.ReleaseComObject(wb);
+                            if (Marshal.IsComObject(wb)) Marshal.ReleaseComObject(wb);
                             wb = null;
                         }
 
                         wbs.Close();
-                        Marshal.ReleaseComObject(wbs);
+                        if (Marshal.IsComObject(wbs)) Marshal.ReleaseComObject(wbs);
                         wbs = null;
                     }
 
                     excel.Application.Workbooks.Close();
                     excel.Quit();
-                    Marshal.ReleaseComObject(excel);
+                    if (Marshal.IsComObject(excel)) Marshal.ReleaseComObject(excel);
                     excel = null;
                     // Lets the runtime finalize the Range wrappers created in the loop, which are
                     // not released one by one.
@@ -515,7 +515,7 @@ namespace WriteSys.WriteTeacher.CorpusManage
                     workbook.SaveAs(@path, missing, missing, missing, missing, missing, Excel.XlSaveAsAccessMode.xlNoChange,
                       missing, missing, missing, missing, missing);
 
-                    Marshal.ReleaseComObject(workbook);
+                    if (Marshal.IsComObject(workbook)) Marshal.ReleaseComObject(workbook);
                     workbook = null;
                 }
             }
@@ -528,7 +528,7 @@ namespace WriteSys.WriteTeacher.CorpusManage
                 if (excel != null)
                 {
                     excel.Quit();
-                    Marshal.ReleaseComObject(excel);
+                    if (Marshal.IsComObject(excel)) Marshal.ReleaseComObject(excel);
                     excel = null;
                 }
             }

@@ -337,29 +337,29 @@ namespace WriteSys.WriteTeacher.Essay
                             {
                                 if (oRng != null)
                                 {
-                                    Marshal.ReleaseComObject(oRng);
+                                    if (Marshal.IsComObject(oRng)) Marshal.ReleaseComObject(oRng);
                                     oRng = null;
                                 }
                                 //释放oSheet对象
-                                Marshal.ReleaseComObject(oSheet);
+                                if (Marshal.IsComObject(oSheet)) Marshal.ReleaseComObject(oSheet);
                                 oSheet = null;
                             }
                             // False closes without saving, so the source file is left as it was.
                             oWB.Close(false, missValue, missValue);
-                            Marshal.ReleaseComObject(oWB);
+                            if (Marshal.IsComObject(oWB)) Marshal.ReleaseComObject(oWB);
                             oWB = null;
                         }
                         #endregion
                         #region 关闭oWBs对象
                         oWBs.Close();
-                        Marshal.ReleaseComObject(oWBs);
+                        if (Marshal.IsComObject(oWBs)) Marshal.ReleaseComObject(oWBs);
                         oWBs = null;
                         #endregion
                     }
                     #region 释放oXL对象
                     oXL.Application.Workbooks.Close();
                     oXL.Quit();
-                    Marshal.ReleaseComObject(oXL);     //释放对象，必须释放，否则会不定时出现残留进程               
+                    if (Marshal.IsComObject(oXL)) Marshal.ReleaseComObject(oXL);     //释放对象，必须释放，否则会不定时出现残留进程               
                     oXL = null;
                     // Collects wrappers for UsedRange and Cells objects that were never released
                     // one by one, so the Excel process can exit.
@@ -446,7 +446,7 @@ namespace WriteSys.WriteTeacher.Essay
                               Nothing, Nothing, Nothing, Nothing, Nothing);
 
                 // The workbook is released only on success; Quit in finally runs either way.
-                System.Runtime.InteropServices.Marshal.ReleaseComObject(objBook);
+                if (System.Runtime.InteropServices.Marshal.IsComObject(objBook)) System.Runtime.InteropServices.Marshal.ReleaseComObject(objBook);
                 objBook = null;
             }
             catch (Exception ex)
@@ -461,7 +461,7 @@ namespace WriteSys.WriteTeacher.Essay
                     if (objExcel != null)
                     {
                         objExcel.Quit();
-                        System.Runtime.InteropServices.Marshal.ReleaseComObject(objExcel);
+                        if (System.Runtime.InteropServices.Marshal.IsComObject(objExcel)) System.Runtime.InteropServices.Marshal.ReleaseComObject(objExcel);
                         objExcel = null;
                     }
                 }

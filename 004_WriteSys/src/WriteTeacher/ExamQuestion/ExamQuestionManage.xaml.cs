@@ -377,7 +377,7 @@ namespace WriteSys.WriteTeacher.ExamQuestion
                 // Workbook is released before the application object, and the application is quit
                 // before it is released.
                 ExcelBook.SaveAs(path, oMissing, oMissing, oMissing, oMissing, oMissing, XlSaveAsAccessMode.xlNoChange, oMissing, oMissing, oMissing, oMissing, oMissing);
-                Marshal.ReleaseComObject(ExcelBook);
+                if (Marshal.IsComObject(ExcelBook)) Marshal.ReleaseComObject(ExcelBook);
                 ExcelBook = null;
             }
             catch (Exception)
@@ -389,7 +389,7 @@ namespace WriteSys.WriteTeacher.ExamQuestion
                 if (ExcelApp != null)
                 {
                     ExcelApp.Quit();
-                    Marshal.ReleaseComObject(ExcelApp);
+                    if (Marshal.IsComObject(ExcelApp)) Marshal.ReleaseComObject(ExcelApp);
                     ExcelApp = null;
                 }
             }
@@ -541,23 +541,23 @@ namespace WriteSys.WriteTeacher.ExamQuestion
                             {
                                 if (range != null)
                                 {
-                                    Marshal.ReleaseComObject(range);
+                                    if (Marshal.IsComObject(range)) Marshal.ReleaseComObject(range);
                                     range = null;
                                 }
-                                Marshal.ReleaseComObject(worksheet);
+                                if (Marshal.IsComObject(worksheet)) Marshal.ReleaseComObject(worksheet);
                                 worksheet = null;
                             }
                             workbook.Close(false, oMissing, oMissing);  //关闭工作簿   
-                            Marshal.ReleaseComObject(workbook);
+                            if (Marshal.IsComObject(workbook)) Marshal.ReleaseComObject(workbook);
                             workbook = null;
                         }
                         workbooks.Close();  //关闭所有工作簿
-                        Marshal.ReleaseComObject(workbooks);
+                        if (Marshal.IsComObject(workbooks)) Marshal.ReleaseComObject(workbooks);
                         workbooks = null;
                     }
                     ExcelCopyApp.Application.Workbooks.Close();    //关闭所有工作簿   
                     ExcelCopyApp.Quit();    //关闭Excel应用程序     
-                    Marshal.ReleaseComObject(ExcelCopyApp); //释放Excel应用程序   
+                    if (Marshal.IsComObject(ExcelCopyApp)) Marshal.ReleaseComObject(ExcelCopyApp); //释放Excel应用程序   
                     ExcelCopyApp = null;
                     GC.Collect();   //垃圾回收    
                 }               

@@ -545,27 +545,27 @@ namespace WriteSys.WriteTeacher.SentManage
                             {
                                 if (rgRange != null)
                                 {
-                                    System.Runtime.InteropServices.Marshal.ReleaseComObject(rgRange);
+                                    if (System.Runtime.InteropServices.Marshal.IsComObject(rgRange)) System.Runtime.InteropServices.Marshal.ReleaseComObject(rgRange);
                                     rgRange = null;
                                 }
-                                System.Runtime.InteropServices.Marshal.ReleaseComObject(shSheet);
+                                if (System.Runtime.InteropServices.Marshal.IsComObject(shSheet)) System.Runtime.InteropServices.Marshal.ReleaseComObject(shSheet);
                                 shSheet = null;
                             }
                             //关闭xlWb
                             ((Microsoft.Office.Interop.Excel._Workbook)xlWb).Close(false, nothing, nothing);
-                            System.Runtime.InteropServices.Marshal.ReleaseComObject(xlWb);
+                            if (System.Runtime.InteropServices.Marshal.IsComObject(xlWb)) System.Runtime.InteropServices.Marshal.ReleaseComObject(xlWb);
                             xlWb = null;
 
                         }
                         //关闭xlWbs
                         xlWbs.Close();
-                        System.Runtime.InteropServices.Marshal.ReleaseComObject(xlWbs);
+                        if (System.Runtime.InteropServices.Marshal.IsComObject(xlWbs)) System.Runtime.InteropServices.Marshal.ReleaseComObject(xlWbs);
                         xlWbs = null;
                     }
                     xlApp.Application.Workbooks.Close();
                     //释放xlApp                    
                     xlApp.Quit();
-                    System.Runtime.InteropServices.Marshal.ReleaseComObject(xlApp);
+                    if (System.Runtime.InteropServices.Marshal.IsComObject(xlApp)) System.Runtime.InteropServices.Marshal.ReleaseComObject(xlApp);
                     xlApp = null;
 
                     //强行回收进程
@@ -657,7 +657,7 @@ namespace WriteSys.WriteTeacher.SentManage
                 }
                 xlWb.SaveAs(path, nothing, nothing, nothing, nothing, nothing, 
                     Microsoft.Office.Interop.Excel.XlSaveAsAccessMode.xlNoChange, nothing, nothing, nothing, nothing, nothing);
-                System.Runtime.InteropServices.Marshal.ReleaseComObject(xlWb);
+                if (System.Runtime.InteropServices.Marshal.IsComObject(xlWb)) System.Runtime.InteropServices.Marshal.ReleaseComObject(xlWb);
                 xlWb = null;
             }
             catch (Exception)
@@ -674,7 +674,7 @@ namespace WriteSys.WriteTeacher.SentManage
                     if (xlApp != null)
                     {
                         xlApp.Quit();
-                        System.Runtime.InteropServices.Marshal.ReleaseComObject(xlApp);
+                        if (System.Runtime.InteropServices.Marshal.IsComObject(xlApp)) System.Runtime.InteropServices.Marshal.ReleaseComObject(xlApp);
                         xlApp = null;
                     }
                 }
