@@ -265,5 +265,29 @@ namespace WriteSysDao.WriteExercise
                 throw ex;
             }
         }
+
+        /// <summary>
+        /// 按标题关键字和应用文类别读取自测题（类别为 0 时不限类别）
+        /// </summary>
+        public IQueryable<ExamQuestion> GetExamQuestionByFilter(string filter, int articleTypeId)
+        {
+            try
+            {
+                return from m in DBContext.ExamQuestion where (articleTypeId == 0 || m.ArticleTypeID == articleTypeId) && m.ExamTitle.Contains(filter) select m;
+            }
+            catch (Exception ex)
+            {
+                WriteSysLog.PrintLog(ex.Message, "GetExamQuestionByFilter", className);
+                throw ex;
+            }
+        }
+
+        /// <summary>
+        /// 读取所有省份
+        /// </summary>
+        public IQueryable<Province> GetAllProvince()
+        {
+            return DBContext.Province;
+        }
     }
 }
