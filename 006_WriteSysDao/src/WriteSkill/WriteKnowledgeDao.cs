@@ -45,8 +45,7 @@ namespace WriteSysDao.WriteSkill
         /// <param name="mDBContext"></param>
         public WriteKnowledgeDao(WriteSysEntities mDBContext)
         {
-            // The caller owns this context; changes made on entities tracked by it are what
-            // UpdateWriteKnowledge saves.
+            // The caller owns this context.
             this.DBContext = mDBContext;
         }
 
@@ -86,9 +85,11 @@ namespace WriteSysDao.WriteSkill
             try
             {
                
-                // The argument is not read; this saves whatever pending changes the context
-                // already tracks, so the caller must modify an entity loaded from this same
-                // context first. With no pending changes it returns false.
+                // The edited row arrives detached (from the client), so its title and content are
+                // copied onto the stored row; unchanged values give false.
+                WriteKnowledge stored = this.DBContext.WriteKnowledge.First(p => p.WriteKnowledgeID == m_WriteKnowledge.WriteKnowledgeID);
+                stored.WriteKnowledgeTitle = m_WriteKnowledge.WriteKnowledgeTitle;
+                stored.WriteKnowledgeContent = m_WriteKnowledge.WriteKnowledgeContent;
                 int result =this.DBContext.SaveChanges();
                 if (result >= 1)
                     return true;

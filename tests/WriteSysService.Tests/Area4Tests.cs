@@ -1,0 +1,314 @@
+using System;
+using System.Data.Objects.DataClasses;
+using System.Linq;
+using WriteSysEntity.DB;
+using WriteSysService;
+using WriteSysUtil;
+using Xunit;
+
+// Area 4: teaching resources (J35-J47), called as the corpus and resource windows call them.
+[Collection("service")]
+public class Area4Tests
+{
+    private readonly ServiceFixture fx;
+    public Area4Tests(ServiceFixture fx)
+    {
+        this.fx = fx;
+        // Mono's ServiceHost.Open leaves a transaction as Transaction.Current on the thread that opened it; rows
+        // made on that thread (Row below) would stay uncommitted and unseen by the service. Drop it.
+        Type.GetType("System.Transactions.Transaction, System.Transactions, Version=4.0.0.0, Culture=neutral, PublicKeyToken=b77a5c561934e089")
+            .GetProperty("Current").SetValue(null, null);
+    }
+
+    private IWriteSysService S { get { return fx.Service; } }
+    private static string U(string prefix) { return ServiceFixture.Unique(prefix); }
+    private static PageInfo P(int size, int current = 0) { return new PageInfo { PageSize = size, CurrentPage = current }; }
+
+    /// <summary>A parent row the windows pick from a list that other jobs fill (levels, themes, article types ...).</summary>
+    private T Row<T>(T row) where T : EntityObject
+    {
+        using (var db = fx.Db()) { db.AddObject(typeof(T).Name, row); db.SaveChanges(); }
+        return row;
+    }
+
+    // J35: VocabularyManage adds a word and its meanings, finds it by word and level, edits and deletes it;
+    // AddExtendVocabulary adds, lists by type, edits and deletes its extended words.
+    [Fact]
+    public void J35_Vocabulary()
+    {
+        var level = Row(new Category { CategoryName = U("c") });
+        string w = U("w");
+        int id = S.InsertWordDict(new WordDict { Word = w, CategoryID = level.CategoryID, Meaning = "m1,m2" });
+        Assert.True(id > 0);
+        Assert.True(S.AddWordMeaning(new WordMeaning { WordDictID = id, Meaning = "m1" }));
+        PageInfo info;
+        Assert.Equal(id, Assert.Single(S.getVocabularyManageByPage(out info, new WordDictFilter { WordKey = w, CmbLevel = level.CategoryID }, P(16))).WordDictID);
+        Assert.True(S.UpdateWordDict(new WordDict { WordDictID = id, Word = w + "x", CategoryID = level.CategoryID, Meaning = "m1" }));
+        Assert.Equal(w + "x", Assert.Single(S.GetVocabularyByWordAndLevel(w, level.CategoryID)).Word);
+
+        var type = Row(new WordTypes { WordTypeName = U("t") });
+        Assert.True(S.InsertExends(new Exends { WordDicId = id, WordTypeId = type.WordTypeId, ExendSrc = "ex", Mem = "n" }));
+        var ex = Assert.Single(S.GetAllExendsByLevelId(id, type.WordTypeId));
+        Assert.Equal(type.WordTypeName, ex.WordTypeName);
+        ex.ExendsSrc = "ex2";
+        Assert.True(S.UpdateExends(ex));
+        Assert.Equal("ex2", Assert.Single(S.GetExends(id)).ExendsSrc);
+        Assert.True(S.DeleteExends(ex.ExendsId));
+
+        foreach (var m in S.GetAllWordMeaningByDictId(id)) S.DeleteWordMeaning(m.MeaningId);
+        Assert.True(S.DeleteWordDict(id));
+        Assert.Empty(S.GetWordDict(w));
+    }
+
+    // J36: WordGroupTypeManage keeps the types; AddWordGroup checks for a duplicate, adds; WordGroupManage edits, deletes.
+    [Fact]
+    public void J36_WordGroups()
+    {
+        string tn = U("wgt");
+        Assert.True(S.InsertWordGroupType(new WordGroupType { WordGroupTypeName = tn }));
+        var type = S.GetWordGroupType().Single(t => t.WordGroupTypeName == tn);
+        type.WordGroupTypeName = tn + "x";
+        Assert.True(S.UpdateWordGroupType(type));
+        Assert.Equal(tn + "x", S.GetWordGroupTypeById(type.WordGroupTypeId).WordGroupTypeName);
+
+        var filter = new WordGroupFilter { WordGroupTypeId = type.WordGroupTypeId, WordGroupContent = U("wg"), Meaning = "m" };
+        PageInfo info;
+        Assert.Empty(S.GetWordGroupByStringConditionEx(out info, filter, P(24)));
+        int id = S.AddWordGroup(new WordGroup { WordGroupTypeId = type.WordGroupTypeId, WordGroupContent = filter.WordGroupContent, WordGroupMeaning = "m" });
+        Assert.Equal(id, Assert.Single(S.GetWordGroupByStringConditionEx(out info, filter, P(24))).WordGroupId);
+        var g = S.GetWordGroupById(id);
+        g.WordGroupMeaning = "m2";
+        Assert.True(S.UpdateWordGroup(g));
+        Assert.Equal("m2", S.GetWordGroupById(id).WordGroupMeaning);
+        Assert.True(S.DelWordGroup(id));
+        Assert.True(S.DeleteWordGroupType(type.WordGroupTypeId));
+        Assert.DoesNotContain(S.GetWordGroupType(), t => t.WordGroupTypeId == type.WordGroupTypeId);
+    }
+
+    // J37: TopicWordTypeManage, AddTopicWord (duplicate check, add), TopicWordManage (search, edit, delete).
+    [Fact]
+    public void J37_TopicWords()
+    {
+        string tn = U("twt");
+        Assert.True(S.InsertTopicWordType(new TopicWordType { TopicWordTypeName = tn }));
+        var type = S.GetTopicWordType().Single(t => t.TopicWordTypeName == tn);
+        type.TopicWordTypeName = tn + "x";
+        Assert.True(S.UpdateTopicWordType(type));
+        Assert.Equal(tn + "x", S.GetTopicWordTypeById(type.TopicWordTypeId).TopicWordTypeName);
+
+        var filter = new TopicWordFilter { TopicId = type.TopicWordTypeId, TopicWordContent = U("tw"), Meaning = "m" };
+        PageInfo info;
+        Assert.Empty(S.GetTopicWordByStringConditionEx(out info, filter, P(24)));
+        Assert.True(S.AddTopicWord(new TopicWord { TopicWordTypeId = type.TopicWordTypeId, TopicWordContent = filter.TopicWordContent, TopicWordMeaning = "m" }));
+        var row = Assert.Single(S.GetTopicWordByStringConditionEx(out info, filter, P(24)));
+        var word = S.GetTopicWordById(row.TopicWordId);
+        word.TopicWordMeaning = "m2";
+        Assert.True(S.UpdateTopicWord(word));
+        Assert.Equal("m2", S.GetTopicWordById(row.TopicWordId).TopicWordMeaning);
+        Assert.True(S.DelTopicWord(row.TopicWordId));
+        Assert.True(S.DeleteTopicWordType(type.TopicWordTypeId));
+    }
+
+    // J38: ClauseSentManage (types by name, paged), clause words by word and level, their examples.
+    [Fact]
+    public void J38_Clauses()
+    {
+        string tn = U("ct");
+        Assert.True(S.InsertClauseSentType(new ClauseSentType { ClauseTypeName = tn }));
+        PageInfo info;
+        var type = Assert.Single(S.getClauseSentTypeByPage(out info, new ClauseSentTypeFilter { WordKey = tn }, P(17)));
+        type.ClauseTypeName = tn + "x";
+        Assert.True(S.UpdateClauseSentType(type));
+        Assert.Single(S.GetClauseSentTypeByWord(tn + "x"));
+
+        string w = U("cw");
+        Assert.True(S.AddClauseSentWord(new ClauseSentWord { ClauseTypeId = type.ClauseTypeId, ClauseSentWordText = w }));
+        var word = Assert.Single(S.getClauseSentWordByPage(out info, new ClauseSentWordFilter { WordKey = w, CmbLevel = type.ClauseTypeId }, P(17)));
+        Assert.True(S.AddClauseExample(new ClauseExample { ClauseSentWordId = word.ClauseSentWordId, ClauseExampleText = "e1" }));
+        var example = S.GetAllClauseExample().Single(e => e.ClauseSentWordId == word.ClauseSentWordId);
+        example.ClauseExampleText = "e2";
+        Assert.True(S.UpdateClauseExample(example));
+        Assert.Contains(S.GetAllClauseExample(), e => e.ClauseExampleId == example.ClauseExampleId && e.ClauseExampleText == "e2");
+        Assert.True(S.DeleteClauseExample(example.ClauseExampleId));
+        Assert.True(S.DeleteClauseSentWord(word.ClauseSentWordId));
+        Assert.Empty(S.GetClauseSentWordByWord(w));
+        Assert.True(S.DeleteClauseSentType(type.ClauseTypeId));
+    }
+
+    // J39: WordConjunctionTypeManage and WordConjunctionManage (paged by word and type, edit, delete).
+    [Fact]
+    public void J39_Conjunctions()
+    {
+        string tn = U("jt");
+        Assert.True(S.InsertWordConjunctionType(new WordConjunctionType { ConjunctionTypeName = tn }));
+        var type = Assert.Single(S.GetAllWordconjunctionTypeByWord(tn));
+        string w = U("j");
+        Assert.True(S.AddWordConjunction(new WordConjunction { ConjunctionTypeId = type.ConjunctionTypeId, ConjunctionWord = w, Meaning = "m" }));
+        PageInfo info;
+        var c = Assert.Single(S.getWordConjunctionByPage(out info, new WordConjunctionFilter { WordKey = w, CmbLevel = type.ConjunctionTypeId }, P(17)));
+        c.ConjunctionWord = w + "x";
+        Assert.True(S.UpdateWordConjunction(c));
+        Assert.Equal(w + "x", Assert.Single(S.GetWordConjunctionByWordAndLevel(w, type.ConjunctionTypeId)).ConjunctionWord);
+        Assert.True(S.DeleteWordConjunction(c.ConjunctionId));
+        Assert.True(S.DeleteWordConjunctionType(type.ConjunctionTypeId));
+        Assert.Empty(S.GetAllWordconjunctionTypeByWord(tn));
+    }
+
+    // J40: SentPatternCategoryManage, SentPatternManage (search, then by category) and the patterns' sentences.
+    [Fact]
+    public void J40_SentPatterns()
+    {
+        string cn = U("pc");
+        Assert.True(S.InsertSentPatternCategory(new SentPatternCategory { SentPatternCategoryName = cn }));
+        var cat = S.GetSentPatternCategory().Single(c => c.SentPatternCategoryName == cn);
+        cat.SentPatternCategoryName = cn + "x";
+        Assert.True(S.UpdateSentPatternCategory(cat));
+        Assert.Contains(S.GetSentPatternCategory(), c => c.SentPatternCategoryName == cn + "x");
+
+        string content = U("sp");
+        Assert.True(S.AddSentPattern(new SentPattern { SentPatternCategoryID = cat.SentPatternCategoryID, SentPatternContent = content, Meaning = "m" }));
+        var pattern = Assert.Single(S.GetSentPatternByStringConditionEx(content, "").Where(p => p.SentPatternCategoryID == cat.SentPatternCategoryID));
+        Assert.Single(S.GetSentPatternByStringCondition(content, "m"));
+        Assert.True(S.AddPatternSent(new PatternSent { SentPatternID = pattern.SentPatternID, Sent = content + " s1", Meaning = "m" }));
+        var sent = Assert.Single(S.GetPatternSent(pattern.SentPatternID));
+        sent.Sent = content + " s2";
+        Assert.True(S.UpdatePatternSent(sent));
+        Assert.Equal(content + " s2", S.GetPatternSentById(sent.SentPatternSentID).Sent);
+        Assert.Single(S.GetPatternSentByStringCondition(content + " s2", ""));
+        Assert.True(S.DelPatternSent(sent.SentPatternSentID));
+        Assert.True(S.DelSentPattern(pattern.SentPatternID));
+        Assert.True(S.DeleteSentPatternCategory(cat.SentPatternCategoryID));
+    }
+
+    // J41: ProverbTypeManage and ProverbManage (paged by text and type, edit, delete).
+    [Fact]
+    public void J41_Proverbs()
+    {
+        string tn = U("pt");
+        Assert.True(S.InsertProverbType(new ProverbType { ProverbTypeName = tn }));
+        var type = Assert.Single(S.GetAllProverbTypeByWord(tn));
+        type.ProverbTypeName = tn + "x";
+        Assert.True(S.UpdateProverbType(type));
+        string content = U("p");
+        Assert.True(S.AddProverb(new Proverb { ProverbTypeId = type.ProverbTypeId, ProverbContent = content, ProverbSource = "src" }));
+        PageInfo info;
+        var proverb = Assert.Single(S.GetProverbByPage(out info, new ProverbFilter { content = content, meaning = "", cmbLevel = type.ProverbTypeId }, P(17)));
+        proverb.ProverbSource = "src2";
+        Assert.True(S.UpdateProverb(proverb));
+        Assert.Equal("src2", Assert.Single(S.GetProverbByStringCondition(content, "")).ProverbSource);
+        Assert.True(S.DelProverb(proverb.ProverbID));
+        Assert.True(S.DeleteProverbType(type.ProverbTypeId));
+    }
+
+    // J42: ModelManage lists model texts by theme and text, AddModel adds and edits them.
+    [Fact]
+    public void J42_ModelTexts()
+    {
+        var theme = Row(new Theme { ThemeName = U("th") });
+        string content = U("mt");
+        Assert.True(S.InsertWriteModel(new WriteModel { ThemeID = theme.ThemeId, ModelContent = content, ModelMeaning = "m" }));
+        PageInfo info;
+        var model = Assert.Single(S.getWriteModelByPageOrCategoryID(out info, new WriteModelFilter { themeId = theme.ThemeId, content = "", meaning = "" }, P(17)));
+        Assert.Contains(S.GetAllThemeByWriteModel(), t => t.ThemeId == theme.ThemeId);
+        model.ModelMeaning = "m2";
+        Assert.True(S.UpdateWriteModel(model));
+        Assert.Equal("m2", Assert.Single(S.GetWriteModelByStringCondition(content, "")).ModelMeaning);
+        Assert.True(S.DeleteWriteModel(model.WriteModelID));
+        Assert.Empty(S.GetWriteModelByCategoryID(theme.ThemeId));
+    }
+
+    // J43: EssayManage pages essays by title and theme, AddEssay adds and edits them.
+    [Fact]
+    public void J43_Essays()
+    {
+        var theme = Row(new Theme { ThemeName = U("th") });
+        string title = U("e");
+        Assert.True(S.AddEssay(new Essay { ThemeId = theme.ThemeId, EssayEngTitle = title, EssayEngContent = "text", EssayChnTitle = "c" }));
+        PageInfo info;
+        var row = Assert.Single(S.getEssayEntityByPageManage(out info, new EssayFilter { ETitle = title, CTitle = "", ThemeId = theme.ThemeId }, P(22)));
+        var essay = S.GetEssayByEssayId(row.EssayId);
+        essay.EssayEngContent = "text2";
+        Assert.True(S.UpdateEssay(essay));
+        Assert.Equal("text2", Assert.Single(S.GetEssayByStringCondition(title, "")).EssayEngContent);
+        Assert.True(S.DelEssay(row.EssayId));
+        Assert.Empty(S.GetEssayByStringCondition(title, ""));
+    }
+
+    // J44: AddExamQuestion adds and edits (dropping the old sections first); ExamQuestionManage pages by title and
+    // article type, exports with the type's name and deletes with the sections.
+    [Fact]
+    public void J44_ExamQuestions()
+    {
+        var at = Row(new ArticleType { ArticleTypeName = U("at") });
+        string title = U("q");
+        int id = S.AddExamQuestionEx(new ExamQuestion { ArticleTypeID = at.ArticleTypeID, ExamTitle = title, ExamWordNum = 120 });
+        Assert.True(id > 0);
+        var s1 = Row(new ExamQuestionSection { ExamQuestionId = id, SectionContent = "a" });
+        var s2 = Row(new ExamQuestionSection { ExamQuestionId = id, SectionContent = "b" });
+        PageInfo info;
+        var row = Assert.Single(S.getExamQuestionEntityByPage(out info, title, at.ArticleTypeID, P(20)));
+        Assert.Equal(at.ArticleTypeName, row.ArticleTypeName);
+        Assert.Equal(new[] { s1.SectionId, s2.SectionId }, row.SectionId.OrderBy(x => x));
+
+        ArticleType type;
+        var q = S.GetExamQuestionById(out type, id);
+        Assert.Equal(at.ArticleTypeID, type.ArticleTypeID);
+        Assert.True(S.DeleteExamQuestionSectionByList(row.SectionId.ToArray()));
+        q.ExamWordNum = 150;
+        Assert.True(S.UpdateExamQuestion(q));
+        Assert.Empty(Assert.Single(S.getExamQuestionEntityByPage(out info, title, 0, P(20))).SectionId);
+        var exported = Assert.Single(S.GetExamQuestionByFilter(title, at.ArticleTypeID));
+        Assert.Equal(150, exported.ExamWordNum);
+        Assert.Equal(at.ArticleTypeName, S.GetArticleTypeNameById(exported.ArticleTypeID.Value));
+        Assert.True(S.DeleteExamQuestion(id));
+        Assert.Empty(S.GetExamQuestionByFilter(title, 0));
+    }
+
+    // J45: WriteSkillManage pages by title; AddWriteSkill adds and edits.
+    [Fact]
+    public void J45_WriteSkills()
+    {
+        string title = U("ws");
+        Assert.True(S.AddWriteSkill(new WriteSkill { WriteSkillTitle = title, WriteSkillContent = "c" }));
+        PageInfo info;
+        var skill = Assert.Single(S.getWriteSkillByPage(out info, new WriteSkillFilter { Title = title, content = "" }, P(17)));
+        skill.WriteSkillContent = "c2";
+        Assert.True(S.UpdateWriteSkill(skill));
+        Assert.Contains(S.GetAllWriteSkill(), k => k.WriteSkillID == skill.WriteSkillID && k.WriteSkillContent == "c2");
+        Assert.True(S.DeleteWriteSkill(skill.WriteSkillID));
+        Assert.Empty(S.getWriteSkillByPage(out info, new WriteSkillFilter { Title = title, content = "" }, P(17)));
+    }
+
+    // J46: WriteFormatManage pages by content and description, exports with the article type's name; AddWriteFormat.
+    [Fact]
+    public void J46_WriteFormats()
+    {
+        var at = Row(new ArticleType { ArticleTypeName = U("at") });
+        string content = U("wf");
+        Assert.True(S.AddWriteFormat(new WriteFormat { ArticleTypeID = at.ArticleTypeID, WriteFormatContent = content, WriteFormatDesc = "d" }));
+        PageInfo info;
+        var row = Assert.Single(S.getWriteFormatEntityByPage(out info, new WriteFormatFilter { content = content, desc = "d" }, P(17)));
+        var format = Assert.Single(S.GetWriteFormatByStringCondition(content, ""));
+        Assert.Equal(row.WriteFormatId, format.WriteFormatID);
+        format.WriteFormatDesc = "d2";
+        Assert.True(S.UpdateWriteFormat(format));
+        Assert.Empty(S.getWriteFormatEntityByPage(out info, new WriteFormatFilter { content = content, desc = "d " }, P(17)));
+        Assert.Equal(at.ArticleTypeName, S.GetArticleTypeNameById(Assert.Single(S.GetWriteFormatByStringCondition(content, "d2")).ArticleTypeID.Value));
+        Assert.True(S.DeleteWriteFormat(format.WriteFormatID));
+    }
+
+    // J47: WriteKnowledgeManage pages by title and content; AddWriteKnowledge adds and edits.
+    [Fact]
+    public void J47_WriteKnowledge()
+    {
+        string title = U("wk");
+        Assert.True(S.AddWriteKnowledge(new WriteKnowledge { WriteKnowledgeTitle = title, WriteKnowledgeContent = "c" }));
+        PageInfo info;
+        var k = Assert.Single(S.getWriteKnowledgeByPage(out info, new WriteKnowledgeFilter { title = title, content = "" }, P(17)));
+        k.WriteKnowledgeContent = "c2";
+        Assert.True(S.UpdateWriteKnowledge(k));
+        Assert.Single(S.getWriteKnowledgeByPage(out info, new WriteKnowledgeFilter { title = title, content = "c2" }, P(17)));
+        Assert.True(S.DeleteWriteKnowledge(k.WriteKnowledgeID));
+        Assert.DoesNotContain(S.GetAllWriteKnowledge(), x => x.WriteKnowledgeID == k.WriteKnowledgeID);
+    }
+}
