@@ -311,4 +311,108 @@ public class Area4Tests
         Assert.True(S.DeleteWriteKnowledge(k.WriteKnowledgeID));
         Assert.DoesNotContain(S.GetAllWriteKnowledge(), x => x.WriteKnowledgeID == k.WriteKnowledgeID);
     }
+
+    // Paging as every manage window uses it: rows counted, pages rounded up, the pages together hold every row
+    // once, a page before the first or past the last comes back as the nearest one, and no rows is one empty page.
+    [Fact]
+    public void Paging_CountsRoundsAndClampsThePage()
+    {
+        string t = U("pg");
+        for (int i = 0; i < 5; i++) Assert.True(S.AddWriteKnowledge(new WriteKnowledge { WriteKnowledgeTitle = t + i }));
+        var f = new WriteKnowledgeFilter { title = t, content = "" };
+        PageInfo info;
+        var first = S.getWriteKnowledgeByPage(out info, f, P(2));
+        Assert.Equal(new[] { 2, 5, 3, 0 }, new[] { first.Length, info.AllNum, info.PageNum, info.CurrentPage });
+        var last = S.getWriteKnowledgeByPage(out info, f, P(2, 7));
+        Assert.Equal(new[] { 1, 2 }, new[] { last.Length, info.CurrentPage });
+        var rows = first.Concat(S.getWriteKnowledgeByPage(out info, f, P(2, 1))).Concat(last).Select(k => k.WriteKnowledgeTitle);
+        Assert.Equal(Enumerable.Range(0, 5).Select(i => t + i), rows.OrderBy(x => x));
+        S.getWriteKnowledgeByPage(out info, f, P(2, -1));
+        Assert.Equal(0, info.CurrentPage);
+        Assert.Empty(S.getWriteKnowledgeByPage(out info, new WriteKnowledgeFilter { title = U("none"), content = "" }, P(2)));
+        Assert.Equal(new[] { 0, 1, 0 }, new[] { info.AllNum, info.PageNum, info.CurrentPage });
+        foreach (var k in first.Concat(last)) S.DeleteWriteKnowledge(k.WriteKnowledgeID);
+    }
+
+    // Searches by text and level: the level (word category, proverb type, article type) must match as well as the
+    // text; an empty text, or a 0 theme or article type, leaves that condition out.
+    [Fact]
+    public void Search_MatchesTextAndLevel()
+    {
+        var a = Row(new Category { CategoryName = U("c") });
+        var b = Row(new Category { CategoryName = U("c") });
+        string w = U("lv");
+        int id = S.InsertWordDict(new WordDict { Word = w, CategoryID = a.CategoryID });
+        PageInfo info;
+        Assert.Empty(S.getVocabularyManageByPage(out info, new WordDictFilter { WordKey = w, CmbLevel = b.CategoryID }, P(16)));
+        Assert.Single(S.GetVocabularyByWordAndLevel(w.Substring(3), a.CategoryID));
+        S.DeleteWordDict(id);
+
+        var theme = Row(new Theme { ThemeName = U("th") });
+        string mc = U("mc");
+        Assert.True(S.InsertWriteModel(new WriteModel { ThemeID = theme.ThemeId, ModelContent = mc, ModelMeaning = "mm" }));
+        var model = Assert.Single(S.getWriteModelByPageOrCategoryID(out info, new WriteModelFilter { themeId = 0, content = mc, meaning = "" }, P(17)));
+        Assert.Empty(S.getWriteModelByPageOrCategoryID(out info, new WriteModelFilter { themeId = theme.ThemeId, content = mc, meaning = "zz" }, P(17)));
+        S.DeleteWriteModel(model.WriteModelID);
+
+        string pn = U("pt");
+        Assert.True(S.InsertProverbType(new ProverbType { ProverbTypeName = pn }));
+        var pt = S.GetAllProverbType().Single(t => t.ProverbTypeName == pn);
+        string pc = U("pv");
+        Assert.True(S.AddProverb(new Proverb { ProverbTypeId = pt.ProverbTypeId, ProverbContent = pc }));
+        var proverb = Assert.Single(S.GetProverbByStringCondition1("", "", pt.ProverbTypeId));
+        Assert.Empty(S.GetProverbByPage(out info, new ProverbFilter { content = pc, meaning = "", cmbLevel = pt.ProverbTypeId + 1 }, P(17)));
+        S.DelProverb(proverb.ProverbID);
+        S.DeleteProverbType(pt.ProverbTypeId);
+
+        var at = Row(new ArticleType { ArticleTypeName = U("at") });
+        var other = Row(new ArticleType { ArticleTypeName = U("at") });
+        string title = U("q");
+        int q = S.AddExamQuestionEx(new ExamQuestion { ArticleTypeID = at.ArticleTypeID, ExamTitle = title });
+        Assert.Empty(S.GetExamQuestionByFilter(title, other.ArticleTypeID));
+        Assert.Single(S.getExamQuestionEntityByPage(out info, title.Substring(2), 0, P(20)));
+        S.DeleteExamQuestion(q);
+    }
+
+    // Look-ups by word: the dictionary matches from the start of a word only; a conjunction search that finds no
+    // word falls back to the conjunctions of the types whose name holds it; an empty type keyword lists every type.
+    [Fact]
+    public void ByWord_Lookups()
+    {
+        var level = Row(new Category { CategoryName = U("c") });
+        string w = U("bw");
+        int id = S.InsertWordDict(new WordDict { Word = w, CategoryID = level.CategoryID });
+        Assert.Contains(S.GetWordDict(w.Substring(0, 6)), d => d.WordDictID == id);
+        Assert.Empty(S.GetWordDict(w.Substring(2)));
+        S.DeleteWordDict(id);
+
+        string tn = U("jt");
+        Assert.True(S.InsertWordConjunctionType(new WordConjunctionType { ConjunctionTypeName = tn }));
+        var type = Assert.Single(S.GetAllWordconjunctionTypeByWord(tn));
+        Assert.True(S.AddWordConjunction(new WordConjunction { ConjunctionTypeId = type.ConjunctionTypeId, ConjunctionWord = U("j") }));
+        var c = Assert.Single(S.GetWordConjunctionByWord(tn));
+        Assert.Equal(type.ConjunctionTypeId, c.ConjunctionTypeId);
+        S.DeleteWordConjunction(c.ConjunctionId);
+        S.DeleteWordConjunctionType(type.ConjunctionTypeId);
+
+        string pn = U("pt");
+        Assert.True(S.InsertProverbType(new ProverbType { ProverbTypeName = pn }));
+        var pt = Assert.Single(S.GetAllProverbTypeByWord(pn));
+        Assert.Contains(S.GetAllProverbTypeByWord(""), t => t.ProverbTypeId == pt.ProverbTypeId);
+        S.DeleteProverbType(pt.ProverbTypeId);
+    }
+
+    // A type that still holds entries is not deleted (false, the type stays) until its entries are gone.
+    [Fact]
+    public void TypeDelete_RefusedWhileEntriesRemain()
+    {
+        string tn = U("pt");
+        Assert.True(S.InsertProverbType(new ProverbType { ProverbTypeName = tn }));
+        var type = Assert.Single(S.GetAllProverbTypeByWord(tn));
+        Assert.True(S.AddProverb(new Proverb { ProverbTypeId = type.ProverbTypeId, ProverbContent = U("p") }));
+        Assert.False(S.DeleteProverbType(type.ProverbTypeId));
+        Assert.Single(S.GetAllProverbTypeByWord(tn));
+        Assert.True(S.DelProverb(Assert.Single(S.GetProverbByStringCondition1("", "", type.ProverbTypeId)).ProverbID));
+        Assert.True(S.DeleteProverbType(type.ProverbTypeId));
+    }
 }
