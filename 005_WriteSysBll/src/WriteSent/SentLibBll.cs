@@ -394,6 +394,24 @@ namespace WriteSysBll.WriteSent
             }
 
         }
+
+        /// <summary>
+        /// 系统句库中某话题的句子数（语料库检索按每1000句分段）
+        /// </summary>
+        /// <param name="themeId">话题Id</param>
+        /// <returns>句子数，失败返回0</returns>
+        public int GetSysLibCountByThemeId(int themeId)
+        {
+            try
+            {
+                return new SentLibDao(DBContext).GetAllSentLib().Count(p => p.ThemeId == themeId);
+            }
+            catch (Exception e)
+            {
+                WriteSysLog.PrintLog(e.Message, "GetSysLibCountByThemeId", className);
+                return 0;
+            }
+        }
     } //Class end
 
 } //namespace and WriteSysBll.WriteSent end

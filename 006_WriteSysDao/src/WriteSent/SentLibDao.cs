@@ -371,6 +371,7 @@ namespace WriteSysDao.WriteSent
                 // insertSentence runs first because it saves the sentence and so sets
                 // sent.SentLibID, which every index row below takes.
                 returnValue = insertSentence(sent, out returnMessage);
+                if (returnValue != 0) return false;
                 List<SentIndexWord> sentIndexWordlist = SplitterSentWord(sent.SrcSent, Pattern);
 
                 List<SentLibIndex> sentLibIndexlist = new List<SentLibIndex>();
