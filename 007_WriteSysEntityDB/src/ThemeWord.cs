@@ -253,6 +253,7 @@ namespace WriteSysEntity.DB
 
         [XmlIgnoreAttribute()]
         [SoapIgnoreAttribute()]
+        [DataMemberAttribute()]
         [EdmRelationshipNavigationPropertyAttribute("WriteSysUnDBModel", "FK_ThemeWordType_ThemeWord", "ThemeWordType")]
         public EntityCollection<ThemeWordType> ThemeWordType
         {
