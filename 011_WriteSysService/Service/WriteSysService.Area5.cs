@@ -36,7 +36,7 @@ namespace WriteSysService
         public int CorpusFileSearch(out LinqSentLib[] returnstuExerList, out string msg, int type, string fileName, int startCount, int themeId)
         {
             List<LinqSentLib> list;
-            int ret = new CorpusSearchDeal().CorpusFileSearch(type, fileName, startCount, themeId, out list, out msg);
+            int ret = new CorpusSearchDeal().CorpusFileSearch(type, LocalPath(fileName), startCount, themeId, out list, out msg);
             returnstuExerList = ToArray(list);
             return ret;
         }
@@ -130,7 +130,7 @@ namespace WriteSysService
         public int StuExerCorpusFileSearch(out LinqStuExerSent[] returnstuExerList, out string msg, int type, string fileName, int startCount, int themeId)
         {
             List<LinqStuExerSent> list;
-            int ret = new CorpusSearchDeal().StuExerCorpusFileSearch(type, fileName, startCount, themeId, out list, out msg);
+            int ret = new CorpusSearchDeal().StuExerCorpusFileSearch(type, LocalPath(fileName), startCount, themeId, out list, out msg);
             returnstuExerList = ToArray(list);
             return ret;
         }
@@ -159,6 +159,8 @@ namespace WriteSysService
         // Area 5 helpers: a null query or list (the business layer's failure) travels as null.
         private static T[] ToArray<T>(IEnumerable<T> items) { return items == null ? null : items.ToArray(); }
         private static List<T> ToList<T>(T[] items) { return items == null ? null : items.ToList(); }
+        // An uploaded file's RelativePath is written with backslashes; the corpus search opens it where the separator may be '/'.
+        private static string LocalPath(string fileName) { return fileName == null ? null : fileName.Replace('\\', Path.DirectorySeparatorChar); }
 
         private static CourseWareEntity[] ToCourseWareEntities(IQueryable<CourseWare> query)
         {

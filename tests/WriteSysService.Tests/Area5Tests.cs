@@ -260,8 +260,9 @@ public class Area5Tests
         AddSents(theme, "the cat sat", "the dog ran", "the bird flew");
         string name = ServiceFixture.Unique("a5words") + ".txt", dir = AppDomain.CurrentDomain.BaseDirectory;
         File.WriteAllLines(Path.Combine(dir, name), new[] { "cat", "dog" });
-        // The service names the file after its program folder less that folder's last character (the separator it expects).
-        string fileName = Path.Combine(dir, name).Substring(dir.Length - 1);
+        // The service takes the name after its program folder less that folder's last character (the separator it expects),
+        // written with backslashes as an upload's RelativePath is.
+        string fileName = Path.Combine(dir, name).Substring(dir.Length - 1).Replace('/', '\\');
         LinqSentLib[] list; string msg;
         Assert.Equal(1, fx.Service.CorpusFileSearch(out list, out msg, 2, fileName, 1, theme));
         Assert.Equal(new[] { "the cat sat", "the dog ran" }, list.Select(x => x.SrcSent).OrderBy(x => x));
