@@ -88,8 +88,9 @@ namespace WriteSysService
             return ToCourseWareEntities(all.OrderBy(c => c.CourseWareID).Skip((pageinfo.CurrentPage - 1) * page.PageSize).Take(page.PageSize));
         }
         public CourseWareEntity[] GetCourseWareEx(int?[] userList) { return ToCourseWareEntities(new CourseWareBll().GetCourseWare(ToList(userList)).OrderBy(c => c.CourseWareID)); }
-        public long GetFileSize(string serverfile) { throw new NotImplementedException(); }
-        public FileUploadMessage GetFileUploadMessage(string serverfile, int bufSize, long pos, long size) { throw new NotImplementedException(); }
+        // Courseware download: the client asks the stored file's length, then reads it chunk by chunk (its RelativeAddress names it).
+        public long GetFileSize(string serverfile) { return FileStore.Size(serverfile); }
+        public FileUploadMessage GetFileUploadMessage(string serverfile, int bufSize, long pos, long size) { return new FileUploadMessage { Name = serverfile, Length = FileStore.Size(serverfile), Offset = pos, Data = FileStore.Read(serverfile, pos, size) }; }
         public FunctionType[] GetFunctionTypeByFunctionId(int themeId) { return ToArray(new FunctionTypeBll().GetFunctionTypeByFunctionId(themeId)); }
         public FunctionWord[] GetFunctionWordByFunctionTypeId(int themeId) { return ToArray(new FunctionWordBll().GetFunctionWordByFunctionTypeId(themeId)); }
         public FunctionWord GetFunctionWordById(int themeId) { return new FunctionWordBll().GetFunctionWordById(themeId); }

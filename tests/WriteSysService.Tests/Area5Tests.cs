@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using WriteSysEntity.DB;
+using WriteSys.WriteSysService;
 using WriteSysUtil;
 using Xunit;
 using LinqSentLib = WriteSysLinq.DB.SentLib;
@@ -157,7 +158,8 @@ public class Area5Tests
         return new CourseWare { SysUserID = tea, FileTypeId = fileType, CourseTypeID = courseType, CourseWareTitle = title, RelativeAddress = "/x/" + title, InputDate = DateTime.Now };
     }
 
-    // J51: a teacher makes a courseware type, adds courseware under it, lists it by page with its type names, and deletes it.
+    // J51: a teacher makes a courseware type, uploads courseware under it, lists it by page with its type names,
+    // downloads it in chunks as CourseWareManage does, and deletes it.
     [Fact]
     public void Courseware()
     {
@@ -167,11 +169,25 @@ public class Area5Tests
         FileType ft = fx.Service.GetAllFileType().Single(f => f.FileTypeName == ext);
         Assert.True(fx.Service.AddCourseType(new CourseWareType { SysUserID = tea, CourseTypeName = "lessons" }));
         CourseWareType ct = Assert.Single(fx.Service.GetAllCourseTypeByTea(tea));
-        Assert.True(fx.Service.AddCourseWare(NewCourseWare(tea, ft.FileTypeId, ct.CourseTypeID, "week1")));
+        byte[] content = Enumerable.Range(0, 25000).Select(i => (byte)(i * 7)).ToArray();
+        var file = new FileUploadMessage { Name = ServiceFixture.Unique("week1_") + ext, Length = content.Length };
+        while (file.Offset != file.Length)
+        {
+            file.Data = content.Skip((int)file.Offset).Take(10240).ToArray();
+            file = fx.Service.UploadFile(file, "网络课件");
+        }
+        CourseWare cw = NewCourseWare(tea, ft.FileTypeId, ct.CourseTypeID, "week1");
+        cw.PhysicalAddress = file.ServerPath; cw.RelativeAddress = file.RelativePath;
+        Assert.True(fx.Service.AddCourseWare(cw));
         PageInfo info;
         CourseWareEntity e = Assert.Single(fx.Service.GetCourseWareByPageEx(out info, new int?[] { tea }, new PageInfo { PageSize = 20, CurrentPage = 1 }));
         Assert.Equal(new[] { "week1", ext, "lessons" }, new[] { e.CourseWareTitle, e.FileTypeName, e.CourseTypeName });
-        Assert.Equal("/x/week1", fx.Service.GetCourseWareById(e.CourseWareId).RelativeAddress);
+        Assert.Equal(file.RelativePath, fx.Service.GetCourseWareById(e.CourseWareId).RelativeAddress);
+        long length = fx.Service.GetFileSize(e.RelativeAddress);
+        var got = new List<byte>();
+        for (long pos = 0; pos < length; pos += 10240)
+            got.AddRange(fx.Service.GetFileUploadMessage(e.RelativeAddress, 10240, pos, Math.Min(10240, length - pos)).Data);
+        Assert.Equal(content, got.ToArray());
         Assert.Single(fx.Service.GetCourseWareEx(new int?[] { tea }));
         Assert.True(fx.Service.DelCourseWare(e.CourseWareId));
         Assert.Empty(fx.Service.GetCourseWareEx(new int?[] { tea }));
