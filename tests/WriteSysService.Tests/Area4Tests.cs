@@ -14,10 +14,6 @@ public class Area4Tests
     public Area4Tests(ServiceFixture fx)
     {
         this.fx = fx;
-        // Mono's ServiceHost.Open leaves a transaction as Transaction.Current on the thread that opened it; rows
-        // made on that thread (Row below) would stay uncommitted and unseen by the service. Drop it.
-        Type.GetType("System.Transactions.Transaction, System.Transactions, Version=4.0.0.0, Culture=neutral, PublicKeyToken=b77a5c561934e089")
-            .GetProperty("Current").SetValue(null, null);
     }
 
     private IWriteSysService S { get { return fx.Service; } }

@@ -16,9 +16,6 @@ public class Area5Tests
     public Area5Tests(ServiceFixture fx)
     {
         this.fx = fx;
-        // Mono's ServiceHost.Open leaves an ambient transaction on the thread that opened it (the fixture's, which runs
-        // tests too); rows made with fx.Db() inside it would never commit and the service would not see them.
-        Type.GetType("System.Transactions.Transaction, System.Transactions, Version=4.0.0.0, Culture=neutral, PublicKeyToken=b77a5c561934e089").GetProperty("Current").SetValue(null, null);
     }
 
     private static readonly Random rnd = new Random();

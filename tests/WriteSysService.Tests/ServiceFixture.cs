@@ -40,7 +40,11 @@ public class ServiceFixture : IDisposable
         string ip = "127.0.0.1:" + ((IPEndPoint)probe.LocalEndpoint).Port;
         probe.Stop();
         host = Program.CreateHost(ip);
-        host.Open();
+        // Mono's ServiceHost.Open leaves a transaction as Transaction.Current on the thread that opens it; rows the
+        // tests make on that thread would stay uncommitted, so the host is opened on a thread of its own.
+        var opener = new System.Threading.Thread(() => host.Open());
+        opener.Start();
+        opener.Join();
         factory = new ChannelFactory<IWriteSysService>(Program.CreateBinding(), new EndpointAddress(WriteWcf.GetWcfPath(ip, "WriteSysService")));
         Service = factory.CreateChannel();
     }
