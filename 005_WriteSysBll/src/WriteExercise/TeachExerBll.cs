@@ -1,8 +1,10 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using WriteSysEntity.DB;
 using WriteSysUtil;
 using WriteSysDao.WriteExercise;
+using WriteSysDao.WriteUser;
 
 
 namespace WriteSysBll.WriteExercise
@@ -244,6 +246,24 @@ namespace WriteSysBll.WriteExercise
             }
             catch (Exception e) { WriteSysLog.PrintLog(e.Message, "GetExerByCId", className); return null; }
 
+        }
+
+        /// <summary>
+        /// 按学期统计某年（学期与该年相交）布置的习作数量：每个学期一行，TermName 与 TermCount
+        /// </summary>
+        public List<TeachExerStatistic> GetTeachExerStatisticByAllTerm(int year)
+        {
+            try
+            {
+                TeachExerDao teachexerdao = new TeachExerDao(DBContext);
+                var terms = new TermDao(DBContext).GetAllTerms().ToList().Where(t => t.TermEndDate.Year >= year && (t.TermStartDate ?? t.TermEndDate).Year <= year);
+                return terms.OrderBy(t => t.TermEndDate).Select(t => new TeachExerStatistic
+                {
+                    TermName = t.TermName,
+                    TermCount = teachexerdao.GetTeachExerStatistic(new TeacherExerFilter { DStart = t.TermStartDate ?? DateTime.MinValue, DEnd = t.TermEndDate, exerType = WriteEnum.Exer }).Count()
+                }).ToList();
+            }
+            catch (Exception e) { WriteSysLog.PrintLog(e.Message, "GetTeachExerStatisticByAllTerm", className); return null; }
         }
     }
 }

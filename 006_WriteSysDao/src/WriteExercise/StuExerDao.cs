@@ -455,5 +455,44 @@ namespace WriteSysDao.WriteExercise
                 throw e;
             }
         }
+
+        /// <summary>
+        /// 按条件查询某学生的练习及其教师练习的内容（StuExerFilter 中 id 为 0、字符串与时间为空表示不限）
+        /// </summary>
+        public IQueryable<StuExerEntity> GetStuExerByFilterAndStuId(int sysUserId, StuExerFilter filter)
+        {
+            try
+            {
+                int teachExerId = filter.TeachExerID;
+                string exerType = filter.ExerType, exerState = filter.ExerState, commentState = filter.CommentState;
+                DateTime? publishTime = filter.PublishTime, exerEndTime = filter.ExerEndTime, searchStart = filter.SearchStartTime, searchEnd = filter.SearchEndTime;
+                IQueryable<StuExer> q = DBContext.StuExer.Where(m => m.SysUserID == sysUserId);
+                if (teachExerId != 0) q = q.Where(m => m.TeachExerID == teachExerId);
+                if (!string.IsNullOrEmpty(exerType)) q = q.Where(m => m.TeachExer.ExerType == exerType);
+                if (!string.IsNullOrEmpty(exerState)) q = q.Where(m => m.ExerState == exerState);
+                if (!string.IsNullOrEmpty(commentState)) q = q.Where(m => m.CommentState == commentState);
+                if (publishTime != null) q = q.Where(m => m.TeachExer.PublishTime >= publishTime);
+                if (exerEndTime != null) q = q.Where(m => m.TeachExer.ExerEndTime <= exerEndTime);
+                if (searchStart != null) q = q.Where(m => m.StuExerSubmitTime >= searchStart);
+                if (searchEnd != null) q = q.Where(m => m.StuExerSubmitTime <= searchEnd);
+                return q.Select(m => new StuExerEntity
+                {
+                    StuExerID = m.StuExerID, TeachExerID = m.TeachExerID, SysUserID = m.SysUserID, StuExerTitle = m.StuExerTitle,
+                    StuExerContent = m.StuExerContent, StuExerSubmitTime = m.StuExerSubmitTime, CommentState = m.CommentState,
+                    ExerState = m.ExerState, DeadLine = m.DeadLine, MachineScore = m.MachineScore, MachineComment = m.MachineComment,
+                    TeacherScore = m.TeacherScore, TeacherComment = m.TeacherComment, WriteCount = m.WriteCount, CommentText = m.CommentText,
+                    HandWriteText = m.HandWriteText, IfShared = m.IfShared, StuExerMemo = m.StuMemo, RealName = m.Student.RealName,
+                    TeachExerTitle = m.TeachExer.TeachExerTitle, TeachExerDesc = m.TeachExer.TeachExerDesc, PublishTime = m.TeachExer.PublishTime,
+                    ExerEndTime = m.TeachExer.ExerEndTime, ExerType = m.TeachExer.ExerType, IfTimeExer = m.TeachExer.IfTimeExer,
+                    WriteDur = m.TeachExer.WriteDur, IfShowSent = m.TeachExer.IfShowSent, IfShowWord = m.TeachExer.IfShowWord,
+                    StartParagraphContent = m.TeachExer.StartParagraphContent, TailerParagraphContent = m.TeachExer.TailerParagraphContent
+                });
+            }
+            catch (Exception e)
+            {
+                WriteSysLog.PrintLog(e.Message, "GetStuExerByFilterAndStuId", className);
+                throw e;
+            }
+        }
     }
 }

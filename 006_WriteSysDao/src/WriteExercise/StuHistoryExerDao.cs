@@ -401,5 +401,80 @@ namespace WriteSysDao.WriteExercise
                 throw exp;
             }
         }
+
+        /// <summary>
+        /// 记录学生练习的一次历史：把学生练习当前的内容复制为一条历史练习
+        /// </summary>
+        public bool AddHistoryExer(int stuExerId)
+        {
+            try
+            {
+                StuExer m = DBContext.StuExer.First(p => p.StuExerID == stuExerId);
+                DBContext.AddToStuHistoryExer(new StuHistoryExer
+                {
+                    StuExerID = m.StuExerID, TeachExerID = m.TeachExerID, SysUserID = m.SysUserID, StuExerTitle = m.StuExerTitle,
+                    StuExerContent = m.StuExerContent, StuExerSubmitTime = m.StuExerSubmitTime, CommentState = m.CommentState,
+                    ExerState = m.ExerState, DeadLine = m.DeadLine, MachineScore = m.MachineScore, MachineComment = m.MachineComment,
+                    TeacherScore = m.TeacherScore, TeacherComment = m.TeacherComment, WriteCount = m.WriteCount, CommentText = m.CommentText,
+                    HandWriteText = m.HandWriteText, IfShared = m.IfShared, IntPrepareOne = m.IntPrepareOne, IntPrepareTwo = m.IntPrepareTwo,
+                    StringPrepareOne = m.StringPrepareOne, OperationPath = m.OperationPath
+                });
+                return DBContext.SaveChanges() >= 1;
+            }
+            catch (Exception exp)
+            {
+                WriteSysLog.PrintLog(exp.Message, "AddHistoryExer", className);
+                throw exp;
+            }
+        }
+
+        /// <summary>
+        /// 把学生练习的分析结果复制到第 writeCount 次写作的历史练习下
+        /// </summary>
+        public bool AddStuHistoryExerAnaly(int writeCount, int stuExerId)
+        {
+            try
+            {
+                int h = DBContext.StuHistoryExer.Where(p => p.StuExerID == stuExerId && p.WriteCount == writeCount).OrderByDescending(p => p.StuHistoryExerID).First().StuHistoryExerID;
+                foreach (var c in DBContext.StuExerAdvWordInfo.Where(p => p.StuExerId == stuExerId).ToList()) DBContext.AddToStuHisExerAdvWordInfo(new StuHisExerAdvWordInfo { StuHisExerId = h, AdvWordInfoContent = c.AdvWordInfoContent });
+                foreach (var c in DBContext.StuExerCoorConjunction.Where(p => p.StuExerId == stuExerId).ToList()) DBContext.AddToStuHisExerCoorConjunction(new StuHisExerCoorConjunction { StuHisExerId = h, CoorConjunctionContent = c.CoorConjunctionContent });
+                foreach (var c in DBContext.StuExerFirstEndSent.Where(p => p.StuExerId == stuExerId).ToList()) DBContext.AddToStuHisExerFirstEndSent(new StuHisExerFirstEndSent { StuHisExerId = h, FirstEndSentContent = c.FirstEndSentContent });
+                foreach (var c in DBContext.StuExerFirstPerson.Where(p => p.StuExerId == stuExerId).ToList()) DBContext.AddToStuHisExerFirstPerson(new StuHisExerFirstPerson { StuHisExerId = h, FirstPersonContent = c.FirstPersonContent });
+                foreach (var c in DBContext.StuExerGraAnaly.Where(p => p.StuExerId == stuExerId).ToList()) DBContext.AddToStuHisExerGraAnaly(new StuHisExerGraAnaly { StuHisExerId = h, GraAnalyContent = c.GraAnalyContent });
+                foreach (var c in DBContext.StuExerNegativeWord.Where(p => p.StuExerId == stuExerId).ToList()) DBContext.AddToStuHisExerNegativeWord(new StuHisExerNegativeWord { StuHisExerId = h, NegativeWordContent = c.NegativeWordContent });
+                foreach (var c in DBContext.StuExerParagraphAnaly.Where(p => p.StuExerId == stuExerId).ToList()) DBContext.AddToStuHisExerParagraphAnaly(new StuHisExerParagraphAnaly { StuHisExerId = h, ParagraphAnalyContent = c.ParagraphAnalyContent });
+                foreach (var c in DBContext.StuExerRelativePronoun.Where(p => p.StuExerId == stuExerId).ToList()) DBContext.AddToStuHisExerRelativePronoun(new StuHisExerRelativePronoun { StuHisExerId = h, RelativePronounContent = c.RelativePronounContent });
+                foreach (var c in DBContext.StuExerSentInfo.Where(p => p.StuExerId == stuExerId).ToList()) DBContext.AddToStuHisExerSentInfo(new StuHisExerSentInfo { StuHisExerId = h, SentInfoContent = c.SentInfoContent });
+                foreach (var c in DBContext.StuExerSentPattern.Where(p => p.StuExerId == stuExerId).ToList()) DBContext.AddToStuHisExerSentPattern(new StuHisExerSentPattern { StuHisExerId = h, SentPatternContent = c.SentPatternContent });
+                foreach (var c in DBContext.StuExerTheProverb.Where(p => p.StuExerId == stuExerId).ToList()) DBContext.AddToStuHisExerTheProverb(new StuHisExerTheProverb { StuHisExerId = h, TheProverbContent = c.TheProverbContent });
+                foreach (var c in DBContext.StuExerThirdPerson.Where(p => p.StuExerId == stuExerId).ToList()) DBContext.AddToStuHisExerThirdPerson(new StuHisExerThirdPerson { StuHisExerId = h, ThirdPersonContent = c.ThirdPersonContent });
+                foreach (var c in DBContext.StuExerWordCountStat.Where(p => p.StuExerId == stuExerId).ToList()) DBContext.AddToStuHisExerWordCountStat(new StuHisExerWordCountStat { StuHisExerId = h, WordCountStatContent = c.WordCountStatContent });
+                foreach (var c in DBContext.StuExerWordInfo.Where(p => p.StuExerId == stuExerId).ToList()) DBContext.AddToStuHisExerWordInfo(new StuHisExerWordInfo { StuHisExerId = h, WordInfoContent = c.WordInfoContent });
+                DBContext.SaveChanges();
+                return true;
+            }
+            catch (Exception exp)
+            {
+                WriteSysLog.PrintLog(exp.Message, "AddStuHistoryExerAnaly", className);
+                throw exp;
+            }
+        }
+
+        /// <summary>
+        /// 学生练习已记录历史的写作次数（最近一条历史练习的 WriteCount），没有历史时为 -1
+        /// </summary>
+        public int GetWriteCountByStuExerid(int stuExerId)
+        {
+            try
+            {
+                var counts = DBContext.StuHistoryExer.Where(p => p.StuExerID == stuExerId).Select(p => p.WriteCount);
+                return counts.Any() ? counts.Max() : -1;
+            }
+            catch (Exception exp)
+            {
+                WriteSysLog.PrintLog(exp.Message, "GetWriteCountByStuExerid", className);
+                throw exp;
+            }
+        }
     }
 }
