@@ -115,7 +115,8 @@ namespace WriteSysService
         public Teacher GetTeacherByName(string uName) { return OrNull(() => new TeacherDao().GetTeacher(uName)); }
         public TeachExerStatistic[] GetTeachExerFilterByPage(out PageInfo info, TeacherExerFilter filter, PageInfo page)
         {
-            return Paged(new TeachExerBll().GetTeachExerStatistic(filter).OrderBy(s => s.CreateUserId).ThenBy(s => s.TeachExerID), page, out info);
+            // Rows per exercise or per teacher (then TeachExerID is not in the query): sorted once fetched.
+            return Paged(new TeachExerBll().GetTeachExerStatistic(filter).ToArray().AsQueryable().OrderBy(s => s.CreateUserId).ThenBy(s => s.TeachExerID), page, out info);
         }
         public TeachExerStatistic[] GetTeachExerStatisticByAllTerm(int year) { return new TeachExerBll().GetTeachExerStatisticByAllTerm(year).ToArray(); }
         public Teacher[] GetTeachInfoByConditions(out PageInfo firstPage, string userNo, string sysUserName, string realName, int departmentId, PageInfo pgInfo)
