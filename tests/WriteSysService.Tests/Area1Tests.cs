@@ -1,0 +1,359 @@
+using System;
+using System.Linq;
+using WriteSysEntity.DB;
+using WriteSysEntity.DBManager;
+using WriteSysUtil;
+using Xunit;
+
+/// <summary>Area 1: sign-in, own account and the administrator's windows (J01-J12), called as the client calls them.</summary>
+[Collection("service")]
+public class Area1Tests
+{
+    private readonly ServiceFixture fx;
+    public Area1Tests(ServiceFixture fx) { this.fx = fx; }
+
+    private static readonly DateTime Day = new DateTime(2077, 3, 10);
+
+    private Teacher MakeTeacher(int? departmentId = null)
+    {
+        var t = new Teacher { SysUserName = ServiceFixture.Unique("tea"), RealName = ServiceFixture.Unique("T"), Pwd = PassWordToMd5.GetPassWord("pw"), DepartmentId = departmentId };
+        using (var db = fx.Db()) { db.AddToTeacher(t); db.SaveChanges(); }
+        return t;
+    }
+
+    private ClassSet MakeClass()
+    {
+        var c = new ClassSet { ClassName = ServiceFixture.Unique("class") };
+        using (var db = fx.Db()) { db.AddToClassSet(c); db.SaveChanges(); }
+        return c;
+    }
+
+    private Student MakeStudent(int classId)
+    {
+        var s = new Student { SysUserName = ServiceFixture.Unique("stu"), RealName = ServiceFixture.Unique("S"), ClassSetID = classId };
+        using (var db = fx.Db()) { db.AddToStudent(s); db.SaveChanges(); }
+        return s;
+    }
+
+    /// <summary>An exercise ("0") of the teacher made on Day (plus some hours), ending a week later, assigned to the class.</summary>
+    private TeachExer MakeExer(int teacherId, int classId, int hours = 0)
+    {
+        var e = new TeachExer
+        {
+            SysUserID = teacherId, TeachExerTitle = ServiceFixture.Unique("exer"), TeachExerDesc = "d", ExerType = "0", IfHandWrite = "0", IfPublish = "1",
+            IfTimeExer = "0", IfShowWord = "0", IfShowSent = "0", ExerMakeTime = Day.AddHours(hours), PublishTime = Day, ExerEndTime = Day.AddDays(7)
+        };
+        using (var db = fx.Db())
+        {
+            db.AddToTeachExer(e);
+            db.SaveChanges();
+            db.AddToTeachExerClass(new TeachExerClass { TeachExerId = e.TeachExerID, ClassSetId = classId });
+            db.SaveChanges();
+        }
+        return e;
+    }
+
+    private static TeacherExerFilter Range() { return new TeacherExerFilter { DStart = Day.AddDays(-1), DEnd = Day.AddDays(30), exerType = "0" }; }
+
+    private static PageInfo Page(int size, int current) { return new PageInfo { PageSize = size, CurrentPage = current }; }
+
+    // J01: the licence check refuses (no registration scheme exists); the look-ups and the MD5 rule the client signs in with.
+    [Fact]
+    public void J01_SignIn()
+    {
+        Assert.Equal("03", fx.Service.CheckReg());
+        var t = MakeTeacher();
+        var a = new SysAdmin { SysUserName = ServiceFixture.Unique("adm"), Pwd = PassWordToMd5.GetPassWord("secret") };
+        using (var db = fx.Db()) { db.AddToSysAdmin(a); db.SaveChanges(); }
+
+        Teacher got = fx.Service.GetTeacherByName(t.SysUserName);
+        Assert.Equal(t.SysUserID, got.SysUserID);
+        Assert.Equal(PassWordToMd5.GetPassWord("pw"), got.Pwd.Trim());
+        Assert.NotEqual(PassWordToMd5.GetPassWord("pW"), got.Pwd.Trim());
+        SysAdmin admin = fx.Service.GetSysAdminByName(a.SysUserName);
+        Assert.Equal(a.SysUserID, admin.SysUserID);
+        Assert.Equal(PassWordToMd5.GetPassWord("secret"), admin.Pwd.Trim());
+        // An unknown name comes back as null, which the window shows as "no such user".
+        Assert.Null(fx.Service.GetTeacherByName(ServiceFixture.Unique("none")));
+        Assert.Null(fx.Service.GetSysAdminByName(ServiceFixture.Unique("none")));
+    }
+
+    // J02: a teacher edits the own profile.
+    [Fact]
+    public void J02_EditProfile()
+    {
+        var t = MakeTeacher();
+        Teacher me = fx.Service.GetTeacherById(t.SysUserID);
+        me.RealName = "New Name";
+        me.Email = "t@example.org";
+        Assert.True(fx.Service.UpdateTeacherInfo(me));
+        Teacher again = fx.Service.GetTeacherById(t.SysUserID);
+        Assert.Equal("New Name", again.RealName);
+        Assert.Equal("t@example.org", again.Email);
+        Assert.Equal(t.Pwd, again.Pwd);
+    }
+
+    // J03: the administrator changes the own password.
+    [Fact]
+    public void J03_ChangePassword()
+    {
+        var a = new SysAdmin { SysUserName = ServiceFixture.Unique("adm"), RealName = "A", Pwd = PassWordToMd5.GetPassWord("old") };
+        using (var db = fx.Db()) { db.AddToSysAdmin(a); db.SaveChanges(); }
+        SysAdmin me = fx.Service.GetSysAdminById(a.SysUserID);
+        Assert.Equal(PassWordToMd5.GetPassWord("old"), me.Pwd.Trim());
+        me.Pwd = PassWordToMd5.GetPassWord("new");
+        Assert.True(fx.Service.UpdateSysAdminInfo(me));
+        SysAdmin again = fx.Service.GetSysAdminById(a.SysUserID);
+        Assert.Equal(PassWordToMd5.GetPassWord("new"), again.Pwd.Trim());
+        Assert.Equal("A", again.RealName);
+    }
+
+    // J04: class records: duplicate check by name, add, rename, list by page, delete.
+    [Fact]
+    public void J04_ClassRecords()
+    {
+        string name = ServiceFixture.Unique("class");
+        Assert.Empty(fx.Service.GetClassSetByClassSetName(name));
+        Assert.True(fx.Service.InsertClassSet(new ClassSet { ClassName = name, ClassDes = "d" }));
+        ClassSet mine = fx.Service.GetClassSetByClassSetName(name).Single();
+        mine.ClassName = name + "x";
+        Assert.True(fx.Service.UpdateClassSet(mine));
+        Assert.Empty(fx.Service.GetClassSetByClassSetName(name));
+
+        PageInfo page;
+        Assert.NotEmpty(fx.Service.GetAllClassSetByPage(out page, Page(10, 0)));
+        Assert.Equal((page.AllNum + 9) / 10, page.PageNum);
+        Assert.True(fx.Service.DeleteClassSet(mine.ClassSetID));
+        Assert.DoesNotContain(fx.Service.GetAllClassSet(), c => c.ClassSetID == mine.ClassSetID);
+    }
+
+    // Pages follow the class id, also after a class was renamed (the database then keeps its row elsewhere).
+    [Fact]
+    public void J04_ClassPagesFollowTheId()
+    {
+        var c = MakeClass();
+        MakeClass();
+        c.ClassDes = "renamed";
+        Assert.True(fx.Service.UpdateClassSet(c));
+        int rank = fx.Service.GetAllClassSet().Count(x => x.ClassSetID < c.ClassSetID);
+        PageInfo page;
+        Assert.Equal(c.ClassSetID, fx.Service.GetAllClassSetByPage(out page, Page(1, rank)).Single().ClassSetID);
+        // A page past the end comes back as the last page.
+        fx.Service.GetAllClassSetByPage(out page, Page(5, 1000000));
+        Assert.Equal(page.PageNum - 1, page.CurrentPage);
+    }
+
+    // J05: a teacher is assigned to a class (once), shown by page with names, re-dated and removed.
+    [Fact]
+    public void J05_TeachersToClasses()
+    {
+        var t = MakeTeacher();
+        var c = MakeClass();
+        Assert.Contains(fx.Service.GetAllTeachInfo(), x => x.SysUserID == t.SysUserID);
+        Assert.Empty(fx.Service.GetTeachClassByCondition(c.ClassSetID, t.SysUserID));
+        Assert.True(fx.Service.InsertTeachClass(new TeachClass { ClassSetID = c.ClassSetID, SysUserID = t.SysUserID, StartDate = Day, EndDate = Day.AddDays(90) }));
+        TeachClass tc = fx.Service.GetTeachClassByCondition(c.ClassSetID, t.SysUserID).Single();
+
+        int rank;
+        using (var db = fx.Db()) rank = db.TeachClass.Count(x => x.ClassSetID < c.ClassSetID || (x.ClassSetID == c.ClassSetID && x.TeachClassId < tc.TeachClassId));
+        PageInfo page;
+        ClassInfoEntity row = fx.Service.GetAllTeachClassInfoByPage(out page, Page(1, rank)).Single();
+        Assert.Equal(tc.TeachClassId, row.TeachClassId);
+        Assert.Equal(t.RealName, row.UserName);
+        Assert.Equal(c.ClassName, row.ClassName);
+        Assert.Equal(Day, row.StartDate);
+
+        tc.EndDate = Day.AddDays(100);
+        Assert.True(fx.Service.UpdateTeachClass(tc));
+        Assert.Equal(Day.AddDays(100), fx.Service.GetTeachClassByCondition(c.ClassSetID, t.SysUserID).Single().EndDate);
+        Assert.True(fx.Service.DeleteTeachClass(tc.TeachClassId));
+        Assert.Empty(fx.Service.GetTeachClassByCondition(c.ClassSetID, t.SysUserID));
+    }
+
+    // J06: departments: duplicate check by name, add, edit, delete.
+    [Fact]
+    public void J06_Departments()
+    {
+        string name = ServiceFixture.Unique("dep");
+        Assert.Empty(fx.Service.GetDepartmentByDepartmentName(name));
+        Assert.True(fx.Service.InsertDepartment(new Department { DepartmentName = name }));
+        Department d = fx.Service.GetDepartmentByDepartmentName(name).Single();
+        d.DepartmentDes = "English";
+        Assert.True(fx.Service.UpdateDepartment(d));
+        Assert.Equal("English", fx.Service.GetAllDepartment().Single(x => x.DepartmentID == d.DepartmentID).DepartmentDes);
+        Assert.True(fx.Service.DeleteDepartment(d.DepartmentID));
+        Assert.Empty(fx.Service.GetDepartmentByDepartmentName(name));
+    }
+
+    // J07: students: add (after the name check), find by class and by conditions page by page, reset the password, delete.
+    [Fact]
+    public void J07_Students()
+    {
+        var c = MakeClass();
+        string name = ServiceFixture.Unique("stu");
+        Assert.Null(fx.Service.GetStudentByName(name));
+        Assert.True(fx.Service.AddStudentInfo(new Student { SysUserName = name, RealName = "Ann " + name, ClassSetID = c.ClassSetID, UserNo = "no1" }));
+        Assert.True(fx.Service.AddStudentInfo(new Student { SysUserName = name + "b", RealName = "Bob", ClassSetID = c.ClassSetID, UserNo = "no2" }));
+        Student s = fx.Service.GetStudentByName(name);
+        Assert.Equal(2, fx.Service.GetStudentByClassSet(c.ClassSetID).Length);
+        Assert.Contains(fx.Service.GetAllStudent(), x => x.SysUserID == s.SysUserID);
+
+        PageInfo page;
+        Student[] found = fx.Service.GetStudentInfoByConditionss(out page, "", "", "Ann", c.ClassSetID, Page(10, 0));
+        Assert.Equal(s.SysUserID, found.Single().SysUserID);
+        Student[] second = fx.Service.GetStudentInfoByConditionss(out page, "", name, "", c.ClassSetID, Page(1, 1));
+        Assert.Equal(name + "b", second.Single().SysUserName);
+        Assert.Equal(2, page.AllNum);
+        Assert.Equal(2, page.PageNum);
+        Assert.Single(fx.Service.GetStudentInfoByConditions("no1", name, ""));
+
+        s.Pwd = PassWordToMd5.GetPassWord("000000");
+        Assert.True(fx.Service.UpdateStudentInfo(s));
+        Assert.Equal(PassWordToMd5.GetPassWord("000000"), fx.Service.GetStudentById(s.SysUserID).Pwd);
+        Assert.True(fx.Service.DelStudentInfo(s.SysUserID));
+        Assert.Null(fx.Service.GetStudentByName(name));
+    }
+
+    // J08: teachers: add (after the name check), list by department and by conditions, edit, delete with their weekly reports.
+    [Fact]
+    public void J08_Teachers()
+    {
+        var d = new Department { DepartmentName = ServiceFixture.Unique("dep") };
+        using (var db = fx.Db()) { db.AddToDepartment(d); db.SaveChanges(); }
+        string name = ServiceFixture.Unique("tea");
+        Assert.Null(fx.Service.GetTeacherByName(name));
+        Assert.True(fx.Service.AddTeacherInfo(new Teacher { SysUserName = name, RealName = "Carl", DepartmentId = d.DepartmentID, Pwd = PassWordToMd5.GetPassWord("000000") }));
+        Teacher t = fx.Service.GetTeacherByName(name);
+        Assert.Equal(t.SysUserID, fx.Service.GetTeacherByDepartment(d.DepartmentID).Single().SysUserID);
+        PageInfo page;
+        Assert.Equal(t.SysUserID, fx.Service.GetTeachInfoByConditions(out page, "", name, "", d.DepartmentID, Page(10, 0)).Single().SysUserID);
+        Assert.Equal(1, page.AllNum);
+        Assert.Empty(fx.Service.GetTeachInfoByConditions(out page, "", name, "Zed", d.DepartmentID, Page(10, 0)));
+
+        t.RealName = "Carla";
+        Assert.True(fx.Service.UpdateTeacherInfo(t));
+        Assert.Equal("Carla", fx.Service.GetTeacherById(t.SysUserID).RealName);
+        using (var db = fx.Db()) { db.AddToWeeklys(new Weeklys { WeeklyUserId = t.SysUserID, WeeklyTitle = "w", NowDate = Day }); db.SaveChanges(); }
+        Assert.True(fx.Service.DelTeacherInfo(t.SysUserID));
+        Assert.Null(fx.Service.GetTeacherByName(name));
+        Assert.DoesNotContain(fx.Service.GetAllWeekly(), w => w.WeeklyUserId == t.SysUserID);
+    }
+
+    // J09: terms: add, list, edit, delete.
+    [Fact]
+    public void J09_Terms()
+    {
+        string name = ServiceFixture.Unique("term");
+        Assert.True(fx.Service.InsertTerms(new Terms { TermName = name, TermStartDate = Day, TermEndDate = Day.AddMonths(4) }));
+        Terms term = fx.Service.GetAllTerms().Single(x => x.TermName == name);
+        term.TermEndDate = Day.AddMonths(5);
+        Assert.True(fx.Service.UpdateTerms(term));
+        Assert.Equal(Day.AddMonths(5), fx.Service.GetAllTerms().Single(x => x.TermId == term.TermId).TermEndDate);
+        Assert.True(fx.Service.DeleteTerms(term.TermId));
+        Assert.DoesNotContain(fx.Service.GetAllTerms(), x => x.TermId == term.TermId);
+    }
+
+    // J10: weekly reports: per teacher, and all of them with the author's name.
+    [Fact]
+    public void J10_WeeklyReports()
+    {
+        var t = MakeTeacher();
+        using (var db = fx.Db())
+        {
+            db.AddToWeeklys(new Weeklys { WeeklyUserId = t.SysUserID, WeeklyTitle = "w1", WeeklyContent = "c", NowDate = Day });
+            db.AddToWeeklys(new Weeklys { WeeklyUserId = t.SysUserID, WeeklyTitle = "w2", NowDate = Day.AddDays(7) });
+            db.SaveChanges();
+        }
+        Assert.Contains(fx.Service.GetAllTeachInfo(), x => x.SysUserID == t.SysUserID);
+        Assert.Equal(2, fx.Service.GetAllWeekly().Count(w => w.WeeklyUserId == t.SysUserID));
+        WeeklyEntity[] mine = fx.Service.GetAllWeeklyEx().Where(w => w.WeeklyUserId == t.SysUserID).OrderBy(w => w.NowDate).ToArray();
+        Assert.Equal(new[] { "w1", "w2" }, mine.Select(w => w.WeeklyTitle));
+        Assert.All(mine, w => Assert.Equal(t.RealName, w.RealName));
+        Assert.Equal("c", mine[0].WeeklyContent);
+    }
+
+    // J11: a student's usage: the works made for the class's exercises, their history, and the statistics by exercise, student and month.
+    [Fact]
+    public void J11_StudentUsage()
+    {
+        var t = MakeTeacher();
+        var c = MakeClass();
+        var s = MakeStudent(c.ClassSetID);
+        var e = MakeExer(t.SysUserID, c.ClassSetID);
+        Assert.Contains(fx.Service.GetAllClassSet(), x => x.ClassSetID == c.ClassSetID);
+        Assert.Equal(e.TeachExerID, fx.Service.GetExerByClassSetId(c.ClassSetID, "0", s.SysUserID).Single().TeachExerID);
+        fx.Service.AddStuExer(new StuExer { TeachExerID = e.TeachExerID, SysUserID = s.SysUserID, CommentState = "0", ExerState = "0", DeadLine = e.ExerEndTime });
+        Assert.Empty(fx.Service.GetExerByClassSetId(c.ClassSetID, "0", s.SysUserID));
+        Assert.Equal(s.SysUserID, fx.Service.GetStudentById(s.SysUserID).SysUserID);
+
+        // The student revised the work once: the window records it in the history, with its analysis, once.
+        StuExer work;
+        using (var db = fx.Db())
+        {
+            work = db.StuExer.Single(x => x.SysUserID == s.SysUserID);
+            work.ExerState = "2";
+            work.WriteCount = 1;
+            work.StuExerContent = "I write.";
+            work.StuExerSubmitTime = Day.AddDays(1);
+            db.AddToStuExerWordInfo(new StuExerWordInfo { StuExerId = work.StuExerID, WordInfoContent = "words" });
+            db.SaveChanges();
+        }
+        Assert.Equal(-1, fx.Service.GetWriteCountByStuExerid(work.StuExerID));
+        fx.Service.AddHistoryExer(work.StuExerID);
+        fx.Service.AddStuHistoryExerAnaly(1, work.StuExerID);
+        Assert.Equal(1, fx.Service.GetWriteCountByStuExerid(work.StuExerID));
+        using (var db = fx.Db())
+        {
+            StuHistoryExer h = db.StuHistoryExer.Single(x => x.StuExerID == work.StuExerID);
+            Assert.Equal("I write.", h.StuExerContent);
+            Assert.Equal("words", db.StuHisExerWordInfo.Single(x => x.StuHisExerId == h.StuHistoryExerID).WordInfoContent);
+        }
+        Assert.Null(fx.Service.GetStuExerFileByExerId(work.StuExerID));
+
+        var filter = Range();
+        filter.classSetId = c.ClassSetID;
+        PageInfo page;
+        TeachExerStatistic byExer = fx.Service.GetTeachExerFilterByPage(out page, filter, Page(18, 0)).Single();
+        Assert.Equal(e.TeachExerID, byExer.TeachExerID);
+        Assert.Equal(1, byExer.stuExerCount);
+        StuExerStatistic byStu = fx.Service.GetStuExerFilterByPage(out page, filter, Page(18, 0)).Single();
+        Assert.Equal(s.SysUserID, byStu.StudentId);
+        Assert.Equal(1, byStu.CompleteCount);
+        StuExerStatistic byMonth = fx.Service.GetStuExerFilterByMonth(filter).Single();
+        Assert.Equal(Tuple.Create(3, 1), Tuple.Create(byMonth.Month, byMonth.MonthCount));
+        StuExerStatistic comments = fx.Service.GetStuExerStatisticByFilter(new StuExerFilter { TeachExerID = e.TeachExerID, PublishTime = filter.DStart, ExerEndTime = filter.DEnd, ExerType = "0" }).Single();
+        Assert.Equal(Tuple.Create(1, 1), Tuple.Create(comments.NoCommentCount, comments.AllCommentCount));
+    }
+
+    // J12: teachers' usage by department: exercises per teacher, comment states, months, and exercises per term of a year.
+    [Fact]
+    public void J12_TeacherUsage()
+    {
+        var d = new Department { DepartmentName = ServiceFixture.Unique("dep") };
+        using (var db = fx.Db()) { db.AddToDepartment(d); db.SaveChanges(); }
+        var t = MakeTeacher(d.DepartmentID);
+        var c = MakeClass();
+        var s = MakeStudent(c.ClassSetID);
+        var e = MakeExer(t.SysUserID, c.ClassSetID);
+        MakeExer(t.SysUserID, c.ClassSetID, 1);
+        fx.Service.AddStuExer(new StuExer { TeachExerID = e.TeachExerID, SysUserID = s.SysUserID, CommentState = "2", ExerState = "2" });
+        Assert.Contains(fx.Service.GetAllDepartment(), x => x.DepartmentID == d.DepartmentID);
+
+        var filter = Range();
+        filter.DepartmentId = d.DepartmentID;
+        PageInfo page;
+        TeachExerStatistic perTeacher = fx.Service.GetTeachExerFilterByPage(out page, filter, Page(18, 0)).Single();
+        Assert.Equal(Tuple.Create((int?)t.SysUserID, t.RealName, 2), Tuple.Create(perTeacher.CreateUserId, perTeacher.UserName, perTeacher.teaExerCount));
+        StuExerStatistic comments = fx.Service.GetStuExerFilterByPage(out page, filter, Page(18, 0)).Single();
+        Assert.Equal(Tuple.Create((int?)t.SysUserID, 1, 1), Tuple.Create(comments.TeacherId, comments.CompleteCommentCount, comments.AllCommentCount));
+        StuExerStatistic byMonth = fx.Service.GetStuExerFilterByMonth(filter).Single();
+        Assert.Equal(Tuple.Create((int?)t.SysUserID, 3, 2), Tuple.Create(byMonth.TeacherId, byMonth.Month, byMonth.MonthCount));
+        StuExerStatistic byExer = fx.Service.GetStuExerStatisticByFilter(new StuExerFilter { SysUserID = t.SysUserID, PublishTime = filter.DStart, ExerEndTime = filter.DEnd, ExerType = "0" }).Single();
+        Assert.Equal(e.TeachExerID, byExer.TeachExerID);
+
+        string term = ServiceFixture.Unique("term");
+        using (var db = fx.Db()) { db.AddToTerms(new Terms { TermName = term, TermStartDate = Day.AddDays(-5), TermEndDate = Day.AddDays(20) }); db.SaveChanges(); }
+        Assert.True(fx.Service.GetTeachExerStatisticByAllTerm(Day.Year).Single(x => x.TermName == term).TermCount >= 2);
+        Assert.DoesNotContain(fx.Service.GetTeachExerStatisticByAllTerm(Day.Year + 1), x => x.TermName == term);
+    }
+}
