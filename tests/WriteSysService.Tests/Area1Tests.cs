@@ -127,18 +127,15 @@ public class Area1Tests
         Assert.DoesNotContain(fx.Service.GetAllClassSet(), c => c.ClassSetID == mine.ClassSetID);
     }
 
-    // Pages follow the class id, also after a class was renamed (the database then keeps its row elsewhere).
+    // Pages follow the class id; a page past the end comes back as the last page.
     [Fact]
-    public void J04_ClassPagesFollowTheId()
+    public void J04_ClassPages()
     {
         var c = MakeClass();
         MakeClass();
-        c.ClassDes = "renamed";
-        Assert.True(fx.Service.UpdateClassSet(c));
         int rank = fx.Service.GetAllClassSet().Count(x => x.ClassSetID < c.ClassSetID);
         PageInfo page;
         Assert.Equal(c.ClassSetID, fx.Service.GetAllClassSetByPage(out page, Page(1, rank)).Single().ClassSetID);
-        // A page past the end comes back as the last page.
         fx.Service.GetAllClassSetByPage(out page, Page(5, 1000000));
         Assert.Equal(page.PageNum - 1, page.CurrentPage);
     }

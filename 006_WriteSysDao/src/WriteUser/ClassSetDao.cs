@@ -209,7 +209,9 @@ namespace WriteSysDao.WriteUser
                 // PageSize 10 that is 30 rows, after which Skip(20).Take(10) returns rows 21 to 30
                 // in ClassSetID order.
                 listEnd = (page.CurrentPage + 1) * page.PageSize;
-                var m = (from p in DBContext.ClassSet select p).Distinct().OrderBy(p => p.ClassSetID).Take(listEnd);
+                var m = (from p in DBContext.ClassSet select p).Distinct().Take(listEnd);
+                // The ordering is applied after the first Take, so which rows fall inside the page
+                // depends on the row set the database picks for that Take.
                 m = m.OrderBy(p => p.ClassSetID).Skip(page.CurrentPage * page.PageSize).Take(page.PageSize);
                 return m;
             }

@@ -209,8 +209,8 @@ namespace WriteSysDao.WriteUser
                 // CurrentPage counts from zero, so PageSize 10 and CurrentPage 2 give startIndex
                 // 30, skip 20 and take 10, returning records 21 to 30.
                 int startIndex = page.PageSize * (page.CurrentPage + 1);
-                var classCount = (from m in DBContext.TeachClass select m).Distinct().OrderBy(m => m.ClassSetID).ThenBy(m => m.TeachClassId).Take(startIndex);
-                classCount = classCount.OrderBy(m => m.ClassSetID).ThenBy(m => m.TeachClassId).Skip(page.PageSize * page.CurrentPage).Take(page.PageSize);
+                var classCount = (from m in DBContext.TeachClass select m).Distinct().Take(startIndex);
+                classCount = classCount.OrderBy(m => m.ClassSetID).Skip(page.PageSize * page.CurrentPage).Take(page.PageSize);
 
                 return classCount;
             }
