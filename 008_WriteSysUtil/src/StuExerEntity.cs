@@ -44,7 +44,7 @@ namespace WriteSysUtil
         /// Holding a WPF brush ties this record to PresentationCore. An unfrozen SolidColorBrush is
         /// a DispatcherObject and can only be used on the thread that created it.
         /// </summary>
-        private System.Windows.Media.SolidColorBrush  _bgcolor;
+        private object  _bgcolor;
 
         private int _teachexersectioncount;
         
@@ -220,8 +220,11 @@ namespace WriteSysUtil
         /// <summary>
         /// Some names here start in lower case (bgColor, proofState, ifAssistant). Binding paths
         /// and reflection lookups match names case-sensitively, so rename these with care.
+        /// The row colour is the client's own (a brush it sets after loading): held as object and kept out of
+        /// the service's messages, so the record travels and loads where WPF is absent.
         /// </summary>
-        public System.Windows.Media.SolidColorBrush bgColor
+        [System.Runtime.Serialization.IgnoreDataMember]
+        public object bgColor
         {
             set { _bgcolor = value; }
             get { return _bgcolor; }
