@@ -35,7 +35,7 @@ namespace WriteSysService
         [OperationContract] FileType[] GetAllFileType(); // J51
         [OperationContract] Function[] GetAllFunction(); // J50
         [OperationContract] FunTheme[] GetAllFunTheme(); // J49
-        [OperationContract] SentLib[] GetAllSentByCataOrArtic(int categoryID, int articleTypeID); // J48
+        [OperationContract] SentLib[] GetAllSentByCataOrArtic(int articleTypeID, int categoryID); // J48 (the client passes the article type first)
         [OperationContract] CourseWare GetCourseWareById(int courseWareId); // J51
         [OperationContract] CourseWareEntity[] GetCourseWareByPageEx(out PageInfo pageinfo, int?[] teaId, PageInfo page); // J51
         [OperationContract] CourseWareEntity[] GetCourseWareEx(int?[] userList); // J51

@@ -76,7 +76,7 @@ namespace WriteSysService
         public FileType[] GetAllFileType() { return ToArray(new FileTypeBll().GetAllFileType()); }
         public Function[] GetAllFunction() { return ToArray(new FunctionBll().GetAllFunction()); }
         public FunTheme[] GetAllFunTheme() { return ToArray(new FunThemeBll().GetAllFunTheme()); }
-        public SentLib[] GetAllSentByCataOrArtic(int categoryID, int articleTypeID) { return ToArray(new SentLibBll().GetAllSentByCataOrArtic(categoryID, articleTypeID)); }
+        public SentLib[] GetAllSentByCataOrArtic(int articleTypeID, int categoryID) { return ToArray(new SentLibBll().GetAllSentByCataOrArtic(categoryID, articleTypeID)); }
         public CourseWare GetCourseWareById(int courseWareId) { return new CourseWareBll().GetCourseWareById(courseWareId); }
         // The courseware list pages from 1; a page beyond the last is brought back to the last (the client shows the page answered).
         public CourseWareEntity[] GetCourseWareByPageEx(out PageInfo pageinfo, int?[] teaId, PageInfo page)

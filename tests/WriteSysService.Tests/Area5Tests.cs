@@ -79,8 +79,8 @@ public class Area5Tests
         string text = ServiceFixture.Unique("Imported ");
         Assert.True(fx.Service.InsertASent(new SentLib { SrcSent = text, CategoryID = cat, ArticleTypeID = art, Frequency = 0 }));
         Assert.Single(fx.Service.GetSentByConditions(text, cat, art));
-        Assert.Equal(text, Assert.Single(fx.Service.GetAllSentByCataOrArtic(cat, art)).SrcSent);
-        Assert.Empty(fx.Service.GetAllSentByCataOrArtic(art, cat));
+        Assert.Equal(text, Assert.Single(fx.Service.GetAllSentByCataOrArtic(art, cat)).SrcSent);
+        Assert.Empty(fx.Service.GetAllSentByCataOrArtic(cat, art));
     }
 
     // J49: ThemeWindow builds a topic, its type, a word with its similar and contrasting words, then removes them children first.

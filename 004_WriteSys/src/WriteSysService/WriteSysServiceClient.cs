@@ -388,7 +388,7 @@ namespace WriteSys.WriteSysService
         public FileType[] GetAllFileType() => base.Channel.GetAllFileType();
         public Function[] GetAllFunction() => base.Channel.GetAllFunction();
         public FunTheme[] GetAllFunTheme() => base.Channel.GetAllFunTheme();
-        public SentLib[] GetAllSentByCataOrArtic(int categoryID, int articleTypeID) => base.Channel.GetAllSentByCataOrArtic(categoryID, articleTypeID);
+        public SentLib[] GetAllSentByCataOrArtic(int articleTypeID, int categoryID) => base.Channel.GetAllSentByCataOrArtic(articleTypeID, categoryID);
         public CourseWare GetCourseWareById(int courseWareId) => base.Channel.GetCourseWareById(courseWareId);
         public CourseWareEntity[] GetCourseWareByPageEx(out PageInfo pageinfo, int?[] teaId, PageInfo page) => base.Channel.GetCourseWareByPageEx(out pageinfo, teaId, page);
         public CourseWareEntity[] GetCourseWareEx(int?[] userList) => base.Channel.GetCourseWareEx(userList);
