@@ -113,6 +113,9 @@ namespace WriteSysDao.BlogDAO
 
                 // A missing id throws from First rather than returning false.
                 Blog blog = DBContext.Blog.First(p => p.BlogId == m_BlogId);
+                // Its reads and replies name it (foreign keys without cascade): they go with it.
+                foreach (BlogReadInfo r in DBContext.BlogReadInfo.Where(r => r.BlogId == m_BlogId).ToList()) DBContext.DeleteObject(r);
+                foreach (BlogReply r in DBContext.BlogReply.Where(r => r.BlogId == m_BlogId).ToList()) DBContext.DeleteObject(r);
                 DBContext.DeleteObject(blog);
                 int result = DBContext.SaveChanges();
                 if (result < 1)
