@@ -1,9 +1,13 @@
 #!/usr/bin/env bash
-# Makes the tables of the WriteSysEntities model (its SSDL) through the service host, once it is built.
+# Makes the tables of the WriteSysEntities model (its SSDL) through the service host, once it is built, and puts
+# in the rows the program expects (db/data.sql).
+set -euo pipefail
 root="$(cd "$(dirname "$0")/../.." && pwd)"
 exe="$root/011_WriteSysService/Service/bin/Debug/WriteSysService.exe"
-if [ -f "$exe" ]; then
-  mono "$exe" --tables
-else
+if [ ! -f "$exe" ]; then
   echo "db/schema.d/model.sh: build 011_WriteSysService/Service first to make the model's tables" >&2
+  exit 0
 fi
+mono "$exe" --tables
+PGPASSWORD="${WRITESYS_DB_PASSWORD:-writesys}" psql -h 127.0.0.1 -p "$PGPORT" -U "${WRITESYS_DB_USER:-writesys}" \
+  -d "${WRITESYS_DB:-WriteSysDB}" -v ON_ERROR_STOP=1 -qtA -f "$root/db/data.sql" >/dev/null

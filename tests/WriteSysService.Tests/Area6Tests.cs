@@ -12,13 +12,6 @@ public class Area6Tests
     public Area6Tests(ServiceFixture fx)
     {
         this.fx = fx;
-        // Mono's ServiceHost.Open leaves an ambient transaction on the thread that opened it (the fixture's, which
-        // runs the tests); rows made here in it would stay uncommitted and unseen by the service.
-        Type.GetType("System.Transactions.Transaction, System.Transactions, Version=4.0.0.0, Culture=neutral, PublicKeyToken=b77a5c561934e089")
-            .GetProperty("Current").SetValue(null, null);
-        // Blogs, boards, titles, replies and chats name a role (1 student, 2 teacher, as the client uses them).
-        using (var db = fx.Db())
-            db.ExecuteStoreCommand("INSERT INTO dbo.\"Role\" (\"RoleId\", \"RoleName\") VALUES (1, '学生'), (2, '教师') ON CONFLICT DO NOTHING");
     }
 
     private static PageInfo Page(int size, int current) { return new PageInfo { PageSize = size, CurrentPage = current }; }
