@@ -11,12 +11,15 @@ using Xunit;
 
 public class MachineScoreTests
 {
-    /// <summary>Starts db/start.sh's PostgreSQL, makes the model's tables if missing, and fills the word lists scoring reads.</summary>
+    /// <summary>Starts db/start.sh's PostgreSQL with this test's own database (App.config), makes the model's tables if
+    /// missing, and fills the word lists scoring reads.</summary>
     private static int Seed()
     {
         var dir = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory);
         while (!File.Exists(Path.Combine(dir.FullName, "db", "start.sh"))) dir = dir.Parent;
-        var p = Process.Start(new ProcessStartInfo("bash", "db/start.sh") { WorkingDirectory = dir.FullName, UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true });
+        var start = new ProcessStartInfo("bash", "db/start.sh") { WorkingDirectory = dir.FullName, UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true };
+        start.EnvironmentVariables["WRITESYS_DB"] = "WriteWordTests";
+        var p = Process.Start(start);
         string log = p.StandardOutput.ReadToEnd() + p.StandardError.ReadToEnd();
         p.WaitForExit();
         Assert.True(p.ExitCode == 0, log);
