@@ -222,5 +222,61 @@ namespace WriteWord
             return uIng;
 
         }
+
+        /// <summary>
+        /// 学生作文的可读性分析：每篇作文一行（单词、句子、段落的个数与长度，拼写错误，易读性级别 StandOne 与
+        /// 易读性 StandbyStringOne），其后是平均值、最大值、最小值三行。作文可为纯文本或流文档的 XAML
+        /// </summary>
+        public List<WriteSysUtil.StuExerReadAnalysises> GetStuExerReadAnalysis(IEnumerable<WriteSysUtil.StuExerEntity> stuExers)
+        {
+            var list = new List<WriteSysUtil.StuExerReadAnalysises>();
+            foreach (var stuExer in stuExers)
+            {
+                var r = new WriteSysUtil.StuExerReadAnalysises { StuExerReadAnalysisId = list.Count + 1, StudentName = stuExer.RealName };
+                string text = stuExer.StuExerContent ?? "";
+                if (text.TrimStart().StartsWith("<"))
+                {
+                    var paras = System.Xml.Linq.XDocument.Parse(text).Descendants().Where(e => e.Name.LocalName == "Paragraph");
+                    text = string.Join("\r\n", paras.Select(p => string.Concat(p.Descendants().Where(e => e.Name.LocalName == "Run").Select(e => (string)e.Attribute("Text") ?? e.Value))));
+                }
+                if (DocUtil.TokeniseWord(text).Count > 0)
+                {
+                    DocInfo doc = GetReadAnalysis(text);
+                    var sents = doc.Paragraphs.SelectMany(p => p.Sentences).ToList();
+                    var words = sents.SelectMany(s => s.Words).ToList();
+                    r.wordCount = doc.TotalWord;
+                    r.wordAvgLen = Math.Round((double)doc.TotalCharacters / doc.TotalWord, 2);
+                    r.wordMaxLen = words.Max(w => w.CharactersLength);
+                    r.wordMinLen = words.Min(w => w.CharactersLength);
+                    r.sentCount = doc.TotalSent;
+                    r.sentAvgLen = Math.Round(doc.TotalWord / doc.TotalSent, 2);
+                    r.sentMaxLen = sents.Max(s => s.TotalWord);
+                    r.sentMinLen = sents.Min(s => s.TotalWord);
+                    r.paragraphCount = doc.TotalParagraph;
+                    r.paragraphAvgLen = Math.Round(doc.TotalSent / doc.TotalParagraph, 2);
+                    r.paragraphMaxLen = doc.Paragraphs.Max(p => p.TotalSent);
+                    r.paragraphMinLen = doc.Paragraphs.Min(p => p.TotalSent);
+                    r.spellError = doc.TotalSpellError;
+                    r.StandOne = Math.Round(doc.FleschLevel, 2);
+                    r.StandbyStringOne = Math.Round(doc.FleschEase, 2);
+                }
+                list.Add(r);
+            }
+            if (list.Count > 0)
+            {
+                string[] names = { "平均值", "最大值", "最小值" };
+                Func<IEnumerable<double>, double>[] aggregates = { v => Math.Round(v.Average(), 2), v => v.Max(), v => v.Min() };
+                var rows = list.ToList();
+                for (int k = 0; k < 3; k++)
+                {
+                    var row = new WriteSysUtil.StuExerReadAnalysises { StuExerReadAnalysisId = list.Count + 1, StudentName = names[k] };
+                    foreach (var p in typeof(WriteSysUtil.StuExerReadAnalysises).GetProperties().Where(p => p.PropertyType == typeof(double) || p.PropertyType == typeof(int)))
+                        if (p.Name != "StuExerReadAnalysisId")
+                            p.SetValue(row, Convert.ChangeType(aggregates[k](rows.Select(x => Convert.ToDouble(p.GetValue(x)))), p.PropertyType));
+                    list.Add(row);
+                }
+            }
+            return list;
+        }
     }
 }

@@ -175,5 +175,28 @@ namespace WriteSysBll.SentLibBll
                 return null;
             }
         }
+
+        /// <summary>
+        /// 单词使用情况：练习句子索引中的每个单词（不分大小写，不含标点、数字）在各学生作文中的使用次数、
+        /// 占该生总词数的百分比，以及每个学生的平均使用次数
+        /// </summary>
+        public System.Collections.Generic.List<StuExerSentIndexEntity> GetStuExerWordUseInfoEntity(System.Collections.Generic.IEnumerable<StuExerSentIndex> sentIndex, System.Collections.Generic.IEnumerable<StuExerEntity> stuExers)
+        {
+            var word = new System.Text.RegularExpressions.Regex(@"^[a-zA-Z\uFF21-\uFF3A\uFF41-\uFF5A\uFF66-\uFFDC_]+$");
+            var stuWords = stuExers.Select(e =>
+            {
+                var words = System.Text.RegularExpressions.Regex.Split((e.StuExerContent ?? "").ToLower(), @"[^a-z\uFF21-\uFF3A\uFF41-\uFF5A\uFF66-\uFFDC_]+").Where(w => w != "").ToList();
+                return new { exer = e, all = words.Count, counts = words.GroupBy(w => w).ToDictionary(g => g.Key, g => g.Count()) };
+            }).ToList();
+            return sentIndex.Where(m => m.WordName != null && word.IsMatch(m.WordName.Trim())).Select(m => m.WordName.Trim().ToLower()).Distinct().Select(w =>
+            {
+                var uses = stuWords.Select(s =>
+                {
+                    int num = s.counts.ContainsKey(w) ? s.counts[w] : 0;
+                    return new StuUseWordPre { stuExerId = s.exer.StuExerID, stuId = s.exer.SysUserID ?? 0, StuName = s.exer.RealName, Num = num, allWord = s.all, preNum = s.all == 0 ? 0 : Math.Round(num * 100.0 / s.all, 3) };
+                }).ToList();
+                return new StuExerSentIndexEntity { WordName = w, stuUseWordPre = uses, avguse = uses.Count == 0 ? 0 : Math.Round(uses.Average(u => u.Num), 3) };
+            }).ToList();
+        }
     }
 }

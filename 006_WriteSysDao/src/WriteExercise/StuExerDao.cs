@@ -455,5 +455,29 @@ namespace WriteSysDao.WriteExercise
                 throw e;
             }
         }
+
+        /// <summary>
+        /// 按条件筛选学生作文（练习、学生为 0 或类型、状态为空表示不限），带学生姓名与练习信息
+        /// </summary>
+        public IQueryable<StuExerEntity> GetStuExerEntityByFilter(StuExerFilter filter)
+        {
+            int teachExerId = filter.TeachExerID, sysUserId = filter.SysUserID;
+            string exerType = filter.ExerType, exerState = filter.ExerState;
+            IQueryable<StuExer> list = DBContext.StuExer;
+            if (teachExerId != 0) list = list.Where(m => m.TeachExerID == teachExerId);
+            if (sysUserId != 0) list = list.Where(m => m.SysUserID == sysUserId);
+            if (!string.IsNullOrEmpty(exerType)) list = list.Where(m => m.TeachExer.ExerType == exerType);
+            if (!string.IsNullOrEmpty(exerState)) list = list.Where(m => m.ExerState == exerState);
+            return from m in list
+                   orderby m.StuExerID
+                   select new StuExerEntity
+                   {
+                       StuExerID = m.StuExerID, TeachExerID = m.TeachExerID, SysUserID = m.SysUserID, StuExerTitle = m.StuExerTitle,
+                       StuExerContent = m.StuExerContent, StuExerSubmitTime = m.StuExerSubmitTime, CommentState = m.CommentState,
+                       ExerState = m.ExerState, MachineScore = m.MachineScore, TeacherScore = m.TeacherScore, WriteCount = m.WriteCount,
+                       RealName = m.Student.RealName, TeachExerTitle = m.TeachExer.TeachExerTitle, PublishTime = m.TeachExer.PublishTime,
+                       ExerEndTime = m.TeachExer.ExerEndTime, ExerType = m.TeachExer.ExerType
+                   };
+        }
     }
 }

@@ -615,5 +615,19 @@ namespace WriteSysDao.WriteExercise
                 throw er;
             }
         }
+
+        /// <summary>
+        /// 按学期统计教师布置的练习数（练习制作时间在学期起止日期之间）
+        /// </summary>
+        public IQueryable<TeachExerStatistic> GetTeachExerStatisticByTerms(int teaId)
+        {
+            return from t in DBContext.Terms
+                   orderby t.TermStartDate
+                   select new TeachExerStatistic
+                   {
+                       TermName = t.TermName,
+                       TermCount = DBContext.TeachExer.Count(m => m.SysUserID == teaId && m.ExerMakeTime >= t.TermStartDate && m.ExerMakeTime <= t.TermEndDate)
+                   };
+        }
     }
 }

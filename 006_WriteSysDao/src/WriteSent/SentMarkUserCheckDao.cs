@@ -230,5 +230,30 @@ namespace WriteSysDao.WriteSent
 
         }
 
+        /// <summary>
+        /// 练习的人工检查按类别统计（classSetId 不为 0 时只统计该班学生）：类别、涉及的学生数与学生 id
+        /// </summary>
+        public List<SentUserCheckEntity> GetUserCheckStatistic(int teachExerId, int classSetId)
+        {
+            var checks = DBContext.SentMarkUserCheck.Where(m => m.StuExer.TeachExerID == teachExerId);
+            if (classSetId != 0) checks = checks.Where(m => m.StuExer.Student.ClassSetID == classSetId);
+            var rows = checks.Select(m => new { m.UserCheckTypeId, m.UserCheckType.UserCheckTypeName, m.StuExer.SysUserID }).ToList();
+            return rows.GroupBy(m => new { m.UserCheckTypeId, m.UserCheckTypeName }).OrderBy(g => g.Key.UserCheckTypeId).Select(g =>
+            {
+                List<int?> stuIds = g.Select(m => m.SysUserID).Distinct().ToList();
+                return new SentUserCheckEntity { UserCheckTypeId = g.Key.UserCheckTypeId, UserCheckTypeName = g.Key.UserCheckTypeName, stuCount = stuIds.Count, StuIdList = stuIds };
+            }).ToList();
+        }
+
+        /// <summary>
+        /// 某学生在某练习中某一检查类别的全部批注
+        /// </summary>
+        public IQueryable<SentUserCheckDetailsEntity> GetUserCheckDetails(int sysUserId, int userCheckTypeId, int teachExerId)
+        {
+            return from m in DBContext.SentMarkUserCheck
+                   where m.StuExer.SysUserID == sysUserId && m.UserCheckTypeId == userCheckTypeId && m.StuExer.TeachExerID == teachExerId
+                   orderby m.StuExerID, m.SentSplitId
+                   select new SentUserCheckDetailsEntity { StuExerID = m.StuExerID, SentSplitId = m.SentSplitId, UserCheckTypeName = m.UserCheckType.UserCheckTypeName, CheckContent = m.CheckContent };
+        }
     }
 }
