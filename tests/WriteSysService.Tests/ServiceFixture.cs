@@ -40,7 +40,13 @@ public class ServiceFixture : IDisposable
         string ip = "127.0.0.1:" + ((IPEndPoint)probe.LocalEndpoint).Port;
         probe.Stop();
         host = Program.CreateHost(ip);
-        host.Open();
+        // Mono's ServiceHost.Open leaves an ambient System.Transactions transaction open on the thread that
+        // calls it; the tests' own rows (fx.Db()) would stay in it, unseen by the service. Open it elsewhere.
+        Exception openError = null;
+        var opener = new System.Threading.Thread(() => { try { host.Open(); } catch (Exception e) { openError = e; } });
+        opener.Start();
+        opener.Join();
+        if (openError != null) throw openError;
         factory = new ChannelFactory<IWriteSysService>(Program.CreateBinding(), new EndpointAddress(WriteWcf.GetWcfPath(ip, "WriteSysService")));
         Service = factory.CreateChannel();
     }
