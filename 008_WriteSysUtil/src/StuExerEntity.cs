@@ -41,10 +41,11 @@ namespace WriteSysUtil
         private int? _ifshared;
         private string _sharedname;
         /// <summary>
-        /// Holding a WPF brush ties this record to PresentationCore. An unfrozen SolidColorBrush is
-        /// a DispatcherObject and can only be used on the thread that created it.
+        /// The row's WPF brush, held as object so that the record loads where PresentationCore is
+        /// absent (the service under Mono). An unfrozen brush is a DispatcherObject and can only be
+        /// used on the thread that created it.
         /// </summary>
-        private System.Windows.Media.SolidColorBrush  _bgcolor;
+        private object  _bgcolor;
 
         private int _teachexersectioncount;
         
@@ -221,7 +222,7 @@ namespace WriteSysUtil
         /// Some names here start in lower case (bgColor, proofState, ifAssistant). Binding paths
         /// and reflection lookups match names case-sensitively, so rename these with care.
         /// </summary>
-        public System.Windows.Media.SolidColorBrush bgColor
+        public object bgColor
         {
             set { _bgcolor = value; }
             get { return _bgcolor; }
