@@ -36,6 +36,28 @@ class Area3World
         }
     }
 
+    /// <summary>E1's first sentence and E2's sentence in the sentence library, each word with its part of speech.</summary>
+    public StuExerSent Sentences(ServiceFixture fx)
+    {
+        using (var db = fx.Db())
+        {
+            var one = Sent(db, E1, "The cat sat on the mat .", "DT NN VBD IN DT NN .");
+            Sent(db, E2, "A dog ran .", "DT NN VBD .");
+            db.SaveChanges();
+            return one;
+        }
+    }
+
+    StuExerSent Sent(WriteSysEntities db, StuExer w, string words, string tags)
+    {
+        var sent = new StuExerSent { StuExerID = w.StuExerID, SentContent = words.Replace(" .", ".") };
+        db.AddToStuExerSent(sent);
+        string[] ws = words.Split(' '), ts = tags.Split(' ');
+        for (int i = 0; i < ws.Length; i++)
+            db.AddToStuExerSentIndex(new StuExerSentIndex { StuExerSent = sent, WordName = ws[i], PartOfSpeech = ts[i], OrderNumber = i });
+        return sent;
+    }
+
     Student Stu(WriteSysEntities db, string name, ClassSet c)
     {
         var s = new Student { SysUserName = Tag + name, RealName = Tag + name, ClassSetID = c.ClassSetID };
@@ -89,5 +111,177 @@ public class Area3Tests
         Assert.Equal(80, one.TeacherScore);
         Assert.Equal(w.E.TeachExerTitle, one.TeachExerTitle);
         Assert.Equal(w.S1.RealName, one.RealName);
+    }
+
+    // J26: a work's trend over its rewrites.
+    [Fact]
+    public void J26_ScoreTrend()
+    {
+        var w = new Area3World(fx);
+        using (var db = fx.Db())
+        {
+            db.AddToStuHistoryExer(new StuHistoryExer { StuExerID = w.E1.StuExerID, WriteCount = 1, TeacherScore = 50, ExerState = "2", CommentState = "2" });
+            db.AddToStuHistoryExer(new StuHistoryExer { StuExerID = w.E1.StuExerID, WriteCount = 2, TeacherScore = 75, ExerState = "2", CommentState = "2" });
+            db.SaveChanges();
+        }
+        var his = fx.Service.GetHisExerByStuExerId(w.E1.StuExerID).OrderBy(h => h.WriteCount);
+        Assert.Equal(new double?[] { 50, 75 }, his.Select(h => h.TeacherScore));
+    }
+
+    // J27: writing features of the submitted works of an exercise, and of a work's earlier version.
+    [Fact]
+    public void J27_WritingFeatureCounts()
+    {
+        var w = new Area3World(fx);
+        string adv = "zq" + w.Tag.Substring(2).Replace('0', 'o').Replace('1', 'l');
+        StuHistoryExer his = new StuHistoryExer { StuExerID = w.E1.StuExerID, WriteCount = 1, ExerState = "2", CommentState = "2" };
+        using (var db = fx.Db())
+        {
+            db.AddToWordDict(new WordDict { Word = " " + adv.ToUpper() + " ", WordLevelID = 2, CategoryID = 1 });
+            db.AddToStuExerWordInfo(new StuExerWordInfo { StuExerId = w.E1.StuExerID, WordInfoContent = adv });
+            db.AddToStuExerWordInfo(new StuExerWordInfo { StuExerId = w.E1.StuExerID, WordInfoContent = "plain" });
+            db.AddToStuExerRelativePronoun(new StuExerRelativePronoun { StuExerId = w.E1.StuExerID, RelativePronounContent = "which" });
+            db.AddToStuExerThirdPerson(new StuExerThirdPerson { StuExerId = w.E1.StuExerID, ThirdPersonContent = "he" });
+            db.AddToStuExerThirdPerson(new StuExerThirdPerson { StuExerId = w.E1.StuExerID, ThirdPersonContent = "she" });
+            db.AddToStuExerNegativeWord(new StuExerNegativeWord { StuExerId = w.E1.StuExerID });
+            db.AddToStuHistoryExer(his);
+            db.SaveChanges();
+            db.AddToStuHisExerNegativeWord(new StuHisExerNegativeWord { StuHisExerId = his.StuHistoryExerID });
+            db.AddToStuHisExerNegativeWord(new StuHisExerNegativeWord { StuHisExerId = his.StuHistoryExerID });
+            db.SaveChanges();
+        }
+        var works = fx.Service.GetStuExerEntityByFilterAndTeachExerId(w.E.TeachExerID, new StuExerFilter { ExerState = "2" });
+        Assert.Equal(new[] { w.E1.StuExerID, w.E2.StuExerID }, works.Select(m => m.StuExerID));
+        int id = w.E1.StuExerID;
+        Assert.Equal(new[] { 1, 1, 2, 1 }, new[] { fx.Service.GetAdvanceWordCount(id), fx.Service.GetRelativeCount(id), fx.Service.GetThirdCount(id), fx.Service.GetDemproCount(id) });
+        var hisList = fx.Service.GetAllStuHistoryExerByStuExerId(id);
+        Assert.Equal(2, fx.Service.GetHisDemproCount(Assert.Single(hisList).StuHistoryExerID));
+    }
+
+    // J28: the teacher's exercises in a term with their marking states, and the exercises set per term.
+    [Fact]
+    public void J28_UsageStatisticsByTerm()
+    {
+        var w = new Area3World(fx);
+        using (var db = fx.Db())
+        {
+            db.AddToTerms(new Terms { TermName = w.Tag + "in", TermStartDate = new DateTime(2031, 3, 1), TermEndDate = new DateTime(2031, 3, 31) });
+            db.AddToTerms(new Terms { TermName = w.Tag + "out", TermStartDate = new DateTime(2031, 4, 1), TermEndDate = new DateTime(2031, 4, 30) });
+            db.SaveChanges();
+        }
+        var terms = fx.Service.GetTeachExerStatisticByTerms(w.Teacher.SysUserID);
+        Assert.Equal(2, terms.Single(t => t.TermName == w.Tag + "in").TermCount);
+        Assert.Equal(0, terms.Single(t => t.TermName == w.Tag + "out").TermCount);
+        var filter = new TeacherExerFilter { teaId = w.Teacher.SysUserID, DStart = new DateTime(2031, 3, 1), DEnd = new DateTime(2031, 3, 31), exerType = "0", publishState = "1" };
+        var row = Assert.Single(fx.Service.GetTeachExerFilterByTea(filter));
+        Assert.Equal(new[] { w.E.TeachExerID, 1, 2, 3 }, new[] { row.TeachExerID.Value, row.NoCommentCount, row.CompleteCommentCount, row.AllCommentCount });
+    }
+
+    // J29: a class's submitted works, their readability (one row each, then average, maximum, minimum) and
+    // how often each word of the exercise's sentences is used per student.
+    [Fact]
+    public void J29_ClassTextAnalysis()
+    {
+        var w = new Area3World(fx);
+        w.Sentences(fx);
+        Assert.Contains(fx.Service.GetTeachExerByClassSetId(w.A.ClassSetID), e => e.TeachExerID == w.E.TeachExerID);
+        Assert.Equal(new[] { w.S1.SysUserID, w.S2.SysUserID }, fx.Service.GetStudentByClassAndTeaExer(w.A.ClassSetID, w.E.TeachExerID).Select(s => s.SysUserID).OrderBy(i => i));
+        var works = fx.Service.getStuExerInfoAllStuByExerState(w.E.TeachExerID, "2");
+        Assert.Equal(new[] { w.S1.RealName, w.S2.RealName }, works.Select(m => m.RealName));
+        var plain = works.Select(m => new StuExerEntity { SysUserID = m.SysUserID, RealName = m.RealName, StuExerID = m.StuExerID, StuExerContent = m.StuExerContent }).ToArray();
+        var read = fx.Service.GetStuExerReadAnalysis(plain);
+        Assert.Equal(new[] { w.S1.RealName, w.S2.RealName, "平均值", "最大值", "最小值" }, read.Select(r => r.StudentName));
+        Assert.Equal(new double[] { 10, 2, 6, 4, 5 }, new[] { read[0].wordCount, read[0].sentCount, read[0].sentMaxLen, read[0].sentMinLen, read[0].sentAvgLen });
+        Assert.Equal(new double[] { 6.5, 10, 3 }, read.Skip(2).Select(r => r.wordCount));
+        var index = fx.Service.GetStuExerSentIndexByTeachExerId(w.E.TeachExerID);
+        Assert.Equal(11, index.Length);
+        var use = fx.Service.GetStuExerWordUseInfoEntity(index, plain);
+        Assert.Equal(new[] { "the", "cat", "sat", "on", "mat", "a", "dog", "ran" }, use.Select(u => u.WordName));
+        var cat = use.Single(u => u.WordName == "cat");
+        Assert.Equal(new[] { 2, 0 }, cat.stuUseWordPre.Select(p => p.Num));
+        Assert.Equal(new[] { 20.0, 0 }, cat.stuUseWordPre.Select(p => p.preNum));
+        Assert.Equal(1, cat.avguse);
+        Assert.Equal(new[] { w.E2.StuExerID }, fx.Service.getStuExerInfoByStuList(w.E.TeachExerID, new[] { w.S2.SysUserID }).Select(m => m.StuExerID));
+    }
+
+    // J29 (DocAnalysisEx): one essay in its stored form (flow-document XAML), with nothing else set.
+    [Fact]
+    public void J29_ReadAnalysisOfStoredEssay()
+    {
+        string xaml = "<FlowDocument xmlns=\"http://schemas.microsoft.com/winfx/2006/xaml/presentation\"><Paragraph><Run Text=\"One two three.\" /></Paragraph><Paragraph><Run>Four five.</Run></Paragraph></FlowDocument>";
+        var r = fx.Service.GetStuExerReadAnalysis(new[] { new StuExerEntity { StuExerContent = xaml } })[0];
+        Assert.Equal(new double[] { 5, 2, 2 }, new[] { r.wordCount, r.sentCount, r.paragraphCount });
+    }
+
+    // J30: part-of-speech shares per student, over the words (not the punctuation) of the submitted works.
+    [Fact]
+    public void J30_PartOfSpeechAnalysis()
+    {
+        var w = new Area3World(fx);
+        w.Sentences(fx);
+        var rows = fx.Service.getStuExerWordClassAnalysis(w.E.TeachExerID, "2");
+        var s1 = rows.Single(r => r.stuid == w.S1.SysUserID);
+        Assert.Equal(6, s1.allWord);
+        Assert.Equal(new[] { 1, 2 }, new[] { s1.wordNum[1], s1.wordNum[4] });
+        Assert.Equal(0.333, s1.wordClassNum[4]);
+        Assert.Equal(2, rows.Length);
+    }
+
+    // J31: a student sentence found in the corpus by a limited search, then marked up for display.
+    [Fact]
+    public void J31_MatchAgainstCorpus()
+    {
+        var w = new Area3World(fx);
+        var sent = w.Sentences(fx);
+        Assert.True(fx.Service.GetAllStuExerSentLibCount() >= 2);
+        WriteSysLinq.DB.StuExerSent[] found; string msg, pattern;
+        Assert.Equal(1, fx.Service.StuExerCorpusLimitSearch(out found, out msg, out pattern, 1, "sat", "cat", "the", 1, 2, 1, 0));
+        Assert.Contains(found, f => f.StuExerSentId == sent.StuExerSentId);
+        string str;
+        fx.Service.convertLimitResult(out str, 1, sent.SentContent, "sat", "cat", "the", 1, 2);
+        Assert.Contains("<fontcolor=red>", str);
+    }
+
+    // J32: the marking checks of an exercise by check type (students counted once), per class, and one
+    // student's checks of a type.
+    [Fact]
+    public void J32_ErrorAnalysisByTag()
+    {
+        var w = new Area3World(fx);
+        var type = new UserCheckType { UserCheckTypeName = w.Tag };
+        using (var db = fx.Db())
+        {
+            db.AddToUserCheckType(type);
+            db.SaveChanges();
+            db.AddToSentMarkUserCheck(new SentMarkUserCheck { StuExerID = w.E1.StuExerID, SentSplitId = 2, UserCheckTypeId = type.UserCheckTypeId, CheckContent = "b" });
+            db.AddToSentMarkUserCheck(new SentMarkUserCheck { StuExerID = w.E1.StuExerID, SentSplitId = 1, UserCheckTypeId = type.UserCheckTypeId, CheckContent = "a" });
+            db.AddToSentMarkUserCheck(new SentMarkUserCheck { StuExerID = w.E3.StuExerID, SentSplitId = 1, UserCheckTypeId = type.UserCheckTypeId, CheckContent = "c" });
+            db.SaveChanges();
+        }
+        var all = Assert.Single(fx.Service.getStuExerErrorListInfoAllStu(w.E.TeachExerID));
+        Assert.Equal(w.Tag, all.UserCheckTypeName);
+        Assert.Equal(2, all.stuCount);
+        Assert.Equal(new int?[] { w.S1.SysUserID, w.S3.SysUserID }, all.StuIdList.OrderBy(i => i));
+        var inB = Assert.Single(fx.Service.getStuExerErrorListInfoByStuClass(w.E.TeachExerID, w.B.ClassSetID));
+        Assert.Equal(new int?[] { w.S3.SysUserID }, inB.StuIdList);
+        var details = fx.Service.GetStuExerCheckContent(w.S1.SysUserID, type.UserCheckTypeId, w.E.TeachExerID);
+        Assert.Equal(new[] { "a", "b" }, details.Select(d => d.CheckContent));
+    }
+
+    // J33: the works of one class for one exercise, to compare two of them.
+    [Fact]
+    public void J33_CompareTwoEssays()
+    {
+        var w = new Area3World(fx);
+        Assert.Equal(new[] { w.E1.StuExerID, w.E2.StuExerID }, fx.Service.GetStuExerByExerIdOrClassId(w.E.TeachExerID, w.A.ClassSetID).Select(m => m.StuExerID).OrderBy(i => i));
+    }
+
+    // J34: the vocabulary scores listed beside an essay (POSTag belongs to area 2).
+    [Fact]
+    public void J34_VocabularyScoring()
+    {
+        string content = ServiceFixture.Unique("endowed");
+        using (var db = fx.Db()) { db.AddToEndowed(new Endowed { EndowedContent = content }); db.SaveChanges(); }
+        Assert.Contains(fx.Service.GetAllEndowed(), e => e.EndowedContent == content);
     }
 }
