@@ -98,6 +98,7 @@ public class Area3Tests
         Assert.Contains(fx.Service.GetExerByCIdOrPublishState(w.A.ClassSetID, "1", "0"), e => e.TeachExerID == w.E.TeachExerID);
         var works = fx.Service.GetAllStuExerByExerTypeClass("0", w.A.ClassSetID).Where(p => p.TeachExerID == w.E.TeachExerID && p.ExerState == "2").ToList();
         Assert.Equal(70, works.Average(p => p.TeacherScore));
+        Assert.Equal(new[] { w.E3.StuExerID }, fx.Service.GetAllStuExerByExerTypeClass("0", w.B.ClassSetID).Where(p => p.TeachExerID == w.E.TeachExerID).Select(p => p.StuExerID));
         Assert.Equal(3, fx.Service.GetAllStuExerByExerType("0").Count(p => p.TeachExerID == w.E.TeachExerID));
     }
 
@@ -283,5 +284,46 @@ public class Area3Tests
         string content = ServiceFixture.Unique("endowed");
         using (var db = fx.Db()) { db.AddToEndowed(new Endowed { EndowedContent = content }); db.SaveChanges(); }
         Assert.Contains(fx.Service.GetAllEndowed(), e => e.EndowedContent == content);
+    }
+}
+
+[Collection("service")]
+public class Area3RulesTests
+{
+    private readonly ServiceFixture fx;
+    public Area3RulesTests(ServiceFixture fx) { this.fx = fx; }
+
+    // The analysis windows list published exercises of any type (type null); unpublished ones stay out.
+    [Fact]
+    public void PublishStateAndTypeFilters()
+    {
+        var w = new Area3World(fx);
+        using (var db = fx.Db())
+        {
+            var draft = db.TeachExer.Single(e => e.TeachExerID == w.X.TeachExerID);
+            draft.IfPublish = "0";
+            db.SaveChanges();
+        }
+        Assert.Equal(new[] { w.E.TeachExerID }, fx.Service.GetTeachExerByTeachIdAndExerTypeOrPubState(w.Teacher.SysUserID, "1", null).Select(e => e.TeachExerID));
+        Assert.Equal(new[] { w.X.TeachExerID }, fx.Service.GetTeachExerByTeachIdAndExerTypeOrPubState(w.Teacher.SysUserID, "0", null).Select(e => e.TeachExerID));
+    }
+
+    // Usage statistics count an exercise only when it was made on or after the start and ends by the end.
+    [Fact]
+    public void UsageStatisticsDateRange()
+    {
+        var w = new Area3World(fx);
+        var filter = new TeacherExerFilter { teaId = w.Teacher.SysUserID, DStart = new DateTime(2031, 3, 1), DEnd = new DateTime(2031, 3, 19), exerType = "0", publishState = "1" };
+        Assert.Empty(fx.Service.GetTeachExerFilterByTea(filter));
+        filter.DStart = new DateTime(2031, 3, 11); filter.DEnd = new DateTime(2031, 3, 31);
+        Assert.Empty(fx.Service.GetTeachExerFilterByTea(filter));
+    }
+
+    // A student without text still gets a row (all zero), and it counts in the average and the minimum.
+    [Fact]
+    public void ReadAnalysisOfEmptyEssay()
+    {
+        var read = fx.Service.GetStuExerReadAnalysis(new[] { new StuExerEntity { RealName = "x", StuExerContent = "" }, new StuExerEntity { RealName = "y", StuExerContent = "A dog ran." } });
+        Assert.Equal(new double[] { 0, 3, 1.5, 3, 0 }, read.Select(r => r.wordCount));
     }
 }
