@@ -63,7 +63,7 @@ namespace WriteSysService
         public int GetThirdCount(int stuExerId) { return new StuExerThirdPersonBll().GetThirdCount(stuExerId); }
         public int StuExerCorpusLimitSearch(out WriteSysLinq.DB.StuExerSent[] returnstuExerList, out string msg, out string patten, int type, string keyWord, string leftWord, string rightWord, int leftDistance, int rightDistance, int startCount, int themeId)
         {
-            var list = new System.Collections.Generic.List<WriteSysLinq.DB.StuExerSent>();
+            System.Collections.Generic.List<WriteSysLinq.DB.StuExerSent> list;
             int ret = new CorpusSearchDeal().StuExerCorpusLimitSearch(type, keyWord, leftWord, rightWord, leftDistance, rightDistance, startCount, themeId, out list, out msg, out patten);
             returnstuExerList = list == null ? null : list.ToArray();
             return ret;
