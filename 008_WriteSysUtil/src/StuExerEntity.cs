@@ -41,9 +41,8 @@ namespace WriteSysUtil
         private int? _ifshared;
         private string _sharedname;
         /// <summary>
-        /// The row's WPF brush, held as object so that the record loads where PresentationCore is
-        /// absent (the service under Mono). An unfrozen brush is a DispatcherObject and can only be
-        /// used on the thread that created it.
+        /// Holding a WPF brush ties this record to PresentationCore. An unfrozen SolidColorBrush is
+        /// a DispatcherObject and can only be used on the thread that created it.
         /// </summary>
         private object  _bgcolor;
 
@@ -221,7 +220,10 @@ namespace WriteSysUtil
         /// <summary>
         /// Some names here start in lower case (bgColor, proofState, ifAssistant). Binding paths
         /// and reflection lookups match names case-sensitively, so rename these with care.
+        /// The row colour is the client's own (a brush it sets after loading): held as object and kept out of
+        /// the service's messages, so the record travels and loads where WPF is absent.
         /// </summary>
+        [System.Runtime.Serialization.IgnoreDataMember]
         public object bgColor
         {
             set { _bgcolor = value; }

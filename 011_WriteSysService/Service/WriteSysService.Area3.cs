@@ -22,6 +22,9 @@ namespace WriteSysService
     // Area 3: statistics and text analysis (J24-J34).
     public partial class WriteSysService
     {
+        /// <summary>Students' works (a student's, or any student's for 0) matching the filter, in the order they were made.</summary>
+        private static IQueryable<StuExerEntity> Works(int sysUserId, StuExerFilter filter) { return new StuExerDao().GetStuExerByFilterAndStuId(sysUserId, filter).OrderBy(m => m.StuExerID); }
+
         public int convertLimitResult(out string str, int type, string sentContent, string searchKey, string leftWord, string rightWord, int leftDistance, int rightDistance) { return SearchResultFactory.getInstance(type).convertLimitResult(sentContent, searchKey, leftWord, rightWord, leftDistance, rightDistance, out str); }
         public int GetAdvanceWordCount(int stuExerId) { return new StuExerWordBll().GetAdvanceWord(stuExerId); }
         public Endowed[] GetAllEndowed() { return new EndowedBll().GetAllEndowed().ToArray(); }
@@ -46,12 +49,12 @@ namespace WriteSysService
         public Student[] GetStudentByClassAndTeaExer(int classId, int teachExerId) { return new StudentBll().GetStudentByClassAndExerState(classId, teachExerId).ToArray(); }
         public StuExer[] GetStuExerByExerIdOrClassId(int teachExerId, int classId) { return new StuExerDao().GetStuExerByExerIdOrClassId(teachExerId, classId).ToArray(); }
         public SentUserCheckDetailsEntity[] GetStuExerCheckContent(int sysUserId, int userCheckTypeId, int teaExerId) { return new SentMarkUserCheckDao().GetUserCheckDetails(sysUserId, userCheckTypeId, teaExerId).ToArray(); }
-        public StuExerEntity[] GetStuExerEntityByFilterAndStuId(int stuUserId, StuExerFilter myFilter) { myFilter.SysUserID = stuUserId; return new StuExerDao().GetStuExerEntityByFilter(myFilter).ToArray(); }
-        public StuExerEntity[] GetStuExerEntityByFilterAndTeachExerId(int teachExerID, StuExerFilter myStuExerFilter) { myStuExerFilter.TeachExerID = teachExerID; return new StuExerDao().GetStuExerEntityByFilter(myStuExerFilter).ToArray(); }
+        public StuExerEntity[] GetStuExerEntityByFilterAndStuId(int stuUserId, StuExerFilter myFilter) { return Works(stuUserId, myFilter).ToArray(); }
+        public StuExerEntity[] GetStuExerEntityByFilterAndTeachExerId(int teachExerID, StuExerFilter myStuExerFilter) { myStuExerFilter.TeachExerID = teachExerID; return Works(0, myStuExerFilter).ToArray(); }
         public SentUserCheckEntity[] getStuExerErrorListInfoAllStu(int teachExerID) { return new SentMarkUserCheckDao().GetUserCheckStatistic(teachExerID, 0).ToArray(); }
         public SentUserCheckEntity[] getStuExerErrorListInfoByStuClass(int teachExerID, int classSetID) { return new SentMarkUserCheckDao().GetUserCheckStatistic(teachExerID, classSetID).ToArray(); }
-        public StuExerEntity[] getStuExerInfoAllStuByExerState(int teachExerID, string exerState) { return new StuExerDao().GetStuExerEntityByFilter(new StuExerFilter { TeachExerID = teachExerID, ExerState = exerState }).ToArray(); }
-        public StuExerEntity[] getStuExerInfoByStuList(int teachExerID, int[] selectedStuIds) { return new StuExerDao().GetStuExerEntityByFilter(new StuExerFilter { TeachExerID = teachExerID }).Where(m => selectedStuIds.Contains((int)m.SysUserID)).ToArray(); }
+        public StuExerEntity[] getStuExerInfoAllStuByExerState(int teachExerID, string exerState) { return Works(0, new StuExerFilter { TeachExerID = teachExerID, ExerState = exerState }).ToArray(); }
+        public StuExerEntity[] getStuExerInfoByStuList(int teachExerID, int[] selectedStuIds) { return Works(0, new StuExerFilter { TeachExerID = teachExerID }).Where(m => selectedStuIds.Contains((int)m.SysUserID)).ToArray(); }
         public StuExerReadAnalysises[] GetStuExerReadAnalysis(StuExerEntity[] stuExerContents) { return new WriteWord.DocHandle().GetStuExerReadAnalysis(stuExerContents).ToArray(); }
         public StuExerSentIndex[] GetStuExerSentIndexByTeachExerId(int teaExerId) { return new StuExerSentBll().GetStuExerSentIndexByTeaExerId(teaExerId).ToArray(); }
         public WordClassAnalysis[] getStuExerWordClassAnalysis(int teachExerId, string exerState) { return new StuExerDao().getStuExerWordClassAnalysis(teachExerId, exerState).ToArray(); }
