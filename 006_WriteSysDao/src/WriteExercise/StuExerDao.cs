@@ -457,7 +457,7 @@ namespace WriteSysDao.WriteExercise
         }
 
         /// <summary>
-        /// 按条件查询某学生的练习及其教师练习的内容（StuExerFilter 中 id 为 0、字符串与时间为空表示不限）
+        /// 按条件查询某学生（sysUserId 为 0 时不限学生）的练习及其教师练习的内容（StuExerFilter 中 id 为 0、字符串与时间为空表示不限）
         /// </summary>
         public IQueryable<StuExerEntity> GetStuExerByFilterAndStuId(int sysUserId, StuExerFilter filter)
         {
@@ -466,7 +466,8 @@ namespace WriteSysDao.WriteExercise
                 int teachExerId = filter.TeachExerID;
                 string exerType = filter.ExerType, exerState = filter.ExerState, commentState = filter.CommentState;
                 DateTime? publishTime = filter.PublishTime, exerEndTime = filter.ExerEndTime, searchStart = filter.SearchStartTime, searchEnd = filter.SearchEndTime;
-                IQueryable<StuExer> q = DBContext.StuExer.Where(m => m.SysUserID == sysUserId);
+                IQueryable<StuExer> q = DBContext.StuExer;
+                if (sysUserId != 0) q = q.Where(m => m.SysUserID == sysUserId);
                 if (teachExerId != 0) q = q.Where(m => m.TeachExerID == teachExerId);
                 if (!string.IsNullOrEmpty(exerType)) q = q.Where(m => m.TeachExer.ExerType == exerType);
                 if (!string.IsNullOrEmpty(exerState)) q = q.Where(m => m.ExerState == exerState);
