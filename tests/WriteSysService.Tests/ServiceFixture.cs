@@ -47,9 +47,6 @@ public class ServiceFixture : IDisposable
         opener.Join();
         factory = new ChannelFactory<IWriteSysService>(Program.CreateBinding(), new EndpointAddress(WriteWcf.GetWcfPath(ip, "WriteSysService")));
         Service = factory.CreateChannel();
-        // Mono's ServiceHost.Open leaves an ambient transaction on this thread that nothing completes: rows the
-        // tests make here (fx.Db()) would then never be committed. Drop it.
-        System.Transactions.Transaction.Current = null;
     }
 
     /// <summary>A new context on the service's database, for making a test's own rows.</summary>
