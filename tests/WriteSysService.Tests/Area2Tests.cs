@@ -1,27 +1,241 @@
 using System;
+using System.IO;
 using System.Linq;
+using WriteSys.WriteSysService;
 using WriteSysEntity.DB;
+using WriteSysUtil;
 using Xunit;
 
+/// <summary>Area 2: assignments and marking (J13-J23), called as the client's windows call them.</summary>
 [Collection("service")]
 public class Area2Tests
 {
     private readonly ServiceFixture fx;
     public Area2Tests(ServiceFixture fx) { this.fx = fx; }
 
-    // J15: the marking list of an assignment shows each essay with its student.
+    // J13: AddExerPractice saves the assignment, gives it to a class, uploads its file and records it, adds an outline.
+    [Fact]
+    public void CreateAnExercise()
+    {
+        var w = World.Make(fx);
+        int id = fx.Service.AddTeachExer(new TeachExer { TeachExerTitle = ServiceFixture.Unique("new"), SysUserID = w.Teacher.SysUserID, IfHandWrite = "0",
+            ExerEndTime = DateTime.Now.AddDays(3), IfPublish = "0", IfTimeExer = "0", ExerType = "0", IfShowWord = "0", IfShowSent = "0", ExerMakeTime = DateTime.Now });
+        Assert.True(id > 0);
+        fx.Service.InsertTeachExerClass(new TeachExerClass { TeachExerId = id, ClassSetId = w.Class.ClassSetID });
+        string path = Upload(ServiceFixture.Unique("f") + ".txt", new byte[25000], "作业文件");
+        Assert.True(fx.Service.InsertExerFile(new ExerFile { TeachExerID = id, ExerFileName = "f.txt", PhysicalAddress = path }));
+        Assert.True(fx.Service.AddTeachExerSection(new TeachExerSection { TeachExerId = id, SectionNum = 1, SectionKey = "Intro" }));
+        Assert.Equal(w.Class.ClassSetID, fx.Service.GetTeachExerClassByExerId(id).Single().ClassSetId);
+        Assert.Equal(path, fx.Service.GetExerFileByExerId(id).PhysicalAddress);
+        Assert.Equal("Intro", fx.Service.GetTeachExerSectionByTeachExerId(id).Single().SectionKey);
+    }
+
+    // J14: TeachExerManage lists the teacher's assignments with their class and essay count, edits one, deletes one.
+    [Fact]
+    public void ManageAssignments()
+    {
+        var w = World.Make(fx, "x");
+        PageInfo served;
+        var row = fx.Service.GetTeachExerByPageAndCondition(out served, new TeacherExerFilter { teaId = w.Teacher.SysUserID, exerType = "0" }, new PageInfo { PageSize = 20, CurrentPage = 1 }).Single();
+        Assert.Equal(new object[] { w.Exer.TeachExerID, w.Class.ClassName, 1 }, new object[] { row.TeachExerID, row.ClassName, row.AlreadyDoNum });
+        var exer = fx.Service.GetTeachExerByTeaExerId(w.Exer.TeachExerID);
+        exer.TeachExerTitle = "edited";
+        Assert.True(fx.Service.UpdateTeachExer(exer));
+        Assert.Equal("edited", fx.Service.GetTeachExerByIDEx(w.Exer.TeachExerID).TeachExerTitle);
+        Assert.Null(fx.Service.GetTeachExerByIDAndTeaId(w.Exer.TeachExerID, w.Teacher.SysUserID + 1));
+        Assert.True(fx.Service.DeleteStuExerByTeachExerId(w.Exer.TeachExerID));
+        fx.Service.DeleteTeachExerClassByExerId(w.Exer.TeachExerID);
+        Assert.True(fx.Service.DeleteTeachExer(w.Exer.TeachExerID));
+        Assert.Null(fx.Service.GetTeachExerByID(w.Exer.TeachExerID));
+    }
+
+    // J15: the marking list of an assignment, of one class, and of one student.
     [Fact]
     public void PickSubmissionsToMark()
     {
         var w = World.Make(fx, "a", "b");
-        var list = fx.Service.getStuExerInfoAllStu(w.Exer.TeachExerID);
-        Assert.Equal(new[] { w.Names[0], w.Names[1] }, list.OrderBy(e => e.StuExerID).Select(e => e.RealName));
-        var one = fx.Service.GetStuExerById(w.Essays[0].StuExerID);
-        Assert.Equal("a", one.StuExerContent);
+        var all = fx.Service.getStuExerInfoAllStu(w.Exer.TeachExerID);
+        Assert.Equal(w.Names, all.OrderBy(e => e.StuExerID).Select(e => e.RealName));
+        Assert.Equal(2, fx.Service.getStuExerInfoByStuClass(w.Exer.TeachExerID, w.Class.ClassSetID).Length);
+        Assert.Empty(fx.Service.getStuExerInfoByStuClass(w.Exer.TeachExerID, w.Class.ClassSetID + 1));
+        var mine = fx.Service.getStuExerInfoByStuId(w.Essays[1].SysUserID.Value, "0").Single();
+        Assert.Equal(new object[] { "b", w.Exer.TeachExerTitle }, new object[] { mine.StuExerContent, mine.TeachExerTitle });
+        Assert.Equal(w.Class.ClassSetID, fx.Service.GetClassSetbyExerId(w.Exer.TeachExerID).Single().ClassSetID);
+    }
+
+    // J16: Annotation scores an essay, then replaces its voice comment (delete, upload, record the path) and plays it back.
+    [Fact]
+    public void MarkAnEssayWithAVoiceComment()
+    {
+        var w = World.Make(fx, "text");
+        var essay = fx.Service.GetStuExerById(w.Essays[0].StuExerID);
+        essay.TeacherScore = 88;
+        essay.TeacherComment = "good";
+        Assert.True(fx.Service.UpdateStuExer(essay));
+        var entity = fx.Service.GetStuExerEntityByStuExerId(essay.StuExerID);
+        Assert.Equal(new object[] { 88.0, "good", w.Names[0] }, new object[] { entity.TeacherScore, entity.TeacherComment, entity.RealName });
+
+        byte[] voice = Enumerable.Range(0, 23000).Select(i => (byte)i).ToArray();
+        fx.Service.DelVoiceRecorderFile(essay.StuExerID);
+        var msg = new FileUploadMessage { Name = ServiceFixture.Unique("v") + ".wav", Length = voice.Length };
+        while (msg.Offset != msg.Length)
+            msg = fx.Service.UploadVoiceRecordFile(new FileUploadMessage { Name = msg.Name, Length = msg.Length, Offset = msg.Offset, Data = voice.Skip((int)msg.Offset).Take(10240).ToArray() }, "录音文件", w.Teacher.SysUserID, w.Exer.TeachExerID);
+        essay.StringPrepareOne = msg.RelativePath;
+        essay.IntPrepareTwo = 1;
+        fx.Service.UpdateStuExer(essay);
+        string rel;
+        fx.Service.DownloadVoiceFile(out rel, essay.StuExerID);
+        Assert.Equal(voice, Download(rel));
+
+        fx.Service.DelVoiceRecorderFile(essay.StuExerID);
+        Assert.Equal(0, fx.Service.GetVoiceFileSize(rel));
+        fx.Service.DownloadVoiceFile(out rel, essay.StuExerID);
+        Assert.Equal("", rel);
+    }
+
+    // J17: SentMark splits the essay, tags a sentence, and keeps the teacher's own error tags by sentence.
+    [Fact]
+    public void MarkSentencesWithErrorTags()
+    {
+        var w = World.Make(fx, "text");
+        string[] sents = fx.Service.SplitSents("I like apples. They are red.");
+        Assert.Equal(2, sents.Length);
+        Assert.Contains("apples/NNS", fx.Service.POSTag(sents[0]));
+        string type = ServiceFixture.Unique("type");
+        Assert.True(fx.Service.InsertUserCheckType(new UserCheckType { UserCheckTypeName = type }));
+        var t = fx.Service.GetAllUserCheckTypeEx().Single(x => x.UserCheckTypeName == type);
+        int checkId = fx.Service.InsertSentMarkUserCheck(new SentMarkUserCheck { StuExerID = w.Essays[0].StuExerID, SentSplitId = 2, UserCheckTypeId = t.UserCheckTypeId, CheckContent = "tense" });
+        Assert.True(checkId > 0);
+        var check = fx.Service.GetAllCheckTypeAndContentByStuExerId(w.Essays[0].StuExerID).Single();
+        Assert.Equal(new object[] { 2, checkId, type, "tense", 1 }, new object[] { check.sentId, check.checkId, check.checkType, check.checkContent, check.isUserCheck });
+        Assert.True(fx.Service.DeleteSentMarkUserCheck(checkId));
+        Assert.Empty(fx.Service.GetAllCheckTypeAndContentByStuExerId(w.Essays[0].StuExerID));
+    }
+
+    // J18: MachineMark scores an essay by its level's weights; every part stays within its share of the full score.
+    [Fact]
+    public void MachineScoring()
+    {
+        int level;
+        using (var db = fx.Db())
+        {
+            var category = new Category { CategoryName = ServiceFixture.Unique("level"), EnGradeScores = 100 };
+            db.AddToCategory(category);
+            db.SaveChanges();
+            level = category.CategoryID;
+            foreach (var p in new[] { "流利程度:40%", "组织与架构:20%", "词汇选择:10%", "主题与思想:20%", "文章内容:10%" })
+                db.AddToTypePercent(new TypePercent { EnGradeId = level, pingfenType = p.Split(':')[0], ScoresPercent = p.Split(':')[1] });
+            db.SaveChanges();
+        }
+        var us = fx.Service.AutoCalculateDoc(new WriteWord.MachineScore.DocParameter { level = level, Standard_WordCount = 60, egScores = 100, userid = 1,
+            inputStr = "Many students think that school uniforms are useful. They make every student look equal.\r\nIn my opinion, uniforms help students focus on learning." });
+        Assert.Equal(new[] { 40.0, 20, 10, 20, 10 }, new[] { us.FDScore, us.aFWScore, us.GSScore, us.TATSCorse, us.ACScore });
+        foreach (var part in new[] { Tuple.Create(us.DouFD, 40.0), Tuple.Create(us.DourAFW, 20.0), Tuple.Create(us.DourGS, 10.0), Tuple.Create(us.DouTAT, 20.0), Tuple.Create(us.DourSSo, 10.0) })
+            Assert.InRange(part.Item1, 0, part.Item2);
+        Assert.InRange(us.douAll, 1, 100);
+    }
+
+    // J19: the history windows list an essay's earlier versions and open one.
+    [Fact]
+    public void ReviewSubmissionHistory()
+    {
+        var w = World.Make(fx, "v2");
+        int old;
+        using (var db = fx.Db())
+        {
+            var h = new StuHistoryExer { StuExerID = w.Essays[0].StuExerID, TeachExerID = w.Exer.TeachExerID, StuExerContent = "v1", CommentState = "0", ExerState = "1", TeacherScore = 60 };
+            db.AddToStuHistoryExer(h);
+            db.SaveChanges();
+            old = h.StuHistoryExerID;
+        }
+        var list = fx.Service.GetHisExerEntityByStuExerId(w.Essays[0].StuExerID);
+        Assert.Equal(old, list.Single().StuHisExerID);
+        var one = fx.Service.GetStuHistoryExerByStuHistoryExerIdEx(old);
+        Assert.Equal(new object[] { "v1", 60f }, new object[] { one.StuExerContent, one.TeacherScore });
+        Assert.Equal(w.Exer.TeachExerID, fx.Service.GetTeachExerByStuExer(w.Essays[0].StuExerID).TeachExerID);
+    }
+
+    // J20: an essay is handed to another teacher for proofreading, listed, and the hand-over cancelled.
+    [Fact]
+    public void HandOverForProofreading()
+    {
+        var w = World.Make(fx, "text");
+        int stuExerId = w.Essays[0].StuExerID;
+        Assert.Equal(w.Names[0], fx.Service.GetStuNameByStuExerId(stuExerId));
+        Assert.Equal(w.Essays[0].SysUserID, fx.Service.GetStuIDByStuExerId(stuExerId));
+        Assert.True(fx.Service.InsertProofContent(new ProofContent { StuExerId = stuExerId, TransUserId = w.Teacher.SysUserID, ProofUserId = w.Teacher.SysUserID + 1, ProofSetDate = DateTime.Now }));
+        var proof = fx.Service.GetProofContentWordByStuExerId(stuExerId).Single();
+        Assert.True(fx.Service.DeleteProofContent(proof.ProofContentId));
+        Assert.Empty(fx.Service.GetProofContentWordByStuExerId(stuExerId));
+    }
+
+    // J21: MatchSentWindow checks each sentence of an essay; a sentence copied from another essay matches fully.
+    [Fact]
+    public void SimilarSentenceCheckFindsACopiedSentence()
+    {
+        string copied = "Reading novels every evening makes " + ServiceFixture.Unique("w") + " calm and happy.";
+        var w = World.Make(fx, copied + " I also swim on Sundays.", "My brother plays chess. " + copied);
+        var sents = fx.Service.GetStuExerSentByStuExerId(w.Essays[0].StuExerID);
+        Assert.Equal(2, sents.Length);
+        string msg;
+        MatchSent[] found;
+        fx.Service.SentCheck(out msg, out found, copied, 70, 1, w.Essays[0].StuExerID);
+        Assert.Contains(found, m => m.SrcSent.Trim() == copied && m.Similarity == 100);
+        fx.Service.SentCheckBySimilarStu(out msg, out found, "I also swim on Sundays.", 70, 1, w.Essays[0].StuExerID, w.Essays[1].SysUserID.Value, w.Exer.TeachExerID);
+        Assert.Empty(found);
+    }
+
+    // J22: MarkTemplateWindow adds a template (refusing a repeat), edits and deletes it.
+    [Fact]
+    public void ManageMarkingTemplates()
+    {
+        var w = World.Make(fx);
+        string text = ServiceFixture.Unique("Well argued ");
+        Assert.False(fx.Service.CheckIfRepeat(text));
+        Assert.True(fx.Service.InsertMarkTemplate(new MarkingTemplate { SysUserId = w.Teacher.SysUserID, MarkingTemplateContent = text, ModifyDate = DateTime.Now }));
+        Assert.True(fx.Service.CheckIfRepeat(text));
+        var t = fx.Service.GetMarkingTemplateByTeaId(w.Teacher.SysUserID).Single();
+        t.MarkingTemplateContent = text + "!";
+        Assert.True(fx.Service.UpdateMarkTemplate(t));
+        Assert.Equal(text + "!", fx.Service.GetMarkingTemplateByTeaIdEx(w.Teacher.SysUserID).Single().MarkingTemplateContent);
+        Assert.True(fx.Service.DeleteMarkTemplate(t.MarkingTemplateId));
+        Assert.Empty(fx.Service.GetMarkingTemplateByTeaId(w.Teacher.SysUserID));
+    }
+
+    // J23: SharedInformation shows the shared, finished essays of one class of an assignment.
+    [Fact]
+    public void BrowseSharedEssays()
+    {
+        var w = World.Make(fx, "model", "plain");
+        var essay = fx.Service.GetStuExerById(w.Essays[0].StuExerID);
+        essay.IfShared = 1;
+        fx.Service.UpdateStuExer(essay);
+        int classId = fx.Service.GetTeachClassInfoByTeaExerId(w.Exer.TeachExerID).Single().ClassSetID;
+        var shared = fx.Service.GetStuExerByTeachExerIdEx(w.Exer.TeachExerID).Where(e => e.ClassSetID == classId && e.ExerState == "2" && e.IfShared > 0);
+        Assert.Equal("model", shared.Single().StuExerContent);
+    }
+
+    /// <summary>Uploads data in the client's 10 KB chunks; the relative path the service gives back.</summary>
+    private string Upload(string name, byte[] data, string category)
+    {
+        var msg = new FileUploadMessage { Name = name, Length = data.Length };
+        while (msg.Offset != msg.Length)
+            msg = fx.Service.UploadFile(new FileUploadMessage { Name = name, Length = msg.Length, Offset = msg.Offset, Data = data.Skip((int)msg.Offset).Take(10240).ToArray() }, category);
+        return msg.RelativePath;
+    }
+
+    /// <summary>Downloads a stored file in 4 KB pieces as Annotation does.</summary>
+    private byte[] Download(string relativePath)
+    {
+        var all = new MemoryStream();
+        long size = fx.Service.GetVoiceFileSize(relativePath);
+        while (all.Length < size)
+            fx.Service.DownloadVoiceFileStream(relativePath, all.Length, Math.Min(4096, size - all.Length)).CopyTo(all);
+        return all.ToArray();
     }
 }
 
-/// <summary>A class with a teacher, one assignment given to it, and one essay per text by a student each.</summary>
+/// <summary>A class with a teacher, one published exercise given to it, and one finished essay (with its sentences) per text, by a student each.</summary>
 public class World
 {
     public ClassSet Class; public Teacher Teacher; public TeachExer Exer; public string[] Names; public StuExer[] Essays;
@@ -46,6 +260,10 @@ public class World
                 Student = new Student { SysUserName = n, RealName = n, ClassSetID = w.Class.ClassSetID } }).ToArray();
             foreach (var e in w.Essays) db.AddToStuExer(e);
             db.SaveChanges();
+            // The sentences of each essay, indexed as the student client stores them on submission.
+            foreach (var e in w.Essays)
+                foreach (string s in System.Text.RegularExpressions.Regex.Split(e.StuExerContent, @"(?<=\.) "))
+                    new WriteSysBll.SentLibBll.ExerSentBll(db).AddSentence(new StuExerSent { StuExerID = e.StuExerID, SentContent = s });
         }
         return w;
     }
