@@ -215,6 +215,99 @@ public class Area2Tests
         Assert.Equal("model", shared.Single().StuExerContent);
     }
 
+    // Paging and filters of the assignment list: pages count from 1, a page past the end gives the last one,
+    // unpublished assignments and other classes are left out when asked.
+    [Fact]
+    public void AssignmentListPagesAndFilters()
+    {
+        var w = World.Make(fx);
+        using (var db = fx.Db())
+        {
+            foreach (string state in new[] { "1", "1", "0" })
+                db.AddToTeachExer(new TeachExer { TeachExerTitle = "more", SysUserID = w.Teacher.SysUserID, IfHandWrite = "0", ExerEndTime = DateTime.Now, IfPublish = state,
+                    IfTimeExer = "0", ExerType = "0", IfShowWord = "0", IfShowSent = "0", ExerMakeTime = DateTime.Now.AddDays(-10) });
+            db.SaveChanges();
+        }
+        var filter = new TeacherExerFilter { teaId = w.Teacher.SysUserID, exerType = "0" };
+        PageInfo served;
+        var page2 = fx.Service.GetTeachExerByPageAndCondition(out served, filter, new PageInfo { PageSize = 3, CurrentPage = 2 });
+        Assert.Equal(new[] { 2, 2, 4 }, new[] { served.CurrentPage, served.PageNum, served.AllNum });
+        Assert.Single(page2);
+        fx.Service.GetTeachExerByPageAndCondition(out served, filter, new PageInfo { PageSize = 3, CurrentPage = 9 });
+        Assert.Equal(2, served.CurrentPage);
+        filter.publishState = "1";
+        Assert.Equal(3, fx.Service.GetTeachExerByPageAndCondition(out served, filter, new PageInfo { PageSize = 10, CurrentPage = 1 }).Length);
+        filter.classSetId = w.Class.ClassSetID;
+        Assert.Equal(w.Exer.TeachExerID, fx.Service.GetTeachExerByPageAndCondition(out served, filter, new PageInfo { PageSize = 10, CurrentPage = 1 }).Single().TeachExerID);
+        filter.classSetId = 0;
+        filter.DStart = DateTime.Today.AddDays(-1);
+        Assert.Single(fx.Service.GetTeachExerByPageAndCondition(out served, filter, new PageInfo { PageSize = 10, CurrentPage = 1 }));
+        var demo = new PageInfo { PageSize = 2, CurrentPage = 1000000 };
+        Assert.NotEmpty(fx.Service.GetTachExerByTestPage(ref demo));
+        Assert.Equal(demo.PageNum, demo.CurrentPage);
+    }
+
+    // Class look-ups list each class once, however many students or teaching terms lead to it.
+    [Fact]
+    public void ClassListsHoldEachClassOnce()
+    {
+        var w = World.Make(fx, "a", "b");
+        using (var db = fx.Db())
+        {
+            db.AddToTeachClass(new TeachClass { ClassSetID = w.Class.ClassSetID, SysUserID = w.Teacher.SysUserID, EndDate = DateTime.Now.AddDays(-1) });
+            db.AddToTeachClass(new TeachClass { ClassSetID = w.Class.ClassSetID, SysUserID = w.Teacher.SysUserID, EndDate = DateTime.Now.AddDays(30) });
+            db.SaveChanges();
+        }
+        Assert.Single(fx.Service.GetTeachClassInfoByTeaId(w.Teacher.SysUserID));
+        Assert.Single(fx.Service.GetTeachClassByTeaIdByTime(w.Teacher.SysUserID));
+        Assert.Single(fx.Service.GetClassSetByNoCheckClassTeaExer(w.Exer.TeachExerID));
+    }
+
+    // Exam questions by article type, one page at a time (pages count from 0 in ExamWindow).
+    [Fact]
+    public void ExamQuestionsPagedByType()
+    {
+        int type;
+        using (var db = fx.Db())
+        {
+            var t = new ArticleType { ArticleTypeName = ServiceFixture.Unique("type") };
+            db.AddToArticleType(t);
+            db.SaveChanges();
+            type = t.ArticleTypeID;
+            for (int i = 0; i < 3; i++) db.AddToExamQuestion(new ExamQuestion { ExamTitle = "q" + i, ArticleTypeID = type });
+            db.SaveChanges();
+        }
+        PageInfo served;
+        var last = fx.Service.GetExamQuestionEntityByPageAndTypeID(out served, type, 0, new PageInfo { PageSize = 2, CurrentPage = 5 });
+        Assert.Equal(new[] { 1, 2, 3 }, new[] { served.CurrentPage, served.PageNum, served.AllNum });
+        Assert.Equal("q2", last.Single().ExamTitle);
+    }
+
+    // The whole-assignment similarity check records, for each essay, the students whose essays share a sentence with it.
+    [Fact]
+    public void SimilarityCheckRecordsTheCopyingStudents()
+    {
+        string copied = "Reading novels every evening makes " + ServiceFixture.Unique("w") + " calm and happy.";
+        var w = World.Make(fx, copied, "My brother plays chess. " + copied, "Nothing alike here at all.");
+        Assert.NotEqual("false", fx.Service.GetSimilarExers(w.Exer.TeachExerID, 80));
+        var rows = fx.Service.getStuExerInfoAllStu(w.Exer.TeachExerID).OrderBy(e => e.StuExerID).ToArray();
+        Assert.Equal(new[] { w.Essays[1].SysUserID.ToString(), w.Essays[0].SysUserID.ToString(), "" }, rows.Select(e => e.SimilarExer));
+        Assert.Equal(w.Names[1], fx.Service.GetStudentByStuIds(new[] { int.Parse(rows[0].SimilarExer) }).Single().RealName);
+    }
+
+    // Uploads land in the file store in order, whatever the chunking; paths leading out of the store are refused.
+    [Fact]
+    public void FileStoreKeepsChunksAndItsFolder()
+    {
+        byte[] data = Enumerable.Range(0, 30000).Select(i => (byte)(i * 7)).ToArray();
+        string path = Upload(ServiceFixture.Unique("doc") + ".docx", data, "参考文献");
+        Assert.StartsWith("\\UpFiles\\参考文献\\", path);
+        Assert.Equal(data, Download(path));
+        fx.Service.DelFile(path);
+        Assert.Equal(0, fx.Service.GetVoiceFileSize(path));
+        Assert.ThrowsAny<System.ServiceModel.FaultException>(() => fx.Service.DelFile("\\UpFiles\\..\\WriteSysService.exe"));
+    }
+
     /// <summary>Uploads data in the client's 10 KB chunks; the relative path the service gives back.</summary>
     private string Upload(string name, byte[] data, string category)
     {

@@ -302,10 +302,8 @@ namespace WriteSysBll.WriteUser
             { 
                 //查询数据库
                 var userIdList = DBContext.StuExer.Where(m => m.TeachExerID == ExerId).Select(m=>m.SysUserID).ToList();
-                // One ClassSet is returned per matching student with no Distinct, so a class
-                // appears once for each of its students who took the exercise. An empty id list
-                // gives an empty result.
-                var iqClassSet = DBContext.Student.Where(m => userIdList.Contains(m.SysUserID)).Select(m => m.ClassSet);
+                // Each class of those students, once. An empty id list gives an empty result.
+                var iqClassSet = DBContext.Student.Where(m => userIdList.Contains(m.SysUserID)).Select(m => m.ClassSet).Distinct();
                 return iqClassSet;
             }
             catch (Exception ex)
