@@ -101,6 +101,9 @@ public class Area2Tests
         string[] sents = fx.Service.SplitSents("I like apples. They are red.");
         Assert.Equal(2, sents.Length);
         Assert.Contains("apples/NNS", fx.Service.POSTag(sents[0]));
+        var spelling = fx.Service.SpellAndGrammarErrorStatistics("I like aples. They are red.");
+        Assert.Equal(new[] { 1, 2 }, spelling.Select(x => x.sentId));
+        Assert.Contains(spelling[0].checkContents, c => c.checkType == "拼写错误" && c.checkContent.Contains(">aples<"));
         string type = ServiceFixture.Unique("type");
         Assert.True(fx.Service.InsertUserCheckType(new UserCheckType { UserCheckTypeName = type }));
         var t = fx.Service.GetAllUserCheckTypeEx().Single(x => x.UserCheckTypeName == type);
