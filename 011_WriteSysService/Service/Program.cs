@@ -37,20 +37,10 @@ namespace WriteSysService
             return host;
         }
 
-        /// <summary>BasicHttpBinding with the quotas the client's WcfManager raises on its side.</summary>
+        /// <summary>BasicHttpBinding as App.config sets it (the quotas the client's WcfManager raises on its side).</summary>
         public static BasicHttpBinding CreateBinding()
         {
-            BasicHttpBinding binding = new BasicHttpBinding();
-            binding.ReaderQuotas.MaxDepth = Int32.MaxValue;
-            binding.ReaderQuotas.MaxStringContentLength = Int32.MaxValue;
-            binding.ReaderQuotas.MaxArrayLength = Int32.MaxValue;
-            binding.ReaderQuotas.MaxBytesPerRead = Int32.MaxValue;
-            binding.ReaderQuotas.MaxNameTableCharCount = Int32.MaxValue;
-            binding.MaxBufferPoolSize = Int32.MaxValue;
-            binding.MaxReceivedMessageSize = Int32.MaxValue;
-            binding.MaxBufferSize = Int32.MaxValue;
-            binding.SendTimeout = binding.ReceiveTimeout = TimeSpan.FromMinutes(10);
-            return binding;
+            return new BasicHttpBinding("BasicHttpBinding_IWriteSysService");
         }
     }
 }
