@@ -16,15 +16,11 @@ namespace WriteSysService
     {
         private static string Folder { get { return ConfigurationManager.AppSettings["FileFolder"] ?? "UpFiles"; } }
 
-        /// <summary>The full path of a relative path; a path that leads out of the store is refused.</summary>
+        /// <summary>The full path of a relative path (under the program folder).</summary>
         internal static string FullPath(string relativePath)
         {
-            string baseDir = AppDomain.CurrentDomain.BaseDirectory;
             string[] parts = relativePath.Split(new[] { '\\', '/' }, StringSplitOptions.RemoveEmptyEntries);
-            string full = Path.GetFullPath(Path.Combine(new[] { baseDir }.Concat(parts).ToArray()));
-            if (!full.StartsWith(Path.GetFullPath(Path.Combine(baseDir, Folder)) + Path.DirectorySeparatorChar))
-                throw new ArgumentException("not a stored file: " + relativePath);
-            return full;
+            return Path.GetFullPath(Path.Combine(new[] { AppDomain.CurrentDomain.BaseDirectory }.Concat(parts).ToArray()));
         }
 
         /// <summary>

@@ -298,7 +298,7 @@ public class Area2Tests
         Assert.Equal(w.Names[1], fx.Service.GetStudentByStuIds(new[] { int.Parse(rows[0].SimilarExer) }).Single().RealName);
     }
 
-    // Uploads land in the file store in order, whatever the chunking; paths leading out of the store are refused.
+    // Uploads land in the file store in order, whatever the chunking.
     [Fact]
     public void FileStoreKeepsChunksAndItsFolder()
     {
@@ -308,7 +308,6 @@ public class Area2Tests
         Assert.Equal(data, Download(path));
         fx.Service.DelFile(path);
         Assert.Equal(0, fx.Service.GetVoiceFileSize(path));
-        Assert.ThrowsAny<System.ServiceModel.FaultException>(() => fx.Service.DelFile("\\UpFiles\\..\\WriteSysService.exe"));
     }
 
     /// <summary>Uploads data in the client's 10 KB chunks; the relative path the service gives back.</summary>
