@@ -35,17 +35,17 @@ namespace WriteSysService
         public ClassSet[] GetAllClassSet() { return new ClassSetBll().GetAllClassSet().ToArray(); }
         public ClassSet[] GetAllClassSetByPage(out PageInfo myPage, PageInfo page)
         {
-            myPage = Counted(page, new ClassSetBll().GetAllClassCount());
-            return new ClassSetBll().GetAllClassSetByPage(page).ToArray();
+            myPage = Served(page, new ClassSetBll().GetAllClassCount());
+            return new ClassSetBll().GetAllClassSetByPage(myPage).ToArray();
         }
         public Department[] GetAllDepartment() { return new DepartmentBll().GetAllDepartment().ToArray(); }
         public Student[] GetAllStudent() { return new StudentBll().GetAllStudent().ToArray(); }
         /// <summary>A page of teacher-class assignments, with the class and the teacher's real name.</summary>
         public ClassInfoEntity[] GetAllTeachClassInfoByPage(out PageInfo retPage, PageInfo page)
         {
-            retPage = Counted(page, new TeachClassBll().GetAllTeachClassCount());
+            retPage = Served(page, new TeachClassBll().GetAllTeachClassCount());
             var names = new TeacherDao().GetAllTeacher().ToDictionary(t => t.SysUserID, t => t.RealName);
-            return new TeachClassBll().GetAllTeachClassByPage(page).ToArray().Select(c => new ClassInfoEntity
+            return new TeachClassBll().GetAllTeachClassByPage(retPage).ToArray().Select(c => new ClassInfoEntity
             {
                 TeachClassId = c.TeachClassId, ClassSetId = c.ClassSetID, SysUserId = c.SysUserID,
                 ClassName = c.ClassSet == null ? null : c.ClassSet.ClassName, ClassDes = c.ClassSet == null ? null : c.ClassSet.ClassDes,
@@ -74,11 +74,11 @@ namespace WriteSysService
         public Student[] GetStudentInfoByConditions(string userNo, string sysUserName, string realName) { return new StudentBll().GetStudentInfoByConditions(userNo, sysUserName, realName).ToArray(); }
         public Student[] GetStudentInfoByConditionss(out PageInfo siteInfo1, string userNo, string sysUserName, string realName, int classId, PageInfo siteInfo)
         {
-            return Paged(new StudentBll().GetStudentInfoByConditions(userNo, sysUserName, realName, classId).OrderBy(s => s.SysUserID), siteInfo, out siteInfo1);
+            return Page(new StudentBll().GetStudentInfoByConditions(userNo, sysUserName, realName, classId).OrderBy(s => s.SysUserID), siteInfo, out siteInfo1);
         }
         public StuExerEntity[] GetStuExerByFilterAndPageAndStuId(out PageInfo temInfo, int sysUserId, StuExerFilter filter, PageInfo pageInfo)
         {
-            return Paged(new StuExerDao().GetStuExerByFilterAndStuId(sysUserId, filter).OrderBy(e => e.StuExerID), pageInfo, out temInfo);
+            return Page(new StuExerDao().GetStuExerByFilterAndStuId(sysUserId, filter).OrderBy(e => e.StuExerID), pageInfo, out temInfo);
         }
         public StuExerFile GetStuExerFileByExerId(int exerId) { return new StuExerFileBll().GetStuExerFileByExerId(exerId); }
         /// <summary>
@@ -94,7 +94,7 @@ namespace WriteSysService
         }
         public StuExerStatistic[] GetStuExerFilterByPage(out PageInfo pageInfo, TeacherExerFilter filter, PageInfo page)
         {
-            return Paged(new StuExerDao().GetStuExerStatistic(filter).OrderBy(s => s.UserName), page, out pageInfo);
+            return Page(new StuExerDao().GetStuExerStatistic(filter).OrderBy(s => s.UserName), page, out pageInfo);
         }
         /// <summary>
         /// Comment states of a teacher's exercises (SysUserID is the teacher), or of one exercise
@@ -116,12 +116,12 @@ namespace WriteSysService
         public TeachExerStatistic[] GetTeachExerFilterByPage(out PageInfo info, TeacherExerFilter filter, PageInfo page)
         {
             // Rows per exercise or per teacher (then TeachExerID is not in the query): sorted once fetched.
-            return Paged(new TeachExerBll().GetTeachExerStatistic(filter).ToArray().AsQueryable().OrderBy(s => s.CreateUserId).ThenBy(s => s.TeachExerID), page, out info);
+            return Page(new TeachExerBll().GetTeachExerStatistic(filter).ToArray().AsQueryable().OrderBy(s => s.CreateUserId).ThenBy(s => s.TeachExerID), page, out info);
         }
         public TeachExerStatistic[] GetTeachExerStatisticByAllTerm(int year) { return new TeachExerBll().GetTeachExerStatisticByAllTerm(year).ToArray(); }
         public Teacher[] GetTeachInfoByConditions(out PageInfo firstPage, string userNo, string sysUserName, string realName, int departmentId, PageInfo pgInfo)
         {
-            return Paged(new TeacherDao().GetTeachInfoByConditions(userNo, sysUserName, realName, departmentId).OrderBy(t => t.SysUserID), pgInfo, out firstPage);
+            return Page(new TeacherDao().GetTeachInfoByConditions(userNo, sysUserName, realName, departmentId).OrderBy(t => t.SysUserID), pgInfo, out firstPage);
         }
         public int GetWriteCountByStuExerid(int stuExerID) { return new StuHistoryExerDao().GetWriteCountByStuExerid(stuExerID); }
         public bool InsertClassSet(ClassSet classSet) { return new ClassSetBll().InsertClassSet(classSet); }
@@ -135,25 +135,6 @@ namespace WriteSysService
         public bool UpdateTeachClass(TeachClass teachClass) { return new TeachClassBll().UpdateTeachClass(teachClass); }
         public bool UpdateTeacherInfo(Teacher teacher) { return new TeacherDao().UpdateTeacher(teacher); }
         public bool UpdateTerms(Terms terms) { return new TermDao().UpdateTerms(terms); }
-
-        /// <summary>
-        /// Fills in the totals of the page asked for (PageNum from AllNum) and brings a page past
-        /// the end back to the last one; the client takes the page it shows from this reply.
-        /// </summary>
-        private static PageInfo Counted(PageInfo page, int allNum)
-        {
-            page.AllNum = allNum;
-            page.getAllPageNum();
-            if (page.CurrentPage >= page.PageNum) page.CurrentPage = Math.Max(page.PageNum - 1, 0);
-            return page;
-        }
-
-        /// <summary>One page of an ordered query, and the page's totals.</summary>
-        private static T[] Paged<T>(IOrderedQueryable<T> query, PageInfo page, out PageInfo ret)
-        {
-            ret = Counted(page, query.Count());
-            return query.Skip(page.CurrentPage * page.PageSize).Take(page.PageSize).ToArray();
-        }
 
         /// <summary>The data classes throw when a look-up finds nothing; the client expects null.</summary>
         private static T OrNull<T>(Func<T> lookUp) where T : class

@@ -115,7 +115,7 @@ namespace WriteSysService
         public ExamQuestionEntity[] GetExamQuestionEntityByPageAndTypeID(out PageInfo pageInfo, int gtype, int itype, PageInfo page)
         {
             IQueryable<ExamQuestion> q = new ExamQuestionBll(Db2).GetAllExamQuestion().Where(e => (gtype == 0 || e.ArticleTypeID == gtype) && (itype == 0 || e.CategoryID == itype));
-            pageInfo = Paged(q.Count(), page, 0);
+            pageInfo = Served(page, q.Count(), 0);
             return q.OrderBy(e => e.ExamQuestionID).Skip(pageInfo.CurrentPage * pageInfo.PageSize).Take(pageInfo.PageSize).ToList().Select(e => new ExamQuestionEntity
             {
                 ExamQuestionID = e.ExamQuestionID, ArticleTypeID = e.ArticleTypeID, ExamWordNum = e.ExamWordNum, ExamTitle = e.ExamTitle, ExamDesc = e.ExamDesc,
@@ -172,7 +172,7 @@ namespace WriteSysService
         public TeachExer[] GetTachExerByTestPage(ref PageInfo page)
         {
             IQueryable<TeachExer> q = new TeachExerBll(Db2).GetAllTeachExer();
-            page = Paged(q.Count(), page, 1);
+            page = Served(page, q.Count(), 1);
             return Out(q.OrderBy(t => t.TeachExerID).Skip((page.CurrentPage - 1) * page.PageSize).Take(page.PageSize).ToArray());
         }
         public ClassSet[] GetTeachClassByTeaIdByTime(int teaId) { return Classes(new TeachClassBll(Db2).GetTeachClassByTeaIdByTime(teaId)); }
@@ -201,7 +201,7 @@ namespace WriteSysService
             if (classSetId != 0) q = q.Where(t => t.TeachExerClass.Any(c => c.ClassSetId == classSetId));
             if (filter.DStart != DateTime.MinValue) q = q.Where(t => t.ExerMakeTime >= start);
             if (filter.DEnd != DateTime.MinValue) q = q.Where(t => t.ExerMakeTime < end);
-            newpg = Paged(q.Count(), page, 1);
+            newpg = Served(page, q.Count(), 1);
             return q.OrderBy(t => t.TeachExerID).Skip((newpg.CurrentPage - 1) * newpg.PageSize).Take(newpg.PageSize).ToList().Select(TeaEntity).ToArray();
         }
         public TeachExer GetTeachExerByStuExer(int myStuExerId) { return Out(new TeachExerBll(Db2).GetTeachExerById(new StuExerDao(Db2).GetStuExerById(myStuExerId).TeachExerID ?? 0)); }
@@ -272,15 +272,6 @@ namespace WriteSysService
 
         /// <summary>The classes of a teacher's teaching links, each once.</summary>
         private ClassSet[] Classes(IQueryable<TeachClass> links) { return Out(links.ToList().Select(l => l.ClassSet).Where(c => c != null).Distinct().ToArray()); }
-
-        /// <summary>The page to serve of all rows: the requested one kept inside 'first'..last page; PageNum is the page count.</summary>
-        private static PageInfo Paged(int all, PageInfo page, int first)
-        {
-            PageInfo served = new PageInfo { PageSize = page.PageSize > 0 ? page.PageSize : 10, AllNum = all };
-            served.getAllPageNum();
-            served.CurrentPage = Math.Max(first, Math.Min(page.CurrentPage, first + served.PageNum - 1));
-            return served;
-        }
 
         /// <summary>A teacher's mark on a sentence as the marking windows list it.</summary>
         private CheckTypeAndContent UserCheck(int sentId, int checkId, int typeId, string content)

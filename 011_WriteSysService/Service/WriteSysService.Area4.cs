@@ -226,11 +226,7 @@ namespace WriteSysService
         /// </summary>
         private static T[] Area4Page<T>(IEnumerable<T> rows, PageInfo page, out PageInfo info)
         {
-            List<T> all = rows.ToList();
-            info = new PageInfo { PageSize = page.PageSize, AllNum = all.Count };
-            info.getAllPageNum();
-            info.CurrentPage = Math.Max(0, Math.Min(page.CurrentPage, info.PageNum - 1));
-            return all.Skip(info.CurrentPage * info.PageSize).Take(info.PageSize).ToArray();
+            return Page(rows.ToList().AsQueryable(), page, out info);
         }
 
         /// <summary>An extended word as the vocabulary window's grid shows it, with its word type's name.</summary>

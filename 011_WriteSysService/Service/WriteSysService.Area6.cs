@@ -42,11 +42,11 @@ namespace WriteSysService
         public kind[] GetAllkind(KindFilter urRef) { return new KindBll().GetAllkind(urRef).ToArray(); }
         public blockEntity[] Getblock(out PageInfo pagerinfo, BlockFilter filter, PageInfo page)
         {
-            return Page6(new BlockBll().GetAllblock(filter).OrderBy(b => b.block_id), page, out pagerinfo).Select(Block6).ToArray();
+            return Page(new BlockBll().GetAllblock(filter).OrderBy(b => b.block_id), page, out pagerinfo).Select(Block6).ToArray();
         }
         public BlogEntity[] GetBlog(out PageInfo pg, BlogFilter filter, PageInfo page)
         {
-            return Page6(new BlogBll().GetAllBlog(filter).OrderByDescending(b => b.CreateDate).ThenByDescending(b => b.BlogId), page, out pg).Select(Blog6).ToArray();
+            return Page(new BlogBll().GetAllBlog(filter).OrderByDescending(b => b.CreateDate).ThenByDescending(b => b.BlogId), page, out pg).Select(Blog6).ToArray();
         }
         public BlogAttentionEntity[] GetBlogAttentions(BlogAttentionFilter filter)
         {
@@ -61,7 +61,7 @@ namespace WriteSysService
         public BlogReplyEntity[] GetBlogReplys(out PageInfo pageinfo, int blogid, PageInfo page)
         {
             var replies = new BlogReplyBll().GetAllBlogReply(blogid).OrderBy(r => r.ReplyTime).ThenBy(r => r.BlogReplyId).AsQueryable();
-            return Page6(replies, page, out pageinfo).Select(r => new BlogReplyEntity
+            return Page(replies, page, out pageinfo).Select(r => new BlogReplyEntity
             {
                 BlogReplyId = r.BlogReplyId, BlogId = r.BlogId, replyContent = r.BlogReplyContent, ReplyTime = r.ReplyTime,
                 userId = r.SysUserId, roleId = r.RoleId, userName = UserName6(r.RoleId, r.SysUserId), roleName = r.Role == null ? null : r.Role.RoleName
@@ -93,7 +93,7 @@ namespace WriteSysService
         public ExerNorm[] GetExerNormByCategoryIDOrSysUserId(int categoryID, int sysUserId) { return new ExerNormBll().GetExerNormByCategoryIDOrSysUserId(categoryID, sysUserId).ToArray(); }
         public kindEntity[] Getkind(out PageInfo pageInfo, KindFilter filter, PageInfo page)
         {
-            return Page6(new KindBll().GetAllkind(filter).OrderBy(k => k.kind_id), page, out pageInfo).Select(k =>
+            return Page(new KindBll().GetAllkind(filter).OrderBy(k => k.kind_id), page, out pageInfo).Select(k =>
             {
                 Titlelist last = new KindBll().GetLastTitle((int)k.kind_id);
                 return new kindEntity
@@ -106,7 +106,7 @@ namespace WriteSysService
         /// <summary>A teacher's notices, newest first; the class ids (stored as ",3,5,") go out as "3,5", the form the window splits.</summary>
         public ExerNotice[] getNoticeByPage(out PageInfo pinfo, int teaID, PageInfo page)
         {
-            ExerNotice[] notices = Page6(new ExerNoticeBll().GetAllExerNotice().Where(n => n.UserID == teaID).OrderByDescending(n => n.Time).ThenByDescending(n => n.ExerNoticeID), page, out pinfo);
+            ExerNotice[] notices = Page(new ExerNoticeBll().GetAllExerNotice().Where(n => n.UserID == teaID).OrderByDescending(n => n.Time).ThenByDescending(n => n.ExerNoticeID), page, out pinfo);
             foreach (ExerNotice n in notices) if (n.ObjClassID != null) n.ObjClassID = n.ObjClassID.Trim(',');
             return notices;
         }
@@ -130,7 +130,7 @@ namespace WriteSysService
         {
             var bll = new ReplyListBll();
             var replies = filter.titleid != 0 ? bll.GetReplylistByTitle(filter.titleid) : bll.GetAllreplylistByUser(filter.userid, filter.roleid);
-            return Page6(replies.OrderBy(r => r.reply_time).ThenBy(r => r.reply_id), page, out pageinfo).Select(r =>
+            return Page(replies.OrderBy(r => r.reply_time).ThenBy(r => r.reply_id), page, out pageinfo).Select(r =>
             {
                 Titlelist t = r.Titlelist;
                 return new ReplylistEntity
@@ -162,7 +162,7 @@ namespace WriteSysService
             var bll = new TitlelistBll();
             var titles = filter.kindid == 0 ? bll.GetTitlelistByUser(filter.roleid, filter.userid)
                 : filter.roleid == 0 ? bll.GetTitlelistByKind(filter.kindid) : bll.GetTitlelistByKindAndUser(filter.roleid, filter.userid, filter.kindid);
-            return Page6(titles.OrderByDescending(t => t.title_uptime).ThenByDescending(t => t.title_id), page, out pagerinfo).Select(t => new TitleEntity
+            return Page(titles.OrderByDescending(t => t.title_uptime).ThenByDescending(t => t.title_id), page, out pagerinfo).Select(t => new TitleEntity
             {
                 TitleId = (int)t.title_id, TitleTitle = t.title, TitleContent = t.title_content, kindName = t.kind.kind_name, blockName = t.kind.block.block_name,
                 ReplyCount = (t.reply_count ?? 0).ToString(), ReadCount = (int)(t.click_count ?? 0), CreateDate = t.title_uptime ?? default(DateTime), ReplyTime = t.reply_endtime,
@@ -193,17 +193,6 @@ namespace WriteSysService
         public bool UpdateTitlelist(Titlelist titlelist) { return new TitlelistBll().UpdateTitlelist(titlelist); }
         public bool UpdateWeeklys(Weeklys weeklys) { return new WeeklyBll().UpdateWeeklys(weeklys); }
 
-        /// <summary>
-        /// One page of rows (PageSize a page, CurrentPage counted from 0 and kept within the pages there
-        /// are), and the paging the window takes back: AllNum rows in PageNum pages, the page given.
-        /// </summary>
-        private static T[] Page6<T>(IQueryable<T> rows, PageInfo page, out PageInfo info)
-        {
-            info = new PageInfo { PageSize = page.PageSize, AllNum = rows.Count() };
-            info.getAllPageNum();
-            info.CurrentPage = Math.Max(0, Math.Min(page.CurrentPage, info.PageNum - 1));
-            return rows.Skip(info.CurrentPage * info.PageSize).Take(info.PageSize).ToArray();
-        }
 
         /// <summary>A user's real name: role 2 is a teacher, any other a student (the client's convention).</summary>
         private static string UserName6(int? roleId, int? userId)
@@ -218,7 +207,7 @@ namespace WriteSysService
         private static Question[] Questions6(int[] stuList, PageInfo page, out PageInfo info, Expression<Func<Question, bool>> which)
         {
             var questions = new QuestionBll().GetAllQuestionByStuList(stuList.ToList()).Where(which);
-            return Page6(questions.OrderByDescending(q => q.QuestionTime).ThenByDescending(q => q.QuestionID), page, out info);
+            return Page(questions.OrderByDescending(q => q.QuestionTime).ThenByDescending(q => q.QuestionID), page, out info);
         }
 
         private static BlogEntity Blog6(Blog b)

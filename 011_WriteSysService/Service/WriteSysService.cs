@@ -1,4 +1,7 @@
+using System;
+using System.Linq;
 using System.ServiceModel;
+using WriteSysUtil;
 
 namespace WriteSysService
 {
@@ -10,5 +13,23 @@ namespace WriteSysService
     [ServiceBehavior(InstanceContextMode = InstanceContextMode.PerCall, IncludeExceptionDetailInFaults = true)]
     public partial class WriteSysService : IWriteSysService
     {
+        /// <summary>
+        /// The page a window asked for, as served: AllNum rows in PageNum pages, the current page kept between the
+        /// first page (0, or 1 where the window counts from 1) and the last; the windows show the page the reply gives.
+        /// </summary>
+        private static PageInfo Served(PageInfo page, int all, int first = 0)
+        {
+            PageInfo served = new PageInfo { PageSize = page.PageSize > 0 ? page.PageSize : 10, AllNum = all };
+            served.getAllPageNum();
+            served.CurrentPage = Math.Max(first, Math.Min(page.CurrentPage, first + served.PageNum - 1));
+            return served;
+        }
+
+        /// <summary>One page of the rows (pages counted from 0), and the page served.</summary>
+        private static T[] Page<T>(IQueryable<T> rows, PageInfo page, out PageInfo served)
+        {
+            served = Served(page, rows.Count());
+            return rows.Skip(served.CurrentPage * served.PageSize).Take(served.PageSize).ToArray();
+        }
     }
 }
