@@ -1,20 +1,21 @@
 #!/usr/bin/env bash
 # Starts the PostgreSQL that stands in for SQL Server here (127.0.0.1 only) and makes the database and its login.
 # Idempotent: a running cluster is left as it is. Settings (environment):
-#   PGDATA (default <repo>/.pgdata, git-ignored), PGPORT (5432), WRITESYS_DB (WriteSysDB),
+#   PGDATA (default <repo>/.pgdata, git-ignored; see db/pgdata.sh), PGPORT (5432), WRITESYS_DB (WriteSysDB),
 #   WRITESYS_DB_USER / WRITESYS_DB_PASSWORD (writesys / writesys).
 # As root the server runs as the user "postgres" (PostgreSQL refuses root).
 # db/functions.sql (the database's own functions) is applied as the login. Hook: db/schema.d/*.sh, if any, run
 # afterwards (e.g. making the tables from the model's SSDL) with the settings above and WRITESYS_PG (Npgsql's form).
 set -euo pipefail
 root="$(cd "$(dirname "$0")/.." && pwd)"
-export PGDATA="${PGDATA:-$root/.pgdata}" PGPORT="${PGPORT:-5432}"
+export PGPORT="${PGPORT:-5432}"
 db="${WRITESYS_DB:-WriteSysDB}" user="${WRITESYS_DB_USER:-writesys}" pass="${WRITESYS_DB_PASSWORD:-writesys}"
 bin="$(ls -d /usr/lib/postgresql/*/bin 2>/dev/null | sort -V | tail -1)"
 if [ ! -x "$bin/postgres" ]; then
   { apt-get install -y postgresql || { apt-get update && apt-get install -y postgresql; }; } >/dev/null
   bin="$(ls -d /usr/lib/postgresql/*/bin | sort -V | tail -1)"
 fi
+. "$root/db/pgdata.sh"
 as_pg() { if [ "$(id -u)" = 0 ]; then runuser -u postgres -- "$@"; else "$@"; fi; }
 mkdir -p "$PGDATA"
 if [ "$(id -u)" = 0 ]; then
