@@ -16,7 +16,7 @@ if [ ! -x "$bin/postgres" ]; then
   bin="$(ls -d /usr/lib/postgresql/*/bin | sort -V | tail -1)"
 fi
 . "$root/db/pgdata.sh"
-as_pg() { if [ "$(id -u)" = 0 ]; then runuser -u postgres -- "$@"; else "$@"; fi; }
+as_pg() { if [ "$(id -u)" = 0 ]; then (cd / && runuser -u postgres -- "$@"); else "$@"; fi; }
 mkdir -p "$PGDATA"
 if [ "$(id -u)" = 0 ]; then
   chown postgres: "$PGDATA" && chmod 700 "$PGDATA"
@@ -42,7 +42,7 @@ SQL
 if [ -z "$(psql -d postgres -c "SELECT 1 FROM pg_database WHERE datname = '$db'")" ]; then
   psql -d postgres -c "CREATE DATABASE \"$db\" OWNER \"$user\" ENCODING 'UTF8' TEMPLATE template0"
 fi
-psql -d "$db" -c "SET ROLE \"$user\"" -f "$root/db/functions.sql"
+psql -d "$db" -c "SET ROLE \"$user\"" -f - < "$root/db/functions.sql"
 export WRITESYS_PG="Host=127.0.0.1;Port=$PGPORT;Database=$db;Username=$user;Password=$pass"
 for hook in "$root"/db/schema.d/*.sh; do [ -f "$hook" ] && bash "$hook"; done
 echo "PostgreSQL on 127.0.0.1:$PGPORT, database $db, login $user"
