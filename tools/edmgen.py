@@ -18,6 +18,13 @@ FK = {'FK_BlogAttention_Role': 'SrcRoleId', 'FK_BlogAttention_Role1': 'Attention
       'FK_CHATMSG_CHAT1': 'ReperId', 'FK_BLOGREPLY_BLOGREPLY': 'ReplyToReplytId', 'FK_StuSelfSection_SelfExer': 'StuSelfExerId',
       'FK_TheachExerCategory_TeachExer': 'TheachExerId', 'FK_QUESTION_RELATIONS_STUDENT': 'Stu_SysUserID',
       'FK_Exends_WordDict': 'WordDicId', 'FK_Weeklys_Teacher': 'WeeklyUserId'}
+# Relationships whose rows go with the principal's row (OnDelete Cascade, ON DELETE CASCADE in the database): the
+# deletes the client announces as taking the related rows with them (a teacher, a class, an exercise, a sentence
+# pattern, a word).
+CASCADE = {'FK_TEACHEXE_RELATIONS_TEACHER', 'FK_TeachExerClass_TeachExer', 'FK_TeachExerSection_TeachExer',
+           'FK_TeachExerTheme_TeachExer', 'FK_TheachExerCategory_TeachExer', 'FK_EXERKEYW_RELATIONS_TEACHEXE',
+           'FK_REFDOC_RELATIONS_TEACHEXE', 'FK_EXERFILE_RELATIONS_TEACHEXE', 'FK_STUDENT_RELATIONS_CLASSSET',
+           'FK_TEACHCLA_RELATIONS_CLASSSET', 'FK_TeachExerClass_ClassSet', 'FK_PATTERNS_RELATIONS_SENTPATT', 'FK_Exends_WordDict'}
 MULT = {'One': '1', 'ZeroOrOne': '0..1', 'Many': '*'}
 TYPE = r'(?:global::)?[\w.]+(?:<[\w.:]+>)?(?:\[\])?\??'
 
@@ -105,7 +112,8 @@ for name, pr, de in rels:
     pk, fk = fk_of(name, pr, de)
     for x, tn in ((csdl, lambda e: e), (ssdl, lambda e: set_of[e])):
         x.append('<Association Name="%s">' % name)
-        x.append('<End Role="%s" Type="Self.%s" Multiplicity="%s"/>' % (pr[0], tn(pr[2]), MULT[pr[1]]))
+        x.append('<End Role="%s" Type="Self.%s" Multiplicity="%s"%s' % (pr[0], tn(pr[2]), MULT[pr[1]],
+                 '><OnDelete Action="Cascade"/></End>' if name in CASCADE else '/>'))
         x.append('<End Role="%s" Type="Self.%s" Multiplicity="%s"/>' % (de[0], tn(de[2]), MULT[de[1]]))
         x.append('<ReferentialConstraint><Principal Role="%s"><PropertyRef Name="%s"/></Principal>'
                  '<Dependent Role="%s"><PropertyRef Name="%s"/></Dependent></ReferentialConstraint>' % (pr[0], pk, de[0], fk))
