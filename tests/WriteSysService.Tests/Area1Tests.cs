@@ -236,6 +236,23 @@ public class Area1Tests
         Assert.DoesNotContain(fx.Service.GetAllWeekly(), w => w.WeeklyUserId == t.SysUserID);
     }
 
+    // J08, J04: as the client announces, a teacher goes with his exercises (and their class links), a class with its students.
+    [Fact]
+    public void J08_DeletesTakeRelatedRows()
+    {
+        var t = MakeTeacher();
+        var c = MakeClass();
+        var s = MakeStudent(c.ClassSetID);
+        var e = MakeExer(t.SysUserID, c.ClassSetID);
+        Assert.True(fx.Service.DelTeacherInfo(t.SysUserID));
+        Assert.True(fx.Service.DeleteClassSet(c.ClassSetID));
+        using (var db = fx.Db())
+        {
+            Assert.False(db.TeachExer.Any(x => x.TeachExerID == e.TeachExerID));
+            Assert.False(db.Student.Any(x => x.SysUserID == s.SysUserID));
+        }
+    }
+
     // J09: terms: add, list, edit, delete.
     [Fact]
     public void J09_Terms()
