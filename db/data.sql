@@ -13,3 +13,27 @@ WHERE NOT EXISTS (SELECT 1 FROM dbo."Personpro");
 INSERT INTO dbo."ToBe" ("ToBeContent")
 SELECT w FROM (VALUES ('am'),('is'),('are'),('was'),('were'),('be'),('been'),('being')) AS v(w)
 WHERE NOT EXISTS (SELECT 1 FROM dbo."ToBe");
+-- Exercise categories (levels): the ids the client names (analysis advice by category 1 CET4四级, 2 CET6六级,
+-- 3 TEM4英专四级, 4 TEM8英专八级, 7 考研; words imported into 10 and, second level, 12). Machine scoring reads the
+-- exercise's category; without a grade score (EnGradeScores) it gives the paper's total.
+INSERT INTO dbo."Category" ("CategoryID", "CategoryName")
+VALUES (1, 'CET4四级'), (2, 'CET6六级'), (3, 'TEM4英专四级'), (4, 'TEM8英专八级'), (7, '考研'), (10, '其他'), (12, '文学')
+ON CONFLICT DO NOTHING;
+SELECT setval(pg_get_serial_sequence('dbo."Category"', 'CategoryID'), (SELECT max("CategoryID") FROM dbo."Category"));
+-- The kinds of extended words, by the ids the vocabulary import gives the tags [同] [反] [合] [常] [派] and the names
+-- marking shows as labels (同义词: ...).
+INSERT INTO dbo."WordTypes" ("WordTypeId", "WordTypeName")
+VALUES (1, '同义词'), (2, '反义词'), (3, '合词'), (4, '常用词'), (5, '派生词') ON CONFLICT DO NOTHING;
+SELECT setval(pg_get_serial_sequence('dbo."WordTypes"', 'WordTypeId'), (SELECT max("WordTypeId") FROM dbo."WordTypes"));
+-- The file types exercise files and courseware are filed under: the extension, dot included.
+INSERT INTO dbo."FileType" ("FileTypeName")
+SELECT n FROM (VALUES ('.doc'),('.docx'),('.txt'),('.pdf'),('.ppt')) AS v(n)
+WHERE NOT EXISTS (SELECT 1 FROM dbo."FileType");
+-- Article types of exercises, exam questions, model essays and sentences.
+INSERT INTO dbo."ArticleType" ("ArticleTypeName")
+SELECT n FROM (VALUES ('记叙文'),('议论文'),('说明文'),('应用文')) AS v(n)
+WHERE NOT EXISTS (SELECT 1 FROM dbo."ArticleType");
+-- Themes (题材) of exercises, essays, model essays and the sentence library.
+INSERT INTO dbo."Theme" ("ThemeName")
+SELECT n FROM (VALUES ('校园生活'),('社会'),('科技'),('环境'),('文化')) AS v(n)
+WHERE NOT EXISTS (SELECT 1 FROM dbo."Theme");
