@@ -37,3 +37,7 @@ WHERE NOT EXISTS (SELECT 1 FROM dbo."ArticleType");
 INSERT INTO dbo."Theme" ("ThemeName")
 SELECT n FROM (VALUES ('校园生活'),('社会'),('科技'),('环境'),('文化')) AS v(n)
 WHERE NOT EXISTS (SELECT 1 FROM dbo."Theme");
+-- The first administrator (administrators sign in by name; no operation makes one): admin, password admin, stored as
+-- the client's PassWordToMd5 makes it. Change the password under 修改密码 after the first sign-in.
+INSERT INTO dbo."SysAdmin" ("SysUserName", "Pwd", "RealName")
+SELECT 'admin', substr(md5('admin'), 4, 27), '管理员' WHERE NOT EXISTS (SELECT 1 FROM dbo."SysAdmin" WHERE "SysUserName" = 'admin');
