@@ -306,6 +306,7 @@ namespace WriteSys.WriteTeacher.TeaBBS
         {
             BlockManage blockman = new BlockManage();
             blockman.WindowStartupLocation = WindowStartupLocation.CenterScreen;
+            blockman.mother = this;
             blockman.ShowDialog();
 
         }
