@@ -374,5 +374,28 @@ namespace WriteSys.WriteTeacher.ClassManage
         }
 
         #endregion
+
+        private void btnAddStu_Click(object sender, RoutedEventArgs e)
+        {
+            AddStudent stu = new AddStudent();
+            stu.WindowStartupLocation = WindowStartupLocation.CenterScreen;
+            stu.Owner = this;
+            stu.ShowDialog();
+        }
+
+        private void btnAddClass_Click(object sender, RoutedEventArgs e)
+        {
+            AddClass addClass = new AddClass();
+            addClass.WindowStartupLocation = WindowStartupLocation.CenterScreen;
+            addClass.Owner = this;
+            addClass.ShowDialog();
+        }
+
+        private void btnClassManage_Click(object sender, RoutedEventArgs e)
+        {
+            ClassManage classManage = new ClassManage();
+            classManage.Owner = this;
+            classManage.ShowDialog();
+        }
     }
 }

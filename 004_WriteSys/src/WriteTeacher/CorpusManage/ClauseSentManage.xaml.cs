@@ -558,5 +558,11 @@ namespace WriteSys.WriteTeacher.CorpusManage
             }
         }
         #endregion
+
+        private void Button_Click(object sender, RoutedEventArgs e)
+        {
+            ClauseSentWordManage manage = new ClauseSentWordManage();
+            manage.ShowDialog();
+        }
     }
 }

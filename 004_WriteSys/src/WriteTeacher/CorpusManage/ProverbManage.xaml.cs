@@ -577,5 +577,11 @@ namespace WriteSys.WriteTeacher.CorpusManage
 
             this.Search();
         }
+
+        private void Button_Click(object sender, RoutedEventArgs e)
+        {
+            ProverbTypeManage manage = new ProverbTypeManage();
+            manage.ShowDialog();
+        }
     }
 }

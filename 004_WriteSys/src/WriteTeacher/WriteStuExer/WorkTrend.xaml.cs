@@ -304,5 +304,15 @@ namespace WriteSys.WriteTeacher.WriteStuExer {
             }
         }
 
+        private void btnStuExerTrend_Click(object sender, RoutedEventArgs e) {
+            Student student = dgStudent.SelectedItem as Student;
+            if (student != null) {
+                ExerPractice.StuExerTrendWindow win = new ExerPractice.StuExerTrendWindow();
+                win.StuUserId = student.SysUserID;
+                win.exerType = this.exerType;
+                win.Owner = this;
+                win.ShowDialog();
+            }
+        }
     }
 }
