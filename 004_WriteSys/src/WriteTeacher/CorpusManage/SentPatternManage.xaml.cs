@@ -246,7 +246,9 @@ namespace WriteSys.WriteTeacher.CorpusManage
         {
             try
             {
-                SentPattern item = dgSentPatterns.SelectedItem as SentPattern;
+                // The grid holds SentPatternEntity rows; AddPatternSent takes the SentPattern itself.
+                SentPatternEntity row = dgSentPatterns.SelectedItem as SentPatternEntity;
+                SentPattern item = row == null ? null : myWriteSysService.GetAllSentPattern().FirstOrDefault(p => p.SentPatternID == row.SentPatternID);
                 if (item != null)
                 {
                     AddPatternSent pAddPatternSent = new AddPatternSent();
