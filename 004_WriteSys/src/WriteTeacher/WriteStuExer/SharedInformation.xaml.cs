@@ -17,7 +17,8 @@ namespace WriteSys.WriteTeacher.WriteStuExer
         private StuExerEntity[] sharedWorks=null;
         
         /// <summary>
-        /// This must be set before the window loads, because Loaded uses it to fetch the classes.
+        /// Set before the window loads, or by picking one of the teacher's exercises in cmbExer;
+        /// the classes are fetched for it.
         /// </summary>
         public int teaExerId;
 
@@ -33,6 +34,22 @@ namespace WriteSys.WriteTeacher.WriteStuExer
             // sharedWorks is still null then, so the grid starts empty.
             cmbStatus.SelectedIndex = 0;
             ClassDataSource();
+            try
+            {
+                cmbExer.ItemsSource = myWriteSysService.GetTeachExerByTeachIdAndExerTypeOrPubState(teaID, "1", null);
+            }
+            catch (Exception error)
+            {
+                WriteSysLog.PrintLog(error.Message, "Window_Loaded", "SharedInformation.xmal.cs");
+            }
+        }
+        private void cmbExer_SelectionChanged(object sender, SelectionChangedEventArgs e)
+        {
+            if (cmbExer.SelectedValue != null)
+            {
+                teaExerId = Convert.ToInt32(cmbExer.SelectedValue);
+                ClassDataSource();
+            }
         }
         private void ClassDataSource()
         {
