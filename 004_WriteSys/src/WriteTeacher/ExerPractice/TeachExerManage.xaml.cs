@@ -152,7 +152,7 @@ namespace WriteSys.WriteTeacher.ExerPractice
             {
                 if (e.ClickCount == 1)
                 {
-                    TeachExer myTeachExer = (TeachExer)this.lboxExer.SelectedItem;
+                    StuExerEntity myTeachExer = (StuExerEntity)this.lboxExer.SelectedItem;
                     Hyperlink bt = (Hyperlink)sender;
                     string name = bt.Name;
 
@@ -172,11 +172,11 @@ namespace WriteSys.WriteTeacher.ExerPractice
 
                             // The item's files, student copies and history are deleted before the
                             // item itself; only the final delete's result decides the message.
-                            bool myDelExerFile = myWriteSysService.DeleteExerFileByExerId(myTeachExer.TeachExerID);
-                            bool myDelStuExer = myWriteSysService.DeleteStuExerByTeachExerId(myTeachExer.TeachExerID);
-                            bool myDelStuHistory = myWriteSysService.DeleteStuHistoryExerByTeachExerId(myTeachExer.TeachExerID);
+                            bool myDelExerFile = myWriteSysService.DeleteExerFileByExerId((int)myTeachExer.TeachExerID);
+                            bool myDelStuExer = myWriteSysService.DeleteStuExerByTeachExerId((int)myTeachExer.TeachExerID);
+                            bool myDelStuHistory = myWriteSysService.DeleteStuHistoryExerByTeachExerId((int)myTeachExer.TeachExerID);
 
-                            bool myResult = myWriteSysService.DeleteTeachExer(myTeachExer.TeachExerID);
+                            bool myResult = myWriteSysService.DeleteTeachExer((int)myTeachExer.TeachExerID);
                             if (myResult)
                             {
                                 MessageBox.Show("删除成功！");
