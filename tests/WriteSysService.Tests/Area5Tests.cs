@@ -266,6 +266,17 @@ public class Area5Tests
         Assert.Contains("<fontcolor=red>cat</font>", shown);
     }
 
+    // J52 rule: the vague (type 2) advanced search finds an include word a few words right of the key.
+    [Fact]
+    public void CorpusVagueAdvanceSearchRightOfKey()
+    {
+        int theme = NewThemeId();
+        AddSents(theme, "the zebra ran after a cat");
+        LinqSentLib[] list; string msg, patten;
+        Assert.Equal(1, fx.Service.CorpusAdvanceSearch(out list, out msg, out patten, 2, "zebra", "cat", "dog", 5, 5, 1, theme));
+        Assert.Single(list);
+    }
+
     [Fact]
     public void CorpusFileSearch()
     {

@@ -237,9 +237,9 @@ namespace WriteSysDao.WriteSearch
                 }
                 else
                 {
-                    searchPattern += "\\s+(\\s+(\\w|\')*?){0,";
+                    searchPattern += "(\\s+(\\w|\')*?){0,";
                     searchPattern += rightDistance - 1;
-                    searchPattern += "}";
+                    searchPattern += "}\\s+";
                 }
                 searchPattern += "((\\w|\')*?" + includeWord + "(\\w|\')*?)))";
 
@@ -603,9 +603,9 @@ namespace WriteSysDao.WriteSearch
                 }
                 else
                 {
-                    searchPattern += "\\s+(\\s+(\\w|\')*?){0,";
+                    searchPattern += "(\\s+(\\w|\')*?){0,";
                     searchPattern += rightDistance - 1;
-                    searchPattern += "}";
+                    searchPattern += "}\\s+";
                 }
                 searchPattern += "((\\w|\')*?" + includeWord + "(\\w|\')*?)))";
 
