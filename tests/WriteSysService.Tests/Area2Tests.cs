@@ -49,6 +49,23 @@ public class Area2Tests
         Assert.Null(fx.Service.GetTeachExerByID(w.Exer.TeachExerID));
     }
 
+    // J14 rule: deleting an assignment takes its own category links only, not those of other assignments of that category.
+    [Fact]
+    public void DeleteAssignmentKeepsOthersCategoryLinks()
+    {
+        World a = World.Make(fx), b = World.Make(fx);
+        int cat = NewCategory();
+        foreach (var w in new[] { a, b }) fx.Service.AddTheachExerCategory(new TheachExerCategory { TheachExerId = w.Exer.TeachExerID, CategoryId = cat });
+        fx.Service.DeleteTeachExerClassByExerId(b.Exer.TeachExerID);
+        Assert.True(fx.Service.DeleteTeachExer(b.Exer.TeachExerID));
+        Assert.Single(fx.Service.GetAllTheachExerCategoryByExerId(a.Exer.TeachExerID));
+    }
+
+    private int NewCategory()
+    {
+        using (var db = fx.Db()) { var c = new Category { CategoryName = ServiceFixture.Unique("cat") }; db.AddToCategory(c); db.SaveChanges(); return c.CategoryID; }
+    }
+
     // J15: the marking list of an assignment, of one class, and of one student.
     [Fact]
     public void PickSubmissionsToMark()

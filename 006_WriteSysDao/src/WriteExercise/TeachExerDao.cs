@@ -147,11 +147,6 @@ namespace WriteSysDao.WriteExercise
                 var teachExerCategorys = from c in DBContext.TheachExerCategory where c.TheachExerId == m_TeachExerId select c;
                 foreach (var teachExerCategory in teachExerCategorys)
                 {
-                    var delIds = from c in DBContext.TheachExerCategory where c.CategoryId == teachExerCategory.CategoryId select c;
-                    foreach (var delId in delIds)
-                    {
-                        DBContext.DeleteObject(delId);
-                    }
                     DBContext.DeleteObject(teachExerCategory);
 
                 }
