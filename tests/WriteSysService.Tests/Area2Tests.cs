@@ -49,6 +49,24 @@ public class Area2Tests
         Assert.Null(fx.Service.GetTeachExerByID(w.Exer.TeachExerID));
     }
 
+    // J14: AlterExerPracticeAllocate deletes the assignment's category and theme links, then adds the checked ones.
+    [Fact]
+    public void ReallocateCategoriesAndThemes()
+    {
+        int id = World.Make(fx).Exer.TeachExerID;
+        var cats = new[] { NewCategory(), NewCategory() };
+        var themes = new[] { new Theme { ThemeName = ServiceFixture.Unique("th") }, new Theme { ThemeName = ServiceFixture.Unique("th") } };
+        using (var db = fx.Db()) { foreach (var t in themes) db.AddToTheme(t); db.SaveChanges(); }
+        fx.Service.AddTheachExerCategory(new TheachExerCategory { TheachExerId = id, CategoryId = cats[0] });
+        fx.Service.AddTeachExerTheme(new TeachExerTheme { TeachExerId = id, ThemeId = themes[0].ThemeId });
+        foreach (var c in fx.Service.GetAllTheachExerCategoryByExerId(id)) fx.Service.DeleteTheachExerCategory(c.TheachExerCategoryId);
+        foreach (var t in fx.Service.GetAllTeachExerThemeByExerId(id)) fx.Service.DeleteTeachExerTheme(t.TeachExerThemeId);
+        fx.Service.AddTheachExerCategory(new TheachExerCategory { TheachExerId = id, CategoryId = cats[1] });
+        fx.Service.AddTeachExerTheme(new TeachExerTheme { TeachExerId = id, ThemeId = themes[1].ThemeId });
+        Assert.Equal(cats[1], fx.Service.GetAllTheachExerCategoryByExerId(id).Single().CategoryId);
+        Assert.Equal(themes[1].ThemeId, fx.Service.GetAllTeachExerThemeByExerId(id).Single().ThemeId);
+    }
+
     // J14 rule: deleting an assignment takes its own category links only, not those of other assignments of that category.
     [Fact]
     public void DeleteAssignmentKeepsOthersCategoryLinks()

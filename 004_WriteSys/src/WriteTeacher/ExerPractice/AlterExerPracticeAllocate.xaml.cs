@@ -122,7 +122,7 @@ namespace WriteSys.WriteTeacher.ExerPractice
 
                     tec.CategoryId = m.CategoryID;
                     // Only the exercise id and the category id are set on the object sent.
-                    myWriteSysService.UpdateTheachExerCategory(tec);
+                    myWriteSysService.AddTheachExerCategory(tec);
                 }
 
                 #endregion
@@ -134,7 +134,7 @@ namespace WriteSys.WriteTeacher.ExerPractice
                     TeachExerTheme cc = new TeachExerTheme();
                     cc.TeachExerId = teaExId;
                     cc.ThemeId = cci.ThemeId;
-                    myWriteSysService.UpdateTeachExerTheme(cc);
+                    myWriteSysService.AddTeachExerTheme(cc);
                 }
 
                 #endregion
