@@ -153,7 +153,7 @@ namespace WriteSys.WriteTeacher.CorpusManage
                 wordGroupEntity.Commen = textRange.Text.Trim();
                 // Splits on ASCII and full-width commas and semicolons and drops empty pieces, so
                 // "a，,b" yields two pieces and the loop adds one row per piece.
-                string[] wordDictAry = wordGroupEntity.WordGroupContent.Split(new char[] { ',', '，', ';', '；' }, StringSplitOptions.RemoveEmptyEntries);
+                string[] wordDictAry = txtMeaning.Text.Trim().Split(new char[] { ',', '，', ';', '；' }, StringSplitOptions.RemoveEmptyEntries);
                 foreach (var wordGK in wordDictAry)
                 {
                     wordGroupEntity.WordGroupMeaning = wordGK;
