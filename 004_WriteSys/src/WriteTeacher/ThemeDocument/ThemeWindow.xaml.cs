@@ -151,6 +151,8 @@ namespace WriteSys.WriteTeacher.ThemeDocument
                                 wordInfo.SameThemeWordTypeText = "";
                             }
 
+                            // Types whose ThemeWordTypeName is 1 fill the 不同 text, as FunctionWindow does.
+                            wordInfo.DiffThemeWordTypeText = string.Join("/", themeWordTypes.Where(m => m.ThemeWordTypeName == 1).Select(m => m.ThemeWordTypeText));
                         }
                         wordCollectList.Add(wordInfo);
                     }
