@@ -44,11 +44,10 @@ namespace WriteSys.WriteManager.WeeklyManagement
                     DateTime startDate = DateTime.Parse(NowStartDateTime.Text);
                     DateTime endDate = DateTime.Parse(NowEndDateTime.Text);
                     WeeklyEntity[] weeklys = myWriteSysService.GetAllWeeklyEx();
-                    // Every report is fetched and then filtered here. Both bounds are inclusive
-                    // and the parsed dates are midnight, so if NowDate holds a time, a report at
-                    // 14:00 on the end day falls outside.
+                    // Every report is fetched and then filtered here. The parsed dates are
+                    // midnight, so the range runs to the end of the end day.
                     var weeklist = from m in weeklys
-                                   where m.NowDate >= startDate && m.NowDate <= endDate
+                                   where m.NowDate >= startDate && m.NowDate < endDate.AddDays(1)
                                    select m;
 
                     dgWeeklyListAllTea.ItemsSource = weeklist;
@@ -134,7 +133,7 @@ namespace WriteSys.WriteManager.WeeklyManagement
                         DateTime startDate = DateTime.Parse(NowStartDateTime.Text);
                         DateTime endDate = DateTime.Parse(NowEndDateTime.Text);
                         weeklys = from m in weeklys
-                                  where m.NowDate >= startDate && m.NowDate <= endDate
+                                  where m.NowDate >= startDate && m.NowDate < endDate.AddDays(1)
                                   select m;
 
                     }
