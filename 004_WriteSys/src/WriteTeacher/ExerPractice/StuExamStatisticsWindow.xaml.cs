@@ -76,9 +76,8 @@ namespace WriteSys.WriteTeacher.ExerPractice
             {
                 if (int.Parse(tbxPageNum.Text) <= maxNum && int.Parse(tbxPageNum.Text) > 0)
                 {
-                    // The box holds a 1-based page number, while CURRENT is zero-based. Text that
-                    // is not a number makes int.Parse throw, and the catch ignores it.
-                    CURRENT = int.Parse(tbxPageNum.Text) - 1;
+                    // Text that is not a number makes int.Parse throw, and the catch ignores it.
+                    CURRENT = int.Parse(tbxPageNum.Text);
                     Search();
                 }
             }catch(Exception ex)
@@ -111,8 +110,7 @@ namespace WriteSys.WriteTeacher.ExerPractice
         {
             try
             {
-                // CURRENT is zero-based, so the last page is maxNum - 1.
-                if (CURRENT + 1 < maxNum)
+                if (CURRENT < maxNum)
                 {
                     CURRENT++;
                     Search();

@@ -44,8 +44,7 @@ namespace WriteSys.WriteTeacher.ExerPractice
                 // in int.Parse and is swallowed, leaving the page unchanged.
                 if (int.Parse(tbxPageNum.Text) <= maxNum && int.Parse(tbxPageNum.Text) > 0)
                 {
-                    // Convert to the zero-based index that Search sends.
-                    CURRENT = int.Parse(tbxPageNum.Text) - 1;
+                    CURRENT = int.Parse(tbxPageNum.Text);
                     Search();
                 }
             }
@@ -78,7 +77,7 @@ namespace WriteSys.WriteTeacher.ExerPractice
             {
                 // maxNum comes from the last service reply, so this bound is only as fresh as the
                 // last search.
-                if ((CURRENT + 1) < maxNum)
+                if (CURRENT < maxNum)
                 {
                     CURRENT++;
                     Search();
