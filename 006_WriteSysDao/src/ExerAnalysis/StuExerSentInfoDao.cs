@@ -133,18 +133,13 @@ namespace WriteSysDao.ExerAnalysis
             }
         }
 
-        /// <summary>
-        /// Grouping by the same key the filter fixes yields at most one group, so the result is
-        /// only 0 or 1, never the number of rows.
-        /// </summary>
         public int GetSignIndexCount(int StuExerId)
         {
             try
             {
                 var count = (from m in DBContext.StuExerSentInfo
                               where m.StuExerId == StuExerId
-                              group m by m.StuExerId into SignIndexGroup
-                              select SignIndexGroup).Count();
+                              select m).Count();
 
                 return count;
             }

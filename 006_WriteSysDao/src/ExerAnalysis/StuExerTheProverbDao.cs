@@ -155,14 +155,9 @@ namespace WriteSysDao.ExerAnalysis
         {
             try
             {
-                // After filtering on one StuExerId, grouping on that same key gives at most one
-                // group.
-                var Proverb = DBContext.StuExerTheProverb.Where(m => m.StuExerId == StuExerId)
-                    .GroupBy(m => new { m.StuExerId })
-                    .Select(ProverbGroup => ProverbGroup);
-                // This counts groups, not proverb rows.
+                var Proverb = DBContext.StuExerTheProverb.Where(m => m.StuExerId == StuExerId);
                 var WordNum = Proverb.Count();
-                return WordNum / 2;
+                return WordNum;
             }
             catch (Exception e)
             {

@@ -124,12 +124,8 @@ namespace WriteSysDao.HisExerAnalysis
         {
             try
             {
-                // All rows are filtered to one exercise id and then grouped by that id, so there
-                // is at most one group: the result is 1 if any record exists and 0 otherwise, not
-                // the number of records.
                 int count = DBContext.StuHisExerRelativePronoun
-                    .Where(m => m.StuHisExerId == StuHisExerId)
-                    .GroupBy(m => m.StuHisExerId).Select(RelativeCountGroup=>RelativeCountGroup).Count();
+                    .Where(m => m.StuHisExerId == StuHisExerId).Count();
                 return count;
 
             }

@@ -128,13 +128,10 @@ namespace WriteSysDao.HisExerAnalysis
         {
             try
             {
-                // Rows are filtered to one StuHisExerId and then grouped by that same field, so
-                // the count is always 0 or 1, not the number of rows.
                 var query =
                     from m in DBContext.StuHisExerSentInfo
                     where m.StuHisExerId == StuHisExerId
-                    group m by m.StuHisExerId into SignIndexGroup
-                    select SignIndexGroup;
+                    select m;
 
                 return query.Count();
 

@@ -124,8 +124,8 @@ namespace WriteSysDao.HisExerAnalysis
             {
                var proverbGroups = from m in DBContext.StuHisExerTheProverb
                                 where m.StuHisExerId == StuHisExerId
-                                group m by m.StuHisExerId;
-                int m_StuHisExerTheProverbCount = proverbGroups.Count()/2;
+                                select m;
+                int m_StuHisExerTheProverbCount = proverbGroups.Count();
                 return m_StuHisExerTheProverbCount;
             }
             catch (Exception e)

@@ -123,14 +123,11 @@ namespace WriteSysDao.HisExerAnalysis
         {
             try
             {
-                // Filtering on one id and grouping by that same id gives at most one group. The
-                // result is 0 or 1 (whether any comment exists), not the number of comments.
                 var query = from m in this.DBContext.StuHisExerThirdPerson
 
                             where m.StuHisExerId == StuHisExerId
-                            group m by m.StuHisExerId into ThirdCountGroup
 
-                            select ThirdCountGroup;
+                            select m;
                 return query.Count();
             }
             catch (Exception ex)
