@@ -702,14 +702,14 @@ namespace WriteSys.WriteTeacher.WriteStuExer
 
             for (Int32 i = 0; i < this.lbCompareAnalysis.Items.Count; i++)
             {
+                // The row's figures of the columns' students (the chosen class's), in the columns' order.
+                WordList[i].stuUseWordPre = Y_data1.Select(s => WordList[i].stuUseWordPre.First(m => m.stuId == s.SysUserID)).ToList();
                 // Compare grid layout: column 0 is the word, then a count column and a percent
                 // column per student in StudentList order, then the total count and the total
                 // percent. j1 walks the count columns and j counts students from 1. With 3
                 // students there are 9 columns, j1 takes 1, 3, 5 and j takes 1, 2, 3.
                 for (Int32 j = 1, j1 = 1; j1 < this.lbCompareAnalysis.Columns.Count - 2; j1 += 2)
                 {
-                    // Relies on stuUseWordPre listing students in the same order as the columns
-                    // were added from StudentList.
                     WriteSysUtil.StuUseWordPre stuUseWordPer = WordList[i].stuUseWordPre[j - 1];
                     lbCompareAnalysis.UpdateLayout();
                     lbCompareAnalysis.ScrollIntoView(lbCompareAnalysis.Items[j1]);
