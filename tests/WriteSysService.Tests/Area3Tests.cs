@@ -159,6 +159,27 @@ public class Area3Tests
         Assert.Equal(2, fx.Service.GetHisDemproCount(Assert.Single(hisList).StuHistoryExerID));
     }
 
+    // J27: the indefinite-pronoun and proverb counts of a work and of its earlier version count the rows.
+    [Fact]
+    public void J27_PronounAndProverbCountsCountRows()
+    {
+        var w = new Area3World(fx);
+        var his = new StuHistoryExer { StuExerID = w.E1.StuExerID, WriteCount = 1, ExerState = "2", CommentState = "2" };
+        using (var db = fx.Db())
+        {
+            db.AddToStuHistoryExer(his);
+            db.SaveChanges();
+            int h = his.StuHistoryExerID;
+            for (int i = 0; i < 4; i++) { db.AddToStuExerSentInfo(new StuExerSentInfo { StuExerId = w.E1.StuExerID }); db.AddToStuHisExerSentInfo(new StuHisExerSentInfo { StuHisExerId = h }); }
+            for (int i = 0; i < 2; i++) { db.AddToStuExerTheProverb(new StuExerTheProverb { StuExerId = w.E1.StuExerID }); db.AddToStuHisExerTheProverb(new StuHisExerTheProverb { StuHisExerId = h }); db.AddToStuHisExerRelativePronoun(new StuHisExerRelativePronoun { StuHisExerId = h }); }
+            for (int i = 0; i < 3; i++) db.AddToStuHisExerThirdPerson(new StuHisExerThirdPerson { StuHisExerId = h });
+            db.SaveChanges();
+        }
+        int id = w.E1.StuExerID, hid = his.StuHistoryExerID;
+        Assert.Equal(new[] { 4, 2 }, new[] { fx.Service.GetSignIndexCount(id), fx.Service.GetProverbCount(id) });
+        Assert.Equal(new[] { 3, 2, 4, 2 }, new[] { fx.Service.GetHisThirdCount(hid), fx.Service.GetHisRelativeCount(hid), fx.Service.GetHisSignIndexCount(hid), fx.Service.GetHisProverbCount(hid) });
+    }
+
     // J28: the teacher's exercises in a term with their marking states, and the exercises set per term.
     [Fact]
     public void J28_UsageStatisticsByTerm()
@@ -228,6 +249,24 @@ public class Area3Tests
         Assert.Equal(2, rows.Length);
     }
 
+    // J30: the base-verb share takes the VB, VBZ and VBP words together.
+    [Fact]
+    public void J30_BaseVerbsOfAllThreeTags()
+    {
+        var w = new Area3World(fx);
+        using (var db = fx.Db())
+        {
+            var sent = new StuExerSent { StuExerID = w.E1.StuExerID, SentContent = "They go and he goes to swim." };
+            db.AddToStuExerSent(sent);
+            string[] words = { "They", "go", "he", "goes", "swim" }, tags = { "PRP", "VBP", "PRP", "VBZ", "VB" };
+            for (int i = 0; i < words.Length; i++)
+                db.AddToStuExerSentIndex(new StuExerSentIndex { StuExerSent = sent, WordName = words[i], PartOfSpeech = tags[i], OrderNumber = i });
+            db.SaveChanges();
+        }
+        var s1 = fx.Service.getStuExerWordClassAnalysis(w.E.TeachExerID, "2").Single(r => r.stuid == w.S1.SysUserID);
+        Assert.Equal(new[] { 3.0, 0.6 }, new[] { s1.wordNum[0], s1.wordClassNum[0] });
+    }
+
     // J31: a student sentence found in the corpus by a limited search, then marked up for display.
     [Fact]
     public void J31_MatchAgainstCorpus()
@@ -284,6 +323,13 @@ public class Area3Tests
         string content = ServiceFixture.Unique("endowed");
         using (var db = fx.Db()) { db.AddToEndowed(new Endowed { EndowedContent = content }); db.SaveChanges(); }
         Assert.Contains(fx.Service.GetAllEndowed(), e => e.EndowedContent == content);
+    }
+
+    // J34: the text POSTag gives back keeps its sentence breaks "\r\n\r\n", where EndowedContentWin splits it.
+    [Fact]
+    public void J34_TaggedTextKeepsItsSentenceBreaks()
+    {
+        Assert.Equal(2, fx.Service.POSTag("I like apples. They are red.").Split(new[] { "\r\n\r\n" }, StringSplitOptions.RemoveEmptyEntries).Length);
     }
 }
 
