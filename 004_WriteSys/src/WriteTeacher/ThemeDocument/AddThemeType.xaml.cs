@@ -24,7 +24,7 @@ namespace WriteSys.WriteTeacher.ThemeDocument
         /// myThemeType, and myTheme picks the preselected theme.
         /// </summary>
         public WriteSysEntity.DB.ThemeType myThemeType = null;
-        public WriteSysEntity.DB.Theme myTheme = null;
+        public WriteSysEntity.DB.FunTheme myTheme = null;
         WriteSysServiceClient myWriteSysService = null;
         public  bool IsAdd = true;
 
@@ -78,8 +78,8 @@ namespace WriteSys.WriteTeacher.ThemeDocument
             }
             else
             {
-                WriteSysEntity.DB.Theme t1 = cmbThemes.SelectedItem as WriteSysEntity.DB.Theme;
-                // Nothing is sent and no message is shown when no item of type Theme is selected.
+                WriteSysEntity.DB.FunTheme t1 = cmbThemes.SelectedItem as WriteSysEntity.DB.FunTheme;
+                // Nothing is sent and no message is shown when no topic is selected.
                 if (t1 != null)
                 {
                     WriteSysEntity.DB.ThemeType tt1 = new WriteSysEntity.DB.ThemeType()

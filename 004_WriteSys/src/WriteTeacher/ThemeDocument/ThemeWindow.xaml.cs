@@ -170,7 +170,7 @@ namespace WriteSys.WriteTeacher.ThemeDocument
         {
             // Categories load only when the selected item is a Theme; any other item leaves the
             // category grid unchanged.
-            Theme theme = this.cmbThemes.SelectedItem as Theme;
+            FunTheme theme = this.cmbThemes.SelectedItem as FunTheme;
             if (theme != null)
             {
                 ThemeTypeLoad(theme.ThemeId);
@@ -209,7 +209,7 @@ namespace WriteSys.WriteTeacher.ThemeDocument
             {
                 // Children go before their parents: word type links, then words, then the
                 // category, and the topic last, so nothing is left under a removed parent.
-                Theme theme = this.cmbThemes.SelectedItem as Theme;
+                FunTheme theme = this.cmbThemes.SelectedItem as FunTheme;
                 if (theme != null)
                 {
                     // 获取话题类型
@@ -268,7 +268,7 @@ namespace WriteSys.WriteTeacher.ThemeDocument
         //添加话题类型
         private void btnAddThemeType_Click(object sender, RoutedEventArgs e)
         {
-            Theme theme = this.cmbThemes.SelectedItem as Theme;
+            FunTheme theme = this.cmbThemes.SelectedItem as FunTheme;
             if (theme != null)
             {
                 AddThemeType addThemeType = new AddThemeType();
@@ -286,7 +286,7 @@ namespace WriteSys.WriteTeacher.ThemeDocument
         //修改话题类型
         private void btnModifyThemeType_Click(object sender, RoutedEventArgs e)
         {
-            Theme theme = this.cmbThemes.SelectedItem as Theme;
+            FunTheme theme = this.cmbThemes.SelectedItem as FunTheme;
             ThemeType themType = this.dgThemeType.SelectedItem as ThemeType;
             AddThemeType addThemeType = new AddThemeType();
             addThemeType.IsAdd = false;
@@ -329,7 +329,7 @@ namespace WriteSys.WriteTeacher.ThemeDocument
                         MessageBox.Show("删除成功！");
                         // The categories reload for the topic still selected, and the word grid is
                         // reloaded with -1 because its category is gone.
-                        Theme theme = this.cmbThemes.SelectedItem as Theme;
+                        FunTheme theme = this.cmbThemes.SelectedItem as FunTheme;
                         if (theme != null)
                         {
                             ThemeTypeLoad(theme.ThemeId);
