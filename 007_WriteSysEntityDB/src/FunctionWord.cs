@@ -264,6 +264,7 @@ namespace WriteSysEntity.DB
         /// </summary>
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
         [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("WriteSysUnDBModel", "FK_FunctionWordType_FunctionWord", "FunctionWordType")]
         public global::System.Data.Objects.DataClasses.EntityCollection<global::WriteSysEntity.DB.FunctionWordType> FunctionWordType
         {

@@ -145,6 +145,20 @@ public class Area5Tests
         Assert.Empty(fx.Service.GetFunctionTypeByFunctionId(f.FunctionId));
     }
 
+    // J50: AddFunctionWord sends a new word with its 相同/不同 words attached; they are stored with it.
+    [Fact]
+    public void FunctionWordKeepsItsSubTypes()
+    {
+        var type = new FunctionType { FunctionTypeText = ServiceFixture.Unique("type") };
+        using (var db = fx.Db()) { db.AddToFunctionType(type); db.SaveChanges(); }
+        var word = new FunctionWord { FunctionTypeId = type.FunctionTypeId, FunctionWordText = "greet" };
+        word.FunctionWordType.Add(new FunctionWordType { FunctionWordTypeText = "hail", FunctionWordTypeName = 0 });
+        word.FunctionWordType.Add(new FunctionWordType { FunctionWordTypeText = "snub", FunctionWordTypeName = 1 });
+        Assert.True(fx.Service.InsertFunctionWord(word));
+        FunctionWord stored = Assert.Single(fx.Service.GetFunctionWordByFunctionTypeId(type.FunctionTypeId));
+        Assert.Equal(2, fx.Service.GetFunctionWordTypeByWordId(stored.FunctionWordId).Length);
+    }
+
     private int NewTeacher()
     {
         using (var db = fx.Db()) { var t = new Teacher { SysUserName = ServiceFixture.Unique("tea") }; db.AddToTeacher(t); db.SaveChanges(); return t.SysUserID; }
