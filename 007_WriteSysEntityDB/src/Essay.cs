@@ -360,6 +360,7 @@ namespace WriteSysEntity.DB
         [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("WriteSysUnDBModel", "FK_ESSAY_RELATIONS_ARTICLET", "ArticleType")]
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
         public WriteSysEntity.DB.ArticleType ArticleType
         {
             get

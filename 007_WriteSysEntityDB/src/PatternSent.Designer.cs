@@ -130,6 +130,7 @@ namespace WriteSysEntity.DB {
         [XmlIgnoreAttribute()]
         [SoapIgnoreAttribute()]
         [EdmRelationshipNavigationPropertyAttribute("WriteSysUnDBModel", "FK_PATTERNS_RELATIONS_SENTPATT", "SentPattern")]
+        [DataMemberAttribute()]
         public SentPattern SentPattern {
             get {
                 return ((IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<SentPattern>("WriteSysUnDBModel.FK_PATTERNS_RELATIONS_SENTPATT", "SentPattern").Value;

@@ -480,6 +480,7 @@ namespace WriteSysEntity.DB
         [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("WriteSysUnDBModel", "FK_SENTPATT_RELATIONS_SENTPATT", "SentPatternCategory")]
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
         public WriteSysEntity.DB.SentPatternCategory SentPatternCategory
         {
             get

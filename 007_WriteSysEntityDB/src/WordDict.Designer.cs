@@ -221,6 +221,7 @@ namespace WriteSysEntity.DB
         /// </summary>
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
         [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("WriteSysUnDBModel", "FK_WordMeaning_WordDict", "WordMeaning")]
         public global::System.Data.Objects.DataClasses.EntityCollection<WordMeaning> WordMeaning
         {

@@ -56,6 +56,23 @@ public class Area4Tests
         Assert.Empty(S.GetWordDict(w));
     }
 
+    // J35: addvocabulary edits a word's meanings: it deletes the meanings of the row the list gave it, then adds the new ones.
+    [Fact]
+    public void J35_EditedWordHoldsOnlyItsNewMeanings()
+    {
+        var level = Row(new Category { CategoryName = U("c") });
+        string w = U("w");
+        int id = S.InsertWordDict(new WordDict { Word = w, CategoryID = level.CategoryID, Meaning = "m1,m2" });
+        foreach (string m in new[] { "m1", "m2" }) S.AddWordMeaning(new WordMeaning { WordDictID = id, Meaning = m });
+        PageInfo info;
+        WordDict row = Assert.Single(S.getVocabularyManageByPage(out info, new WordDictFilter { WordKey = w, CmbLevel = level.CategoryID }, P(16)));
+        row.Meaning = "n1,n2,n3";
+        Assert.True(S.UpdateWordDict(row));
+        foreach (WordMeaning m in row.WordMeaning.ToList()) S.DeleteWordMeaning(m.MeaningId);
+        foreach (string m in row.Meaning.Split(',')) S.AddWordMeaning(new WordMeaning { WordDictID = id, Meaning = m });
+        Assert.Equal(new[] { "n1", "n2", "n3" }, S.GetAllWordMeaningByDictId(id).Select(m => m.Meaning).OrderBy(m => m));
+    }
+
     // J36: WordGroupTypeManage keeps the types; AddWordGroup checks for a duplicate, adds; WordGroupManage edits, deletes.
     [Fact]
     public void J36_WordGroups()
