@@ -115,27 +115,43 @@ public class Area2Tests
         Assert.Empty(fx.Service.GetAllCheckTypeAndContentByStuExerId(w.Essays[0].StuExerID));
     }
 
-    // J18: MachineMark scores an essay by its level's weights; every part stays within its share of the full score.
+    // J18: MachineMark scores an essay by its exercise's level (weights, norm, grade score) and word count: a long,
+    // well-spelt essay in 4 paragraphs keeps full organisation and conventions; a short one-paragraph essay with
+    // misspellings loses them and is told why.
     [Fact]
     public void MachineScoring()
     {
-        int level;
+        var w = World.Make(fx);
         using (var db = fx.Db())
         {
-            var category = new Category { CategoryName = ServiceFixture.Unique("level"), EnGradeScores = 100 };
+            var category = new Category { CategoryName = ServiceFixture.Unique("level"), EnGradeScores = 90 };
             db.AddToCategory(category);
             db.SaveChanges();
-            level = category.CategoryID;
             foreach (var p in new[] { "流利程度:40%", "组织与架构:20%", "词汇选择:10%", "主题与思想:20%", "文章内容:10%" })
-                db.AddToTypePercent(new TypePercent { EnGradeId = level, pingfenType = p.Split(':')[0], ScoresPercent = p.Split(':')[1] });
+                db.AddToTypePercent(new TypePercent { EnGradeId = category.CategoryID, pingfenType = p.Split(':')[0], ScoresPercent = p.Split(':')[1] });
+            db.AddToExerNorm(new ExerNorm { CategoryID = category.CategoryID, Standard_StartWordCount = 5, Standard_SentCount = 4 });
+            var exer = db.TeachExer.Single(e => e.TeachExerID == w.Exer.TeachExerID);
+            exer.CategoryID = category.CategoryID;
+            exer.WordNum = 30;
             db.SaveChanges();
         }
-        var us = fx.Service.AutoCalculateDoc(new WriteWord.MachineScore.DocParameter { level = level, Standard_WordCount = 60, egScores = 100, userid = 1,
-            inputStr = "Many students think that school uniforms are useful. They make every student look equal.\r\nIn my opinion, uniforms help students focus on learning." });
-        Assert.Equal(new[] { 40.0, 20, 10, 20, 10 }, new[] { us.FDScore, us.aFWScore, us.GSScore, us.TATSCorse, us.ACScore });
-        foreach (var part in new[] { Tuple.Create(us.DouFD, 40.0), Tuple.Create(us.DourAFW, 20.0), Tuple.Create(us.DourGS, 10.0), Tuple.Create(us.DouTAT, 20.0), Tuple.Create(us.DourSSo, 10.0) })
-            Assert.InRange(part.Item1, 0, part.Item2);
-        Assert.InRange(us.douAll, 1, 100);
+        var t = fx.Service.GetTeachExerByID(w.Exer.TeachExerID);
+        Func<string, WriteWord.UniversitySource> score = text => fx.Service.AutoCalculateDoc(new WriteWord.MachineScore.DocParameter
+            { level = Convert.ToInt32(t.CategoryID), Standard_WordCount = Convert.ToInt32(t.WordNum), inputStr = text, egScores = 100, userid = 1 });
+        var good = score("Many students think that school uniforms are useful.\r\nUniforms make every student look equal. They also save time in the morning.\r\n" +
+            "However, some people believe uniforms are boring and expensive.\r\nIn my opinion, uniforms help students focus on learning.");
+        var poor = score("Uniforms are usefull. I like tham.");
+        Assert.Equal(new[] { 40.0, 20, 10, 20, 10 }, new[] { good.FDScore, good.aFWScore, good.GSScore, good.TATSCorse, good.ACScore });
+        Assert.Equal(90, good.ASScore);
+        // Organisation: 4 of 3 paragraphs, first and last long enough, 5 of 4 sentences; against 1 paragraph and 2 sentences.
+        Assert.Equal(new[] { 20.0, 12 }, new[] { good.DourAFW, poor.DourAFW });
+        // Conventions: 36 of 30 words, none misspelt; against 6 of 30 words with 2 misspelt.
+        Assert.Equal(new[] { 10.0, 1 }, new[] { good.DourSSo, poor.DourSSo });
+        Assert.DoesNotContain("paragraph", good.PingYu);
+        Assert.Contains("The essay has 1 paragraph(s)", poor.PingYu);
+        Assert.Contains("The essay has 6 words; 30 are required.", poor.PingYu);
+        Assert.Contains("2 word(s) are misspelled.", poor.PingYu);
+        Assert.Equal(good.DouFD + good.DourAFW + good.DourGS + good.DouTAT + good.DourSSo, good.douAll);
     }
 
     // J19: the history windows list an essay's earlier versions and open one.
@@ -205,17 +221,30 @@ public class Area2Tests
         Assert.Empty(fx.Service.GetMarkingTemplateByTeaId(w.Teacher.SysUserID));
     }
 
-    // J23: SharedInformation shows the shared, finished essays of one class of an assignment.
+    // J23: SharedInformation lists the assignment's classes, then its works with the class, state and share type
+    // (1 excellent, 2 typical errors) that it keeps a class's finished, shared works by, and opens one.
     [Fact]
     public void BrowseSharedEssays()
     {
-        var w = World.Make(fx, "model", "plain");
-        var essay = fx.Service.GetStuExerById(w.Essays[0].StuExerID);
-        essay.IfShared = 1;
-        fx.Service.UpdateStuExer(essay);
-        int classId = fx.Service.GetTeachClassInfoByTeaExerId(w.Exer.TeachExerID).Single().ClassSetID;
-        var shared = fx.Service.GetStuExerByTeachExerIdEx(w.Exer.TeachExerID).Where(e => e.ClassSetID == classId && e.ExerState == "2" && e.IfShared > 0);
-        Assert.Equal("model", shared.Single().StuExerContent);
+        var w = World.Make(fx, "model", "typical", "draft");
+        var b = new ClassSet { ClassName = ServiceFixture.Unique("class") };
+        using (var db = fx.Db())
+        {
+            db.AddToClassSet(b);
+            db.SaveChanges();
+            db.AddToTeachExerClass(new TeachExerClass { TeachExerId = w.Exer.TeachExerID, ClassSetId = b.ClassSetID });
+            db.AddToStuExer(new StuExer { TeachExerID = w.Exer.TeachExerID, StuExerContent = "elsewhere", CommentState = "2", ExerState = "2", IfShared = 1,
+                Student = new Student { SysUserName = ServiceFixture.Unique("stu"), RealName = "r", ClassSetID = b.ClassSetID } });
+            var mine = db.StuExer.Where(e => e.TeachExerID == w.Exer.TeachExerID).OrderBy(e => e.StuExerID).ToList();
+            mine[0].IfShared = 1; mine[1].IfShared = 2; mine[2].IfShared = 1; mine[2].ExerState = "1";
+            db.SaveChanges();
+        }
+        int a = w.Class.ClassSetID;
+        Assert.Equal(new[] { a, b.ClassSetID }, fx.Service.GetTeachClassInfoByTeaExerId(w.Exer.TeachExerID).Select(c => c.ClassSetID).OrderBy(i => i));
+        var works = fx.Service.GetStuExerByTeachExerIdEx(w.Exer.TeachExerID).OrderBy(e => e.StuExerID).ToArray();
+        Assert.Equal(new[] { Tuple.Create("model", a, "2", (int?)1), Tuple.Create("typical", a, "2", (int?)2), Tuple.Create("draft", a, "1", (int?)1), Tuple.Create("elsewhere", b.ClassSetID, "2", (int?)1) },
+            works.Select(e => Tuple.Create(e.StuExerContent, e.ClassSetID, e.ExerState, e.IfShared)));
+        Assert.Equal("typical", fx.Service.GetStuExerById(works[1].StuExerID).StuExerContent);
     }
 
     // Paging and filters of the assignment list: pages count from 1, a page past the end gives the last one,

@@ -269,21 +269,37 @@ public class Area3Tests
         Assert.Equal(new[] { "a", "b" }, details.Select(d => d.CheckContent));
     }
 
-    // J33: the works of one class for one exercise, to compare two of them.
+    // J33: ContrastStuExerWin lists the teacher's published exercises, an exercise's classes, and a class's students
+    // beside their finished works; ContrastContentWin splits the two chosen works into words and compares their use.
     [Fact]
     public void J33_CompareTwoEssays()
     {
         var w = new Area3World(fx);
-        Assert.Equal(new[] { w.E1.StuExerID, w.E2.StuExerID }, fx.Service.GetStuExerByExerIdOrClassId(w.E.TeachExerID, w.A.ClassSetID).Select(m => m.StuExerID).OrderBy(i => i));
+        int exer = Assert.Single(fx.Service.GetTeachExerByTeachIdAndExerTypeOrPubState(w.Teacher.SysUserID, "1", "0")).TeachExerID;
+        Assert.Equal(new[] { w.A.ClassSetID, w.B.ClassSetID }, fx.Service.GetClassSetbyExerId(exer).Select(c => c.ClassSetID).OrderBy(i => i));
+        var works = fx.Service.GetStuExerByExerIdOrClassId(exer, w.A.ClassSetID);
+        var pair = fx.Service.GetStudentByClassSet(w.A.ClassSetID).OrderBy(s => s.SysUserID).Select(s => works.Single(e => e.SysUserID == s.SysUserID && e.ExerState == "2").StuExerContent).ToArray();
+        var deal = new SentenceDeal();
+        int signs = 0;
+        string[] one = deal.SplitterWord(pair[0], deal.getPattern(2052), ref signs), two = deal.SplitterWord(pair[1], deal.getPattern(2052), ref signs);
+        Assert.Equal(new[] { "The", "cat", "sat", "on", "the", "mat", "The", "cat", "was", "happy" }, one);
+        Assert.Equal(new[] { "A", "dog", "ran" }, two);
+        Assert.Equal(3, signs);
     }
 
-    // J34: the vocabulary scores listed beside an essay (POSTag belongs to area 2).
+    // J34: EndowedWin lists an exercise's classes and a class's works; EndowedContentWin tags each word of a work
+    // with its part of speech (POSTag) beside the tag list (GetAllEndowed).
     [Fact]
     public void J34_VocabularyScoring()
     {
+        var w = new Area3World(fx);
         string content = ServiceFixture.Unique("endowed");
         using (var db = fx.Db()) { db.AddToEndowed(new Endowed { EndowedContent = content }); db.SaveChanges(); }
         Assert.Contains(fx.Service.GetAllEndowed(), e => e.EndowedContent == content);
+        Assert.Contains(fx.Service.GetClassSetbyExerId(w.E.TeachExerID), c => c.ClassSetID == w.A.ClassSetID);
+        var works = fx.Service.getStuExerInfoByStuClass(w.E.TeachExerID, w.A.ClassSetID).OrderBy(e => e.StuExerID).ToArray();
+        Assert.Equal(new[] { "2", "2" }, works.Select(e => e.ExerState));
+        Assert.Equal(new[] { "A/DT", "dog/NN", "ran/VBD", "./." }, fx.Service.POSTag(works[1].StuExerContent).Split(new[] { ' ', '\r', '\n' }, StringSplitOptions.RemoveEmptyEntries));
     }
 }
 
