@@ -41,8 +41,8 @@ namespace WriteSysUtil
         private int? _ifshared;
         private string _sharedname;
         /// <summary>
-        /// Holding a WPF brush ties this record to PresentationCore. An unfrozen SolidColorBrush is
-        /// a DispatcherObject and can only be used on the thread that created it.
+        /// The row's background: the client sets a WPF brush here. Typed object, so this record does not
+        /// need PresentationCore.
         /// </summary>
         private object  _bgcolor;
 
