@@ -129,7 +129,7 @@ public class Area2Tests
             db.SaveChanges();
             foreach (var p in new[] { "流利程度:40%", "组织与架构:20%", "词汇选择:10%", "主题与思想:20%", "文章内容:10%" })
                 db.AddToTypePercent(new TypePercent { EnGradeId = category.CategoryID, pingfenType = p.Split(':')[0], ScoresPercent = p.Split(':')[1] });
-            db.AddToExerNorm(new ExerNorm { CategoryID = category.CategoryID, Standard_StartWordCount = 5, Standard_SentCount = 4 });
+            db.AddToExerNorm(new ExerNorm { CategoryID = category.CategoryID, Standard_StartWordCount = 5, Standard_SentCount = 4, Standard_ToBePercentage = 10 });
             var exer = db.TeachExer.Single(e => e.TeachExerID == w.Exer.TeachExerID);
             exer.CategoryID = category.CategoryID;
             exer.WordNum = 30;
@@ -145,12 +145,14 @@ public class Area2Tests
         Assert.Equal(90, good.ASScore);
         // Organisation: 4 of 3 paragraphs, first and last long enough, 5 of 4 sentences; against 1 paragraph and 2 sentences.
         Assert.Equal(new[] { 20.0, 12 }, new[] { good.DourAFW, poor.DourAFW });
-        // Conventions: 36 of 30 words, none misspelt; against 6 of 30 words with 2 misspelt.
+        // Conventions: over 30 words, none misspelt; against 6 of 30 words with 2 misspelt.
         Assert.Equal(new[] { 10.0, 1 }, new[] { good.DourSSo, poor.DourSSo });
         Assert.DoesNotContain("paragraph", good.PingYu);
         Assert.Contains("The essay has 1 paragraph(s)", poor.PingYu);
         Assert.Contains("The essay has 6 words; 30 are required.", poor.PingYu);
         Assert.Contains("2 word(s) are misspelled.", poor.PingYu);
+        Assert.Contains("Forms of \"be\" are 16.7% of the words (at most 10%)", poor.PingYu);
+        Assert.DoesNotContain("Forms of", good.PingYu);
         Assert.Equal(good.DouFD + good.DourAFW + good.DourGS + good.DouTAT + good.DourSSo, good.douAll);
     }
 
