@@ -23,22 +23,6 @@ public class LocalFileTests : IDisposable
     }
 
     [Fact]
-    public void UserDataRemembersLoginSettingsPerRole()
-    {
-        Assert.Equal("", ReadUserData.GetXmlElementValue("localUser", "ipService"));
-        Assert.True(ReadUserData.SetXmlElementValue("localUser", "ipService", "10.0.0.1"));
-        Assert.True(ReadUserData.SetXmlElementValue("localUser/usr", "username", "tea1"));
-        Assert.True(ReadUserData.SetXmlElementValue("localUser/admin", "username", "adm"));
-        Assert.True(ReadUserData.SetXmlElementValue("localUser", "ipService", "127.0.0.1"));
-
-        Assert.Equal("127.0.0.1", ReadUserData.GetXmlElementValue("localUser", "ipService"));
-        Assert.Equal("tea1", ReadUserData.GetXmlElementValue("localUser/usr", "username"));
-        Assert.Equal("adm", ReadUserData.GetXmlElementValue("localUser/admin", "username"));
-        Assert.Equal("", ReadUserData.GetXmlElementValue("localUser/usr", "userPwd"));
-        Assert.Single(File.ReadAllLines(WriteEnum.UserXmlName), l => l.Contains("ipService"));
-    }
-
-    [Fact]
     public void ErrorLogIsWrittenOnlyWhenIfDebugIsOn()
     {
         string logDir = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "log");

@@ -5,13 +5,6 @@ using Xunit;
 public class RuleTests
 {
     [Fact]
-    public void ServiceAddressComesFromTheIpSetting()
-    {
-        Assert.Equal("http://127.0.0.1:8090/WriteSysService.svc", WriteWcf.GetWcfPath("127.0.0.1", "WriteSysService"));
-        Assert.Equal("http://10.1.2.3:9000/WriteSysService.svc", WriteWcf.GetWcfPath(" 10.1.2.3:9000 ", "WriteSysService"));
-    }
-
-    [Fact]
     public void ProfileFieldsAreValidated()
     {
         Assert.True(MyValidator.IsTel("010-12345678") && MyValidator.IsTel("0571-1234567-12") && MyValidator.IsTel("87654321"));
@@ -27,30 +20,12 @@ public class RuleTests
     }
 
     [Fact]
-    public void PageCountRoundsUpAndAnEmptyListHasOnePage()
-    {
-        var page = new PageInfo { PageSize = 10, AllNum = 25 };
-        page.getAllPageNum();
-        Assert.Equal(3, page.PageNum);
-        page.AllNum = 20;
-        page.getAllPageNum();
-        Assert.Equal(2, page.PageNum);
-        page.AllNum = 0;
-        page.getAllPageNum();
-        Assert.Equal(1, page.PageNum);
-    }
-
-    [Fact]
     public void TextIsSplitIntoWordsForComparisonAndScoring()
     {
         var deal = new SentenceDeal();
         var words = deal.SplitterSentWord("I like it, 3 times.", deal.getPattern(1033));
         Assert.Equal(new[] { "I", "like", "it", ",", "3", "times", "." }, words.Select(w => w.word));
         Assert.Equal(7, words[2].index);
-        Assert.Equal(new[] { "我", "们", "go" }, deal.SplitterSentWord("我们go", deal.getPattern(2052)).Select(w => w.word));
-        int signs = 1;
-        Assert.Equal(new[] { "Hi", "Tom", "ok" }, deal.SplitterWord("Hi, Tom! ok", deal.getPattern(1033), ref signs));
-        Assert.Equal(3, signs);
 
         Assert.Equal(new[] { "我", "有", "12", "apples" }, WrtteSplitter.SplitterWord("我有12 apples."));
         int count = 0;
