@@ -205,15 +205,6 @@ public class Area3Tests
         Assert.Equal(new[] { w.E2.StuExerID }, fx.Service.getStuExerInfoByStuList(w.E.TeachExerID, new[] { w.S2.SysUserID }).Select(m => m.StuExerID));
     }
 
-    // J29 (DocAnalysisEx): one essay in its stored form (flow-document XAML), with nothing else set.
-    [Fact]
-    public void J29_ReadAnalysisOfStoredEssay()
-    {
-        string xaml = "<FlowDocument xmlns=\"http://schemas.microsoft.com/winfx/2006/xaml/presentation\"><Paragraph><Run Text=\"One two three.\" /></Paragraph><Paragraph><Run>Four five.</Run></Paragraph></FlowDocument>";
-        var r = fx.Service.GetStuExerReadAnalysis(new[] { new StuExerEntity { StuExerContent = xaml } })[0];
-        Assert.Equal(new double[] { 5, 2, 2 }, new[] { r.wordCount, r.sentCount, r.paragraphCount });
-    }
-
     // J30: part-of-speech shares per student, over the words (not the punctuation) of the submitted works.
     [Fact]
     public void J30_PartOfSpeechAnalysis()
@@ -335,11 +326,14 @@ public class Area3RulesTests
         Assert.Empty(fx.Service.GetTeachExerFilterByTea(filter));
     }
 
-    // A student without text still gets a row (all zero), and it counts in the average and the minimum.
+    // The read analysis takes an essay in its stored form (flow-document XAML, as DocAnalysisEx hands it on); a student
+    // without text still gets a row (all zero), and it counts in the average and the minimum.
     [Fact]
-    public void ReadAnalysisOfEmptyEssay()
+    public void ReadAnalysisOfStoredAndEmptyEssays()
     {
-        var read = fx.Service.GetStuExerReadAnalysis(new[] { new StuExerEntity { RealName = "x", StuExerContent = "" }, new StuExerEntity { RealName = "y", StuExerContent = "A dog ran." } });
-        Assert.Equal(new double[] { 0, 3, 1.5, 3, 0 }, read.Select(r => r.wordCount));
+        string xaml = "<FlowDocument xmlns=\"http://schemas.microsoft.com/winfx/2006/xaml/presentation\"><Paragraph><Run Text=\"One two three.\" /></Paragraph><Paragraph><Run>Four five.</Run></Paragraph></FlowDocument>";
+        var read = fx.Service.GetStuExerReadAnalysis(new[] { new StuExerEntity { RealName = "x", StuExerContent = "" }, new StuExerEntity { RealName = "y", StuExerContent = xaml } });
+        Assert.Equal(new double[] { 5, 2, 2 }, new[] { read[1].wordCount, read[1].sentCount, read[1].paragraphCount });
+        Assert.Equal(new double[] { 0, 5, 2.5, 5, 0 }, read.Select(r => r.wordCount));
     }
 }
