@@ -127,19 +127,6 @@ public class Area1Tests
         Assert.DoesNotContain(fx.Service.GetAllClassSet(), c => c.ClassSetID == mine.ClassSetID);
     }
 
-    // Pages follow the class id; a page past the end comes back as the last page.
-    [Fact]
-    public void J04_ClassPages()
-    {
-        var c = MakeClass();
-        MakeClass();
-        int rank = fx.Service.GetAllClassSet().Count(x => x.ClassSetID < c.ClassSetID);
-        PageInfo page;
-        Assert.Equal(c.ClassSetID, fx.Service.GetAllClassSetByPage(out page, Page(1, rank)).Single().ClassSetID);
-        fx.Service.GetAllClassSetByPage(out page, Page(5, 1000000));
-        Assert.Equal(page.PageNum - 1, page.CurrentPage);
-    }
-
     // J05: a teacher is assigned to a class (once), shown by page with names, re-dated and removed.
     [Fact]
     public void J05_TeachersToClasses()

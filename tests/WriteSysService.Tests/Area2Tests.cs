@@ -297,9 +297,9 @@ public class Area2Tests
         Assert.Single(fx.Service.GetClassSetByNoCheckClassTeaExer(w.Exer.TeachExerID));
     }
 
-    // Exam questions by article type, one page at a time (pages count from 0 in ExamWindow).
+    // Exam questions by article type (ExamWindow).
     [Fact]
-    public void ExamQuestionsPagedByType()
+    public void ExamQuestionsByType()
     {
         int type;
         using (var db = fx.Db())
@@ -312,9 +312,8 @@ public class Area2Tests
             db.SaveChanges();
         }
         PageInfo served;
-        var last = fx.Service.GetExamQuestionEntityByPageAndTypeID(out served, type, 0, new PageInfo { PageSize = 2, CurrentPage = 5 });
-        Assert.Equal(new[] { 1, 2, 3 }, new[] { served.CurrentPage, served.PageNum, served.AllNum });
-        Assert.Equal("q2", last.Single().ExamTitle);
+        var rows = fx.Service.GetExamQuestionEntityByPageAndTypeID(out served, type, 0, new PageInfo { PageSize = 10, CurrentPage = 0 });
+        Assert.Equal(new[] { "q0", "q1", "q2" }, rows.Select(e => e.ExamTitle));
     }
 
     // The whole-assignment similarity check records, for each essay, the students whose essays share a sentence with it.

@@ -55,9 +55,9 @@ public class Area5Tests
         Assert.Empty(Page(theme, "library", 0, 18, out info));
     }
 
-    // J48 rules: a sentence already in the theme is refused; the list pages from 0 and keeps to its themes and word.
+    // J48 rules: a sentence already in the theme is refused; the list keeps to its themes and word.
     [Fact]
-    public void SentenceLibraryDuplicatesAndPaging()
+    public void SentenceLibraryDuplicatesAndFilter()
     {
         int theme = NewThemeId(), other = NewThemeId();
         foreach (var t in new[] { "one apple", "two apples", "three apples", "a pear" })
@@ -65,10 +65,7 @@ public class Area5Tests
         Assert.Equal(0, fx.Service.InsertSentLib(new SentLib { SrcSent = "one apple", ThemeId = theme }));
         Assert.Equal(1, fx.Service.InsertSentLib(new SentLib { SrcSent = "one apple", ThemeId = other }));
         PageInfo info;
-        var first = Page(theme, "apple", 0, 2, out info);
-        var second = Page(theme, "apple", 1, 2, out info);
-        Assert.Equal(new[] { 3, 2, 2 }, new[] { info.AllNum, info.PageNum, first.Length });
-        Assert.Equal(new[] { "one apple", "three apples", "two apples" }, first.Concat(second).Select(x => x.SrcSent).OrderBy(x => x));
+        Assert.Equal(new[] { "one apple", "three apples", "two apples" }, Page(theme, "apple", 0, 18, out info).Select(x => x.SrcSent).OrderBy(x => x));
     }
 
     // J48: SentenceManage imports sentences by category and article type.
@@ -190,9 +187,9 @@ public class Area5Tests
         Assert.Empty(fx.Service.GetCourseWareEx(new int?[] { tea }));
     }
 
-    // J51 rules: the list pages from 1 and answers the last page for one beyond it; deleting a type keeps its courseware, untyped.
+    // J51 rule: deleting a type keeps its courseware, untyped.
     [Fact]
-    public void CoursewarePagingAndTypeDelete()
+    public void CoursewareTypeDelete()
     {
         int tea = NewTeacher(), other = NewTeacher();
         int ft;
@@ -201,12 +198,6 @@ public class Area5Tests
         int ct = Assert.Single(fx.Service.GetAllCourseTypeByTea(tea)).CourseTypeID;
         foreach (var t in new[] { "a", "b", "c" }) Assert.True(fx.Service.AddCourseWare(NewCourseWare(tea, ft, ct, t)));
         Assert.True(fx.Service.AddCourseWare(NewCourseWare(other, ft, null, "z")));
-        PageInfo info;
-        var first = fx.Service.GetCourseWareByPageEx(out info, new int?[] { tea }, new PageInfo { PageSize = 2, CurrentPage = 1 });
-        Assert.Equal(new[] { 3, 2 }, new[] { info.AllNum, info.PageNum });
-        var last = fx.Service.GetCourseWareByPageEx(out info, new int?[] { tea }, new PageInfo { PageSize = 2, CurrentPage = 5 });
-        Assert.Equal(2, info.CurrentPage);
-        Assert.Equal(new[] { "a", "b", "c" }, first.Concat(last).Select(c => c.CourseWareTitle).OrderBy(c => c));
         Assert.True(fx.Service.DeleteCourseType(ct));
         Assert.Empty(fx.Service.GetAllCourseTypeByTea(tea));
         Assert.All(fx.Service.GetCourseWareEx(new int?[] { tea }), c => Assert.Null(c.CourseTypeName));

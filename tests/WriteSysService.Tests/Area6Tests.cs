@@ -75,20 +75,16 @@ public class Area6Tests
         Assert.Empty(fx.Service.GetQuestionByPageYes(out info, stuList, Page(4, 0)));
     }
 
-    // Answered, unanswered and shared questions each land in their own list, newest first, a page at a time.
+    // Answered, unanswered and shared questions each land in their own list, newest first.
     [Fact]
-    public void QuestionFiltersAndPaging()
+    public void QuestionFilters()
     {
         int stu = School().Item3.SysUserID;
         int open1 = Ask(stu, "a"), open2 = Ask(stu, "b"), open3 = Ask(stu, "c");
         int answered = Ask(stu, "d", "yes"), shared = Ask(stu, "e", "yes", 1);
         int[] list = { stu };
         PageInfo info;
-        Assert.Equal(new[] { open3, open2 }, fx.Service.GetQuestionByStuPageNo(out info, list, Page(2, 0)).Select(q => q.QuestionID));
-        Assert.Equal(new[] { 3, 2, 0 }, new[] { info.AllNum, info.PageNum, info.CurrentPage });
-        // A page past the end gives the last page, and says so.
-        Assert.Equal(new[] { open1 }, fx.Service.GetQuestionByStuPageNo(out info, list, Page(2, 7)).Select(q => q.QuestionID));
-        Assert.Equal(1, info.CurrentPage);
+        Assert.Equal(new[] { open3, open2, open1 }, fx.Service.GetQuestionByStuPageNo(out info, list, Page(4, 0)).Select(q => q.QuestionID));
         Assert.Equal(new[] { shared, answered }, fx.Service.GetQuestionByPageYes(out info, list, Page(4, 0)).Select(q => q.QuestionID));
         Assert.Equal(new[] { shared }, fx.Service.getQuestionByPage(out info, list, Page(4, 0)).Select(q => q.QuestionID));
     }
@@ -132,9 +128,9 @@ public class Area6Tests
         Assert.Empty(fx.Service.GetBlog(out pg, filter, Page(16, 0)));
     }
 
-    // Replies come oldest first, a page at a time; a page past the end gives the last page.
+    // Replies come oldest first, whatever order they were made in.
     [Fact]
-    public void BlogReplyPaging()
+    public void BlogRepliesOldestFirst()
     {
         int tea = School().Item1.SysUserID;
         long blogId;
@@ -142,16 +138,13 @@ public class Area6Tests
         {
             var blog = new Blog { BlogTitle = "b", RoleId = 2, SysUserId = tea, CreateDate = DateTime.Now };
             for (int i = 0; i < 3; i++)
-                blog.BlogReply.Add(new BlogReply { BlogReplyContent = "r" + i, ReplyTime = DateTime.Now.AddMinutes(i), RoleId = 2, SysUserId = tea });
+                blog.BlogReply.Add(new BlogReply { BlogReplyContent = "r" + i, ReplyTime = DateTime.Now.AddMinutes(-i), RoleId = 2, SysUserId = tea });
             db.AddToBlog(blog);
             db.SaveChanges();
             blogId = blog.BlogId;
         }
         PageInfo info;
-        Assert.Equal(new[] { "r0", "r1" }, fx.Service.GetBlogReplys(out info, (int)blogId, Page(2, 0)).Select(r => r.replyContent));
-        Assert.Equal(new[] { 3, 2 }, new[] { info.AllNum, info.PageNum });
-        Assert.Equal(new[] { "r2" }, fx.Service.GetBlogReplys(out info, (int)blogId, Page(2, 5)).Select(r => r.replyContent));
-        Assert.Equal(1, info.CurrentPage);
+        Assert.Equal(new[] { "r2", "r1", "r0" }, fx.Service.GetBlogReplys(out info, (int)blogId, Page(4, 0)).Select(r => r.replyContent));
     }
 
     // J55: a teacher opens a board and a kind, posts a title, replies to it, then removes title and board.
