@@ -4,7 +4,7 @@
 set -euo pipefail
 root="$(cd "$(dirname "$0")/../.." && pwd)"
 exe="$root/011_WriteSysService/Service/bin/Debug/WriteSysService.exe"
-# The host's configuration names WriteSysDB; another database (a test's own) makes its tables itself.
+# The host's configuration names WriteSysDB; another database makes its tables itself.
 [ "${WRITESYS_DB:-WriteSysDB}" = WriteSysDB ] || exit 0
 if [ ! -f "$exe" ]; then
   echo "db/schema.d/model.sh: build 011_WriteSysService/Service first to make the model's tables" >&2

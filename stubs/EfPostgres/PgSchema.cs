@@ -23,14 +23,12 @@ DO $$ BEGIN CREATE OPERATOR public.<> (LEFTARG = integer, RIGHTARG = boolean, FU
 DO $$ BEGIN CREATE OPERATOR public.+ (LEFTARG = text, RIGHTARG = text, FUNCTION = pg_catalog.textcat); EXCEPTION WHEN duplicate_function THEN NULL; END $$;
 ";
 
-        public static string Script(StoreItemCollection store, bool dropExisting)
+        public static string Script(StoreItemCollection store)
         {
             var sb = new StringBuilder();
             foreach (var container in store.GetItems<EntityContainer>())
             {
                 var sets = container.BaseEntitySets.OfType<EntitySet>().Where(s => Meta(s, "DefiningQuery") == null).ToList();
-                if (dropExisting)
-                    foreach (var set in sets) sb.AppendLine("DROP TABLE IF EXISTS " + Name(set) + " CASCADE;");
                 foreach (var schema in sets.Select(s => Meta(s, "Schema") ?? "dbo").Distinct())
                     sb.AppendLine("CREATE SCHEMA IF NOT EXISTS " + Q(schema) + ";");
                 foreach (var set in sets)

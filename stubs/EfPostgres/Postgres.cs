@@ -45,8 +45,8 @@ namespace EfPostgres
 
         /// <summary>Makes the tables, keys and foreign keys of an EF model's SSDL in the PostgreSQL database the
         /// entity connection string (or "name=...") points to, with the operators the rewritten SQL relies on.
-        /// dropExisting drops the model's tables first; otherwise tables already there stay.</summary>
-        public static void CreateTables(string entityConnectionString, bool dropExisting = false)
+        /// Tables already there stay.</summary>
+        public static void CreateTables(string entityConnectionString)
         {
             Install();
             using (var ec = new EntityConnection(entityConnectionString))
@@ -55,7 +55,7 @@ namespace EfPostgres
                 using (var con = new NpgsqlConnection(PgConnection.ToNpgsql(ec.StoreConnection.ConnectionString)))
                 {
                     con.Open();
-                    using (var cmd = new NpgsqlCommand(PgSchema.Compat + PgSchema.Script(store, dropExisting), con))
+                    using (var cmd = new NpgsqlCommand(PgSchema.Compat + PgSchema.Script(store), con))
                         cmd.ExecuteNonQuery();
                 }
             }
