@@ -410,7 +410,7 @@ namespace WriteSysDao.WriteExercise
             try
             {
                 StuExer m = DBContext.StuExer.First(p => p.StuExerID == stuExerId);
-                DBContext.AddToStuHistoryExer(new StuHistoryExer
+                return InsertStuHistoryExer(new StuHistoryExer
                 {
                     StuExerID = m.StuExerID, TeachExerID = m.TeachExerID, SysUserID = m.SysUserID, StuExerTitle = m.StuExerTitle,
                     StuExerContent = m.StuExerContent, StuExerSubmitTime = m.StuExerSubmitTime, CommentState = m.CommentState,
@@ -419,7 +419,6 @@ namespace WriteSysDao.WriteExercise
                     HandWriteText = m.HandWriteText, IfShared = m.IfShared, IntPrepareOne = m.IntPrepareOne, IntPrepareTwo = m.IntPrepareTwo,
                     StringPrepareOne = m.StringPrepareOne, OperationPath = m.OperationPath
                 });
-                return DBContext.SaveChanges() >= 1;
             }
             catch (Exception exp)
             {
