@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using WriteSysUtil;
 using WriteSysEntity.DB;
-using WriteSysEntity.DBManager;
 
 namespace WriteSysDao.WriteExercise
 {
@@ -13,11 +12,6 @@ namespace WriteSysDao.WriteExercise
     {
         private static string className = "TheachExerCategoryDao";
         WriteSysEntities DBContext;
-        public TheachExerCategoryDao()
-        {
-            try { DBContext = DBContextManager.GetDBContext(); }
-            catch (Exception e) { }
-        }
         public TheachExerCategoryDao(WriteSysEntities mDBContext)
         {
             DBContext = mDBContext;

@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using WriteSysUtil;
 using WriteSysEntity.DB;
-using WriteSysEntity.DBManager;
 
 namespace WriteSysDao.WriteSentMark
 {
@@ -13,11 +12,6 @@ namespace WriteSysDao.WriteSentMark
     {
         private static string className = "WordPhraseDao";
         WriteSysEntities DBContext;
-        public WordPhraseDao()
-        {
-            try { DBContext = DBContextManager.GetDBContext(); }
-            catch (Exception e) { }
-        }
         public WordPhraseDao(WriteSysEntities mDBContext)
         {
             DBContext = mDBContext;
