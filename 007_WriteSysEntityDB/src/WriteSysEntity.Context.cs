@@ -3232,11 +3232,6 @@ namespace WriteSysEntity.DB
             base.AddObject("WordUsageLib", wordUsageLib);
         }
 
-        public void AddToWordUserMarkHistory(WordUserMarkHistory wordUserMarkHistory)
-        {
-            base.AddObject("WordUserMarkHistory", wordUserMarkHistory);
-        }
-
         public void AddToWriteFormat(WriteFormat writeFormat)
         {
             base.AddObject("WriteFormat", writeFormat);
