@@ -71,8 +71,7 @@ namespace WriteSysBll.ExcelImport
             finally
             {
                 // Objects are released innermost first, and Quit comes before the application is
-                // released, so the Excel process can exit. Only COM objects are released: the
-                // managed stand-in's objects (stubs/Office) have no COM reference to give up.
+                // released, so the Excel process can exit.
                 if (excelApp != null)
                 {
                     if (wbs != null)
@@ -83,28 +82,28 @@ namespace WriteSysBll.ExcelImport
                             {
                                 if (range != null)
                                 {
-                                    if (System.Runtime.InteropServices.Marshal.IsComObject(range)) System.Runtime.InteropServices.Marshal.ReleaseComObject(range);
+                                    WriteSysUtil.ComObject.Release(range);
                                     range = null;
                                 }
 
-                                if (System.Runtime.InteropServices.Marshal.IsComObject(ws)) System.Runtime.InteropServices.Marshal.ReleaseComObject(ws);
+                                WriteSysUtil.ComObject.Release(ws);
                                 ws = null;
                             }
 
                             // False discards any changes, so closing raises no save prompt.
                             wb.Close(false, Missing.Value, Missing.Value);
-                            if (System.Runtime.InteropServices.Marshal.IsComObject(wb)) System.Runtime.InteropServices.Marshal.ReleaseComObject(wb);
+                            WriteSysUtil.ComObject.Release(wb);
                             wb = null;
                         }
 
                         wbs.Close();
-                        if (System.Runtime.InteropServices.Marshal.IsComObject(wbs)) System.Runtime.InteropServices.Marshal.ReleaseComObject(wbs);
+                        WriteSysUtil.ComObject.Release(wbs);
                         wbs = null;
                     }
 
                     excelApp.Application.Workbooks.Close();
                     excelApp.Quit();
-                    if (System.Runtime.InteropServices.Marshal.IsComObject(excelApp)) System.Runtime.InteropServices.Marshal.ReleaseComObject(excelApp);
+                    WriteSysUtil.ComObject.Release(excelApp);
                     excelApp = null;
 
                     // Collects leftover COM wrappers so their references to Excel are dropped.
