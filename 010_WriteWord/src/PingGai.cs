@@ -12,7 +12,6 @@ using System.Data;
 using NLPHelp;
 using System.Reflection;
 using Microsoft.Office.Interop.Word;
-using System.Runtime.InteropServices;
 using WriteConvert;
 using System.Data.Common;
 
