@@ -15,7 +15,7 @@ namespace WriteSys.WriteTeacher.TeaBBS
         private WriteSysServiceClient myWriteSysService = null;
         public int roleId = 0;
         public int userId = 0;
-        public int CURRENT = 0;
+        private int CURRENT = 0;
         private int pageNum = 0;
 
         public SearchBBS()
@@ -26,18 +26,16 @@ namespace WriteSys.WriteTeacher.TeaBBS
 
         private void Window_Loaded(object sender, RoutedEventArgs e)
         {
-            Search(0);
+            Search();
         }
 
         /// <summary>
-        /// num 0 starts at the first page; any other value keeps CURRENT.
+        /// Shows page CURRENT (from 0) of the user's threads.
         /// </summary>
-        public void Search(int num)
+        private void Search()
         {
             try
             {
-                if (num == 0)
-                    CURRENT = 0;
                 TitlelistFilter filter = new TitlelistFilter();
                 filter.roleid = roleId;
                 filter.userid = userId;
@@ -63,7 +61,7 @@ namespace WriteSys.WriteTeacher.TeaBBS
             if (CURRENT > 0)
             {
                 CURRENT--;
-                Search(1);
+                Search();
             }
         }
 
@@ -72,7 +70,7 @@ namespace WriteSys.WriteTeacher.TeaBBS
             if (CURRENT + 1 < pageNum)
             {
                 CURRENT++;
-                Search(1);
+                Search();
             }
         }
 

@@ -46,8 +46,6 @@ namespace WriteSys.WriteTeacher.TeaBBS
         {
             try
             {
-                if (title == null)
-                    return;
                 if (num == 0)
                     CURRENT = 0;
                 ReplylistFilter filter = new ReplylistFilter();
