@@ -6,9 +6,9 @@ using WriteSysUtil;
 namespace WriteSys.WriteTeacher.TeaBlog
 {
     /// <summary>
-    /// 分类管理 of the teacher's own blog (opened from BlogHome, which sets bhome): lists his
-    /// categories, optionally by name. The service offers no operation that adds, renames or
-    /// deletes a blog category, so BlogHome's list needs no refresh afterwards.
+    /// 分类管理 of the teacher's own blog (opened from BlogHome): lists his categories, optionally
+    /// by name, and refreshes BlogHome's category list when closed. The service offers no
+    /// operation that adds, renames or deletes a blog category.
     /// </summary>
     public partial class CatagoryManage : Window
     {
@@ -45,6 +45,14 @@ namespace WriteSys.WriteTeacher.TeaBlog
         private void btnSearch_Click(object sender, RoutedEventArgs e)
         {
             Search();
+        }
+
+        private void Window_Closed(object sender, EventArgs e)
+        {
+            if (bhome != null)
+            {
+                bhome.BlogCategoryData();
+            }
         }
 
         private void btnClose_Click(object sender, RoutedEventArgs e)
