@@ -511,7 +511,7 @@ namespace WriteSys.WriteManager.PersonnelManage
                     workSheet.Cells[rowIndex, 12] = stu.Address;
                 }
                 workBook.SaveAs(path, Microsoft.Office.Interop.Excel.XlFileFormat.xlExcel8, missing, missing, missing, missing, Microsoft.Office.Interop.Excel.XlSaveAsAccessMode.xlNoChange, missing, missing, missing, missing, missing);
-                if (System.Runtime.InteropServices.Marshal.IsComObject(workBook)) System.Runtime.InteropServices.Marshal.ReleaseComObject(workBook);
+                WriteSysUtil.ComObject.Release(workBook);
                 workBook = null;
             }
             catch (Exception ee)
@@ -525,7 +525,7 @@ namespace WriteSys.WriteManager.PersonnelManage
                     if (excel != null)
                     {
                         excel.Quit();
-                        if (System.Runtime.InteropServices.Marshal.IsComObject(excel)) System.Runtime.InteropServices.Marshal.ReleaseComObject(excel);
+                        WriteSysUtil.ComObject.Release(excel);
                         excel = null;
                     }
                 }
@@ -647,24 +647,24 @@ namespace WriteSys.WriteManager.PersonnelManage
                             {
                                 if (range != null)
                                 {
-                                    if (System.Runtime.InteropServices.Marshal.IsComObject(range)) System.Runtime.InteropServices.Marshal.ReleaseComObject(range);
+                                    WriteSysUtil.ComObject.Release(range);
                                     range = null;
                                 }
-                                if (System.Runtime.InteropServices.Marshal.IsComObject(wsheet)) System.Runtime.InteropServices.Marshal.ReleaseComObject(wsheet);
+                                WriteSysUtil.ComObject.Release(wsheet);
                                 wsheet = null;
                             }
                             wbk.Close(false, missing, missing);
-                            if (System.Runtime.InteropServices.Marshal.IsComObject(wbk)) System.Runtime.InteropServices.Marshal.ReleaseComObject(wbk);
+                            WriteSysUtil.ComObject.Release(wbk);
                             wbk = null;
                         }
                         wbks.Close();
-                        if (System.Runtime.InteropServices.Marshal.IsComObject(wbks)) System.Runtime.InteropServices.Marshal.ReleaseComObject(wbks);
+                        WriteSysUtil.ComObject.Release(wbks);
                         wbks = null;
                     }
                     //退出Excel程序
                     excel.Application.Workbooks.Close();
                     excel.Quit();
-                    if (System.Runtime.InteropServices.Marshal.IsComObject(excel)) System.Runtime.InteropServices.Marshal.ReleaseComObject(excel);
+                    WriteSysUtil.ComObject.Release(excel);
                     excel = null;
                     //强行回收Excel进程
                     GC.Collect();

@@ -527,24 +527,24 @@ namespace WriteSys.WriteManager.PersonnelManage
 							{
 								if (rang != null)
 								{
-									if (System.Runtime.InteropServices.Marshal.IsComObject(rang)) System.Runtime.InteropServices.Marshal.ReleaseComObject(rang);
+									WriteSysUtil.ComObject.Release(rang);
 									rang = null;
 								}
-								if (System.Runtime.InteropServices.Marshal.IsComObject(worksheetData)) System.Runtime.InteropServices.Marshal.ReleaseComObject(worksheetData);
+								WriteSysUtil.ComObject.Release(worksheetData);
 								worksheetData = null;
 							}
 
 							((Microsoft.Office.Interop.Excel._Workbook)workbookData).Close(false, Nothing, Nothing);
-							if (System.Runtime.InteropServices.Marshal.IsComObject(workbookData)) System.Runtime.InteropServices.Marshal.ReleaseComObject(workbookData);
+							WriteSysUtil.ComObject.Release(workbookData);
 							workbookData = null;
 						}
 						workbooks.Close();
-						if (System.Runtime.InteropServices.Marshal.IsComObject(workbooks)) System.Runtime.InteropServices.Marshal.ReleaseComObject(workbooks);
+						WriteSysUtil.ComObject.Release(workbooks);
 						workbooks = null;
 					}
 					excelClass.Application.Workbooks.Close();
 					excelClass.Quit();
-					if (System.Runtime.InteropServices.Marshal.IsComObject(excelClass)) System.Runtime.InteropServices.Marshal.ReleaseComObject(excelClass);
+					WriteSysUtil.ComObject.Release(excelClass);
 					excelClass = null;
 					GC.Collect();
 				}
@@ -660,7 +660,7 @@ namespace WriteSys.WriteManager.PersonnelManage
 				}
 
 				workBook.SaveAs(path, Microsoft.Office.Interop.Excel.XlFileFormat.xlExcel8, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Microsoft.Office.Interop.Excel.XlSaveAsAccessMode.xlNoChange, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing);
-				if (System.Runtime.InteropServices.Marshal.IsComObject(workBook)) System.Runtime.InteropServices.Marshal.ReleaseComObject(workBook);
+				WriteSysUtil.ComObject.Release(workBook);
 				workBook = null;
 			}
 			catch (Exception ex)
@@ -674,7 +674,7 @@ namespace WriteSys.WriteManager.PersonnelManage
 					if (excel != null)
 					{
 						excel.Quit();
-						if (System.Runtime.InteropServices.Marshal.IsComObject(excel)) System.Runtime.InteropServices.Marshal.ReleaseComObject(excel);
+						WriteSysUtil.ComObject.Release(excel);
 						excel = null;
 					}
 				}

@@ -326,7 +326,7 @@ namespace WriteSys.WriteTeacher.ClassManage
                     // xlNoChange keeps the workbook's access mode. The file format follows the
                     // .xls path chosen in the dialog.
                     workBook.SaveAs(path, missing, missing, missing, missing, missing, Microsoft.Office.Interop.Excel.XlSaveAsAccessMode.xlNoChange, missing, missing, missing, missing, missing);
-                   if (System.Runtime.InteropServices.Marshal.IsComObject(workBook)) System.Runtime.InteropServices.Marshal.ReleaseComObject(workBook);
+                   WriteSysUtil.ComObject.Release(workBook);
                     workBook = null;
                 }
 
@@ -347,7 +347,7 @@ namespace WriteSys.WriteTeacher.ClassManage
                     if (excel != null)
                     {
                         excel.Quit();
-                       if (System.Runtime.InteropServices.Marshal.IsComObject(excel)) System.Runtime.InteropServices.Marshal.ReleaseComObject(excel);
+                       WriteSysUtil.ComObject.Release(excel);
                         excel = null;
                     }
                 }

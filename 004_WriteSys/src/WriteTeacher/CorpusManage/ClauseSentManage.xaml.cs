@@ -414,23 +414,23 @@ namespace WriteSys.WriteTeacher.CorpusManage
                             {
                                 if (myRange != null)
                                 {
-                                    if (Marshal.IsComObject(myRange)) Marshal.ReleaseComObject(myRange);
+                                    WriteSysUtil.ComObject.Release(myRange);
                                     myRange = null;
                                 }
-                                if (Marshal.IsComObject(myWorksheet)) Marshal.ReleaseComObject(myWorksheet);
+                                WriteSysUtil.ComObject.Release(myWorksheet);
                                 myWorksheet = null;
                             }
                             myWorkbook.Close(false, missing, missing);
-                            if (Marshal.IsComObject(myWorkbook)) Marshal.ReleaseComObject(myWorkbook);
+                            WriteSysUtil.ComObject.Release(myWorkbook);
                             myWorkbook = null;
                         }
                         myWorkbooks.Close();
-                        if (Marshal.IsComObject(myWorkbooks)) Marshal.ReleaseComObject(myWorkbooks);
+                        WriteSysUtil.ComObject.Release(myWorkbooks);
                         myWorkbooks = null;
                     }
                     myExcelApplication.Application.Workbooks.Close();
                     myExcelApplication.Quit();
-                    if (Marshal.IsComObject(myExcelApplication)) Marshal.ReleaseComObject(myExcelApplication);
+                    WriteSysUtil.ComObject.Release(myExcelApplication);
                     myExcelApplication = null;
                     // Forces collection of any remaining runtime callable wrappers so the Excel
                     // process can exit.
@@ -501,7 +501,7 @@ namespace WriteSys.WriteTeacher.CorpusManage
                 myWorksbook.SaveAs(path, missing, missing, missing, missing,
                                                 missing, Excel.XlSaveAsAccessMode.xlNoChange,
                                                 missing, missing, missing, missing, missing);
-                if (Marshal.IsComObject(myWorksbook)) Marshal.ReleaseComObject(myWorksbook);
+                WriteSysUtil.ComObject.Release(myWorksbook);
                 myWorksbook = null;
             }
             catch (Exception ex)
@@ -513,7 +513,7 @@ namespace WriteSys.WriteTeacher.CorpusManage
                 if (myExcel != null)
                 {
                     myExcel.Quit();
-                    if (Marshal.IsComObject(myExcel)) Marshal.ReleaseComObject(myExcel);
+                    WriteSysUtil.ComObject.Release(myExcel);
                     myExcel = null;
                 }
             }

@@ -237,26 +237,26 @@ namespace WriteSys.WriteTeacher.CorpusManage
                             {
                                 if (range != null)
                                 {
-                                    if (System.Runtime.InteropServices.Marshal.IsComObject(range)) System.Runtime.InteropServices.Marshal.ReleaseComObject(range);
+                                    WriteSysUtil.ComObject.Release(range);
                                     range = null;
                                 }
-                                if (System.Runtime.InteropServices.Marshal.IsComObject(workSheet)) System.Runtime.InteropServices.Marshal.ReleaseComObject(workSheet);
+                                WriteSysUtil.ComObject.Release(workSheet);
                                 workSheet = null;
                             }
 
                             ((_Workbook)workBook).Close(false, Nothing, Nothing);
-                            if (System.Runtime.InteropServices.Marshal.IsComObject(workBook)) System.Runtime.InteropServices.Marshal.ReleaseComObject(workBook);
+                            WriteSysUtil.ComObject.Release(workBook);
                             workBook = null;
                         }
 
                         workBooks.Close();
-                        if (System.Runtime.InteropServices.Marshal.IsComObject(workBooks)) System.Runtime.InteropServices.Marshal.ReleaseComObject(workBooks);
+                        WriteSysUtil.ComObject.Release(workBooks);
                         workBooks = null;
                     }
 
                     excelApp.Application.Workbooks.Close();//关闭Workbooks
                     excelApp.Quit();
-                    if (System.Runtime.InteropServices.Marshal.IsComObject(excelApp)) System.Runtime.InteropServices.Marshal.ReleaseComObject(excelApp);
+                    WriteSysUtil.ComObject.Release(excelApp);
                     excelApp = null;
                     // This collects any runtime callable wrappers still alive, so the Excel
                     // instance started here can exit.
@@ -315,7 +315,7 @@ namespace WriteSys.WriteTeacher.CorpusManage
                 }
                 _workbook.SaveAs(path, Nothing, Nothing, Nothing, Nothing, Nothing, Microsoft.Office.Interop.Excel.XlSaveAsAccessMode.xlNoChange,
                     Nothing, Nothing, Nothing, Nothing, Nothing);
-                if (System.Runtime.InteropServices.Marshal.IsComObject(_workbook)) System.Runtime.InteropServices.Marshal.ReleaseComObject(_workbook);
+                WriteSysUtil.ComObject.Release(_workbook);
                 _workbook = null;
             }
             catch (Exception error)
@@ -327,7 +327,7 @@ namespace WriteSys.WriteTeacher.CorpusManage
                 if (application != null)
                 {
                     application.Quit();
-                    if (System.Runtime.InteropServices.Marshal.IsComObject(application)) System.Runtime.InteropServices.Marshal.ReleaseComObject(application);
+                    WriteSysUtil.ComObject.Release(application);
                     application = null;
                 }
             }

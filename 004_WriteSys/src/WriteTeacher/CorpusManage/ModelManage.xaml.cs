@@ -417,29 +417,29 @@ namespace WriteSys.WriteTeacher.CorpusManage
                             {
                                 if (range != null)
                                 {
-                                    if (System.Runtime.InteropServices.Marshal.IsComObject(range)) System.Runtime.InteropServices.Marshal.ReleaseComObject(range);
+                                    WriteSysUtil.ComObject.Release(range);
                                     range = null;
                                 }
 
-                                if (System.Runtime.InteropServices.Marshal.IsComObject(wsss)) System.Runtime.InteropServices.Marshal.ReleaseComObject(wsss);
+                                WriteSysUtil.ComObject.Release(wsss);
 
                                 wsss = null;
                             }
 
                             // Passing false discards any changes made to the source file.
                             wbss.Close(false, missing, missing);
-                            if (System.Runtime.InteropServices.Marshal.IsComObject(wbss)) System.Runtime.InteropServices.Marshal.ReleaseComObject(wbss);
+                            WriteSysUtil.ComObject.Release(wbss);
                             wbss = null;
 
                         }
                         wbsss.Close();
-                        if (System.Runtime.InteropServices.Marshal.IsComObject(wbsss)) System.Runtime.InteropServices.Marshal.ReleaseComObject(wbsss);
+                        WriteSysUtil.ComObject.Release(wbsss);
                         wbsss = null;
                     }
                     excelApp.Application.Workbooks.Close();
                     excelApp.Quit();
 
-                    if (System.Runtime.InteropServices.Marshal.IsComObject(excelApp)) System.Runtime.InteropServices.Marshal.ReleaseComObject(excelApp);
+                    WriteSysUtil.ComObject.Release(excelApp);
                     excelApp = null;
 
                     GC.Collect();
@@ -504,7 +504,7 @@ namespace WriteSys.WriteTeacher.CorpusManage
                 wb.SaveAs(path, missing, missing, missing, missing, missing, Excel.XlSaveAsAccessMode.xlNoChange, missing, missing, missing, missing, missing);
 
                 //释放Excel资源
-                if (System.Runtime.InteropServices.Marshal.IsComObject(wb)) System.Runtime.InteropServices.Marshal.ReleaseComObject(wb);
+                WriteSysUtil.ComObject.Release(wb);
                 wb = null;
             }
             catch (Exception e)
@@ -519,7 +519,7 @@ namespace WriteSys.WriteTeacher.CorpusManage
                 if (excelApp != null)
                 {
                     excelApp.Quit();
-                    if (System.Runtime.InteropServices.Marshal.IsComObject(excelApp)) System.Runtime.InteropServices.Marshal.ReleaseComObject(excelApp);
+                    WriteSysUtil.ComObject.Release(excelApp);
                     excelApp = null;
                 }
             }

@@ -424,25 +424,25 @@ namespace WriteSys.WriteTeacher.CorpusManage
                             {
                                 if (range != null)
                                 {
-                                    if (System.Runtime.InteropServices.Marshal.IsComObject(range)) System.Runtime.InteropServices.Marshal.ReleaseComObject(range);
+                                    WriteSysUtil.ComObject.Release(range);
                                     range = null;
                                 }
-                                if (System.Runtime.InteropServices.Marshal.IsComObject(worksheet)) System.Runtime.InteropServices.Marshal.ReleaseComObject(worksheet);
+                                WriteSysUtil.ComObject.Release(worksheet);
                                 worksheet = null;
                             }
                             // Closing with false discards any changes, so the source file is left
                             // as it was.
                             workbook.Close(false, missing, missing);
-                            if (System.Runtime.InteropServices.Marshal.IsComObject(workbook)) System.Runtime.InteropServices.Marshal.ReleaseComObject(workbook);
+                            WriteSysUtil.ComObject.Release(workbook);
                             workbook = null;
                         }
                         workbooks.Close();
-                        if (System.Runtime.InteropServices.Marshal.IsComObject(workbooks)) System.Runtime.InteropServices.Marshal.ReleaseComObject(workbooks);
+                        WriteSysUtil.ComObject.Release(workbooks);
                         workbooks = null;
                     }
                     excelApp.Application.Workbooks.Close();
                     excelApp.Quit();
-                    if (System.Runtime.InteropServices.Marshal.IsComObject(excelApp)) System.Runtime.InteropServices.Marshal.ReleaseComObject(excelApp);
+                    WriteSysUtil.ComObject.Release(excelApp);
                     excelApp = null;
                     // Collecting here finalizes any remaining runtime callable wrappers so the
                     // Excel process can exit.
@@ -534,7 +534,7 @@ namespace WriteSys.WriteTeacher.CorpusManage
                    Microsoft.Office.Interop.Excel.XlSaveAsAccessMode.xlNoChange, missing,
                     missing, missing, missing, missing);
                 //释放工作簿
-                if (System.Runtime.InteropServices.Marshal.IsComObject(xBk)) System.Runtime.InteropServices.Marshal.ReleaseComObject(xBk);
+                WriteSysUtil.ComObject.Release(xBk);
                 xBk = null;
             }
             catch (Exception ex)
@@ -546,7 +546,7 @@ namespace WriteSys.WriteTeacher.CorpusManage
                 if (app != null)
                 {
                     app.Quit();
-                    if (System.Runtime.InteropServices.Marshal.IsComObject(app)) System.Runtime.InteropServices.Marshal.ReleaseComObject(app);
+                    WriteSysUtil.ComObject.Release(app);
                     app = null;
                 }
             }

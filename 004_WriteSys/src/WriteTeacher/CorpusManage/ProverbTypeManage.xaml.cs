@@ -188,25 +188,25 @@ namespace WriteSys.WriteTeacher.CorpusManage
                             {
                                 if (range != null)
                                 {
-                                    if (Marshal.IsComObject(range)) Marshal.ReleaseComObject(range);
+                                    WriteSysUtil.ComObject.Release(range);
                                     range = null;
                                 }
-                                if (Marshal.IsComObject(worksheet)) Marshal.ReleaseComObject(worksheet);
+                                WriteSysUtil.ComObject.Release(worksheet);
                                 worksheet = null;
                             }
                             ((Microsoft.Office.Interop.Excel._Workbook)workbook).Close(false, missing, missing);
-                            if (Marshal.IsComObject(workbook)) Marshal.ReleaseComObject(workbook);
+                            WriteSysUtil.ComObject.Release(workbook);
                             workbook = null;
 
                         }
                         workbooks.Close();
-                        if (Marshal.IsComObject(workbooks)) Marshal.ReleaseComObject(workbooks);
+                        WriteSysUtil.ComObject.Release(workbooks);
                         workbooks = null;
 
                     }
                     myExcel.Application.Workbooks.Close();
                     myExcel.Quit();
-                    if (Marshal.IsComObject(myExcel)) Marshal.ReleaseComObject(myExcel);
+                    WriteSysUtil.ComObject.Release(myExcel);
                     myExcel = null;
                     GC.Collect();
                 }
@@ -257,7 +257,7 @@ namespace WriteSys.WriteTeacher.CorpusManage
 
                 }
                 WorkBook.SaveAs(path, missing, missing, missing, missing, missing, Microsoft.Office.Interop.Excel.XlSaveAsAccessMode.xlNoChange, missing, missing, missing, missing, missing);
-                if (Marshal.IsComObject(WorkBook)) Marshal.ReleaseComObject(WorkBook);
+                WriteSysUtil.ComObject.Release(WorkBook);
                 WorkBook = null;
             }
             catch (Exception ex)
@@ -272,7 +272,7 @@ namespace WriteSys.WriteTeacher.CorpusManage
                     if (m_XlApp != null)
                     {
                         m_XlApp.Quit();
-                        if (Marshal.IsComObject(m_XlApp)) Marshal.ReleaseComObject(m_XlApp);
+                        WriteSysUtil.ComObject.Release(m_XlApp);
                         m_XlApp = null;
                     }
 

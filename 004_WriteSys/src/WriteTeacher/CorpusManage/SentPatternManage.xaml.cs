@@ -522,7 +522,7 @@ namespace WriteSys.WriteTeacher.CorpusManage
                 xBook.SaveAs(path, Value, Value, Value, Value, Value,
 Excel.XlSaveAsAccessMode.xlNoChange, Value, Value, Value, Value, Value);
 
-                if (System.Runtime.InteropServices.Marshal.IsComObject(xBook)) System.Runtime.InteropServices.Marshal.ReleaseComObject(xBook);
+                WriteSysUtil.ComObject.Release(xBook);
                 xBook = null;
             }
             catch (Exception)
@@ -541,7 +541,7 @@ Excel.XlSaveAsAccessMode.xlNoChange, Value, Value, Value, Value, Value);
                     myExcel.Quit();
                     // Releasing the COM reference and collecting lets the Excel process end once
                     // Quit has run.
-                    if (System.Runtime.InteropServices.Marshal.IsComObject(myExcel)) System.Runtime.InteropServices.Marshal.ReleaseComObject(myExcel);
+                    WriteSysUtil.ComObject.Release(myExcel);
                     myExcel = null;
                 }
             }
@@ -711,25 +711,25 @@ Excel.XlSaveAsAccessMode.xlNoChange, Value, Value, Value, Value, Value);
                         {
                             if (range != null)
                             {
-                                if (System.Runtime.InteropServices.Marshal.IsComObject(range)) System.Runtime.InteropServices.Marshal.ReleaseComObject(range);
+                                WriteSysUtil.ComObject.Release(range);
                                 range = null;
                             }
-                            if (System.Runtime.InteropServices.Marshal.IsComObject(mySheet)) System.Runtime.InteropServices.Marshal.ReleaseComObject(mySheet);
+                            WriteSysUtil.ComObject.Release(mySheet);
                             mySheet = null;
                         }
                         (myBook as Excel._Workbook).Close(false, oMissing, oMissing);
-                        if (System.Runtime.InteropServices.Marshal.IsComObject(myBook)) System.Runtime.InteropServices.Marshal.ReleaseComObject(myBook);
+                        WriteSysUtil.ComObject.Release(myBook);
                         myBook = null;
                     }
                     if (myBooks != null)
                     {
                         myBooks.Close();
-                        if (System.Runtime.InteropServices.Marshal.IsComObject(myBooks)) System.Runtime.InteropServices.Marshal.ReleaseComObject(myBooks);
+                        WriteSysUtil.ComObject.Release(myBooks);
                         myBooks = null;
                     }
                     myExcel.Application.Workbooks.Close();
                     myExcel.Quit();
-                    if (System.Runtime.InteropServices.Marshal.IsComObject(myExcel)) System.Runtime.InteropServices.Marshal.ReleaseComObject(myExcel);
+                    WriteSysUtil.ComObject.Release(myExcel);
                     myExcel = null;
                     GC.Collect(); //系统自动回收资源  
 

@@ -343,26 +343,26 @@ namespace WriteSys.WriteTeacher.CorpusManage
                             {
                                 if (range != null)
                                 {
-                                    if (System.Runtime.InteropServices.Marshal.IsComObject(range)) System.Runtime.InteropServices.Marshal.ReleaseComObject(range);
+                                    WriteSysUtil.ComObject.Release(range);
                                     range = null;
                                 }
-                                if (System.Runtime.InteropServices.Marshal.IsComObject(worksheet)) System.Runtime.InteropServices.Marshal.ReleaseComObject(worksheet);
+                                WriteSysUtil.ComObject.Release(worksheet);
                                 worksheet = null;
                             }
 
                             ((Excel._Workbook)workbook).Close(false, missing, missing);
-                            if (System.Runtime.InteropServices.Marshal.IsComObject(workbook)) System.Runtime.InteropServices.Marshal.ReleaseComObject(workbook);
+                            WriteSysUtil.ComObject.Release(workbook);
                             workbook = null;
                         }
 
                         workbooks.Close();
-                        if (System.Runtime.InteropServices.Marshal.IsComObject(workbooks)) System.Runtime.InteropServices.Marshal.ReleaseComObject(workbooks);
+                        WriteSysUtil.ComObject.Release(workbooks);
                         workbooks = null;
                     }
 
                     excel_app.Application.Workbooks.Close();
                     excel_app.Quit();
-                    if (System.Runtime.InteropServices.Marshal.IsComObject(excel_app)) System.Runtime.InteropServices.Marshal.ReleaseComObject(excel_app);
+                    WriteSysUtil.ComObject.Release(excel_app);
                     excel_app = null;
 
                     // garbage collection

@@ -389,7 +389,7 @@ namespace WriteSys.WriteTeacher.CorpusManage
 
                 // Missing for every optional argument lets Excel use its defaults.
                 workbooks.SaveAs(path, value, value, value, value, value, Microsoft.Office.Interop.Excel.XlSaveAsAccessMode.xlNoChange, value, value, value, value, value);
-                if (System.Runtime.InteropServices.Marshal.IsComObject(workbooks)) System.Runtime.InteropServices.Marshal.ReleaseComObject(workbooks);
+                WriteSysUtil.ComObject.Release(workbooks);
                 workbooks = null;
             }
             catch (Exception ex)
@@ -401,7 +401,7 @@ namespace WriteSys.WriteTeacher.CorpusManage
                 if (excel!= null)
                 {
                     excel.Quit();
-                    if (System.Runtime.InteropServices.Marshal.IsComObject(excel)) System.Runtime.InteropServices.Marshal.ReleaseComObject(excel);
+                    WriteSysUtil.ComObject.Release(excel);
                     excel = null;
                 }
             }
@@ -574,13 +574,13 @@ namespace WriteSys.WriteTeacher.CorpusManage
                 if (wordDoc != null)
                 {
                     wordDoc.Close(ref isVisable, ref oMissing, ref oMissing);
-                    if (System.Runtime.InteropServices.Marshal.IsComObject(wordDoc)) System.Runtime.InteropServices.Marshal.ReleaseComObject(wordDoc);
+                    WriteSysUtil.ComObject.Release(wordDoc);
                     wordDoc = null;
                 }
                 if (wordApp != null)
                 {
                     wordApp.Quit(ref oMissing, ref oMissing, ref isAddRecent);
-                    if (System.Runtime.InteropServices.Marshal.IsComObject(wordApp)) System.Runtime.InteropServices.Marshal.ReleaseComObject(wordApp);
+                    WriteSysUtil.ComObject.Release(wordApp);
                     wordApp = null;
                 }
 
@@ -741,13 +741,13 @@ namespace WriteSys.WriteTeacher.CorpusManage
                     // beyond the SaveAs above. If Open failed, wordDoc is null and only Word
                     // itself is quit and released.
                     wordDoc.Close(ref isVisable, ref oMissing, ref oMissing);
-                    if (System.Runtime.InteropServices.Marshal.IsComObject(wordDoc)) System.Runtime.InteropServices.Marshal.ReleaseComObject(wordDoc);
+                    WriteSysUtil.ComObject.Release(wordDoc);
                     wordDoc = null;
                 }
                 if (wordApp != null)
                 {
                     wordApp.Quit(ref oMissing, ref oMissing, ref isAddRecent);
-                    if (System.Runtime.InteropServices.Marshal.IsComObject(wordApp)) System.Runtime.InteropServices.Marshal.ReleaseComObject(wordApp);
+                    WriteSysUtil.ComObject.Release(wordApp);
                     wordApp = null;
                 }
 

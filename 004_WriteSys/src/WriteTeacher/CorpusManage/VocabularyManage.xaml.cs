@@ -221,7 +221,7 @@ namespace WriteSys.WriteTeacher.CorpusManage
                 }
                 // Missing.Value leaves each optional SaveAs argument at its default.
                 wb.SaveAs(path, m, m, m, m, m, Microsoft.Office.Interop.Excel.XlSaveAsAccessMode.xlNoChange, m, m, m, m, m);
-                if (System.Runtime.InteropServices.Marshal.IsComObject(wb)) System.Runtime.InteropServices.Marshal.ReleaseComObject(wb);
+                WriteSysUtil.ComObject.Release(wb);
                 wb = null;
             }
             catch (Exception ex01)
@@ -235,7 +235,7 @@ namespace WriteSys.WriteTeacher.CorpusManage
                 if (ex != null)
                 {
                     ex.Quit();
-                    if (System.Runtime.InteropServices.Marshal.IsComObject(ex)) System.Runtime.InteropServices.Marshal.ReleaseComObject(ex);
+                    WriteSysUtil.ComObject.Release(ex);
                     ex = null;
                 }
             }
@@ -409,24 +409,24 @@ namespace WriteSys.WriteTeacher.CorpusManage
                             {
                                 if (xlRange != null)
                                 {
-                                    if (System.Runtime.InteropServices.Marshal.IsComObject(xlRange)) System.Runtime.InteropServices.Marshal.ReleaseComObject(xlRange);
+                                    WriteSysUtil.ComObject.Release(xlRange);
                                     xlRange = null;
                                 }
-                                if (System.Runtime.InteropServices.Marshal.IsComObject(xlSheet)) System.Runtime.InteropServices.Marshal.ReleaseComObject(xlSheet);
+                                WriteSysUtil.ComObject.Release(xlSheet);
                                 xlSheet = null;
                             }
                             // false closes the workbook without saving.
                             xlBook.Close(false, obj, obj);
-                            if (System.Runtime.InteropServices.Marshal.IsComObject(xlBook)) System.Runtime.InteropServices.Marshal.ReleaseComObject(xlBook);
+                            WriteSysUtil.ComObject.Release(xlBook);
                             xlBook = null;
                         }
                         xlBooks.Close();
-                        if (System.Runtime.InteropServices.Marshal.IsComObject(xlBooks)) System.Runtime.InteropServices.Marshal.ReleaseComObject(xlBooks);
+                        WriteSysUtil.ComObject.Release(xlBooks);
                         xlBooks = null;
                     }
                     xlApp.Application.Workbooks.Close();
                     xlApp.Quit();
-                    if (System.Runtime.InteropServices.Marshal.IsComObject(xlApp)) System.Runtime.InteropServices.Marshal.ReleaseComObject(xlApp);
+                    WriteSysUtil.ComObject.Release(xlApp);
                     xlApp = null;
                     GC.Collect();
                 }
@@ -760,14 +760,14 @@ namespace WriteSys.WriteTeacher.CorpusManage
                 if (doc != null)
                 {
                     doc.Close(ref docReadOnly, ref missing, ref missing);
-                    if (System.Runtime.InteropServices.Marshal.IsComObject(doc)) System.Runtime.InteropServices.Marshal.ReleaseComObject(doc);
+                    WriteSysUtil.ComObject.Release(doc);
                     doc = null;
                 }
 
                 if (ex != null)
                 {
                     ex.Quit(ref missing, ref missing, ref missing);
-                    if (System.Runtime.InteropServices.Marshal.IsComObject(ex)) System.Runtime.InteropServices.Marshal.ReleaseComObject(ex);
+                    WriteSysUtil.ComObject.Release(ex);
                     ex = null;
                 }
             }
@@ -1113,7 +1113,7 @@ namespace WriteSys.WriteTeacher.CorpusManage
                     // Passing false as SaveChanges means closing discards anything not already
                     // saved.
                     doc.Close(ref docReadOnly, ref missing, ref missing);
-                    if (System.Runtime.InteropServices.Marshal.IsComObject(doc)) System.Runtime.InteropServices.Marshal.ReleaseComObject(doc);
+                    WriteSysUtil.ComObject.Release(doc);
                     doc = null;
                 }
 
@@ -1122,7 +1122,7 @@ namespace WriteSys.WriteTeacher.CorpusManage
                     // Quit comes before ReleaseComObject, because after release there is no
                     // reference left to quit the Word process with.
                     ex.Quit(ref missing, ref missing, ref missing);
-                    if (System.Runtime.InteropServices.Marshal.IsComObject(ex)) System.Runtime.InteropServices.Marshal.ReleaseComObject(ex);
+                    WriteSysUtil.ComObject.Release(ex);
                     ex = null;
                 }
             }
@@ -1401,14 +1401,14 @@ namespace WriteSys.WriteTeacher.CorpusManage
                 if (doc != null)
                 {
                     doc.Close(ref docReadOnly, ref missing, ref missing);
-                    if (System.Runtime.InteropServices.Marshal.IsComObject(doc)) System.Runtime.InteropServices.Marshal.ReleaseComObject(doc);
+                    WriteSysUtil.ComObject.Release(doc);
                     doc = null;
                 }
 
                 if (ex != null)
                 {
                     ex.Quit(ref missing, ref missing, ref missing);
-                    if (System.Runtime.InteropServices.Marshal.IsComObject(ex)) System.Runtime.InteropServices.Marshal.ReleaseComObject(ex);
+                    WriteSysUtil.ComObject.Release(ex);
                     ex = null;
                 }
             }
@@ -1736,14 +1736,14 @@ namespace WriteSys.WriteTeacher.CorpusManage
                 if (doc != null)
                 {
                     doc.Close(ref docReadOnly, ref missing, ref missing);
-                    if (System.Runtime.InteropServices.Marshal.IsComObject(doc)) System.Runtime.InteropServices.Marshal.ReleaseComObject(doc);
+                    WriteSysUtil.ComObject.Release(doc);
                     doc = null;
                 }
 
                 if (ex != null)
                 {
                     ex.Quit(ref missing, ref missing, ref missing);
-                    if (System.Runtime.InteropServices.Marshal.IsComObject(ex)) System.Runtime.InteropServices.Marshal.ReleaseComObject(ex);
+                    WriteSysUtil.ComObject.Release(ex);
                     ex = null;
                 }
             }

@@ -224,25 +224,25 @@ namespace WriteSys.WriteTeacher.CorpusManage
                         {
                             if (range != null)
                             {
-                                if (Marshal.IsComObject(range)) Marshal.ReleaseComObject(range);
+                                WriteSysUtil.ComObject.Release(range);
                                 range = null;
                             }
                             if (workSheet != null)
                             {
-                                if (Marshal.IsComObject(workSheet)) Marshal.ReleaseComObject(workSheet);
+                                WriteSysUtil.ComObject.Release(workSheet);
                                 workSheet = null;
                             }
                             workBook.Close(false, missing, missing);
-                            if (Marshal.IsComObject(workBook)) Marshal.ReleaseComObject(workBook);
+                            WriteSysUtil.ComObject.Release(workBook);
                             workBook = null;
                         }
                         workbooks.Close();
-                        if (Marshal.IsComObject(workbooks)) Marshal.ReleaseComObject(workbooks);
+                        WriteSysUtil.ComObject.Release(workbooks);
                         workbooks = null;
                     }
                     excelApp.Application.Workbooks.Close();
                     excelApp.Quit();
-                    if (Marshal.IsComObject(excelApp)) Marshal.ReleaseComObject(excelApp);
+                    WriteSysUtil.ComObject.Release(excelApp);
                     excelApp = null;
                     // This collects any runtime callable wrappers still holding Excel references
                     // so the process can exit.
@@ -300,7 +300,7 @@ namespace WriteSys.WriteTeacher.CorpusManage
                     range2.Value2 = p.ConjunctionTypeName;
                 }
                 workBook.SaveAs(path, missing, missing, missing, missing, missing, Excel.XlSaveAsAccessMode.xlNoChange, missing, missing, missing, missing, missing);
-                if (Marshal.IsComObject(workBook)) Marshal.ReleaseComObject(workBook);
+                WriteSysUtil.ComObject.Release(workBook);
                 workBook = null;
 
             }
@@ -315,7 +315,7 @@ namespace WriteSys.WriteTeacher.CorpusManage
                 if (excelApp != null)
                 {
                     excelApp.Quit();
-                    if (Marshal.IsComObject(excelApp)) Marshal.ReleaseComObject(excelApp);
+                    WriteSysUtil.ComObject.Release(excelApp);
                     excelApp = null;
                 }
             }

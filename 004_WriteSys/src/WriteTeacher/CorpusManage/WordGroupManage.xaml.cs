@@ -445,7 +445,7 @@ namespace WriteSys.WriteTeacher.CorpusManage
                    missing);
                 // The workbook is released before Excel quits. The GC.Collect afterwards lets the
                 // runtime drop the remaining COM wrappers so the Excel process can end.
-                if (System.Runtime.InteropServices.Marshal.IsComObject(myWorkBook)) System.Runtime.InteropServices.Marshal.ReleaseComObject(myWorkBook);
+                WriteSysUtil.ComObject.Release(myWorkBook);
                 myWorkBook = null;
             }
             catch (Exception e)
@@ -458,7 +458,7 @@ namespace WriteSys.WriteTeacher.CorpusManage
                 if (myExcel != null)
                 {
                     myExcel.Quit();
-                    if (System.Runtime.InteropServices.Marshal.IsComObject(myExcel)) System.Runtime.InteropServices.Marshal.ReleaseComObject(myExcel);
+                    WriteSysUtil.ComObject.Release(myExcel);
                     myExcel = null;
                 }
             }
@@ -631,14 +631,14 @@ namespace WriteSys.WriteTeacher.CorpusManage
                 if (tDoc != null)
                 {
                     tDoc.Close(ref sFalse, ref oMissing, ref oMissing);
-                    if (System.Runtime.InteropServices.Marshal.IsComObject(tDoc)) System.Runtime.InteropServices.Marshal.ReleaseComObject(tDoc);
+                    WriteSysUtil.ComObject.Release(tDoc);
                     tDoc = null;
                 }
                 //关闭Word应用程序
                 if (WordApp != null)
                 {
                     WordApp.Quit(ref oMissing, ref oMissing, ref oMissing);
-                    if (System.Runtime.InteropServices.Marshal.IsComObject(WordApp)) System.Runtime.InteropServices.Marshal.ReleaseComObject(WordApp);
+                    WriteSysUtil.ComObject.Release(WordApp);
                     WordApp = null;
                 }
             }
@@ -767,14 +767,14 @@ namespace WriteSys.WriteTeacher.CorpusManage
                 if (tDoc != null)
                 {
                     tDoc.Close(ref sFalse, ref oMissing, ref oMissing);
-                    if (System.Runtime.InteropServices.Marshal.IsComObject(tDoc)) System.Runtime.InteropServices.Marshal.ReleaseComObject(tDoc);
+                    WriteSysUtil.ComObject.Release(tDoc);
                     tDoc = null;
                 }
                 //关闭Word应用程序
                 if (WordApp != null)
                 {
                     WordApp.Quit(ref oMissing, ref oMissing, ref oMissing);
-                    if (System.Runtime.InteropServices.Marshal.IsComObject(WordApp)) System.Runtime.InteropServices.Marshal.ReleaseComObject(WordApp);
+                    WriteSysUtil.ComObject.Release(WordApp);
                     WordApp = null;
                 }
             }
@@ -925,14 +925,14 @@ namespace WriteSys.WriteTeacher.CorpusManage
                     // SaveChanges is false here because the success path has already saved. An
                     // import that stops early leaves the file as it was.
                     tDoc.Close(ref sFalse, ref oMissing, ref oMissing);
-                    if (System.Runtime.InteropServices.Marshal.IsComObject(tDoc)) System.Runtime.InteropServices.Marshal.ReleaseComObject(tDoc);
+                    WriteSysUtil.ComObject.Release(tDoc);
                     tDoc = null;
                 }
                 //关闭Word应用程序
                 if (WordApp != null)
                 {
                     WordApp.Quit(ref oMissing, ref oMissing, ref oMissing);
-                    if (System.Runtime.InteropServices.Marshal.IsComObject(WordApp)) System.Runtime.InteropServices.Marshal.ReleaseComObject(WordApp);
+                    WriteSysUtil.ComObject.Release(WordApp);
                     WordApp = null;
                 }
             }

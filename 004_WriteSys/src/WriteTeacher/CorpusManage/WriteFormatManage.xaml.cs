@@ -381,25 +381,25 @@ namespace WriteSys.WriteTeacher.CorpusManage
                             {
                                 if (range != null)
                                 {
-                                    if (System.Runtime.InteropServices.Marshal.IsComObject(range)) System.Runtime.InteropServices.Marshal.ReleaseComObject(range);
+                                    WriteSysUtil.ComObject.Release(range);
                                     range = null;
                                 }
-                                if (System.Runtime.InteropServices.Marshal.IsComObject(xlSht)) System.Runtime.InteropServices.Marshal.ReleaseComObject(xlSht);
+                                WriteSysUtil.ComObject.Release(xlSht);
                                 xlSht = null;
                             }
                             // Passing false closes the workbook without saving, so the source file
                             // is never written.
                             xlWbk.Close(false, ojb, ojb);
-                            if (System.Runtime.InteropServices.Marshal.IsComObject(xlWbk)) System.Runtime.InteropServices.Marshal.ReleaseComObject(xlWbk);
+                            WriteSysUtil.ComObject.Release(xlWbk);
                             xlWbk = null;
                         }
                         xlWbks.Close();
-                        if (System.Runtime.InteropServices.Marshal.IsComObject(xlWbks)) System.Runtime.InteropServices.Marshal.ReleaseComObject(xlWbks);
+                        WriteSysUtil.ComObject.Release(xlWbks);
                         xlWbks = null;
                     }
                     xlApp.Application.Workbooks.Close();
                     xlApp.Quit();
-                    if (System.Runtime.InteropServices.Marshal.IsComObject(xlApp)) System.Runtime.InteropServices.Marshal.ReleaseComObject(xlApp);
+                    WriteSysUtil.ComObject.Release(xlApp);
                     xlApp = null;
                     GC.Collect();
                 }
@@ -505,7 +505,7 @@ namespace WriteSys.WriteTeacher.CorpusManage
                     missing, missing, missing, missing, missing,
                     Microsoft.Office.Interop.Excel.XlSaveAsAccessMode.xlNoChange,
                     missing, missing, missing, missing, missing);
-                if (Marshal.IsComObject(book)) Marshal.ReleaseComObject(book);
+                WriteSysUtil.ComObject.Release(book);
                 book = null;
 
                 #endregion
@@ -520,7 +520,7 @@ namespace WriteSys.WriteTeacher.CorpusManage
                 if (excel != null)
                 {
                     excel.Quit();
-                    if (Marshal.IsComObject(excel)) Marshal.ReleaseComObject(excel);
+                    WriteSysUtil.ComObject.Release(excel);
                     excel = null;
                 }
             }

@@ -388,26 +388,26 @@ namespace WriteSys.WriteTeacher.CorpusManage
                             {
                                 if (range != null)
                                 {
-                                    if (System.Runtime.InteropServices.Marshal.IsComObject(range)) System.Runtime.InteropServices.Marshal.ReleaseComObject(range);
+                                    WriteSysUtil.ComObject.Release(range);
                                     range = null;
                                 }
 
-                                if (System.Runtime.InteropServices.Marshal.IsComObject(worksheet)) System.Runtime.InteropServices.Marshal.ReleaseComObject(worksheet);
+                                WriteSysUtil.ComObject.Release(worksheet);
                                 worksheet = null;
                             }
                             workbook.Close(false, missing, missing);
-                            if (System.Runtime.InteropServices.Marshal.IsComObject(workbook)) System.Runtime.InteropServices.Marshal.ReleaseComObject(workbook);
+                            WriteSysUtil.ComObject.Release(workbook);
                             workbook = null;
                         }
                         workbooks.Close();
-                        if (System.Runtime.InteropServices.Marshal.IsComObject(workbooks)) System.Runtime.InteropServices.Marshal.ReleaseComObject(workbooks);
+                        WriteSysUtil.ComObject.Release(workbooks);
                         workbooks = null;
                     }
 
                     excelApp.Application.Workbooks.Close();
 
                     excelApp.Quit();
-                    if (System.Runtime.InteropServices.Marshal.IsComObject(excelApp)) System.Runtime.InteropServices.Marshal.ReleaseComObject(excelApp);
+                    WriteSysUtil.ComObject.Release(excelApp);
                     excelApp = null;
                     GC.Collect();
                 }
@@ -464,7 +464,7 @@ namespace WriteSys.WriteTeacher.CorpusManage
                     c2.Value2 = myItem.WriteKnowledgeContent;
                 }
                 bookDest.SaveAs(path, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Excel.XlSaveAsAccessMode.xlNoChange, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing);
-                if (System.Runtime.InteropServices.Marshal.IsComObject(bookDest)) System.Runtime.InteropServices.Marshal.ReleaseComObject(bookDest);
+                WriteSysUtil.ComObject.Release(bookDest);
                 bookDest = null;
             }
             catch (Exception ex)
@@ -479,7 +479,7 @@ namespace WriteSys.WriteTeacher.CorpusManage
                 {
 
                     excel.Quit();
-                    if (System.Runtime.InteropServices.Marshal.IsComObject(excel)) System.Runtime.InteropServices.Marshal.ReleaseComObject(excel);
+                    WriteSysUtil.ComObject.Release(excel);
                     excel = null;
                 }
             }

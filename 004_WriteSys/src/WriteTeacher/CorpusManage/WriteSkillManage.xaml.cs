@@ -326,25 +326,25 @@ namespace WriteSys.WriteTeacher.CorpusManage
                                 if (excelRange != null)
                                 {
                                     //释放内存
-                                    if (System.Runtime.InteropServices.Marshal.IsComObject(excelRange)) System.Runtime.InteropServices.Marshal.ReleaseComObject(excelRange);
+                                    WriteSysUtil.ComObject.Release(excelRange);
                                     excelRange = null;
                                 }
-                                if (System.Runtime.InteropServices.Marshal.IsComObject(excelWorksheet)) System.Runtime.InteropServices.Marshal.ReleaseComObject(excelWorksheet);
+                                WriteSysUtil.ComObject.Release(excelWorksheet);
                                 excelWorksheet = null;
                             }
                             //不保存，直接关闭
                             excelWorkbook.Close(false, missing, missing);
-                            if (System.Runtime.InteropServices.Marshal.IsComObject(excelWorkbook)) System.Runtime.InteropServices.Marshal.ReleaseComObject(excelWorkbook);
+                            WriteSysUtil.ComObject.Release(excelWorkbook);
                             excelWorkbook = null;
                         }
                         excelWorkbooks.Close();
-                        if (System.Runtime.InteropServices.Marshal.IsComObject(excelWorkbooks)) System.Runtime.InteropServices.Marshal.ReleaseComObject(excelWorkbooks);
+                        WriteSysUtil.ComObject.Release(excelWorkbooks);
                         excelWorkbooks = null;
                     }
                     //关闭excel
                     excel.Application.Workbooks.Close();
                     excel.Quit();
-                    if (System.Runtime.InteropServices.Marshal.IsComObject(excel)) System.Runtime.InteropServices.Marshal.ReleaseComObject(excel);
+                    WriteSysUtil.ComObject.Release(excel);
                     excel = null;
                     //释放dispose对象的资源 
                     GC.Collect();
@@ -417,7 +417,7 @@ namespace WriteSys.WriteTeacher.CorpusManage
 
                 Microsoft.Office.Interop.Excel.XlSaveAsAccessMode.xlNoChange, missing, missing, missing, missing, missing);
                 //释放内存，Excel进程才会自动消失
-                if (System.Runtime.InteropServices.Marshal.IsComObject(workbook)) System.Runtime.InteropServices.Marshal.ReleaseComObject(workbook);
+                WriteSysUtil.ComObject.Release(workbook);
                 workbook = null;
             }
             catch (Exception ex)
@@ -431,7 +431,7 @@ namespace WriteSys.WriteTeacher.CorpusManage
                 try
                 {
                     excel.Quit();
-                    if (System.Runtime.InteropServices.Marshal.IsComObject(excel)) System.Runtime.InteropServices.Marshal.ReleaseComObject(excel);
+                    WriteSysUtil.ComObject.Release(excel);
                     excel = null;
                 }
                 catch

@@ -412,26 +412,26 @@ namespace WriteSys.WriteTeacher.CorpusManage
                             {
                                 if (rg != null)
                                 {
-                                    if (Marshal.IsComObject(rg)) Marshal.ReleaseComObject(rg);
+                                    WriteSysUtil.ComObject.Release(rg);
                                     rg = null;
                                 }
-                                if (Marshal.IsComObject(ws)) Marshal.ReleaseComObject(ws);
+                                WriteSysUtil.ComObject.Release(ws);
                                 ws = null;
                             }
 
                             ((Excel._Workbook)wb).Close(false, missing, missing);
-                            if (Marshal.IsComObject(wb)) Marshal.ReleaseComObject(wb);
+                            WriteSysUtil.ComObject.Release(wb);
                             wb = null;
                         }
 
                         wbs.Close();
-                        if (Marshal.IsComObject(wbs)) Marshal.ReleaseComObject(wbs);
+                        WriteSysUtil.ComObject.Release(wbs);
                         wbs = null;
                     }
 
                     excel.Application.Workbooks.Close();
                     excel.Quit();
-                    if (Marshal.IsComObject(excel)) Marshal.ReleaseComObject(excel);
+                    WriteSysUtil.ComObject.Release(excel);
                     excel = null;
                     // Lets the runtime finalize the Range wrappers created in the loop, which are
                     // not released one by one.
@@ -515,7 +515,7 @@ namespace WriteSys.WriteTeacher.CorpusManage
                     workbook.SaveAs(@path, missing, missing, missing, missing, missing, Excel.XlSaveAsAccessMode.xlNoChange,
                       missing, missing, missing, missing, missing);
 
-                    if (Marshal.IsComObject(workbook)) Marshal.ReleaseComObject(workbook);
+                    WriteSysUtil.ComObject.Release(workbook);
                     workbook = null;
                 }
             }
@@ -528,7 +528,7 @@ namespace WriteSys.WriteTeacher.CorpusManage
                 if (excel != null)
                 {
                     excel.Quit();
-                    if (Marshal.IsComObject(excel)) Marshal.ReleaseComObject(excel);
+                    WriteSysUtil.ComObject.Release(excel);
                     excel = null;
                 }
             }

@@ -337,29 +337,29 @@ namespace WriteSys.WriteTeacher.Essay
                             {
                                 if (oRng != null)
                                 {
-                                    if (Marshal.IsComObject(oRng)) Marshal.ReleaseComObject(oRng);
+                                    WriteSysUtil.ComObject.Release(oRng);
                                     oRng = null;
                                 }
                                 //释放oSheet对象
-                                if (Marshal.IsComObject(oSheet)) Marshal.ReleaseComObject(oSheet);
+                                WriteSysUtil.ComObject.Release(oSheet);
                                 oSheet = null;
                             }
                             // False closes without saving, so the source file is left as it was.
                             oWB.Close(false, missValue, missValue);
-                            if (Marshal.IsComObject(oWB)) Marshal.ReleaseComObject(oWB);
+                            WriteSysUtil.ComObject.Release(oWB);
                             oWB = null;
                         }
                         #endregion
                         #region 关闭oWBs对象
                         oWBs.Close();
-                        if (Marshal.IsComObject(oWBs)) Marshal.ReleaseComObject(oWBs);
+                        WriteSysUtil.ComObject.Release(oWBs);
                         oWBs = null;
                         #endregion
                     }
                     #region 释放oXL对象
                     oXL.Application.Workbooks.Close();
                     oXL.Quit();
-                    if (Marshal.IsComObject(oXL)) Marshal.ReleaseComObject(oXL);     //释放对象，必须释放，否则会不定时出现残留进程               
+                    WriteSysUtil.ComObject.Release(oXL);     //释放对象，必须释放，否则会不定时出现残留进程               
                     oXL = null;
                     // Collects wrappers for UsedRange and Cells objects that were never released
                     // one by one, so the Excel process can exit.
@@ -446,7 +446,7 @@ namespace WriteSys.WriteTeacher.Essay
                               Nothing, Nothing, Nothing, Nothing, Nothing);
 
                 // The workbook is released only on success; Quit in finally runs either way.
-                if (System.Runtime.InteropServices.Marshal.IsComObject(objBook)) System.Runtime.InteropServices.Marshal.ReleaseComObject(objBook);
+                WriteSysUtil.ComObject.Release(objBook);
                 objBook = null;
             }
             catch (Exception ex)
@@ -461,7 +461,7 @@ namespace WriteSys.WriteTeacher.Essay
                     if (objExcel != null)
                     {
                         objExcel.Quit();
-                        if (System.Runtime.InteropServices.Marshal.IsComObject(objExcel)) System.Runtime.InteropServices.Marshal.ReleaseComObject(objExcel);
+                        WriteSysUtil.ComObject.Release(objExcel);
                         objExcel = null;
                     }
                 }

@@ -377,7 +377,7 @@ namespace WriteSys.WriteTeacher.ExamQuestion
                 // Workbook is released before the application object, and the application is quit
                 // before it is released.
                 ExcelBook.SaveAs(path, oMissing, oMissing, oMissing, oMissing, oMissing, XlSaveAsAccessMode.xlNoChange, oMissing, oMissing, oMissing, oMissing, oMissing);
-                if (Marshal.IsComObject(ExcelBook)) Marshal.ReleaseComObject(ExcelBook);
+                WriteSysUtil.ComObject.Release(ExcelBook);
                 ExcelBook = null;
             }
             catch (Exception)
@@ -389,7 +389,7 @@ namespace WriteSys.WriteTeacher.ExamQuestion
                 if (ExcelApp != null)
                 {
                     ExcelApp.Quit();
-                    if (Marshal.IsComObject(ExcelApp)) Marshal.ReleaseComObject(ExcelApp);
+                    WriteSysUtil.ComObject.Release(ExcelApp);
                     ExcelApp = null;
                 }
             }
@@ -541,23 +541,23 @@ namespace WriteSys.WriteTeacher.ExamQuestion
                             {
                                 if (range != null)
                                 {
-                                    if (Marshal.IsComObject(range)) Marshal.ReleaseComObject(range);
+                                    WriteSysUtil.ComObject.Release(range);
                                     range = null;
                                 }
-                                if (Marshal.IsComObject(worksheet)) Marshal.ReleaseComObject(worksheet);
+                                WriteSysUtil.ComObject.Release(worksheet);
                                 worksheet = null;
                             }
                             workbook.Close(false, oMissing, oMissing);  //关闭工作簿   
-                            if (Marshal.IsComObject(workbook)) Marshal.ReleaseComObject(workbook);
+                            WriteSysUtil.ComObject.Release(workbook);
                             workbook = null;
                         }
                         workbooks.Close();  //关闭所有工作簿
-                        if (Marshal.IsComObject(workbooks)) Marshal.ReleaseComObject(workbooks);
+                        WriteSysUtil.ComObject.Release(workbooks);
                         workbooks = null;
                     }
                     ExcelCopyApp.Application.Workbooks.Close();    //关闭所有工作簿   
                     ExcelCopyApp.Quit();    //关闭Excel应用程序     
-                    if (Marshal.IsComObject(ExcelCopyApp)) Marshal.ReleaseComObject(ExcelCopyApp); //释放Excel应用程序   
+                    WriteSysUtil.ComObject.Release(ExcelCopyApp); //释放Excel应用程序   
                     ExcelCopyApp = null;
                     GC.Collect();   //垃圾回收    
                 }               

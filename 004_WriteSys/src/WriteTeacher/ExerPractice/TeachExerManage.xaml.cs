@@ -469,7 +469,7 @@ namespace WriteSys.WriteTeacher.ExerPractice
                Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Excel.XlSaveAsAccessMode.xlNoChange, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value);
                 // Releasing the workbook and then quitting and releasing the application lets the
                 // Excel process end.
-                if (System.Runtime.InteropServices.Marshal.IsComObject(wbObj)) System.Runtime.InteropServices.Marshal.ReleaseComObject(wbObj);
+                WriteSysUtil.ComObject.Release(wbObj);
                 wbObj = null;
             }
             catch (Exception ex)
@@ -482,7 +482,7 @@ namespace WriteSys.WriteTeacher.ExerPractice
                 if (xlApp != null)
                 {
                     xlApp.Quit();
-                    if (System.Runtime.InteropServices.Marshal.IsComObject(xlApp)) System.Runtime.InteropServices.Marshal.ReleaseComObject(xlApp);
+                    WriteSysUtil.ComObject.Release(xlApp);
                     xlApp = null;
                 }
             }

@@ -545,27 +545,27 @@ namespace WriteSys.WriteTeacher.SentManage
                             {
                                 if (rgRange != null)
                                 {
-                                    if (System.Runtime.InteropServices.Marshal.IsComObject(rgRange)) System.Runtime.InteropServices.Marshal.ReleaseComObject(rgRange);
+                                    WriteSysUtil.ComObject.Release(rgRange);
                                     rgRange = null;
                                 }
-                                if (System.Runtime.InteropServices.Marshal.IsComObject(shSheet)) System.Runtime.InteropServices.Marshal.ReleaseComObject(shSheet);
+                                WriteSysUtil.ComObject.Release(shSheet);
                                 shSheet = null;
                             }
                             //关闭xlWb
                             ((Microsoft.Office.Interop.Excel._Workbook)xlWb).Close(false, nothing, nothing);
-                            if (System.Runtime.InteropServices.Marshal.IsComObject(xlWb)) System.Runtime.InteropServices.Marshal.ReleaseComObject(xlWb);
+                            WriteSysUtil.ComObject.Release(xlWb);
                             xlWb = null;
 
                         }
                         //关闭xlWbs
                         xlWbs.Close();
-                        if (System.Runtime.InteropServices.Marshal.IsComObject(xlWbs)) System.Runtime.InteropServices.Marshal.ReleaseComObject(xlWbs);
+                        WriteSysUtil.ComObject.Release(xlWbs);
                         xlWbs = null;
                     }
                     xlApp.Application.Workbooks.Close();
                     //释放xlApp                    
                     xlApp.Quit();
-                    if (System.Runtime.InteropServices.Marshal.IsComObject(xlApp)) System.Runtime.InteropServices.Marshal.ReleaseComObject(xlApp);
+                    WriteSysUtil.ComObject.Release(xlApp);
                     xlApp = null;
 
                     //强行回收进程
@@ -657,7 +657,7 @@ namespace WriteSys.WriteTeacher.SentManage
                 }
                 xlWb.SaveAs(path, nothing, nothing, nothing, nothing, nothing, 
                     Microsoft.Office.Interop.Excel.XlSaveAsAccessMode.xlNoChange, nothing, nothing, nothing, nothing, nothing);
-                if (System.Runtime.InteropServices.Marshal.IsComObject(xlWb)) System.Runtime.InteropServices.Marshal.ReleaseComObject(xlWb);
+                WriteSysUtil.ComObject.Release(xlWb);
                 xlWb = null;
             }
             catch (Exception)
@@ -674,7 +674,7 @@ namespace WriteSys.WriteTeacher.SentManage
                     if (xlApp != null)
                     {
                         xlApp.Quit();
-                        if (System.Runtime.InteropServices.Marshal.IsComObject(xlApp)) System.Runtime.InteropServices.Marshal.ReleaseComObject(xlApp);
+                        WriteSysUtil.ComObject.Release(xlApp);
                         xlApp = null;
                     }
                 }

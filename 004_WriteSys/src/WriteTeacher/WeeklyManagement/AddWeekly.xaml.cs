@@ -253,7 +253,7 @@ namespace WriteSys.WriteTeacher.WeeklyManagement
                     Microsoft.Office.Interop.Excel.XlSaveAsAccessMode.xlNoChange,
                     Missing.Value, Missing.Value, Missing.Value, Missing.Value,
                     Missing.Value);
-                if (System.Runtime.InteropServices.Marshal.IsComObject(workbook)) System.Runtime.InteropServices.Marshal.ReleaseComObject(workbook);
+                WriteSysUtil.ComObject.Release(workbook);
                 workbook = null;
             }
             catch (Exception ex)
@@ -269,7 +269,7 @@ namespace WriteSys.WriteTeacher.WeeklyManagement
                         // Quit and release run in finally so the Excel process does not keep
                         // running after an error.
                         eapp.Quit();
-                        if (System.Runtime.InteropServices.Marshal.IsComObject(eapp)) System.Runtime.InteropServices.Marshal.ReleaseComObject(eapp);
+                        WriteSysUtil.ComObject.Release(eapp);
                         eapp = null;
                     }
                 }

@@ -409,7 +409,7 @@ namespace WriteSys.WriteTeacher.WriteStuExer
                 }
 
                 workBook.SaveAs(path, Nothing, Nothing, Nothing, Nothing, Nothing, Microsoft.Office.Interop.Excel.XlSaveAsAccessMode.xlNoChange, Nothing, Nothing, Nothing, Nothing, Nothing);
-                if (System.Runtime.InteropServices.Marshal.IsComObject(workBook)) System.Runtime.InteropServices.Marshal.ReleaseComObject(workBook);
+                WriteSysUtil.ComObject.Release(workBook);
 
                 workBook = null;
             }
@@ -425,7 +425,7 @@ namespace WriteSys.WriteTeacher.WriteStuExer
                     // Quit comes before releasing the COM object so Excel shuts down instead of
                     // lingering without a reference.
                     excelApp.Quit();
-                    if (System.Runtime.InteropServices.Marshal.IsComObject(excelApp)) System.Runtime.InteropServices.Marshal.ReleaseComObject(excelApp);
+                    WriteSysUtil.ComObject.Release(excelApp);
                     excelApp = null;
                     MessageBox.Show("导出成功！");
                 }

@@ -530,7 +530,7 @@ namespace WriteSys.WriteTeacher.WriteStuExer
                 }
                 excelworkbook.SaveAs(path, missing, missing, missing, missing, missing, XlSaveAsAccessMode.xlNoChange, missing, missing, missing, missing, missing);
                 // The workbook is released before Excel is quit below.
-                if (System.Runtime.InteropServices.Marshal.IsComObject(excelworkbook)) System.Runtime.InteropServices.Marshal.ReleaseComObject(excelworkbook);
+                WriteSysUtil.ComObject.Release(excelworkbook);
                 excelworkbook = null;
             }
             catch (System.Exception ex)
@@ -544,7 +544,7 @@ namespace WriteSys.WriteTeacher.WriteStuExer
                     // Quitting and releasing the application object lets the Excel process end.
                     // Failures here are ignored because the file is already saved.
                     excelapp.Quit();
-                    if (System.Runtime.InteropServices.Marshal.IsComObject(excelapp)) System.Runtime.InteropServices.Marshal.ReleaseComObject(excelapp);
+                    WriteSysUtil.ComObject.Release(excelapp);
                     excelapp = null;
                 }
             }

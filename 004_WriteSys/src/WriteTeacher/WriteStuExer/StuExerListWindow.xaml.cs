@@ -500,7 +500,7 @@ namespace WriteSys.WriteTeacher.WriteStuExer
                     }
                 }
                 workbook1.SaveAs(path, missing, missing, missing, missing, missing, Microsoft.Office.Interop.Excel.XlSaveAsAccessMode.xlNoChange, missing, missing, missing, missing, missing);
-                if (System.Runtime.InteropServices.Marshal.IsComObject(workbook1)) System.Runtime.InteropServices.Marshal.ReleaseComObject(workbook1);
+                WriteSysUtil.ComObject.Release(workbook1);
                 workbook1 = null;
             }
             catch (Exception e)
@@ -516,7 +516,7 @@ namespace WriteSys.WriteTeacher.WriteStuExer
                     // Quit is called before the wrapper is released, so the Excel process is told
                     // to close while the reference is still valid.
                     excel.Quit();
-                    if (System.Runtime.InteropServices.Marshal.IsComObject(excel)) System.Runtime.InteropServices.Marshal.ReleaseComObject(excel);
+                    WriteSysUtil.ComObject.Release(excel);
                     excel = null;
                     MessageBox.Show("导出成功！");
                 }
