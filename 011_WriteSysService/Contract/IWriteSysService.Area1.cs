@@ -1,7 +1,4 @@
-using System;
-using System.IO;
 using System.ServiceModel;
-using WriteSys.WriteSysService;
 using WriteSysEntity.DB;
 using WriteSysUtil;
 

@@ -1,5 +1,3 @@
-using System;
-using System.IO;
 using System.ServiceModel;
 using WriteSys.WriteSysService;
 using WriteSysEntity.DB;

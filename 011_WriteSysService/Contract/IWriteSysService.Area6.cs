@@ -1,7 +1,5 @@
 using System;
-using System.IO;
 using System.ServiceModel;
-using WriteSys.WriteSysService;
 using WriteSysEntity.DB;
 using WriteSysUtil;
 

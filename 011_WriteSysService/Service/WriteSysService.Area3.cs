@@ -1,8 +1,5 @@
 using System;
-using System.IO;
 using System.Linq;
-using System.ServiceModel;
-using WriteSys.WriteSysService;
 using WriteSysBll.CorpusResearchBll;
 using WriteSysBll.ExerAnalysisBll;
 using WriteSysBll.HisExerAnalysisBll;

@@ -1,9 +1,6 @@
 using System;
 using System.Collections.Generic;
-using System.IO;
 using System.Linq;
-using System.ServiceModel;
-using WriteSys.WriteSysService;
 using WriteSysBll.SourceExtendWordBll;
 using WriteSysBll.ThemeManage;
 using WriteSysBll.WriteDict;

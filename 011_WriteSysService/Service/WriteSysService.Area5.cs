@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.ServiceModel;
 using WriteSys.WriteSysService;
 using WriteSysBll.CorpusResearchBll;
 using WriteSysBll.FunThemeManage;

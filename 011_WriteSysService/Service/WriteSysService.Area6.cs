@@ -1,9 +1,6 @@
 using System;
-using System.IO;
 using System.Linq;
 using System.Linq.Expressions;
-using System.ServiceModel;
-using WriteSys.WriteSysService;
 using WriteSysEntity.DB;
 using WriteSysUtil;
 using BlockBll = WriteSysBll.UserBlockBll.BlockBll;
