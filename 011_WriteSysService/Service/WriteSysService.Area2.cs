@@ -114,8 +114,7 @@ namespace WriteSysService
         public ExamQuestionEntity[] GetExamQuestionEntityByPageAndTypeID(out PageInfo pageInfo, int gtype, int itype, PageInfo page)
         {
             IQueryable<ExamQuestion> q = new ExamQuestionBll(Db2).GetAllExamQuestion().Where(e => (gtype == 0 || e.ArticleTypeID == gtype) && (itype == 0 || e.CategoryID == itype));
-            pageInfo = Served(page, q.Count(), 0);
-            return q.OrderBy(e => e.ExamQuestionID).Skip(pageInfo.CurrentPage * pageInfo.PageSize).Take(pageInfo.PageSize).ToList().Select(e => new ExamQuestionEntity
+            return Page(q.OrderBy(e => e.ExamQuestionID), page, out pageInfo).Select(e => new ExamQuestionEntity
             {
                 ExamQuestionID = e.ExamQuestionID, ArticleTypeID = e.ArticleTypeID, ExamWordNum = e.ExamWordNum, ExamTitle = e.ExamTitle, ExamDesc = e.ExamDesc,
                 ArticleTypeName = e.ArticleType == null ? null : e.ArticleType.ArticleTypeName, CategoryID = e.CategoryID ?? 0,
@@ -170,9 +169,7 @@ namespace WriteSysService
         /// <summary>One page of all assignments (the pager counts pages from 1); page comes back with AllNum and the page served.</summary>
         public TeachExer[] GetTachExerByTestPage(ref PageInfo page)
         {
-            IQueryable<TeachExer> q = new TeachExerBll(Db2).GetAllTeachExer();
-            page = Served(page, q.Count(), 1);
-            return Out(q.OrderBy(t => t.TeachExerID).Skip((page.CurrentPage - 1) * page.PageSize).Take(page.PageSize).ToArray());
+            return Out(Page(new TeachExerBll(Db2).GetAllTeachExer().OrderBy(t => t.TeachExerID), page, out page, 1));
         }
         public ClassSet[] GetTeachClassByTeaIdByTime(int teaId) { return Classes(new TeachClassBll(Db2).GetTeachClassByTeaIdByTime(teaId)); }
         public ClassSet[] GetTeachClassInfoByTeaExerId(int exerId) { return GetClassSetbyExerId(exerId); }
@@ -200,8 +197,7 @@ namespace WriteSysService
             if (classSetId != 0) q = q.Where(t => t.TeachExerClass.Any(c => c.ClassSetId == classSetId));
             if (filter.DStart != DateTime.MinValue) q = q.Where(t => t.ExerMakeTime >= start);
             if (filter.DEnd != DateTime.MinValue) q = q.Where(t => t.ExerMakeTime < end);
-            newpg = Served(page, q.Count(), 1);
-            return q.OrderBy(t => t.TeachExerID).Skip((newpg.CurrentPage - 1) * newpg.PageSize).Take(newpg.PageSize).ToList().Select(TeaEntity).ToArray();
+            return Page(q.OrderBy(t => t.TeachExerID), page, out newpg, 1).Select(TeaEntity).ToArray();
         }
         public TeachExer GetTeachExerByStuExer(int myStuExerId) { return Out(new TeachExerBll(Db2).GetTeachExerById(new StuExerDao(Db2).GetStuExerById(myStuExerId).TeachExerID ?? 0)); }
         public TeachExer GetTeachExerByTeaExerId(int teachExerId) { return GetTeachExerByID(teachExerId); }

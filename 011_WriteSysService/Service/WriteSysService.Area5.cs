@@ -1,4 +1,3 @@
-using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
@@ -81,10 +80,8 @@ namespace WriteSysService
         public CourseWareEntity[] GetCourseWareByPageEx(out PageInfo pageinfo, int?[] teaId, PageInfo page)
         {
             IQueryable<CourseWare> all = new CourseWareBll().GetCourseWare(ToList(teaId));
-            pageinfo = new PageInfo { PageSize = page.PageSize, AllNum = all.Count() };
-            pageinfo.getAllPageNum();
-            pageinfo.CurrentPage = Math.Max(1, Math.Min(page.CurrentPage, pageinfo.PageNum));
-            return ToCourseWareEntities(all.OrderBy(c => c.CourseWareID).Skip((pageinfo.CurrentPage - 1) * page.PageSize).Take(page.PageSize));
+            pageinfo = Served(page, all.Count(), 1);
+            return ToCourseWareEntities(all.OrderBy(c => c.CourseWareID).Skip((pageinfo.CurrentPage - 1) * pageinfo.PageSize).Take(pageinfo.PageSize));
         }
         public CourseWareEntity[] GetCourseWareEx(int?[] userList) { return ToCourseWareEntities(new CourseWareBll().GetCourseWare(ToList(userList)).OrderBy(c => c.CourseWareID)); }
         // Courseware download: the client asks the stored file's length, then reads it chunk by chunk (its RelativeAddress names it).

@@ -25,11 +25,11 @@ namespace WriteSysService
             return served;
         }
 
-        /// <summary>One page of the rows (pages counted from 0), and the page served.</summary>
-        private static T[] Page<T>(IQueryable<T> rows, PageInfo page, out PageInfo served)
+        /// <summary>One page of the rows (pages counted from first), and the page served.</summary>
+        private static T[] Page<T>(IQueryable<T> rows, PageInfo page, out PageInfo served, int first = 0)
         {
-            served = Served(page, rows.Count());
-            return rows.Skip(served.CurrentPage * served.PageSize).Take(served.PageSize).ToArray();
+            served = Served(page, rows.Count(), first);
+            return rows.Skip((served.CurrentPage - first) * served.PageSize).Take(served.PageSize).ToArray();
         }
     }
 }
