@@ -219,21 +219,21 @@ namespace WriteSysService
         {
             List<MatchSent> found;
             int result = new ExerSentBll(Db2).SentCheck(sent, matchSum, topCount, out pMsg, out found, stuExerId);
-            memSentList = found == null ? null : found.ToArray();
+            memSentList = ToArray(found);
             return result;
         }
         public int SentCheckBySimilarStu(out string pMsg, out MatchSent[] memSentList, string sent, int matchSum, int topCount, int stuExerId, int comStuId, int teaExerId)
         {
             List<MatchSent> found;
             int result = new ExerSentBll(Db2).SentCheckBySimilarStu(sent, matchSum, topCount, out pMsg, out found, stuExerId, comStuId, teaExerId);
-            memSentList = found == null ? null : found.ToArray();
+            memSentList = ToArray(found);
             return result;
         }
         public int SentLibSentCheck(out string pMsg, out MatchSent[] memSentList, string sent, int matchSum, int topCount)
         {
             List<MatchSent> found;
             int result = new SentLibBll(Db2).SentCheck(sent, matchSum, topCount, out pMsg, out found);
-            memSentList = found == null ? null : found.ToArray();
+            memSentList = ToArray(found);
             return result;
         }
         public SentsEntity[] SpellAndGrammarErrorStatistics(string inputString) { return new Analysis().SpellAndGrammarErrorStatistics(inputString).ToArray(); }

@@ -65,7 +65,7 @@ namespace WriteSysService
         {
             System.Collections.Generic.List<WriteSysLinq.DB.StuExerSent> list;
             int ret = new CorpusSearchDeal().StuExerCorpusLimitSearch(type, keyWord, leftWord, rightWord, leftDistance, rightDistance, startCount, themeId, out list, out msg, out patten);
-            returnstuExerList = list == null ? null : list.ToArray();
+            returnstuExerList = ToArray(list);
             return ret;
         }
     }

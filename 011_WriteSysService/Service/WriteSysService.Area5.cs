@@ -153,7 +153,7 @@ namespace WriteSysService
         public bool UpdateFunThemeWord(ThemeWord funThemeWord) { return new FunThemeWordBll().UpdateFunThemeWord(funThemeWord); }
         public bool UpdateSentLib(SentLib sentLib) { return new SentLibBll().UpdateSentLib(sentLib); }
 
-        // Area 5 helpers: a null query or list (the business layer's failure) travels as null.
+        // A null query or list (the business layer's failure) travels as null.
         private static T[] ToArray<T>(IEnumerable<T> items) { return items == null ? null : items.ToArray(); }
         private static List<T> ToList<T>(T[] items) { return items == null ? null : items.ToList(); }
         // An uploaded file's RelativePath is written with backslashes; the corpus search opens it where the separator may be '/'.
