@@ -2,7 +2,6 @@ namespace WriteSys.WriteSysService
 {
     using System;
     using System.ServiceModel;
-    using System.ServiceModel.Channels;
     using WriteSysEntity.DB;
     using WriteSysUtil;
 
@@ -13,10 +12,7 @@ namespace WriteSys.WriteSysService
     /// </summary>
     public partial class WriteSysServiceClient : ClientBase<global::WriteSysService.IWriteSysService>, global::WriteSysService.IWriteSysService
     {
-        public WriteSysServiceClient() { }
-        public WriteSysServiceClient(string endpointConfigurationName) : base(endpointConfigurationName) { }
         public WriteSysServiceClient(string endpointConfigurationName, EndpointAddress remoteAddress) : base(endpointConfigurationName, remoteAddress) { }
-        public WriteSysServiceClient(Binding binding, EndpointAddress remoteAddress) : base(binding, remoteAddress) { }
 
         // Area 1
         public void AddHistoryExer(int stuExerID) => base.Channel.AddHistoryExer(stuExerID);
