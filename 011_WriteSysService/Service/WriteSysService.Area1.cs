@@ -41,14 +41,7 @@ namespace WriteSysService
         public ClassInfoEntity[] GetAllTeachClassInfoByPage(out PageInfo retPage, PageInfo page)
         {
             retPage = Served(page, new TeachClassBll().GetAllTeachClassCount());
-            var names = new TeacherDao().GetAllTeacher().ToDictionary(t => t.SysUserID, t => t.RealName);
-            return new TeachClassBll().GetAllTeachClassByPage(retPage).ToArray().Select(c => new ClassInfoEntity
-            {
-                TeachClassId = c.TeachClassId, ClassSetId = c.ClassSetID, SysUserId = c.SysUserID,
-                ClassName = c.ClassSet == null ? null : c.ClassSet.ClassName, ClassDes = c.ClassSet == null ? null : c.ClassSet.ClassDes,
-                UserName = c.SysUserID != null && names.ContainsKey(c.SysUserID.Value) ? names[c.SysUserID.Value] : null,
-                StartDate = c.StartDate.GetValueOrDefault(), EndDate = c.EndDate.GetValueOrDefault()
-            }).ToArray();
+            return new TeachClassBll().GetAllTeachClassByPage(retPage).ToArray().Select(ClassInfo6).ToArray();
         }
         public Teacher[] GetAllTeachInfo() { return new TeacherDao().GetAllTeacher().ToArray(); }
         public Terms[] GetAllTerms() { return new TermDao().GetAllTerms().ToArray(); }

@@ -76,15 +76,7 @@ namespace WriteSysService
                 ChatMsgContent = m.ChatMsgContent, SentMsgTime = m.SentMsgTime
             }).ToArray();
         }
-        public ClassInfoEntity[] GetClassInfoByTeaID(int teaId)
-        {
-            return new TeachClassBll().GetTeachClassByTeaId(teaId).ToArray().Select(t => new ClassInfoEntity
-            {
-                SysUserId = t.SysUserID, ClassSetId = t.ClassSetID, TeachClassId = t.TeachClassId, UserName = UserName6(2, t.SysUserID),
-                ClassName = t.ClassSet == null ? null : t.ClassSet.ClassName, ClassDes = t.ClassSet == null ? null : t.ClassSet.ClassDes,
-                StartDate = t.StartDate ?? default(DateTime), EndDate = t.EndDate ?? default(DateTime)
-            }).ToArray();
-        }
+        public ClassInfoEntity[] GetClassInfoByTeaID(int teaId) { return new TeachClassBll().GetTeachClassByTeaId(teaId).ToArray().Select(ClassInfo6).ToArray(); }
         public ClassSet GetClassSetById(int classSetId) { return new ClassSetBll().GetClassSetById(classSetId); }
         public ClassSet GetClassSetBySetName(string classSetName) { return new ClassSetBll().GetClassSetBySetName(classSetName); }
         public ExerNorm[] GetExerNormByCategoryIDOrSysUserId(int categoryID, int sysUserId) { return new ExerNormBll().GetExerNormByCategoryIDOrSysUserId(categoryID, sysUserId).ToArray(); }
@@ -205,6 +197,17 @@ namespace WriteSysService
         {
             var questions = new QuestionBll().GetAllQuestionByStuList(stuList.ToList()).Where(which);
             return Page(questions.OrderByDescending(q => q.QuestionTime).ThenByDescending(q => q.QuestionID), page, out info);
+        }
+
+        /// <summary>A teacher-class link with its class and the teacher's real name.</summary>
+        private static ClassInfoEntity ClassInfo6(TeachClass t)
+        {
+            return new ClassInfoEntity
+            {
+                SysUserId = t.SysUserID, ClassSetId = t.ClassSetID, TeachClassId = t.TeachClassId, UserName = UserName6(2, t.SysUserID),
+                ClassName = t.ClassSet == null ? null : t.ClassSet.ClassName, ClassDes = t.ClassSet == null ? null : t.ClassSet.ClassDes,
+                StartDate = t.StartDate ?? default(DateTime), EndDate = t.EndDate ?? default(DateTime)
+            };
         }
 
         private static BlogEntity Blog6(Blog b)
