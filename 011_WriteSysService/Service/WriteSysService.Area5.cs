@@ -97,9 +97,8 @@ namespace WriteSysService
         public SentLib[] getSentLibByPageOrTheme(out PageInfo page1, SentLibFilter filter, PageInfo page)
         {
             SentLibBll bll = new SentLibBll();
-            page1 = new PageInfo { PageSize = page.PageSize, CurrentPage = page.CurrentPage, AllNum = bll.getAllSentCountByPro(filter.SrcSent, filter.ThemeList) };
-            page1.getAllPageNum();
-            return ToArray(bll.GetSentLibByStringCondition(filter.SrcSent, filter.ThemeList, page));
+            page1 = Served(page, bll.getAllSentCountByPro(filter.SrcSent, filter.ThemeList));
+            return ToArray(bll.GetSentLibByStringCondition(filter.SrcSent, filter.ThemeList, page1));
         }
         public int GetSysLibCountByThemeId(int themeId) { return new SentLibBll().GetSysLibCountByThemeId(themeId); }
         public ThemeType[] GetThemeTypeByThemeId(int funThemeId) { return ToArray(new FunThemeTypeBll().GetThemeTypeByThemeId(funThemeId)); }
