@@ -1,8 +1,5 @@
 using System;
-using System.IO;
 using System.Linq;
-using System.ServiceModel;
-using WriteSys.WriteSysService;
 using WriteSysBll.CorpusResearchBll;
 using WriteSysBll.ExerAnalysisBll;
 using WriteSysBll.HisExerAnalysisBll;
@@ -68,7 +65,7 @@ namespace WriteSysService
         {
             System.Collections.Generic.List<WriteSysLinq.DB.StuExerSent> list;
             int ret = new CorpusSearchDeal().StuExerCorpusLimitSearch(type, keyWord, leftWord, rightWord, leftDistance, rightDistance, startCount, themeId, out list, out msg, out patten);
-            returnstuExerList = list == null ? null : list.ToArray();
+            returnstuExerList = ToArray(list);
             return ret;
         }
     }

@@ -1,8 +1,6 @@
-using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.ServiceModel;
 using WriteSys.WriteSysService;
 using WriteSysBll.CorpusResearchBll;
 using WriteSysBll.FunThemeManage;
@@ -82,10 +80,8 @@ namespace WriteSysService
         public CourseWareEntity[] GetCourseWareByPageEx(out PageInfo pageinfo, int?[] teaId, PageInfo page)
         {
             IQueryable<CourseWare> all = new CourseWareBll().GetCourseWare(ToList(teaId));
-            pageinfo = new PageInfo { PageSize = page.PageSize, AllNum = all.Count() };
-            pageinfo.getAllPageNum();
-            pageinfo.CurrentPage = Math.Max(1, Math.Min(page.CurrentPage, pageinfo.PageNum));
-            return ToCourseWareEntities(all.OrderBy(c => c.CourseWareID).Skip((pageinfo.CurrentPage - 1) * page.PageSize).Take(page.PageSize));
+            pageinfo = Served(page, all.Count(), 1);
+            return ToCourseWareEntities(all.OrderBy(c => c.CourseWareID).Skip((pageinfo.CurrentPage - 1) * pageinfo.PageSize).Take(pageinfo.PageSize));
         }
         public CourseWareEntity[] GetCourseWareEx(int?[] userList) { return ToCourseWareEntities(new CourseWareBll().GetCourseWare(ToList(userList)).OrderBy(c => c.CourseWareID)); }
         // Courseware download: the client asks the stored file's length, then reads it chunk by chunk (its RelativeAddress names it).
@@ -101,9 +97,8 @@ namespace WriteSysService
         public SentLib[] getSentLibByPageOrTheme(out PageInfo page1, SentLibFilter filter, PageInfo page)
         {
             SentLibBll bll = new SentLibBll();
-            page1 = new PageInfo { PageSize = page.PageSize, CurrentPage = page.CurrentPage, AllNum = bll.getAllSentCountByPro(filter.SrcSent, filter.ThemeList) };
-            page1.getAllPageNum();
-            return ToArray(bll.GetSentLibByStringCondition(filter.SrcSent, filter.ThemeList, page));
+            page1 = Served(page, bll.getAllSentCountByPro(filter.SrcSent, filter.ThemeList));
+            return ToArray(bll.GetSentLibByStringCondition(filter.SrcSent, filter.ThemeList, page1));
         }
         public int GetSysLibCountByThemeId(int themeId) { return new SentLibBll().GetSysLibCountByThemeId(themeId); }
         public ThemeType[] GetThemeTypeByThemeId(int funThemeId) { return ToArray(new FunThemeTypeBll().GetThemeTypeByThemeId(funThemeId)); }
@@ -157,7 +152,7 @@ namespace WriteSysService
         public bool UpdateFunThemeWord(ThemeWord funThemeWord) { return new FunThemeWordBll().UpdateFunThemeWord(funThemeWord); }
         public bool UpdateSentLib(SentLib sentLib) { return new SentLibBll().UpdateSentLib(sentLib); }
 
-        // Area 5 helpers: a null query or list (the business layer's failure) travels as null.
+        // A null query or list (the business layer's failure) travels as null.
         private static T[] ToArray<T>(IEnumerable<T> items) { return items == null ? null : items.ToArray(); }
         private static List<T> ToList<T>(T[] items) { return items == null ? null : items.ToList(); }
         // An uploaded file's RelativePath is written with backslashes; the corpus search opens it where the separator may be '/'.

@@ -2,7 +2,6 @@ namespace WriteSys.WriteSysService
 {
     using System;
     using System.ServiceModel;
-    using System.ServiceModel.Channels;
     using WriteSysEntity.DB;
     using WriteSysUtil;
 
@@ -13,10 +12,7 @@ namespace WriteSys.WriteSysService
     /// </summary>
     public partial class WriteSysServiceClient : ClientBase<global::WriteSysService.IWriteSysService>, global::WriteSysService.IWriteSysService
     {
-        public WriteSysServiceClient() { }
-        public WriteSysServiceClient(string endpointConfigurationName) : base(endpointConfigurationName) { }
         public WriteSysServiceClient(string endpointConfigurationName, EndpointAddress remoteAddress) : base(endpointConfigurationName, remoteAddress) { }
-        public WriteSysServiceClient(Binding binding, EndpointAddress remoteAddress) : base(binding, remoteAddress) { }
 
         // Area 1
         public void AddHistoryExer(int stuExerID) => base.Channel.AddHistoryExer(stuExerID);
@@ -181,8 +177,6 @@ namespace WriteSys.WriteSysService
         public bool UpdateSentMarkUserCheck(SentMarkUserCheck sentMarkUserCheck) => base.Channel.UpdateSentMarkUserCheck(sentMarkUserCheck);
         public bool UpdateStuExer(StuExer stuExer) => base.Channel.UpdateStuExer(stuExer);
         public bool UpdateTeachExer(TeachExer teachExer) => base.Channel.UpdateTeachExer(teachExer);
-        public bool UpdateTeachExerTheme(TeachExerTheme teachExerTheme) => base.Channel.UpdateTeachExerTheme(teachExerTheme);
-        public bool UpdateTheachExerCategory(TheachExerCategory theachExerCategory) => base.Channel.UpdateTheachExerCategory(theachExerCategory);
         public bool UpdateUserCheckType(UserCheckType userCheckType) => base.Channel.UpdateUserCheckType(userCheckType);
         public FileUploadMessage UploadFile(FileUploadMessage file, string fileCategory) => base.Channel.UploadFile(file, fileCategory);
         public FileUploadMessage UploadVoiceRecordFile(FileUploadMessage message, string fileCategory, int teaId, int teaExerId) => base.Channel.UploadVoiceRecordFile(message, fileCategory, teaId, teaExerId);
