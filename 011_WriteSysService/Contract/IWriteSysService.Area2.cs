@@ -6,7 +6,7 @@ using WriteSysUtil;
 
 namespace WriteSysService
 {
-    // Area 2: assignments and marking (J13-J23). 109 operations; the comment gives the jobs that call each one.
+    // Area 2: assignments and marking (J13-J23). 111 operations; the comment gives the jobs that call each one.
     public partial interface IWriteSysService
     {
         [OperationContract] int AddTeachExer(TeachExer teachExer); // J13
@@ -115,6 +115,8 @@ namespace WriteSysService
         [OperationContract] bool UpdateSentMarkUserCheck(SentMarkUserCheck sentMarkUserCheck); // J17
         [OperationContract] bool UpdateStuExer(StuExer stuExer); // J14 J16
         [OperationContract] bool UpdateTeachExer(TeachExer teachExer); // J14
+        [OperationContract] bool UpdateTeachExerTheme(TeachExerTheme teachExerTheme); // J14
+        [OperationContract] bool UpdateTheachExerCategory(TheachExerCategory theachExerCategory); // J14
         [OperationContract] bool UpdateUserCheckType(UserCheckType userCheckType); // J17
         [OperationContract] FileUploadMessage UploadFile(FileUploadMessage file, string fileCategory); // J13 J14 J51 J52 J54
         [OperationContract] FileUploadMessage UploadVoiceRecordFile(FileUploadMessage message, string fileCategory, int teaId, int teaExerId); // J16

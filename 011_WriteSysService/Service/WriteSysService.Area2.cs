@@ -243,6 +243,8 @@ namespace WriteSysService
         public bool UpdateSentMarkUserCheck(SentMarkUserCheck sentMarkUserCheck) { return new SentMarkUserCheckBll(Db2).UpdateSentMarkUserCheck(sentMarkUserCheck); }
         public bool UpdateStuExer(StuExer stuExer) { return new StuExerDao(Db2).UpdateStuExer(stuExer); }
         public bool UpdateTeachExer(TeachExer teachExer) { return new TeachExerBll(Db2).UpdateTeachExer(teachExer); }
+        public bool UpdateTeachExerTheme(TeachExerTheme teachExerTheme) { return new TeachExerThemeBll(Db2).UpdateTeachExerTheme(teachExerTheme); }
+        public bool UpdateTheachExerCategory(TheachExerCategory theachExerCategory) { return new TheachExerCategoryBll(Db2).UpdateTheachExerCategory(theachExerCategory); }
         public bool UpdateUserCheckType(UserCheckType userCheckType) { return new UserCheckTypeBll(Db2).UpdateUserCheckType(userCheckType); }
         public FileUploadMessage UploadFile(FileUploadMessage file, string fileCategory) { return FileStore.Save(file, fileCategory); }
         /// <summary>A voice comment goes under its category, teacher and assignment.</summary>

@@ -177,6 +177,8 @@ namespace WriteSys.WriteSysService
         public bool UpdateSentMarkUserCheck(SentMarkUserCheck sentMarkUserCheck) => base.Channel.UpdateSentMarkUserCheck(sentMarkUserCheck);
         public bool UpdateStuExer(StuExer stuExer) => base.Channel.UpdateStuExer(stuExer);
         public bool UpdateTeachExer(TeachExer teachExer) => base.Channel.UpdateTeachExer(teachExer);
+        public bool UpdateTeachExerTheme(TeachExerTheme teachExerTheme) => base.Channel.UpdateTeachExerTheme(teachExerTheme);
+        public bool UpdateTheachExerCategory(TheachExerCategory theachExerCategory) => base.Channel.UpdateTheachExerCategory(theachExerCategory);
         public bool UpdateUserCheckType(UserCheckType userCheckType) => base.Channel.UpdateUserCheckType(userCheckType);
         public FileUploadMessage UploadFile(FileUploadMessage file, string fileCategory) => base.Channel.UploadFile(file, fileCategory);
         public FileUploadMessage UploadVoiceRecordFile(FileUploadMessage message, string fileCategory, int teaId, int teaExerId) => base.Channel.UploadVoiceRecordFile(message, fileCategory, teaId, teaExerId);
