@@ -4,9 +4,8 @@
 // it when interop types are embedded, as the callers were built (`ws = wb.Worksheets[1]`,
 // `ws.Cells[i, 1].Text.Trim()`, `string s = range.Text`). 005's own embedded copies of Range,
 // Sheets, Workbooks and _Workbook (005_WriteSysBll/src/Microsoft/Office/Interop/Excel) declare those
-// Variants as object and lack members the client calls (Range.Value2, Range.Cells, Workbooks.Add),
+// Variants as object and lack members the client calls (Range.Value2, Workbooks.Add),
 // so these declarations, which hold their members, take their place.
-using System.Collections;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 
@@ -14,18 +13,12 @@ namespace Microsoft.Office.Interop.Excel
 {
     public enum XlFileFormat
     {
-        xlCSV = 6,
-        xlOpenXMLWorkbook = 51,
-        xlExcel8 = 56,
-        xlWorkbookNormal = -4143,
-        xlWorkbookDefault = 51
+        xlExcel8 = 56
     }
 
     public enum XlSaveAsAccessMode
     {
-        xlNoChange = 1,
-        xlShared = 2,
-        xlExclusive = 3
+        xlNoChange = 1
     }
 
     /// <summary>
@@ -41,28 +34,23 @@ namespace Microsoft.Office.Interop.Excel
     {
         Application Application { get; }
         Workbooks Workbooks { get; }
-        Workbook ActiveWorkbook { get; }
-        dynamic ActiveSheet { get; }
-        Sheets Worksheets { get; }
         bool Visible { get; set; }
         bool UserControl { get; set; }
         bool DisplayAlerts { get; set; }
         void Quit();
     }
 
-    public interface Workbooks : IEnumerable
+    public interface Workbooks
     {
         void Close();
 
         /// <summary>
-        /// Workbook lookup by 1-based position or by name; get_Item is the same.
+        /// The workbook at a 1-based position; get_Item is the same.
         /// </summary>
         [IndexerName("_Default")]
         Workbook this[object Index] { get; }
 
         Workbook get_Item(object Index);
-
-        int Count { get; }
 
         Workbook Add([Optional] object Template);
 
@@ -72,18 +60,16 @@ namespace Microsoft.Office.Interop.Excel
     public interface _Workbook
     {
         /// <summary>
-        /// SaveChanges true writes the workbook (to Filename when given) before it closes.
+        /// Saves nothing: the callers close with SaveChanges false.
         /// </summary>
         void Close([Optional] object SaveChanges, [Optional] object Filename, [Optional] object RouteWorkbook);
 
         Sheets Worksheets { get; }
         dynamic ActiveSheet { get; }
-        string FullName { get; }
-        void Save();
 
         /// <summary>
-        /// FileFormat xlExcel8 or xlWorkbookNormal writes .xls, xlOpenXMLWorkbook .xlsx; when it is
-        /// missing the file name's extension decides.
+        /// FileFormat xlExcel8 writes .xls; when it is missing the file name's extension decides
+        /// (.xlsx or .xls).
         /// </summary>
         void SaveAs([Optional] object Filename, [Optional] object FileFormat, [Optional] object Password, [Optional] object WriteResPassword, [Optional] object ReadOnlyRecommended, [Optional] object CreateBackup, [Optional] XlSaveAsAccessMode AccessMode, [Optional] object ConflictResolution, [Optional] object AddToMru, [Optional] object TextCodepage, [Optional] object TextVisualLayout, [Optional] object Local);
     }
@@ -92,32 +78,21 @@ namespace Microsoft.Office.Interop.Excel
     {
     }
 
-    public interface Sheets : IEnumerable
+    public interface Sheets
     {
         /// <summary>
-        /// Index may be a 1-based position or a sheet name; get_Item is the same.
+        /// The sheet at a 1-based position; get_Item is the same.
         /// </summary>
         [IndexerName("_Default")]
         dynamic this[object Index] { get; }
 
         dynamic get_Item(object Index);
-
-        int Count { get; }
     }
 
     public interface _Worksheet
     {
-        string Name { get; set; }
         Range Cells { get; }
         Range UsedRange { get; }
-        Range Rows { get; }
-        Range Columns { get; }
-
-        /// <summary>
-        /// Cell1 is an A1 reference ("B2" or "A1:C3") or a Range; Cell2, when given, is the other
-        /// corner.
-        /// </summary>
-        Range get_Range(object Cell1, [Optional] object Cell2);
     }
 
     public interface Worksheet : _Worksheet
@@ -127,13 +102,11 @@ namespace Microsoft.Office.Interop.Excel
     public interface Range
     {
         /// <summary>
-        /// Indexing with row and column gives the cell relative to the range's first cell; with
-        /// one index it gives the n-th row of Rows, column of Columns, or cell.
+        /// The cell at row and column, counted from the range's first cell.
         /// </summary>
         [IndexerName("_Default")]
         dynamic this[[Optional] object RowIndex, [Optional] object ColumnIndex] { get; set; }
 
-        Range Cells { get; }
         Range Columns { get; }
         Range Rows { get; }
 
@@ -143,21 +116,17 @@ namespace Microsoft.Office.Interop.Excel
         /// </summary>
         int Count { get; }
 
-        int Row { get; }
-        int Column { get; }
-
         /// <summary>
         /// The displayed, formatted text of the first cell.
         /// </summary>
         dynamic Text { get; }
 
         /// <summary>
-        /// The cell value (number, string, bool or null); for several cells a 1-based 2-D array.
-        /// Setting it writes every cell of the range.
+        /// The first cell's value (number, string, bool or null); the callers read and write single
+        /// cells.
         /// </summary>
         dynamic Value2 { get; set; }
 
-        dynamic get_Value([Optional] object RangeValueDataType);
         void set_Value([Optional] object RangeValueDataType, [Optional] object value);
     }
 }

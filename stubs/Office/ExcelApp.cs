@@ -1,39 +1,24 @@
 // Stands in for the Excel program behind the interop interfaces of Excel.cs: a managed workbook
 // store that opens, reads, writes and saves .xls and .xlsx files through NPOI.
 using System;
-using System.Collections;
 using System.Collections.Generic;
 using System.IO;
 using System.Reflection;
 using NPOI.HSSF.UserModel;
 using NPOI.SS.UserModel;
-using NPOI.SS.Util;
 using NPOI.XSSF.UserModel;
 
 namespace Microsoft.Office.Interop.Excel
 {
     public class ApplicationClass : Application
     {
-        private readonly WorkbooksClass workbooks;
-
-        public ApplicationClass()
-        {
-            workbooks = new WorkbooksClass(this);
-        }
+        private readonly WorkbooksClass workbooks = new WorkbooksClass();
 
         public Application Application { get { return this; } }
         public Workbooks Workbooks { get { return workbooks; } }
         public bool Visible { get; set; }
         public bool UserControl { get; set; }
         public bool DisplayAlerts { get; set; }
-
-        public Workbook ActiveWorkbook
-        {
-            get { return workbooks.Count == 0 ? null : workbooks.List[workbooks.Count - 1]; }
-        }
-
-        public dynamic ActiveSheet { get { return ActiveWorkbook.ActiveSheet; } }
-        public Sheets Worksheets { get { return ActiveWorkbook.Worksheets; } }
 
         /// <summary>
         /// Closes every workbook without saving.
@@ -46,15 +31,7 @@ namespace Microsoft.Office.Interop.Excel
 
     public class WorkbooksClass : Workbooks
     {
-        private readonly ApplicationClass app;
-        internal readonly List<WorkbookClass> List = new List<WorkbookClass>();
-
-        internal WorkbooksClass(ApplicationClass app)
-        {
-            this.app = app;
-        }
-
-        public int Count { get { return List.Count; } }
+        private readonly List<WorkbookClass> list = new List<WorkbookClass>();
 
         public Workbook get_Item(object Index)
         {
@@ -64,108 +41,69 @@ namespace Microsoft.Office.Interop.Excel
         [System.Runtime.CompilerServices.IndexerName("_Default")]
         public Workbook this[object Index]
         {
-            get
-            {
-                string name = Index as string;
-                if (name != null)
-                    return List.Find(w => string.Equals(Path.GetFileName(w.FullName), name, StringComparison.OrdinalIgnoreCase));
-                return List[Convert.ToInt32(Index) - 1];
-            }
+            get { return list[Convert.ToInt32(Index) - 1]; }
         }
 
         /// <summary>
-        /// A Template that names a file starts the workbook from that file; otherwise the workbook
-        /// is new with one empty sheet.
+        /// A new workbook with one empty sheet.
         /// </summary>
         public Workbook Add(object Template)
         {
-            string file = Template as string;
-            WorkbookClass book = file != null ? new WorkbookClass(Load(file), null) : new WorkbookClass(NewBook(false), null);
-            List.Add(book);
-            return book;
-        }
-
-        public Workbook Open(string Filename, object UpdateLinks, object ReadOnly, object Format, object Password, object WriteResPassword, object IgnoreReadOnlyRecommended, object Origin, object Delimiter, object Editable, object Notify, object Converter, object AddToMru, object Local, object CorruptLoad)
-        {
-            string path = Path.GetFullPath(Filename);
-            WorkbookClass book = new WorkbookClass(Load(path), path);
-            List.Add(book);
-            return book;
-        }
-
-        public void Close()
-        {
-            List.Clear();
-        }
-
-        public IEnumerator GetEnumerator()
-        {
-            return List.ToArray().GetEnumerator();
+            IWorkbook book = new HSSFWorkbook();
+            book.CreateSheet("Sheet1");
+            return Keep(book);
         }
 
         /// <summary>
         /// Reads the whole file first, so the file is not held open.
         /// </summary>
-        private static IWorkbook Load(string path)
+        public Workbook Open(string Filename, object UpdateLinks, object ReadOnly, object Format, object Password, object WriteResPassword, object IgnoreReadOnlyRecommended, object Origin, object Delimiter, object Editable, object Notify, object Converter, object AddToMru, object Local, object CorruptLoad)
         {
-            using (MemoryStream data = new MemoryStream(File.ReadAllBytes(path)))
+            using (MemoryStream data = new MemoryStream(File.ReadAllBytes(Filename)))
             {
-                return WorkbookFactory.Create(data);
+                return Keep(WorkbookFactory.Create(data));
             }
         }
 
-        internal static IWorkbook NewBook(bool xlsx)
+        public void Close()
         {
-            IWorkbook book = xlsx ? (IWorkbook)new XSSFWorkbook() : new HSSFWorkbook();
-            book.CreateSheet("Sheet1");
-            return book;
+            list.Clear();
+        }
+
+        private Workbook Keep(IWorkbook book)
+        {
+            WorkbookClass workbook = new WorkbookClass(book);
+            list.Add(workbook);
+            return workbook;
         }
     }
 
     public class WorkbookClass : Workbook
     {
         internal IWorkbook Book;
-        private string path;
 
-        internal WorkbookClass(IWorkbook book, string path)
+        internal WorkbookClass(IWorkbook book)
         {
             Book = book;
-            this.path = path;
         }
 
-        public string FullName { get { return path ?? "Book1"; } }
         public Sheets Worksheets { get { return new SheetsClass(this); } }
-        public dynamic ActiveSheet { get { return new WorksheetClass(this, Book.GetSheetAt(Book.ActiveSheetIndex)); } }
+        public dynamic ActiveSheet { get { return new WorksheetClass(Book.GetSheetAt(Book.ActiveSheetIndex)); } }
 
         public void Close(object SaveChanges, object Filename, object RouteWorkbook)
         {
-            if (SaveChanges is bool && (bool)SaveChanges)
-            {
-                if (Filename is string)
-                    ((Workbook)this).SaveAs(Filename);
-                else
-                    Save();
-            }
-        }
-
-        public void Save()
-        {
-            ((Workbook)this).SaveAs(FullName);
         }
 
         public void SaveAs(object Filename, object FileFormat, object Password, object WriteResPassword, object ReadOnlyRecommended, object CreateBackup, XlSaveAsAccessMode AccessMode, object ConflictResolution, object AddToMru, object TextCodepage, object TextVisualLayout, object Local)
         {
-            string file = Path.GetFullPath((string)Filename);
-            bool xlsx = FileFormat is XlFileFormat || FileFormat is int
-                ? Convert.ToInt32(FileFormat) == (int)XlFileFormat.xlOpenXMLWorkbook
-                : string.Equals(Path.GetExtension(file), ".xlsx", StringComparison.OrdinalIgnoreCase);
+            string file = (string)Filename;
+            bool xlsx = !(FileFormat is XlFileFormat) && string.Equals(Path.GetExtension(file), ".xlsx", StringComparison.OrdinalIgnoreCase);
             if (xlsx != Book is XSSFWorkbook)
                 Book = CopyValues(Book, xlsx);
             using (FileStream stream = new FileStream(file, FileMode.Create, FileAccess.Write))
             {
                 Book.Write(stream);
             }
-            path = file;
         }
 
         /// <summary>
@@ -199,8 +137,6 @@ namespace Microsoft.Office.Interop.Excel
             this.book = book;
         }
 
-        public int Count { get { return book.Book.NumberOfSheets; } }
-
         public dynamic get_Item(object Index)
         {
             return this[Index];
@@ -209,47 +145,30 @@ namespace Microsoft.Office.Interop.Excel
         [System.Runtime.CompilerServices.IndexerName("_Default")]
         public dynamic this[object Index]
         {
-            get
-            {
-                string name = Index as string;
-                ISheet sheet = name != null ? book.Book.GetSheet(name) : book.Book.GetSheetAt(Convert.ToInt32(Index) - 1);
-                return new WorksheetClass(book, sheet);
-            }
-        }
-
-        public IEnumerator GetEnumerator()
-        {
-            for (int i = 1; i <= Count; i++)
-                yield return this[i];
+            get { return new WorksheetClass(book.Book.GetSheetAt(Convert.ToInt32(Index) - 1)); }
         }
     }
 
     public class WorksheetClass : Worksheet
     {
-        internal readonly WorkbookClass Book;
         internal readonly ISheet Sheet;
         internal readonly DataFormatter Formatter = new DataFormatter();
         internal readonly IFormulaEvaluator Evaluator;
 
-        internal WorksheetClass(WorkbookClass book, ISheet sheet)
+        internal WorksheetClass(ISheet sheet)
         {
-            Book = book;
             Sheet = sheet;
             Evaluator = sheet.Workbook.GetCreationHelper().CreateFormulaEvaluator();
         }
 
-        internal int MaxRows { get { return Sheet.Workbook.SpreadsheetVersion.MaxRows; } }
-        internal int MaxColumns { get { return Sheet.Workbook.SpreadsheetVersion.MaxColumns; } }
-
-        public string Name
+        public Range Cells
         {
-            get { return Sheet.SheetName; }
-            set { Sheet.Workbook.SetSheetName(Sheet.Workbook.GetSheetIndex(Sheet), value); }
+            get
+            {
+                var version = Sheet.Workbook.SpreadsheetVersion;
+                return new RangeClass(this, 1, 1, version.MaxRows, version.MaxColumns, RangeKind.Cells);
+            }
         }
-
-        public Range Cells { get { return new RangeClass(this, 1, 1, MaxRows, MaxColumns, RangeKind.Cells); } }
-        public Range Rows { get { return new RangeClass(this, 1, 1, MaxRows, MaxColumns, RangeKind.Rows); } }
-        public Range Columns { get { return new RangeClass(this, 1, 1, MaxRows, MaxColumns, RangeKind.Columns); } }
 
         /// <summary>
         /// From the first to the last row and column that hold a cell; A1 alone on an empty sheet.
@@ -272,20 +191,6 @@ namespace Microsoft.Office.Interop.Excel
                     return new RangeClass(this, 1, 1, 1, 1, RangeKind.Cells);
                 return new RangeClass(this, top, left, bottom, right, RangeKind.Cells);
             }
-        }
-
-        public Range get_Range(object Cell1, object Cell2)
-        {
-            RangeClass first = Cell1 as RangeClass ?? FromReference((string)Cell1);
-            RangeClass second = Cell2 as RangeClass ?? (Cell2 is string ? FromReference((string)Cell2) : first);
-            return new RangeClass(this, Math.Min(first.Top, second.Top), Math.Min(first.Left, second.Left),
-                Math.Max(first.Bottom, second.Bottom), Math.Max(first.Right, second.Right), RangeKind.Cells);
-        }
-
-        private RangeClass FromReference(string reference)
-        {
-            CellRangeAddress area = CellRangeAddress.ValueOf(reference);
-            return new RangeClass(this, area.FirstRow + 1, area.FirstColumn + 1, area.LastRow + 1, area.LastColumn + 1, RangeKind.Cells);
         }
     }
 
@@ -327,29 +232,12 @@ namespace Microsoft.Office.Interop.Excel
 
         private RangeClass At(object rowIndex, object columnIndex)
         {
-            int index = Convert.ToInt32(rowIndex);
-            if (columnIndex != null && !(columnIndex is Missing))
-            {
-                int r = Top + index - 1, c = Left + Convert.ToInt32(columnIndex) - 1;
-                return new RangeClass(sheet, r, c, r, c, RangeKind.Cells);
-            }
-            switch (kind)
-            {
-                case RangeKind.Rows:
-                    return new RangeClass(sheet, Top + index - 1, Left, Top + index - 1, Right, RangeKind.Cells);
-                case RangeKind.Columns:
-                    return new RangeClass(sheet, Top, Left + index - 1, Bottom, Left + index - 1, RangeKind.Cells);
-                default:
-                    int row = Top + (index - 1) / Width, column = Left + (index - 1) % Width;
-                    return new RangeClass(sheet, row, column, row, column, RangeKind.Cells);
-            }
+            int r = Top + Convert.ToInt32(rowIndex) - 1, c = Left + Convert.ToInt32(columnIndex) - 1;
+            return new RangeClass(sheet, r, c, r, c, RangeKind.Cells);
         }
 
-        public Range Cells { get { return new RangeClass(sheet, Top, Left, Bottom, Right, RangeKind.Cells); } }
         public Range Rows { get { return new RangeClass(sheet, Top, Left, Bottom, Right, RangeKind.Rows); } }
         public Range Columns { get { return new RangeClass(sheet, Top, Left, Bottom, Right, RangeKind.Columns); } }
-        public int Row { get { return Top; } }
-        public int Column { get { return Left; } }
 
         public int Count
         {
@@ -374,27 +262,8 @@ namespace Microsoft.Office.Interop.Excel
 
         public dynamic Value2
         {
-            get
-            {
-                if (Height == 1 && Width == 1)
-                    return GetValue(Cell(Top, Left, false));
-                Array values = Array.CreateInstance(typeof(object), new[] { Height, Width }, new[] { 1, 1 });
-                for (int r = Top; r <= Bottom; r++)
-                    for (int c = Left; c <= Right; c++)
-                        values.SetValue(GetValue(Cell(r, c, false)), r - Top + 1, c - Left + 1);
-                return values;
-            }
-            set
-            {
-                for (int r = Top; r <= Bottom; r++)
-                    for (int c = Left; c <= Right; c++)
-                        SetValue(Cell(r, c, true), value);
-            }
-        }
-
-        public dynamic get_Value(object RangeValueDataType)
-        {
-            return Value2;
+            get { return GetValue(Cell(Top, Left, false)); }
+            set { SetValue(Cell(Top, Left, true), value); }
         }
 
         public void set_Value(object RangeValueDataType, object value)
