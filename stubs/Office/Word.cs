@@ -63,8 +63,8 @@ namespace Microsoft.Office.Interop.Word
         void Close([Optional] ref object SaveChanges, [Optional] ref object OriginalFormat, [Optional] ref object RouteDocument);
 
         /// <summary>
-        /// Writes the text: as plain text for a .txt name or FileFormat 2 (wdFormatText), else as
-        /// .docx (NPOI cannot write the old binary .doc, so such a name gets .docx content).
+        /// Writes the text as .docx (NPOI cannot write the old binary .doc, so such a name gets
+        /// .docx content).
         /// </summary>
         void SaveAs([Optional] ref object FileName, [Optional] ref object FileFormat, [Optional] ref object LockComments, [Optional] ref object Password, [Optional] ref object AddToRecentFiles, [Optional] ref object WritePassword, [Optional] ref object ReadOnlyRecommended, [Optional] ref object EmbedTrueTypeFonts, [Optional] ref object SaveNativePictureFormat, [Optional] ref object SaveFormsData, [Optional] ref object SaveAsAOCELetter, [Optional] ref object Encoding, [Optional] ref object InsertLineBreaks, [Optional] ref object AllowSubstitutions, [Optional] ref object LineEnding, [Optional] ref object AddBiDiMarks);
     }
@@ -79,8 +79,6 @@ namespace Microsoft.Office.Interop.Word
     public interface Range
     {
         string Text { get; set; }
-        int Start { get; }
-        int End { get; }
         Paragraphs Paragraphs { get; }
         Sentences Sentences { get; }
         Words Words { get; }

@@ -1,7 +1,7 @@
 // Stands in for the Word program behind the interop interfaces of Word.cs and 010's PublicDoc.cs:
 // a managed document of plain text (paragraphs end with "\r") that hands its paragraphs, sentences
-// and words to the code, finds spelling errors with the SpellCheck stand-in (Hunspell), and opens
-// and saves .txt and .docx files (through NPOI) and reads Word 97-2003 .doc text.
+// and words to the code, finds spelling errors with the SpellCheck stand-in (Hunspell), opens .txt,
+// .docx and Word 97-2003 .doc files and saves .docx (through NPOI).
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -34,20 +34,20 @@ namespace Microsoft.Office.Interop.Word
         internal readonly List<DocumentClass> List = new List<DocumentClass>();
 
         /// <summary>
-        /// A Template that names a file starts the document with that file's text.
+        /// A new empty document.
         /// </summary>
         public Document Add(ref object Template, ref object NewTemplate, ref object DocumentType, ref object Visible)
         {
-            string file = Template as string;
-            DocumentClass doc = new DocumentClass(file == null ? "" : ReadText(file), null);
-            List.Add(doc);
-            return doc;
+            return Keep(new DocumentClass(""));
         }
 
         internal Document Open(string fileName)
         {
-            string path = Path.GetFullPath(fileName);
-            DocumentClass doc = new DocumentClass(ReadText(path), path);
+            return Keep(new DocumentClass(ReadText(fileName)));
+        }
+
+        private Document Keep(DocumentClass doc)
+        {
             List.Add(doc);
             return doc;
         }
@@ -118,12 +118,10 @@ namespace Microsoft.Office.Interop.Word
         private static readonly SpellCheck.CheckHelp checker = new SpellCheck.CheckHelp();
 
         internal string Text = "\r";
-        private string path;
 
-        internal DocumentClass(string text, string path)
+        internal DocumentClass(string text)
         {
             Replace(0, 1, text);
-            this.path = path;
         }
 
         public Range Content { get { return new RangeClass(this, 0, Text.Length); } }
@@ -139,32 +137,20 @@ namespace Microsoft.Office.Interop.Word
         {
         }
 
+        /// <summary>
+        /// Saves nothing: the callers close with SaveChanges false.
+        /// </summary>
         public void Close(ref object SaveChanges, ref object OriginalFormat, ref object RouteDocument)
         {
-            if (SaveChanges is bool && (bool)SaveChanges && path != null)
-            {
-                object file = path, missing = null;
-                SaveAs(ref file, ref missing, ref missing, ref missing, ref missing, ref missing, ref missing, ref missing, ref missing, ref missing, ref missing, ref missing, ref missing, ref missing, ref missing, ref missing);
-            }
         }
 
         public void SaveAs(ref object FileName, ref object FileFormat, ref object LockComments, ref object Password, ref object AddToRecentFiles, ref object WritePassword, ref object ReadOnlyRecommended, ref object EmbedTrueTypeFonts, ref object SaveNativePictureFormat, ref object SaveFormsData, ref object SaveAsAOCELetter, ref object Encoding, ref object InsertLineBreaks, ref object AllowSubstitutions, ref object LineEnding, ref object AddBiDiMarks)
         {
-            string file = Path.GetFullPath(FileName as string ?? path);
-            string[] paragraphs = Text.Substring(0, Text.Length - 1).Split('\r');
-            if ((FileFormat is int && (int)FileFormat == 2) || string.Equals(Path.GetExtension(file), ".txt", StringComparison.OrdinalIgnoreCase))
-            {
-                File.WriteAllText(file, string.Join("\r\n", paragraphs));
-            }
-            else
-            {
-                XWPFDocument docx = new XWPFDocument();
-                foreach (string paragraph in paragraphs)
-                    docx.CreateParagraph().CreateRun().SetText(paragraph);
-                using (FileStream stream = new FileStream(file, FileMode.Create, FileAccess.Write))
-                    docx.Write(stream);
-            }
-            path = file;
+            XWPFDocument docx = new XWPFDocument();
+            foreach (string paragraph in Text.Substring(0, Text.Length - 1).Split('\r'))
+                docx.CreateParagraph().CreateRun().SetText(paragraph);
+            using (FileStream stream = new FileStream((string)FileName, FileMode.Create, FileAccess.Write))
+                docx.Write(stream);
         }
 
         /// <summary>
@@ -202,9 +188,6 @@ namespace Microsoft.Office.Interop.Word
             this.start = start;
             this.end = end;
         }
-
-        public int Start { get { return start; } }
-        public int End { get { return end; } }
 
         public string Text
         {
