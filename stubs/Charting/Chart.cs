@@ -28,13 +28,7 @@ namespace System.Windows.Controls.DataVisualization.Charting
             Series.CollectionChanged += (s, e) =>
             {
                 foreach (Series x in attached.Except(Series).ToList()) { RemoveLogicalChild(x); attached.Remove(x); }
-                foreach (Series x in Series.Except(attached).ToList())
-                {
-                    Chart old = x.Parent as Chart;
-                    if (old != null && old != this) old.Series.Remove(x);
-                    AddLogicalChild(x);
-                    attached.Add(x);
-                }
+                foreach (Series x in Series.Except(attached).ToList()) { AddLogicalChild(x); attached.Add(x); }
                 InvalidateVisual();
             };
         }
@@ -106,7 +100,6 @@ namespace System.Windows.Controls.DataVisualization.Charting
             var columns = new List<List<Tuple<List<ChartPoint>, Brush, Style>>>();
             var lines = new List<Tuple<List<ChartPoint>, Brush, Style>>();
             List<ChartPoint> pie = null;
-            Style pieStyle = null;
             LinearAxis axis = null;
             int colour = 0;
             Action<List<ChartPoint>> addCategories = pts =>
@@ -133,7 +126,7 @@ namespace System.Windows.Controls.DataVisualization.Charting
                 DataPointSeries dp = (DataPointSeries)s;
                 if (s is PieSeries)
                 {
-                    if (pie == null) { pie = dp.Points(); pieStyle = dp.DataPointStyle; }
+                    if (pie == null) pie = dp.Points();
                     continue;
                 }
                 Brush brush = Palette[colour++ % Palette.Length];
@@ -166,22 +159,22 @@ namespace System.Windows.Controls.DataVisualization.Charting
             }
             Rect area = new Rect(4, top, Math.Max(1, all.Width - legendWidth - 8), Math.Max(1, all.Height - top - 4));
 
-            if (pie != null) DrawPie(dc, area, pie, pieStyle);
+            if (pie != null) DrawPie(dc, area, pie);
             if (columns.Count > 0 || lines.Count > 0) DrawBarsAndLines(dc, area, categories, columns, lines, axis);
         }
 
-        void DrawPie(DrawingContext dc, Rect area, List<ChartPoint> points, Style style)
+        void DrawPie(DrawingContext dc, Rect area, List<ChartPoint> points)
         {
             double total = points.Where(p => p.Value > 0).Sum(p => p.Value);
             if (total <= 0) return;
             double r = Math.Min(area.Width, area.Height) / 2 - 2;
             Point c = new Point(area.X + area.Width / 2, area.Y + area.Height / 2);
-            double angle = -Math.PI / 2, width;
+            double angle = -Math.PI / 2;
             for (int i = 0; i < points.Count; i++)
             {
                 if (points[i].Value <= 0) continue;
                 double sweep = points[i].Value / total * 2 * Math.PI;
-                Brush brush = PointBrush<PieDataPoint>(style, points[i].Item, Palette[i % Palette.Length], out width);
+                Brush brush = Palette[i % Palette.Length];
                 if (sweep >= 2 * Math.PI - 1e-9) { dc.DrawEllipse(brush, new Pen(Brushes.White, 1), c, r, r); break; }
                 Point a = new Point(c.X + r * Math.Cos(angle), c.Y + r * Math.Sin(angle));
                 angle += sweep;

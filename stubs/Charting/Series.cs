@@ -146,7 +146,6 @@ namespace System.Windows.Controls.DataVisualization.Charting
     public class DataPoint : Control { }
     public class ColumnDataPoint : DataPoint { }
     public class LineDataPoint : DataPoint { }
-    public class PieDataPoint : DataPoint { }
 
     public enum AxisOrientation { None, X, Y }
     public enum AxisLocation { Auto, Left, Top, Right, Bottom }
