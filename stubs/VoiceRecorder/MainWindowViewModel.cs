@@ -1,11 +1,10 @@
 // Stands in for the NAudio voice-recorder sample's MainWindowViewModel, which the client's voiceRecord windows
 // name without a using inside WriteSys.voiceRecord, so it is declared in that namespace. It records from the
 // default input device to a wave file through NAudio while its view is open; where no device exists (as on
-// this Linux machine) it records nothing and says so in Status.
+// this Linux machine) it records nothing.
 using System;
 using System.IO;
 using GalaSoft.MvvmLight;
-using GalaSoft.MvvmLight.Threading;
 using NAudio.Wave;
 
 namespace WriteSys.voiceRecord
@@ -17,7 +16,6 @@ namespace WriteSys.voiceRecord
         readonly object gate = new object();
         WaveInEvent waveIn;
         WaveFileWriter writer;
-        string status;
 
         /// <summary>A new recording into a fresh wave file in the temp folder.</summary>
         public MainWindowViewModel()
@@ -32,40 +30,27 @@ namespace WriteSys.voiceRecord
         {
             State = state;
             if (view == RecorderView) Start();
-            else Status = File.Exists(state.RecordingFileName) ? state.RecordingFileName : "no recording";
         }
 
         public VoiceRecorderState State { get; private set; }
-
-        public string Status
-        {
-            get { return status; }
-            private set { status = value; RaisePropertyChanged("Status"); }
-        }
 
         void Start()
         {
             try
             {
-                if (WaveIn.DeviceCount == 0) { Status = "no recording device"; return; }
+                if (WaveIn.DeviceCount == 0) return;
                 waveIn = new WaveInEvent { WaveFormat = new WaveFormat(16000, 16, 1) };
                 writer = new WaveFileWriter(State.RecordingFileName, waveIn.WaveFormat);
                 waveIn.DataAvailable += (s, e) =>
                 {
                     lock (gate) if (writer != null) writer.Write(e.Buffer, 0, e.BytesRecorded);
                 };
-                waveIn.RecordingStopped += (s, e) =>
-                {
-                    if (e.Exception != null) DispatcherHelper.CheckBeginInvokeOnUI(() => Status = e.Exception.Message);
-                };
                 waveIn.StartRecording();
-                Status = "recording to " + State.RecordingFileName;
             }
-            catch (Exception ex)
+            catch (Exception)
             {
                 // No sound system (winmm.dll missing) or the device refused: nothing is recorded.
                 Stop();
-                Status = "cannot record: " + ex.Message;
             }
         }
 
