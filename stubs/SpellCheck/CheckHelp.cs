@@ -2,7 +2,6 @@
 // it hands each word on to Hunspell (WeCantSpell.Hunspell) with the system's en_US dictionary
 // (Debian package hunspell-en-us, /usr/share/hunspell/en_US.dic and .aff).
 using System.Collections.Generic;
-using System.IO;
 using WeCantSpell.Hunspell;
 
 namespace SpellCheck
@@ -12,9 +11,6 @@ namespace SpellCheck
         private static readonly object sync = new object();
         private static WordList words;
 
-        /// <summary>
-        /// Folder of en_US.dic/.aff; the HUNSPELL_DICT_DIR environment variable may name another.
-        /// </summary>
         private static WordList Words
         {
             get
@@ -22,10 +18,7 @@ namespace SpellCheck
                 lock (sync)
                 {
                     if (words == null)
-                    {
-                        string dir = System.Environment.GetEnvironmentVariable("HUNSPELL_DICT_DIR") ?? "/usr/share/hunspell";
-                        words = WordList.CreateFromFiles(Path.Combine(dir, "en_US.dic"), Path.Combine(dir, "en_US.aff"));
-                    }
+                        words = WordList.CreateFromFiles("/usr/share/hunspell/en_US.dic", "/usr/share/hunspell/en_US.aff");
                     return words;
                 }
             }
