@@ -32,7 +32,6 @@ namespace EfPostgres
 
         protected override string GetDbProviderManifestToken(DbConnection connection) { return "2008"; }
         protected override DbProviderManifest GetDbProviderManifest(string manifestToken) { return Sql.GetProviderManifest(manifestToken); }
-        protected override string DbCreateDatabaseScript(string providerManifestToken, StoreItemCollection storeItemCollection) { return PgSchema.Script(storeItemCollection); }
 
         protected override DbCommandDefinition CreateDbCommandDefinition(DbProviderManifest providerManifest, DbCommandTree commandTree)
         {

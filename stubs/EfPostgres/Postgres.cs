@@ -28,15 +28,9 @@ namespace EfPostgres
                 var self = typeof(Postgres).Assembly;
                 // Mono asks for missing manifest resources (EDM schemas, SQL Server manifest) through this event.
                 AppDomain.CurrentDomain.ResourceResolve += (s, e) => e.Name != null && self.GetManifestResourceInfo(e.Name) != null ? self : null;
-                // Mono re-adds its own System.Data.SqlClient row and ignores <remove/>: re-point that row.
+                // Mono re-adds its own System.Data.SqlClient row (machine.config's) and ignores <remove/>: re-point that row.
                 var table = (DataTable)typeof(DbProviderFactories).GetMethod("GetProviderTable", BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, null);
                 DataRow row = table.Rows.Find("System.Data.SqlClient");
-                if (row == null)
-                {
-                    row = table.NewRow();
-                    row["Name"] = "SqlClient Data Provider"; row["Description"] = "PostgreSQL in SQL Server's place"; row["InvariantName"] = "System.Data.SqlClient";
-                    table.Rows.Add(row);
-                }
                 table.Columns["AssemblyQualifiedName"].ReadOnly = false;
                 row["AssemblyQualifiedName"] = typeof(PgProviderFactory).AssemblyQualifiedName;
                 installed = true;
