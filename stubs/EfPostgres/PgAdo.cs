@@ -29,8 +29,8 @@ namespace EfPostgres
             set { connectionString = value ?? ""; Inner.ConnectionString = ToNpgsql(connectionString); }
         }
 
-        /// <summary>Turns SQL Server keywords (Data Source=host,port; Initial Catalog; User ID; ...) into Npgsql's;
-        /// Npgsql's own keywords pass as they are, SQL Server-only ones are dropped.</summary>
+        /// <summary>Turns the SQL Server keywords the program's connection strings use (Data Source=host[,port],
+        /// Initial Catalog, User ID, Password) into Npgsql's.</summary>
         internal static string ToNpgsql(string cs)
         {
             var src = new DbConnectionStringBuilder { ConnectionString = cs };
@@ -38,21 +38,16 @@ namespace EfPostgres
             foreach (string key in src.Keys)
             {
                 string v = Convert.ToString(src[key], CultureInfo.InvariantCulture);
-                switch (key.Replace(" ", "").ToLowerInvariant())
+                switch (key.ToLowerInvariant())
                 {
-                    case "datasource": case "server": case "address": case "addr": case "networkaddress":
-                        var hp = v.Replace("tcp:", "").Split(',');
-                        string host = hp[0].Split('\\')[0].Trim();
-                        dst.Host = host == "." || host == "(local)" || host == "localhost" ? "127.0.0.1" : host;
+                    case "data source":
+                        var hp = v.Split(',');
+                        dst.Host = hp[0].Trim();
                         if (hp.Length > 1) dst.Port = int.Parse(hp[1].Trim(), CultureInfo.InvariantCulture);
                         break;
-                    case "initialcatalog": case "database": dst.Database = v; break;
-                    case "userid": case "uid": case "user": case "username": dst.Username = v; break;
-                    case "password": case "pwd": dst.Password = v; break;
-                    case "connecttimeout": case "connectiontimeout": case "timeout": dst.Timeout = int.Parse(v, CultureInfo.InvariantCulture); break;
-                    default:
-                        try { dst[key] = src[key]; } catch (ArgumentException) { } catch (FormatException) { }
-                        break;
+                    case "initial catalog": dst.Database = v; break;
+                    case "user id": dst.Username = v; break;
+                    case "password": dst.Password = v; break;
                 }
             }
             return dst.ConnectionString;
@@ -207,14 +202,7 @@ namespace EfPostgres
         internal NpgsqlParameter ToNpgsql()
         {
             var p = new NpgsqlParameter { ParameterName = NpgsqlName(ParameterName), Direction = Direction, Value = Value ?? DBNull.Value };
-            if (dbTypeSet)
-                switch (dbType)
-                {
-                    case DbType.AnsiString: case DbType.AnsiStringFixedLength: case DbType.StringFixedLength: p.DbType = DbType.String; break;
-                    case DbType.Currency: case DbType.VarNumeric: p.DbType = DbType.Decimal; break;
-                    case DbType.Object: break;
-                    default: p.DbType = dbType; break;
-                }
+            if (dbTypeSet) p.DbType = dbType;
             return p;
         }
     }
@@ -272,10 +260,6 @@ namespace EfPostgres
         {
             if (v == null || v is DBNull || t == null || t.IsInstanceOfType(v)) return v;
             if (t == typeof(bool)) return Convert.ToDecimal(v, CultureInfo.InvariantCulture) != 0;
-            if (t == typeof(DateTimeOffset) && v is DateTime) return new DateTimeOffset((DateTime)v);
-            if (t == typeof(Guid)) return v is byte[] ? new Guid((byte[])v) : Guid.Parse(v.ToString());
-            if (t == typeof(TimeSpan) && v is DateTime) return ((DateTime)v).TimeOfDay;
-            if (t == typeof(byte[])) return v;
             return Convert.ChangeType(v, t, CultureInfo.InvariantCulture);
         }
     }
