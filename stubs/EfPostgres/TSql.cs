@@ -145,16 +145,9 @@ namespace EfPostgres
             return s;
         }
 
-        /// <summary>Top level only: EF's DML tails (select ... where @@ROWCOUNT > 0 ...) become RETURNING, and
-        /// LINQ to SQL's second statement after an INSERT is split off with ';'.</summary>
+        /// <summary>Top level only: EF's DML tails (select ... where @@ROWCOUNT > 0 ...) become RETURNING.</summary>
         private static List<Tok> Statement(List<Tok> s)
         {
-            if (s.Count > 0 && s[0].Is("declare") && s.Count > 1 && s[1].Kind == K.Param && s[1].Text == "@generated_keys")
-            {
-                s.RemoveRange(0, Find(s, 0, "insert"));
-                int o = Find(s, 0, "output"), g = s.FindIndex(t => t.Kind == K.Param && t.Text == "@generated_keys");
-                if (o > 0 && g > o) s.RemoveRange(o, g - o + 1);
-            }
             if (s.Count == 0 || !s[0].IsAny("insert", "update")) return s;
             int sel = Find(s, 1, "select");
             if (sel < 0) return s;
@@ -172,8 +165,6 @@ namespace EfPostgres
                 s.Add(Raw("RETURNING", "\n"));
                 s.AddRange(cols);
             }
-            else if (s[0].Is("insert") && Find(s, 1, "values", "default") > 0)
-                s.Insert(sel, Raw(";", ""));
             return s;
         }
 
@@ -255,15 +246,7 @@ namespace EfPostgres
                 case "DATALENGTH": return "OCTET_LENGTH(" + a[0] + ")";
                 case "ISNULL": return "COALESCE(" + a[0] + ", " + a[1] + ")";
                 case "NEWID": return "gen_random_uuid()";
-                case "GETDATE": case "SYSDATETIME": return "LOCALTIMESTAMP";
-                case "GETUTCDATE": case "SYSUTCDATETIME": return "(NOW() AT TIME ZONE 'UTC')";
-                case "SYSDATETIMEOFFSET": return "NOW()";
-                case "COUNT_BIG": return "COUNT(" + string.Join(", ", a) + ")";
-                case "SCOPE_IDENTITY": return "LASTVAL()";
-                case "SPACE": return "REPEAT(' ', " + a[0] + ")";
-                case "REPLICATE": return "REPEAT(" + a[0] + ", " + a[1] + ")";
-                case "LOG": return a.Count == 1 ? "LN(" + a[0] + ")" : null;
-                case "LOG10": return "LOG(" + a[0] + ")";
+                case "SYSDATETIME": return "LOCALTIMESTAMP";
                 case "ROUND":
                     return (a.Count == 3 && a[2] != "0" ? "TRUNC" : "ROUND") + "(CAST(" + a[0] + " AS numeric), " + a[1] + ")";
                 case "DATEPART": return DatePart(Part(a[0]), a[1]);
@@ -335,22 +318,11 @@ namespace EfPostgres
             return "CAST(" + x + " AS " + type + ")";
         }
 
-        /// <summary>CONVERT(type, x[, style]): a CAST, except date-to-text styles, which become TO_CHAR.</summary>
+        /// <summary>CONVERT(type, x[, style]): a CAST. The style (EF's 121 on date literals) is left out: no query
+        /// here converts a date to text, where it would matter.</summary>
         private static string Convert(List<List<Tok>> a)
         {
-            string type = Type(a[0]), x = Render(a[1]).Trim(), fmt = null;
-            if (a.Count > 2 && (type == "text" || type.StartsWith("varchar") || type.StartsWith("char")))
-                switch (Render(a[2]).Trim())
-                {
-                    case "101": fmt = "MM/DD/YYYY"; break;
-                    case "102": fmt = "YYYY.MM.DD"; break;
-                    case "103": fmt = "DD/MM/YYYY"; break;
-                    case "108": fmt = "HH24:MI:SS"; break;
-                    case "112": fmt = "YYYYMMDD"; break;
-                    case "120": fmt = "YYYY-MM-DD HH24:MI:SS"; break;
-                    case "121": case "126": fmt = "YYYY-MM-DD HH24:MI:SS.MS"; break;
-                }
-            return fmt != null ? "TO_CHAR(" + x + ", '" + fmt + "')" : "CAST(" + x + " AS " + type + ")";
+            return "CAST(" + Render(a[1]).Trim() + " AS " + Type(a[0]) + ")";
         }
 
         private static string Type(List<Tok> t)
@@ -372,15 +344,11 @@ namespace EfPostgres
                 case "int": return "integer";
                 case "float": return "double precision";
                 case "decimal": case "numeric": return "numeric" + list;
-                case "money": case "smallmoney": return "numeric(19, 4)";
-                case "datetime": case "datetime2": case "smalldatetime": return "timestamp";
-                case "datetimeoffset": return "timestamptz";
-                case "time": return "time";
+                case "datetime": case "datetime2": return "timestamp";
                 case "uniqueidentifier": return "uuid";
                 case "nvarchar": case "varchar": case "nvarchar(max)": case "varchar(max)": return max ? "text" : "varchar" + list;
                 case "nchar": case "char": return max ? "char" : "char" + list;
-                case "ntext": case "text": case "sql_variant": return "text";
-                case "varbinary": case "binary": case "image": case "rowversion": case "timestamp": case "varbinary(max)": return "bytea";
+                case "varbinary": case "binary": case "varbinary(max)": return "bytea";
                 default: return n + list;
             }
         }
