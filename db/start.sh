@@ -1,15 +1,15 @@
 #!/usr/bin/env bash
 # Starts the PostgreSQL that stands in for SQL Server here (127.0.0.1 only) and makes the database and its login.
 # Idempotent: a running cluster is left as it is. Settings (environment):
-#   PGDATA (default <repo>/.pgdata, git-ignored; see db/pgdata.sh), PGPORT (5432), WRITESYS_DB (WriteSysDB),
-#   WRITESYS_DB_USER / WRITESYS_DB_PASSWORD (writesys / writesys).
+#   PGDATA (default <repo>/.pgdata, git-ignored; see db/pgdata.sh), PGPORT (5432).
+# The database WriteSysDB and its login writesys/writesys are the ones connectionStrings.config names.
 # As root the server runs as the user "postgres" (PostgreSQL refuses root).
 # db/functions.sql (the database's own functions) is applied as the login. Hook: db/schema.d/*.sh, if any, run
-# afterwards (e.g. making the tables from the model's SSDL) with the settings above and WRITESYS_PG (Npgsql's form).
+# afterwards (e.g. making the tables from the model's SSDL) with the settings above.
 set -euo pipefail
 root="$(cd "$(dirname "$0")/.." && pwd)"
 export PGPORT="${PGPORT:-5432}"
-db="${WRITESYS_DB:-WriteSysDB}" user="${WRITESYS_DB_USER:-writesys}" pass="${WRITESYS_DB_PASSWORD:-writesys}"
+db=WriteSysDB user=writesys pass=writesys
 bin="$(ls -d /usr/lib/postgresql/*/bin 2>/dev/null | sort -V | tail -1)"
 if [ ! -x "$bin/postgres" ]; then
   { apt-get install -y postgresql || { apt-get update && apt-get install -y postgresql; }; } >/dev/null
@@ -43,6 +43,5 @@ if [ -z "$(psql -d postgres -c "SELECT 1 FROM pg_database WHERE datname = '$db'"
   psql -d postgres -c "CREATE DATABASE \"$db\" OWNER \"$user\" ENCODING 'UTF8' TEMPLATE template0"
 fi
 psql -d "$db" -c "SET ROLE \"$user\"" -f - < "$root/db/functions.sql"
-export WRITESYS_PG="Host=127.0.0.1;Port=$PGPORT;Database=$db;Username=$user;Password=$pass"
 for hook in "$root"/db/schema.d/*.sh; do [ -f "$hook" ] && bash "$hook"; done
 echo "PostgreSQL on 127.0.0.1:$PGPORT, database $db, login $user"

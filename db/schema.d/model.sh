@@ -4,12 +4,10 @@
 set -euo pipefail
 root="$(cd "$(dirname "$0")/../.." && pwd)"
 exe="$root/011_WriteSysService/Service/bin/Debug/WriteSysService.exe"
-# The host's configuration names WriteSysDB; another database makes its tables itself.
-[ "${WRITESYS_DB:-WriteSysDB}" = WriteSysDB ] || exit 0
 if [ ! -f "$exe" ]; then
   echo "db/schema.d/model.sh: build 011_WriteSysService/Service first to make the model's tables" >&2
   exit 0
 fi
 mono "$exe" --tables
-PGPASSWORD="${WRITESYS_DB_PASSWORD:-writesys}" psql -h 127.0.0.1 -p "$PGPORT" -U "${WRITESYS_DB_USER:-writesys}" \
-  -d "${WRITESYS_DB:-WriteSysDB}" -v ON_ERROR_STOP=1 -qtA -f "$root/db/data.sql" >/dev/null
+PGPASSWORD=writesys psql -h 127.0.0.1 -p "$PGPORT" -U writesys -d WriteSysDB -v ON_ERROR_STOP=1 -qtA \
+  -f "$root/db/data.sql" >/dev/null
