@@ -4,6 +4,7 @@ using WriteSysEntity.DB;
 using WriteSysEntity.DBManager;
 using WriteSysUtil;
 using Xunit;
+using static ServiceFixture;
 
 /// <summary>Area 1: sign-in, own account and the administrator's windows (J01-J12), called as the client calls them.</summary>
 [Collection("service")]
@@ -13,27 +14,6 @@ public class Area1Tests
     public Area1Tests(ServiceFixture fx) { this.fx = fx; }
 
     private static readonly DateTime Day = new DateTime(2077, 3, 10);
-
-    private Teacher MakeTeacher(int? departmentId = null)
-    {
-        var t = new Teacher { SysUserName = ServiceFixture.Unique("tea"), RealName = ServiceFixture.Unique("T"), Pwd = PassWordToMd5.GetPassWord("pw"), DepartmentId = departmentId };
-        using (var db = fx.Db()) { db.AddToTeacher(t); db.SaveChanges(); }
-        return t;
-    }
-
-    private ClassSet MakeClass()
-    {
-        var c = new ClassSet { ClassName = ServiceFixture.Unique("class") };
-        using (var db = fx.Db()) { db.AddToClassSet(c); db.SaveChanges(); }
-        return c;
-    }
-
-    private Student MakeStudent(int classId)
-    {
-        var s = new Student { SysUserName = ServiceFixture.Unique("stu"), RealName = ServiceFixture.Unique("S"), ClassSetID = classId };
-        using (var db = fx.Db()) { db.AddToStudent(s); db.SaveChanges(); }
-        return s;
-    }
 
     /// <summary>An exercise ("0") of the teacher made on Day (plus some hours), ending a week later, assigned to the class.</summary>
     private TeachExer MakeExer(int teacherId, int classId, int hours = 0)
@@ -55,16 +35,13 @@ public class Area1Tests
 
     private static TeacherExerFilter Range() { return new TeacherExerFilter { DStart = Day.AddDays(-1), DEnd = Day.AddDays(30), exerType = "0" }; }
 
-    private static PageInfo Page(int size, int current) { return new PageInfo { PageSize = size, CurrentPage = current }; }
-
     // J01: the licence check refuses (no registration scheme exists); the look-ups and the MD5 rule the client signs in with.
     [Fact]
     public void J01_SignIn()
     {
         Assert.Equal("03", fx.Service.CheckReg());
-        var t = MakeTeacher();
-        var a = new SysAdmin { SysUserName = ServiceFixture.Unique("adm"), Pwd = PassWordToMd5.GetPassWord("secret") };
-        using (var db = fx.Db()) { db.AddToSysAdmin(a); db.SaveChanges(); }
+        var t = fx.MakeTeacher();
+        var a = fx.Add(new SysAdmin { SysUserName = ServiceFixture.Unique("adm"), Pwd = PassWordToMd5.GetPassWord("secret") });
 
         Teacher got = fx.Service.GetTeacherByName(t.SysUserName);
         Assert.Equal(t.SysUserID, got.SysUserID);
@@ -82,7 +59,7 @@ public class Area1Tests
     [Fact]
     public void J02_EditProfile()
     {
-        var t = MakeTeacher();
+        var t = fx.MakeTeacher();
         Teacher me = fx.Service.GetTeacherById(t.SysUserID);
         me.RealName = "New Name";
         me.Email = "t@example.org";
@@ -97,8 +74,7 @@ public class Area1Tests
     [Fact]
     public void J03_ChangePassword()
     {
-        var a = new SysAdmin { SysUserName = ServiceFixture.Unique("adm"), RealName = "A", Pwd = PassWordToMd5.GetPassWord("old") };
-        using (var db = fx.Db()) { db.AddToSysAdmin(a); db.SaveChanges(); }
+        var a = fx.Add(new SysAdmin { SysUserName = ServiceFixture.Unique("adm"), RealName = "A", Pwd = PassWordToMd5.GetPassWord("old") });
         SysAdmin me = fx.Service.GetSysAdminById(a.SysUserID);
         Assert.Equal(PassWordToMd5.GetPassWord("old"), me.Pwd.Trim());
         me.Pwd = PassWordToMd5.GetPassWord("new");
@@ -131,8 +107,8 @@ public class Area1Tests
     [Fact]
     public void J05_TeachersToClasses()
     {
-        var t = MakeTeacher();
-        var c = MakeClass();
+        var t = fx.MakeTeacher();
+        var c = fx.MakeClass();
         Assert.Contains(fx.Service.GetAllTeachInfo(), x => x.SysUserID == t.SysUserID);
         Assert.Empty(fx.Service.GetTeachClassByCondition(c.ClassSetID, t.SysUserID));
         Assert.True(fx.Service.InsertTeachClass(new TeachClass { ClassSetID = c.ClassSetID, SysUserID = t.SysUserID, StartDate = Day, EndDate = Day.AddDays(90) }));
@@ -173,7 +149,7 @@ public class Area1Tests
     [Fact]
     public void J07_Students()
     {
-        var c = MakeClass();
+        var c = fx.MakeClass();
         string name = ServiceFixture.Unique("stu");
         Assert.Null(fx.Service.GetStudentByName(name));
         Assert.True(fx.Service.AddStudentInfo(new Student { SysUserName = name, RealName = "Ann " + name, ClassSetID = c.ClassSetID, UserNo = "no1" }));
@@ -202,8 +178,7 @@ public class Area1Tests
     [Fact]
     public void J08_Teachers()
     {
-        var d = new Department { DepartmentName = ServiceFixture.Unique("dep") };
-        using (var db = fx.Db()) { db.AddToDepartment(d); db.SaveChanges(); }
+        var d = fx.Add(new Department { DepartmentName = ServiceFixture.Unique("dep") });
         string name = ServiceFixture.Unique("tea");
         Assert.Null(fx.Service.GetTeacherByName(name));
         Assert.True(fx.Service.AddTeacherInfo(new Teacher { SysUserName = name, RealName = "Carl", DepartmentId = d.DepartmentID, Pwd = PassWordToMd5.GetPassWord("000000") }));
@@ -217,7 +192,7 @@ public class Area1Tests
         t.RealName = "Carla";
         Assert.True(fx.Service.UpdateTeacherInfo(t));
         Assert.Equal("Carla", fx.Service.GetTeacherById(t.SysUserID).RealName);
-        using (var db = fx.Db()) { db.AddToWeeklys(new Weeklys { WeeklyUserId = t.SysUserID, WeeklyTitle = "w", NowDate = Day }); db.SaveChanges(); }
+        fx.Add(new Weeklys { WeeklyUserId = t.SysUserID, WeeklyTitle = "w", NowDate = Day });
         Assert.True(fx.Service.DelTeacherInfo(t.SysUserID));
         Assert.Null(fx.Service.GetTeacherByName(name));
         Assert.DoesNotContain(fx.Service.GetAllWeekly(), w => w.WeeklyUserId == t.SysUserID);
@@ -227,9 +202,9 @@ public class Area1Tests
     [Fact]
     public void J08_DeletesTakeRelatedRows()
     {
-        var t = MakeTeacher();
-        var c = MakeClass();
-        var s = MakeStudent(c.ClassSetID);
+        var t = fx.MakeTeacher();
+        var c = fx.MakeClass();
+        var s = fx.MakeStudent(c.ClassSetID);
         var e = MakeExer(t.SysUserID, c.ClassSetID);
         Assert.True(fx.Service.DelTeacherInfo(t.SysUserID));
         Assert.True(fx.Service.DeleteClassSet(c.ClassSetID));
@@ -258,7 +233,7 @@ public class Area1Tests
     [Fact]
     public void J10_WeeklyReports()
     {
-        var t = MakeTeacher();
+        var t = fx.MakeTeacher();
         using (var db = fx.Db())
         {
             db.AddToWeeklys(new Weeklys { WeeklyUserId = t.SysUserID, WeeklyTitle = "w1", WeeklyContent = "c", NowDate = Day });
@@ -277,9 +252,9 @@ public class Area1Tests
     [Fact]
     public void J11_StudentUsage()
     {
-        var t = MakeTeacher();
-        var c = MakeClass();
-        var s = MakeStudent(c.ClassSetID);
+        var t = fx.MakeTeacher();
+        var c = fx.MakeClass();
+        var s = fx.MakeStudent(c.ClassSetID);
         var e = MakeExer(t.SysUserID, c.ClassSetID);
         Assert.Contains(fx.Service.GetAllClassSet(), x => x.ClassSetID == c.ClassSetID);
         Assert.Equal(e.TeachExerID, fx.Service.GetExerByClassSetId(c.ClassSetID, "0", s.SysUserID).Single().TeachExerID);
@@ -330,11 +305,10 @@ public class Area1Tests
     [Fact]
     public void J12_TeacherUsage()
     {
-        var d = new Department { DepartmentName = ServiceFixture.Unique("dep") };
-        using (var db = fx.Db()) { db.AddToDepartment(d); db.SaveChanges(); }
-        var t = MakeTeacher(d.DepartmentID);
-        var c = MakeClass();
-        var s = MakeStudent(c.ClassSetID);
+        var d = fx.Add(new Department { DepartmentName = ServiceFixture.Unique("dep") });
+        var t = fx.MakeTeacher(d.DepartmentID);
+        var c = fx.MakeClass();
+        var s = fx.MakeStudent(c.ClassSetID);
         var e = MakeExer(t.SysUserID, c.ClassSetID);
         MakeExer(t.SysUserID, c.ClassSetID, 1);
         fx.Service.AddStuExer(new StuExer { TeachExerID = e.TeachExerID, SysUserID = s.SysUserID, CommentState = "2", ExerState = "2" });
@@ -353,7 +327,7 @@ public class Area1Tests
         Assert.Equal(e.TeachExerID, byExer.TeachExerID);
 
         string term = ServiceFixture.Unique("term");
-        using (var db = fx.Db()) { db.AddToTerms(new Terms { TermName = term, TermStartDate = Day.AddDays(-5), TermEndDate = Day.AddDays(20) }); db.SaveChanges(); }
+        fx.Add(new Terms { TermName = term, TermStartDate = Day.AddDays(-5), TermEndDate = Day.AddDays(20) });
         Assert.True(fx.Service.GetTeachExerStatisticByAllTerm(Day.Year).Single(x => x.TermName == term).TermCount >= 2);
         Assert.DoesNotContain(fx.Service.GetTeachExerStatisticByAllTerm(Day.Year + 1), x => x.TermName == term);
     }

@@ -54,7 +54,7 @@ public class Area2Tests
     public void ReallocateCategoriesAndThemes()
     {
         int id = World.Make(fx).Exer.TeachExerID;
-        var cats = new[] { NewCategory(), NewCategory() };
+        var cats = new[] { fx.MakeCategory().CategoryID, fx.MakeCategory().CategoryID };
         var themes = new[] { new Theme { ThemeName = ServiceFixture.Unique("th") }, new Theme { ThemeName = ServiceFixture.Unique("th") } };
         using (var db = fx.Db()) { foreach (var t in themes) db.AddToTheme(t); db.SaveChanges(); }
         fx.Service.AddTheachExerCategory(new TheachExerCategory { TheachExerId = id, CategoryId = cats[0] });
@@ -72,16 +72,11 @@ public class Area2Tests
     public void DeleteAssignmentKeepsOthersCategoryLinks()
     {
         World a = World.Make(fx), b = World.Make(fx);
-        int cat = NewCategory();
+        int cat = fx.MakeCategory().CategoryID;
         foreach (var w in new[] { a, b }) fx.Service.AddTheachExerCategory(new TheachExerCategory { TheachExerId = w.Exer.TeachExerID, CategoryId = cat });
         fx.Service.DeleteTeachExerClassByExerId(b.Exer.TeachExerID);
         Assert.True(fx.Service.DeleteTeachExer(b.Exer.TeachExerID));
         Assert.Single(fx.Service.GetAllTheachExerCategoryByExerId(a.Exer.TeachExerID));
-    }
-
-    private int NewCategory()
-    {
-        using (var db = fx.Db()) { var c = new Category { CategoryName = ServiceFixture.Unique("cat") }; db.AddToCategory(c); db.SaveChanges(); return c.CategoryID; }
     }
 
     // J15: the marking list of an assignment, of one class, and of one student.

@@ -1,10 +1,9 @@
-using System;
-using System.Data.Objects.DataClasses;
 using System.Linq;
 using WriteSysEntity.DB;
 using WriteSysService;
 using WriteSysUtil;
 using Xunit;
+using static ServiceFixture;
 
 // Area 4: teaching resources (J35-J47), called as the corpus and resource windows call them.
 [Collection("service")]
@@ -17,32 +16,23 @@ public class Area4Tests
     }
 
     private IWriteSysService S { get { return fx.Service; } }
-    private static string U(string prefix) { return ServiceFixture.Unique(prefix); }
-    private static PageInfo P(int size, int current = 0) { return new PageInfo { PageSize = size, CurrentPage = current }; }
-
-    /// <summary>A parent row the windows pick from a list that other jobs fill (levels, themes, article types ...).</summary>
-    private T Row<T>(T row) where T : EntityObject
-    {
-        using (var db = fx.Db()) { db.AddObject(typeof(T).Name, row); db.SaveChanges(); }
-        return row;
-    }
 
     // J35: VocabularyManage adds a word and its meanings, finds it by word and level, edits and deletes it;
     // AddExtendVocabulary adds, lists by type, edits and deletes its extended words.
     [Fact]
     public void J35_Vocabulary()
     {
-        var level = Row(new Category { CategoryName = U("c") });
-        string w = U("w");
+        var level = fx.MakeCategory();
+        string w = Unique("w");
         int id = S.InsertWordDict(new WordDict { Word = w, CategoryID = level.CategoryID, Meaning = "m1,m2" });
         Assert.True(id > 0);
         Assert.True(S.AddWordMeaning(new WordMeaning { WordDictID = id, Meaning = "m1" }));
         PageInfo info;
-        Assert.Equal(id, Assert.Single(S.getVocabularyManageByPage(out info, new WordDictFilter { WordKey = w, CmbLevel = level.CategoryID }, P(16))).WordDictID);
+        Assert.Equal(id, Assert.Single(S.getVocabularyManageByPage(out info, new WordDictFilter { WordKey = w, CmbLevel = level.CategoryID }, Page(16))).WordDictID);
         Assert.True(S.UpdateWordDict(new WordDict { WordDictID = id, Word = w + "x", CategoryID = level.CategoryID, Meaning = "m1" }));
         Assert.Equal(w + "x", Assert.Single(S.GetVocabularyByWordAndLevel(w, level.CategoryID)).Word);
 
-        var type = Row(new WordTypes { WordTypeName = U("t") });
+        var type = fx.Add(new WordTypes { WordTypeName = Unique("t") });
         Assert.True(S.InsertExends(new Exends { WordDicId = id, WordTypeId = type.WordTypeId, ExendSrc = "ex", Mem = "n" }));
         var ex = Assert.Single(S.GetAllExendsByLevelId(id, type.WordTypeId));
         Assert.Equal(type.WordTypeName, ex.WordTypeName);
@@ -60,12 +50,12 @@ public class Area4Tests
     [Fact]
     public void J35_EditedWordHoldsOnlyItsNewMeanings()
     {
-        var level = Row(new Category { CategoryName = U("c") });
-        string w = U("w");
+        var level = fx.MakeCategory();
+        string w = Unique("w");
         int id = S.InsertWordDict(new WordDict { Word = w, CategoryID = level.CategoryID, Meaning = "m1,m2" });
         foreach (string m in new[] { "m1", "m2" }) S.AddWordMeaning(new WordMeaning { WordDictID = id, Meaning = m });
         PageInfo info;
-        WordDict row = Assert.Single(S.getVocabularyManageByPage(out info, new WordDictFilter { WordKey = w, CmbLevel = level.CategoryID }, P(16)));
+        WordDict row = Assert.Single(S.getVocabularyManageByPage(out info, new WordDictFilter { WordKey = w, CmbLevel = level.CategoryID }, Page(16)));
         row.Meaning = "n1,n2,n3";
         Assert.True(S.UpdateWordDict(row));
         foreach (WordMeaning m in row.WordMeaning.ToList()) S.DeleteWordMeaning(m.MeaningId);
@@ -77,18 +67,18 @@ public class Area4Tests
     [Fact]
     public void J36_WordGroups()
     {
-        string tn = U("wgt");
+        string tn = Unique("wgt");
         Assert.True(S.InsertWordGroupType(new WordGroupType { WordGroupTypeName = tn }));
         var type = S.GetWordGroupType().Single(t => t.WordGroupTypeName == tn);
         type.WordGroupTypeName = tn + "x";
         Assert.True(S.UpdateWordGroupType(type));
         Assert.Equal(tn + "x", S.GetWordGroupTypeById(type.WordGroupTypeId).WordGroupTypeName);
 
-        var filter = new WordGroupFilter { WordGroupTypeId = type.WordGroupTypeId, WordGroupContent = U("wg"), Meaning = "m" };
+        var filter = new WordGroupFilter { WordGroupTypeId = type.WordGroupTypeId, WordGroupContent = Unique("wg"), Meaning = "m" };
         PageInfo info;
-        Assert.Empty(S.GetWordGroupByStringConditionEx(out info, filter, P(24)));
+        Assert.Empty(S.GetWordGroupByStringConditionEx(out info, filter, Page(24)));
         int id = S.AddWordGroup(new WordGroup { WordGroupTypeId = type.WordGroupTypeId, WordGroupContent = filter.WordGroupContent, WordGroupMeaning = "m" });
-        Assert.Equal(id, Assert.Single(S.GetWordGroupByStringConditionEx(out info, filter, P(24))).WordGroupId);
+        Assert.Equal(id, Assert.Single(S.GetWordGroupByStringConditionEx(out info, filter, Page(24))).WordGroupId);
         var g = S.GetWordGroupById(id);
         g.WordGroupMeaning = "m2";
         Assert.True(S.UpdateWordGroup(g));
@@ -102,18 +92,18 @@ public class Area4Tests
     [Fact]
     public void J37_TopicWords()
     {
-        string tn = U("twt");
+        string tn = Unique("twt");
         Assert.True(S.InsertTopicWordType(new TopicWordType { TopicWordTypeName = tn }));
         var type = S.GetTopicWordType().Single(t => t.TopicWordTypeName == tn);
         type.TopicWordTypeName = tn + "x";
         Assert.True(S.UpdateTopicWordType(type));
         Assert.Equal(tn + "x", S.GetTopicWordTypeById(type.TopicWordTypeId).TopicWordTypeName);
 
-        var filter = new TopicWordFilter { TopicId = type.TopicWordTypeId, TopicWordContent = U("tw"), Meaning = "m" };
+        var filter = new TopicWordFilter { TopicId = type.TopicWordTypeId, TopicWordContent = Unique("tw"), Meaning = "m" };
         PageInfo info;
-        Assert.Empty(S.GetTopicWordByStringConditionEx(out info, filter, P(24)));
+        Assert.Empty(S.GetTopicWordByStringConditionEx(out info, filter, Page(24)));
         Assert.True(S.AddTopicWord(new TopicWord { TopicWordTypeId = type.TopicWordTypeId, TopicWordContent = filter.TopicWordContent, TopicWordMeaning = "m" }));
-        var row = Assert.Single(S.GetTopicWordByStringConditionEx(out info, filter, P(24)));
+        var row = Assert.Single(S.GetTopicWordByStringConditionEx(out info, filter, Page(24)));
         var word = S.GetTopicWordById(row.TopicWordId);
         word.TopicWordMeaning = "m2";
         Assert.True(S.UpdateTopicWord(word));
@@ -126,17 +116,17 @@ public class Area4Tests
     [Fact]
     public void J38_Clauses()
     {
-        string tn = U("ct");
+        string tn = Unique("ct");
         Assert.True(S.InsertClauseSentType(new ClauseSentType { ClauseTypeName = tn }));
         PageInfo info;
-        var type = Assert.Single(S.getClauseSentTypeByPage(out info, new ClauseSentTypeFilter { WordKey = tn }, P(17)));
+        var type = Assert.Single(S.getClauseSentTypeByPage(out info, new ClauseSentTypeFilter { WordKey = tn }, Page(17)));
         type.ClauseTypeName = tn + "x";
         Assert.True(S.UpdateClauseSentType(type));
         Assert.Single(S.GetClauseSentTypeByWord(tn + "x"));
 
-        string w = U("cw");
+        string w = Unique("cw");
         Assert.True(S.AddClauseSentWord(new ClauseSentWord { ClauseTypeId = type.ClauseTypeId, ClauseSentWordText = w }));
-        var word = Assert.Single(S.getClauseSentWordByPage(out info, new ClauseSentWordFilter { WordKey = w, CmbLevel = type.ClauseTypeId }, P(17)));
+        var word = Assert.Single(S.getClauseSentWordByPage(out info, new ClauseSentWordFilter { WordKey = w, CmbLevel = type.ClauseTypeId }, Page(17)));
         Assert.True(S.AddClauseExample(new ClauseExample { ClauseSentWordId = word.ClauseSentWordId, ClauseExampleText = "e1" }));
         var example = S.GetAllClauseExample().Single(e => e.ClauseSentWordId == word.ClauseSentWordId);
         example.ClauseExampleText = "e2";
@@ -152,13 +142,13 @@ public class Area4Tests
     [Fact]
     public void J39_Conjunctions()
     {
-        string tn = U("jt");
+        string tn = Unique("jt");
         Assert.True(S.InsertWordConjunctionType(new WordConjunctionType { ConjunctionTypeName = tn }));
         var type = Assert.Single(S.GetAllWordconjunctionTypeByWord(tn));
-        string w = U("j");
+        string w = Unique("j");
         Assert.True(S.AddWordConjunction(new WordConjunction { ConjunctionTypeId = type.ConjunctionTypeId, ConjunctionWord = w, Meaning = "m" }));
         PageInfo info;
-        var c = Assert.Single(S.getWordConjunctionByPage(out info, new WordConjunctionFilter { WordKey = w, CmbLevel = type.ConjunctionTypeId }, P(17)));
+        var c = Assert.Single(S.getWordConjunctionByPage(out info, new WordConjunctionFilter { WordKey = w, CmbLevel = type.ConjunctionTypeId }, Page(17)));
         c.ConjunctionWord = w + "x";
         Assert.True(S.UpdateWordConjunction(c));
         Assert.Equal(w + "x", Assert.Single(S.GetWordConjunctionByWordAndLevel(w, type.ConjunctionTypeId)).ConjunctionWord);
@@ -171,16 +161,16 @@ public class Area4Tests
     [Fact]
     public void J40_SentPatterns()
     {
-        string cn = U("pc");
+        string cn = Unique("pc");
         Assert.True(S.InsertSentPatternCategory(new SentPatternCategory { SentPatternCategoryName = cn }));
         var cat = S.GetSentPatternCategory().Single(c => c.SentPatternCategoryName == cn);
         cat.SentPatternCategoryName = cn + "x";
         Assert.True(S.UpdateSentPatternCategory(cat));
         Assert.Contains(S.GetSentPatternCategory(), c => c.SentPatternCategoryName == cn + "x");
 
-        string content = U("sp");
+        string content = Unique("sp");
         Assert.True(S.AddSentPattern(new SentPattern { SentPatternCategoryID = cat.SentPatternCategoryID, SentPatternContent = content, Meaning = "m" }));
-        var pattern = Assert.Single(S.GetSentPatternByStringConditionEx(content, "").Where(p => p.SentPatternCategoryID == cat.SentPatternCategoryID));
+        var pattern = Assert.Single(S.GetSentPatternByStringConditionEx(content, ""), p => p.SentPatternCategoryID == cat.SentPatternCategoryID);
         Assert.Single(S.GetSentPatternByStringCondition(content, "m"));
         Assert.True(S.AddPatternSent(new PatternSent { SentPatternID = pattern.SentPatternID, Sent = content + " s1", Meaning = "m" }));
         var sent = Assert.Single(S.GetPatternSent(pattern.SentPatternID));
@@ -197,15 +187,15 @@ public class Area4Tests
     [Fact]
     public void J41_Proverbs()
     {
-        string tn = U("pt");
+        string tn = Unique("pt");
         Assert.True(S.InsertProverbType(new ProverbType { ProverbTypeName = tn }));
         var type = Assert.Single(S.GetAllProverbTypeByWord(tn));
         type.ProverbTypeName = tn + "x";
         Assert.True(S.UpdateProverbType(type));
-        string content = U("p");
+        string content = Unique("p");
         Assert.True(S.AddProverb(new Proverb { ProverbTypeId = type.ProverbTypeId, ProverbContent = content, ProverbSource = "src" }));
         PageInfo info;
-        var proverb = Assert.Single(S.GetProverbByPage(out info, new ProverbFilter { content = content, meaning = "", cmbLevel = type.ProverbTypeId }, P(17)));
+        var proverb = Assert.Single(S.GetProverbByPage(out info, new ProverbFilter { content = content, meaning = "", cmbLevel = type.ProverbTypeId }, Page(17)));
         proverb.ProverbSource = "src2";
         Assert.True(S.UpdateProverb(proverb));
         Assert.Equal("src2", Assert.Single(S.GetProverbByStringCondition(content, "")).ProverbSource);
@@ -217,11 +207,11 @@ public class Area4Tests
     [Fact]
     public void J42_ModelTexts()
     {
-        var theme = Row(new Theme { ThemeName = U("th") });
-        string content = U("mt");
+        var theme = fx.Add(new Theme { ThemeName = Unique("th") });
+        string content = Unique("mt");
         Assert.True(S.InsertWriteModel(new WriteModel { ThemeID = theme.ThemeId, ModelContent = content, ModelMeaning = "m" }));
         PageInfo info;
-        var model = Assert.Single(S.getWriteModelByPageOrCategoryID(out info, new WriteModelFilter { themeId = theme.ThemeId, content = "", meaning = "" }, P(17)));
+        var model = Assert.Single(S.getWriteModelByPageOrCategoryID(out info, new WriteModelFilter { themeId = theme.ThemeId, content = "", meaning = "" }, Page(17)));
         Assert.Contains(S.GetAllThemeByWriteModel(), t => t.ThemeId == theme.ThemeId);
         model.ModelMeaning = "m2";
         Assert.True(S.UpdateWriteModel(model));
@@ -234,11 +224,11 @@ public class Area4Tests
     [Fact]
     public void J43_Essays()
     {
-        var theme = Row(new Theme { ThemeName = U("th") });
-        string title = U("e");
+        var theme = fx.Add(new Theme { ThemeName = Unique("th") });
+        string title = Unique("e");
         Assert.True(S.AddEssay(new Essay { ThemeId = theme.ThemeId, EssayEngTitle = title, EssayEngContent = "text", EssayChnTitle = "c" }));
         PageInfo info;
-        var row = Assert.Single(S.getEssayEntityByPageManage(out info, new EssayFilter { ETitle = title, CTitle = "", ThemeId = theme.ThemeId }, P(22)));
+        var row = Assert.Single(S.getEssayEntityByPageManage(out info, new EssayFilter { ETitle = title, CTitle = "", ThemeId = theme.ThemeId }, Page(22)));
         var essay = S.GetEssayByEssayId(row.EssayId);
         essay.EssayEngContent = "text2";
         Assert.True(S.UpdateEssay(essay));
@@ -252,14 +242,14 @@ public class Area4Tests
     [Fact]
     public void J44_ExamQuestions()
     {
-        var at = Row(new ArticleType { ArticleTypeName = U("at") });
-        string title = U("q");
+        var at = fx.Add(new ArticleType { ArticleTypeName = Unique("at") });
+        string title = Unique("q");
         int id = S.AddExamQuestionEx(new ExamQuestion { ArticleTypeID = at.ArticleTypeID, ExamTitle = title, ExamWordNum = 120 });
         Assert.True(id > 0);
-        var s1 = Row(new ExamQuestionSection { ExamQuestionId = id, SectionContent = "a" });
-        var s2 = Row(new ExamQuestionSection { ExamQuestionId = id, SectionContent = "b" });
+        var s1 = fx.Add(new ExamQuestionSection { ExamQuestionId = id, SectionContent = "a" });
+        var s2 = fx.Add(new ExamQuestionSection { ExamQuestionId = id, SectionContent = "b" });
         PageInfo info;
-        var row = Assert.Single(S.getExamQuestionEntityByPage(out info, title, at.ArticleTypeID, P(20)));
+        var row = Assert.Single(S.getExamQuestionEntityByPage(out info, title, at.ArticleTypeID, Page(20)));
         Assert.Equal(at.ArticleTypeName, row.ArticleTypeName);
         Assert.Equal(new[] { s1.SectionId, s2.SectionId }, row.SectionId.OrderBy(x => x));
 
@@ -269,7 +259,7 @@ public class Area4Tests
         Assert.True(S.DeleteExamQuestionSectionByList(row.SectionId.ToArray()));
         q.ExamWordNum = 150;
         Assert.True(S.UpdateExamQuestion(q));
-        Assert.Empty(Assert.Single(S.getExamQuestionEntityByPage(out info, title, 0, P(20))).SectionId);
+        Assert.Empty(Assert.Single(S.getExamQuestionEntityByPage(out info, title, 0, Page(20))).SectionId);
         var exported = Assert.Single(S.GetExamQuestionByFilter(title, at.ArticleTypeID));
         Assert.Equal(150, exported.ExamWordNum);
         Assert.Equal(at.ArticleTypeName, S.GetArticleTypeNameById(exported.ArticleTypeID.Value));
@@ -281,31 +271,31 @@ public class Area4Tests
     [Fact]
     public void J45_WriteSkills()
     {
-        string title = U("ws");
+        string title = Unique("ws");
         Assert.True(S.AddWriteSkill(new WriteSkill { WriteSkillTitle = title, WriteSkillContent = "c" }));
         PageInfo info;
-        var skill = Assert.Single(S.getWriteSkillByPage(out info, new WriteSkillFilter { Title = title, content = "" }, P(17)));
+        var skill = Assert.Single(S.getWriteSkillByPage(out info, new WriteSkillFilter { Title = title, content = "" }, Page(17)));
         skill.WriteSkillContent = "c2";
         Assert.True(S.UpdateWriteSkill(skill));
         Assert.Contains(S.GetAllWriteSkill(), k => k.WriteSkillID == skill.WriteSkillID && k.WriteSkillContent == "c2");
         Assert.True(S.DeleteWriteSkill(skill.WriteSkillID));
-        Assert.Empty(S.getWriteSkillByPage(out info, new WriteSkillFilter { Title = title, content = "" }, P(17)));
+        Assert.Empty(S.getWriteSkillByPage(out info, new WriteSkillFilter { Title = title, content = "" }, Page(17)));
     }
 
     // J46: WriteFormatManage pages by content and description, exports with the article type's name; AddWriteFormat.
     [Fact]
     public void J46_WriteFormats()
     {
-        var at = Row(new ArticleType { ArticleTypeName = U("at") });
-        string content = U("wf");
+        var at = fx.Add(new ArticleType { ArticleTypeName = Unique("at") });
+        string content = Unique("wf");
         Assert.True(S.AddWriteFormat(new WriteFormat { ArticleTypeID = at.ArticleTypeID, WriteFormatContent = content, WriteFormatDesc = "d" }));
         PageInfo info;
-        var row = Assert.Single(S.getWriteFormatEntityByPage(out info, new WriteFormatFilter { content = content, desc = "d" }, P(17)));
+        var row = Assert.Single(S.getWriteFormatEntityByPage(out info, new WriteFormatFilter { content = content, desc = "d" }, Page(17)));
         var format = Assert.Single(S.GetWriteFormatByStringCondition(content, ""));
         Assert.Equal(row.WriteFormatId, format.WriteFormatID);
         format.WriteFormatDesc = "d2";
         Assert.True(S.UpdateWriteFormat(format));
-        Assert.Empty(S.getWriteFormatEntityByPage(out info, new WriteFormatFilter { content = content, desc = "d " }, P(17)));
+        Assert.Empty(S.getWriteFormatEntityByPage(out info, new WriteFormatFilter { content = content, desc = "d " }, Page(17)));
         Assert.Equal(at.ArticleTypeName, S.GetArticleTypeNameById(Assert.Single(S.GetWriteFormatByStringCondition(content, "d2")).ArticleTypeID.Value));
         Assert.True(S.DeleteWriteFormat(format.WriteFormatID));
     }
@@ -314,13 +304,13 @@ public class Area4Tests
     [Fact]
     public void J47_WriteKnowledge()
     {
-        string title = U("wk");
+        string title = Unique("wk");
         Assert.True(S.AddWriteKnowledge(new WriteKnowledge { WriteKnowledgeTitle = title, WriteKnowledgeContent = "c" }));
         PageInfo info;
-        var k = Assert.Single(S.getWriteKnowledgeByPage(out info, new WriteKnowledgeFilter { title = title, content = "" }, P(17)));
+        var k = Assert.Single(S.getWriteKnowledgeByPage(out info, new WriteKnowledgeFilter { title = title, content = "" }, Page(17)));
         k.WriteKnowledgeContent = "c2";
         Assert.True(S.UpdateWriteKnowledge(k));
-        Assert.Single(S.getWriteKnowledgeByPage(out info, new WriteKnowledgeFilter { title = title, content = "c2" }, P(17)));
+        Assert.Single(S.getWriteKnowledgeByPage(out info, new WriteKnowledgeFilter { title = title, content = "c2" }, Page(17)));
         Assert.True(S.DeleteWriteKnowledge(k.WriteKnowledgeID));
         Assert.DoesNotContain(S.GetAllWriteKnowledge(), x => x.WriteKnowledgeID == k.WriteKnowledgeID);
     }
@@ -330,19 +320,19 @@ public class Area4Tests
     [Fact]
     public void Paging_CountsRoundsAndClampsThePage()
     {
-        string t = U("pg");
+        string t = Unique("pg");
         for (int i = 0; i < 5; i++) Assert.True(S.AddWriteKnowledge(new WriteKnowledge { WriteKnowledgeTitle = t + i }));
         var f = new WriteKnowledgeFilter { title = t, content = "" };
         PageInfo info;
-        var first = S.getWriteKnowledgeByPage(out info, f, P(2));
+        var first = S.getWriteKnowledgeByPage(out info, f, Page(2));
         Assert.Equal(new[] { 2, 5, 3, 0 }, new[] { first.Length, info.AllNum, info.PageNum, info.CurrentPage });
-        var last = S.getWriteKnowledgeByPage(out info, f, P(2, 7));
+        var last = S.getWriteKnowledgeByPage(out info, f, Page(2, 7));
         Assert.Equal(new[] { 1, 2 }, new[] { last.Length, info.CurrentPage });
-        var rows = first.Concat(S.getWriteKnowledgeByPage(out info, f, P(2, 1))).Concat(last).Select(k => k.WriteKnowledgeTitle);
+        var rows = first.Concat(S.getWriteKnowledgeByPage(out info, f, Page(2, 1))).Concat(last).Select(k => k.WriteKnowledgeTitle);
         Assert.Equal(Enumerable.Range(0, 5).Select(i => t + i), rows.OrderBy(x => x));
-        S.getWriteKnowledgeByPage(out info, f, P(2, -1));
+        S.getWriteKnowledgeByPage(out info, f, Page(2, -1));
         Assert.Equal(0, info.CurrentPage);
-        Assert.Empty(S.getWriteKnowledgeByPage(out info, new WriteKnowledgeFilter { title = U("none"), content = "" }, P(2)));
+        Assert.Empty(S.getWriteKnowledgeByPage(out info, new WriteKnowledgeFilter { title = Unique("none"), content = "" }, Page(2)));
         Assert.Equal(new[] { 0, 1, 0 }, new[] { info.AllNum, info.PageNum, info.CurrentPage });
         foreach (var k in first.Concat(last)) S.DeleteWriteKnowledge(k.WriteKnowledgeID);
     }
@@ -352,38 +342,38 @@ public class Area4Tests
     [Fact]
     public void Search_MatchesTextAndLevel()
     {
-        var a = Row(new Category { CategoryName = U("c") });
-        var b = Row(new Category { CategoryName = U("c") });
-        string w = U("lv");
+        var a = fx.MakeCategory();
+        var b = fx.MakeCategory();
+        string w = Unique("lv");
         int id = S.InsertWordDict(new WordDict { Word = w, CategoryID = a.CategoryID });
         PageInfo info;
-        Assert.Empty(S.getVocabularyManageByPage(out info, new WordDictFilter { WordKey = w, CmbLevel = b.CategoryID }, P(16)));
+        Assert.Empty(S.getVocabularyManageByPage(out info, new WordDictFilter { WordKey = w, CmbLevel = b.CategoryID }, Page(16)));
         Assert.Single(S.GetVocabularyByWordAndLevel(w.Substring(3), a.CategoryID));
         S.DeleteWordDict(id);
 
-        var theme = Row(new Theme { ThemeName = U("th") });
-        string mc = U("mc");
+        var theme = fx.Add(new Theme { ThemeName = Unique("th") });
+        string mc = Unique("mc");
         Assert.True(S.InsertWriteModel(new WriteModel { ThemeID = theme.ThemeId, ModelContent = mc, ModelMeaning = "mm" }));
-        var model = Assert.Single(S.getWriteModelByPageOrCategoryID(out info, new WriteModelFilter { themeId = 0, content = mc, meaning = "" }, P(17)));
-        Assert.Empty(S.getWriteModelByPageOrCategoryID(out info, new WriteModelFilter { themeId = theme.ThemeId, content = mc, meaning = "zz" }, P(17)));
+        var model = Assert.Single(S.getWriteModelByPageOrCategoryID(out info, new WriteModelFilter { themeId = 0, content = mc, meaning = "" }, Page(17)));
+        Assert.Empty(S.getWriteModelByPageOrCategoryID(out info, new WriteModelFilter { themeId = theme.ThemeId, content = mc, meaning = "zz" }, Page(17)));
         S.DeleteWriteModel(model.WriteModelID);
 
-        string pn = U("pt");
+        string pn = Unique("pt");
         Assert.True(S.InsertProverbType(new ProverbType { ProverbTypeName = pn }));
         var pt = S.GetAllProverbType().Single(t => t.ProverbTypeName == pn);
-        string pc = U("pv");
+        string pc = Unique("pv");
         Assert.True(S.AddProverb(new Proverb { ProverbTypeId = pt.ProverbTypeId, ProverbContent = pc }));
         var proverb = Assert.Single(S.GetProverbByStringCondition1("", "", pt.ProverbTypeId));
-        Assert.Empty(S.GetProverbByPage(out info, new ProverbFilter { content = pc, meaning = "", cmbLevel = pt.ProverbTypeId + 1 }, P(17)));
+        Assert.Empty(S.GetProverbByPage(out info, new ProverbFilter { content = pc, meaning = "", cmbLevel = pt.ProverbTypeId + 1 }, Page(17)));
         S.DelProverb(proverb.ProverbID);
         S.DeleteProverbType(pt.ProverbTypeId);
 
-        var at = Row(new ArticleType { ArticleTypeName = U("at") });
-        var other = Row(new ArticleType { ArticleTypeName = U("at") });
-        string title = U("q");
+        var at = fx.Add(new ArticleType { ArticleTypeName = Unique("at") });
+        var other = fx.Add(new ArticleType { ArticleTypeName = Unique("at") });
+        string title = Unique("q");
         int q = S.AddExamQuestionEx(new ExamQuestion { ArticleTypeID = at.ArticleTypeID, ExamTitle = title });
         Assert.Empty(S.GetExamQuestionByFilter(title, other.ArticleTypeID));
-        Assert.Single(S.getExamQuestionEntityByPage(out info, title.Substring(2), 0, P(20)));
+        Assert.Single(S.getExamQuestionEntityByPage(out info, title.Substring(2), 0, Page(20)));
         S.DeleteExamQuestion(q);
     }
 
@@ -392,23 +382,23 @@ public class Area4Tests
     [Fact]
     public void ByWord_Lookups()
     {
-        var level = Row(new Category { CategoryName = U("c") });
-        string w = U("bw");
+        var level = fx.MakeCategory();
+        string w = Unique("bw");
         int id = S.InsertWordDict(new WordDict { Word = w, CategoryID = level.CategoryID });
         Assert.Contains(S.GetWordDict(w.Substring(0, 6)), d => d.WordDictID == id);
         Assert.Empty(S.GetWordDict(w.Substring(2)));
         S.DeleteWordDict(id);
 
-        string tn = U("jt");
+        string tn = Unique("jt");
         Assert.True(S.InsertWordConjunctionType(new WordConjunctionType { ConjunctionTypeName = tn }));
         var type = Assert.Single(S.GetAllWordconjunctionTypeByWord(tn));
-        Assert.True(S.AddWordConjunction(new WordConjunction { ConjunctionTypeId = type.ConjunctionTypeId, ConjunctionWord = U("j") }));
+        Assert.True(S.AddWordConjunction(new WordConjunction { ConjunctionTypeId = type.ConjunctionTypeId, ConjunctionWord = Unique("j") }));
         var c = Assert.Single(S.GetWordConjunctionByWord(tn));
         Assert.Equal(type.ConjunctionTypeId, c.ConjunctionTypeId);
         S.DeleteWordConjunction(c.ConjunctionId);
         S.DeleteWordConjunctionType(type.ConjunctionTypeId);
 
-        string pn = U("pt");
+        string pn = Unique("pt");
         Assert.True(S.InsertProverbType(new ProverbType { ProverbTypeName = pn }));
         var pt = Assert.Single(S.GetAllProverbTypeByWord(pn));
         Assert.Contains(S.GetAllProverbTypeByWord(""), t => t.ProverbTypeId == pt.ProverbTypeId);
@@ -419,10 +409,10 @@ public class Area4Tests
     [Fact]
     public void TypeDelete_RefusedWhileEntriesRemain()
     {
-        string tn = U("pt");
+        string tn = Unique("pt");
         Assert.True(S.InsertProverbType(new ProverbType { ProverbTypeName = tn }));
         var type = Assert.Single(S.GetAllProverbTypeByWord(tn));
-        Assert.True(S.AddProverb(new Proverb { ProverbTypeId = type.ProverbTypeId, ProverbContent = U("p") }));
+        Assert.True(S.AddProverb(new Proverb { ProverbTypeId = type.ProverbTypeId, ProverbContent = Unique("p") }));
         Assert.False(S.DeleteProverbType(type.ProverbTypeId));
         Assert.Single(S.GetAllProverbTypeByWord(tn));
         Assert.True(S.DelProverb(Assert.Single(S.GetProverbByStringCondition1("", "", type.ProverbTypeId)).ProverbID));

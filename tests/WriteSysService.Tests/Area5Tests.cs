@@ -85,7 +85,7 @@ public class Area5Tests
     public void FunctionalTopics()
     {
         string name = ServiceFixture.Unique("topic"), word = ServiceFixture.Unique("w");
-        using (var db = fx.Db()) { db.AddToWordDict(new WordDict { Word = word, Meaning = "meaning of " + word, CategoryID = 0 }); db.SaveChanges(); }
+        fx.Add(new WordDict { Word = word, Meaning = "meaning of " + word, CategoryID = 0 });
         Assert.True(fx.Service.InsertFunTheme(new FunTheme { ThemeText = name }));
         FunTheme topic = fx.Service.GetAllFunTheme().Single(t => t.ThemeText == name);
         Assert.True(fx.Service.InsertFunThemeType(new ThemeType { ThemeId = topic.ThemeId, ThemeTypeText = "type" }));
@@ -146,19 +146,13 @@ public class Area5Tests
     [Fact]
     public void FunctionWordKeepsItsSubTypes()
     {
-        var type = new FunctionType { FunctionTypeText = ServiceFixture.Unique("type") };
-        using (var db = fx.Db()) { db.AddToFunctionType(type); db.SaveChanges(); }
+        var type = fx.Add(new FunctionType { FunctionTypeText = ServiceFixture.Unique("type") });
         var word = new FunctionWord { FunctionTypeId = type.FunctionTypeId, FunctionWordText = "greet" };
         word.FunctionWordType.Add(new FunctionWordType { FunctionWordTypeText = "hail", FunctionWordTypeName = 0 });
         word.FunctionWordType.Add(new FunctionWordType { FunctionWordTypeText = "snub", FunctionWordTypeName = 1 });
         Assert.True(fx.Service.InsertFunctionWord(word));
         FunctionWord stored = Assert.Single(fx.Service.GetFunctionWordByFunctionTypeId(type.FunctionTypeId));
         Assert.Equal(2, fx.Service.GetFunctionWordTypeByWordId(stored.FunctionWordId).Length);
-    }
-
-    private int NewTeacher()
-    {
-        using (var db = fx.Db()) { var t = new Teacher { SysUserName = ServiceFixture.Unique("tea") }; db.AddToTeacher(t); db.SaveChanges(); return t.SysUserID; }
     }
 
     private CourseWare NewCourseWare(int tea, int fileType, int? courseType, string title)
@@ -171,9 +165,9 @@ public class Area5Tests
     [Fact]
     public void Courseware()
     {
-        int tea = NewTeacher();
+        int tea = fx.MakeTeacher().SysUserID;
         string ext = ServiceFixture.Unique(".d");
-        using (var db = fx.Db()) { db.AddToFileType(new FileType { FileTypeName = ext }); db.SaveChanges(); }
+        fx.Add(new FileType { FileTypeName = ext });
         FileType ft = fx.Service.GetAllFileType().Single(f => f.FileTypeName == ext);
         Assert.True(fx.Service.AddCourseType(new CourseWareType { SysUserID = tea, CourseTypeName = "lessons" }));
         CourseWareType ct = Assert.Single(fx.Service.GetAllCourseTypeByTea(tea));
@@ -205,9 +199,8 @@ public class Area5Tests
     [Fact]
     public void CoursewareTypeDelete()
     {
-        int tea = NewTeacher(), other = NewTeacher();
-        int ft;
-        using (var db = fx.Db()) { var f = new FileType { FileTypeName = ServiceFixture.Unique(".p") }; db.AddToFileType(f); db.SaveChanges(); ft = f.FileTypeId; }
+        int tea = fx.MakeTeacher().SysUserID, other = fx.MakeTeacher().SysUserID;
+        int ft = fx.Add(new FileType { FileTypeName = ServiceFixture.Unique(".p") }).FileTypeId;
         Assert.True(fx.Service.AddCourseType(new CourseWareType { SysUserID = tea, CourseTypeName = "t" }));
         int ct = Assert.Single(fx.Service.GetAllCourseTypeByTea(tea)).CourseTypeID;
         foreach (var t in new[] { "a", "b", "c" }) Assert.True(fx.Service.AddCourseWare(NewCourseWare(tea, ft, ct, t)));

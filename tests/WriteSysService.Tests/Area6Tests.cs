@@ -3,6 +3,7 @@ using System.Linq;
 using WriteSysEntity.DB;
 using WriteSysUtil;
 using Xunit;
+using static ServiceFixture;
 
 // Area 6 (J53-J60): questions, blog, forum, chat, classes, weekly reports, norms, notices.
 [Collection("service")]
@@ -14,35 +15,19 @@ public class Area6Tests
         this.fx = fx;
     }
 
-    private static PageInfo Page(int size, int current) { return new PageInfo { PageSize = size, CurrentPage = current }; }
-
     /// <summary>A teacher teaching a class of one student (names are unique).</summary>
     private Tuple<Teacher, ClassSet, Student> School()
     {
-        using (var db = fx.Db())
-        {
-            var tea = new Teacher { SysUserName = ServiceFixture.Unique("t"), RealName = ServiceFixture.Unique("Tea") };
-            var cls = new ClassSet { ClassName = ServiceFixture.Unique("c") };
-            db.AddToTeacher(tea);
-            db.AddToClassSet(cls);
-            db.SaveChanges();
-            var stu = new Student { SysUserName = ServiceFixture.Unique("s"), RealName = ServiceFixture.Unique("Stu"), ClassSetID = cls.ClassSetID };
-            db.AddToStudent(stu);
-            db.AddToTeachClass(new TeachClass { ClassSetID = cls.ClassSetID, SysUserID = tea.SysUserID });
-            db.SaveChanges();
-            return Tuple.Create(tea, cls, stu);
-        }
+        Teacher tea = fx.MakeTeacher();
+        ClassSet cls = fx.MakeClass();
+        Student stu = fx.MakeStudent(cls.ClassSetID);
+        fx.Add(new TeachClass { ClassSetID = cls.ClassSetID, SysUserID = tea.SysUserID });
+        return Tuple.Create(tea, cls, stu);
     }
 
     private int Ask(int stuId, string text, string answer = null, int share = 0)
     {
-        using (var db = fx.Db())
-        {
-            var q = new Question { Stu_SysUserID = stuId, QuestionContent = text, QuestionTime = DateTime.Now, Answer = answer, ShareStatus = share };
-            db.AddToQuestion(q);
-            db.SaveChanges();
-            return q.QuestionID;
-        }
+        return fx.Add(new Question { Stu_SysUserID = stuId, QuestionContent = text, QuestionTime = DateTime.Now, Answer = answer, ShareStatus = share }).QuestionID;
     }
 
     // J53: the teacher's students' unanswered question is answered, shared, then deleted.
@@ -91,20 +76,14 @@ public class Area6Tests
 
     private BlogCategory BlogCategory(int teaId)
     {
-        using (var db = fx.Db())
-        {
-            var c = new BlogCategory { CategoryName = ServiceFixture.Unique("cat"), RoleId = 2, SysUserId = teaId, CreateDate = DateTime.Now };
-            db.AddToBlogCategory(c);
-            db.SaveChanges();
-            return c;
-        }
+        return fx.Add(new BlogCategory { CategoryName = ServiceFixture.Unique("cat"), RoleId = 2, SysUserId = teaId, CreateDate = DateTime.Now });
     }
 
     // J54: a teacher writes a blog; another teacher follows, reads and replies; the writer deletes it.
     [Fact]
     public void Blog()
     {
-        Teacher writer = School().Item1, reader = School().Item1;
+        Teacher writer = fx.MakeTeacher(), reader = fx.MakeTeacher();
         BlogCategory cat = BlogCategory(writer.SysUserID);
         Assert.Equal(cat.BlogCategoryId, fx.Service.GetBlogCategory(new BlogCategoryFilter { UserId = writer.SysUserID, RoleId = 2 }).Single().BlogCategoryId);
         string title = ServiceFixture.Unique("post");
@@ -132,7 +111,7 @@ public class Area6Tests
     [Fact]
     public void BlogRepliesOldestFirst()
     {
-        int tea = School().Item1.SysUserID;
+        int tea = fx.MakeTeacher().SysUserID;
         long blogId;
         using (var db = fx.Db())
         {
@@ -151,7 +130,7 @@ public class Area6Tests
     [Fact]
     public void Forum()
     {
-        Teacher tea = School().Item1;
+        Teacher tea = fx.MakeTeacher();
         string name = ServiceFixture.Unique("board");
         Assert.True(fx.Service.Insertblock(new block { block_name = name, block_Visible = "1", RoleId = 2, SysUserId = tea.SysUserID }));
         var mine = new BlockFilter { roleid = 2, userid = tea.SysUserID, isVisible = "", block_name = name };
@@ -189,7 +168,7 @@ public class Area6Tests
     [Fact]
     public void TitlesByKind()
     {
-        int a = School().Item1.SysUserID, b = School().Item1.SysUserID;
+        int a = fx.MakeTeacher().SysUserID, b = fx.MakeTeacher().SysUserID;
         long k1, k2;
         using (var db = fx.Db())
         {
@@ -247,7 +226,7 @@ public class Area6Tests
         int cls = s.Item2.ClassSetID;
         int tea = fx.Service.InsertChat(new Chat { ClassSetId = cls, RoleId = 2, UserId = s.Item1.SysUserID, IsChatInRoom = 1 });
         int stu = fx.Service.InsertChat(new Chat { ClassSetId = cls, RoleId = 1, UserId = s.Item3.SysUserID, IsChatInRoom = 1 });
-        int other = fx.Service.InsertChat(new Chat { ClassSetId = cls, RoleId = 2, UserId = School().Item1.SysUserID, IsChatInRoom = 1 });
+        int other = fx.Service.InsertChat(new Chat { ClassSetId = cls, RoleId = 2, UserId = fx.MakeTeacher().SysUserID, IsChatInRoom = 1 });
         fx.Service.InsertChatMsg(new ChatMsg { SenterId = stu, ReperId = other, ChatMsgContent = "not for tea", IsPublic = 0 });
         fx.Service.InsertChatMsg(new ChatMsg { SenterId = tea, ReperId = stu, ChatMsgContent = "from tea", IsPublic = 0 });
         var msgs = fx.Service.getChatMsgByChatFilter(new ChatFilter { isPublic = 0, roleId = 2, userId = s.Item1.SysUserID, classId = cls });
@@ -259,12 +238,12 @@ public class Area6Tests
     [Fact]
     public void TeacherClasses()
     {
-        Teacher tea = School().Item1;
+        Teacher tea = fx.MakeTeacher();
         string name = ServiceFixture.Unique("class");
         Assert.Empty(fx.Service.GetTeachClassByTeaIdByClassName(tea.SysUserID, name));
-        using (var db = fx.Db()) { db.AddToClassSet(new ClassSet { ClassName = name, ClassDes = "d" }); db.SaveChanges(); }
+        fx.Add(new ClassSet { ClassName = name, ClassDes = "d" });
         ClassSet cls = fx.Service.GetClassSetBySetName(name);
-        using (var db = fx.Db()) { db.AddToTeachClass(new TeachClass { ClassSetID = cls.ClassSetID, SysUserID = tea.SysUserID }); db.SaveChanges(); }
+        fx.Add(new TeachClass { ClassSetID = cls.ClassSetID, SysUserID = tea.SysUserID });
         Assert.Single(fx.Service.GetTeachClassByTeaIdByClassName(tea.SysUserID, name));
         ClassInfoEntity info = fx.Service.GetClassInfoByTeaID(tea.SysUserID).Single(c => c.ClassSetId == cls.ClassSetID);
         Assert.Equal(new[] { name, "d", tea.RealName }, new[] { info.ClassName, info.ClassDes, info.UserName });
@@ -274,7 +253,7 @@ public class Area6Tests
     [Fact]
     public void WeeklyReport()
     {
-        int tea = School().Item1.SysUserID;
+        int tea = fx.MakeTeacher().SysUserID;
         DateTime start = new DateTime(2024, 3, 4), end = start.AddDays(6);
         Assert.Empty(fx.Service.GetWeeklyByTeaIdByDate(tea, start, end));
         Assert.True(fx.Service.InsertWeeklys(new Weeklys { WeeklyTitle = "w", WeeklyContent = "c", WeeklyUserId = tea, WeeklyStartDate = start, WeeklyEndDate = end, NowDate = DateTime.Now }));
@@ -290,7 +269,7 @@ public class Area6Tests
     [Fact]
     public void WeeklyByTeacherAndWeek()
     {
-        int tea = School().Item1.SysUserID, other = School().Item1.SysUserID;
+        int tea = fx.MakeTeacher().SysUserID, other = fx.MakeTeacher().SysUserID;
         DateTime start = new DateTime(2024, 3, 11);
         using (var db = fx.Db())
         {
@@ -302,22 +281,11 @@ public class Area6Tests
         Assert.Equal("this", fx.Service.GetWeeklyByTeaIdByDate(tea, start, start.AddDays(6)).Single().WeeklyTitle);
     }
 
-    private int Category()
-    {
-        using (var db = fx.Db())
-        {
-            var c = new Category { CategoryName = ServiceFixture.Unique("cat") };
-            db.AddToCategory(c);
-            db.SaveChanges();
-            return c.CategoryID;
-        }
-    }
-
     // J59: a teacher's norm for a category is added the first time and changed after; other categories and teachers keep theirs.
     [Fact]
     public void ExerNorms()
     {
-        int tea = School().Item1.SysUserID, other = School().Item1.SysUserID, cat = Category(), cat2 = Category();
+        int tea = fx.MakeTeacher().SysUserID, other = fx.MakeTeacher().SysUserID, cat = fx.MakeCategory().CategoryID, cat2 = fx.MakeCategory().CategoryID;
         Assert.Empty(fx.Service.GetExerNormByCategoryIDOrSysUserId(cat, tea));
         Assert.True(fx.Service.AddExerNorm(new ExerNorm { CategoryID = cat, SysUserId = tea, Standard_SentCount = 10 }));
         Assert.True(fx.Service.AddExerNorm(new ExerNorm { CategoryID = cat2, SysUserId = tea, Standard_SentCount = 20 }));

@@ -3,8 +3,10 @@ using System.Diagnostics;
 using System.IO;
 using System.Net;
 using System.Net.Sockets;
+using System.Data.Objects.DataClasses;
 using System.ServiceModel;
 using WriteSysEntity.DB;
+using WriteSysEntity.DBManager;
 using WriteSysService;
 using WriteSysUtil;
 using Xunit;
@@ -51,6 +53,29 @@ public class ServiceFixture : IDisposable
 
     /// <summary>A new context on the service's database, for making a test's own rows.</summary>
     public WriteSysEntities Db() { return new WriteSysEntities(); }
+
+    /// <summary>Saves a row (with the rows it holds) in its entity set; the row comes back with its id.</summary>
+    public T Add<T>(T row) where T : EntityObject
+    {
+        using (var db = Db()) { db.AddObject(typeof(T).Name, row); db.SaveChanges(); }
+        return row;
+    }
+
+    /// <summary>A teacher whose password is "pw".</summary>
+    public Teacher MakeTeacher(int? departmentId = null)
+    {
+        return Add(new Teacher { SysUserName = Unique("tea"), RealName = Unique("T"), Pwd = PassWordToMd5.GetPassWord("pw"), DepartmentId = departmentId });
+    }
+
+    public ClassSet MakeClass() { return Add(new ClassSet { ClassName = Unique("class") }); }
+
+    public Student MakeStudent(int classId) { return Add(new Student { SysUserName = Unique("stu"), RealName = Unique("S"), ClassSetID = classId }); }
+
+    /// <summary>A level (word category) that exercises, norms and words are filed under.</summary>
+    public Category MakeCategory() { return Add(new Category { CategoryName = Unique("cat") }); }
+
+    /// <summary>The page a window asks for: its size and its number.</summary>
+    public static PageInfo Page(int size, int current = 0) { return new PageInfo { PageSize = size, CurrentPage = current }; }
 
     /// <summary>A text unique to this run, so that tests' rows never meet.</summary>
     public static string Unique(string prefix) { return prefix + Guid.NewGuid().ToString("N").Substring(0, 10); }
