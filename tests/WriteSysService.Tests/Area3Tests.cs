@@ -318,7 +318,8 @@ public class Area3Tests
     }
 
     // J34: EndowedWin lists an exercise's classes and a class's works; EndowedContentWin tags each word of a work
-    // with its part of speech (POSTag) beside the tag list (GetAllEndowed).
+    // with its part of speech (POSTag) beside the tag list (GetAllEndowed), splitting the tagged text at its
+    // sentence breaks "\r\n\r\n".
     [Fact]
     public void J34_VocabularyScoring()
     {
@@ -329,14 +330,8 @@ public class Area3Tests
         Assert.Contains(fx.Service.GetClassSetbyExerId(w.E.TeachExerID), c => c.ClassSetID == w.A.ClassSetID);
         var works = fx.Service.getStuExerInfoByStuClass(w.E.TeachExerID, w.A.ClassSetID).OrderBy(e => e.StuExerID).ToArray();
         Assert.Equal(new[] { "2", "2" }, works.Select(e => e.ExerState));
-        Assert.Equal(new[] { "A/DT", "dog/NN", "ran/VBD", "./." }, fx.Service.POSTag(works[1].StuExerContent).Split(new[] { ' ', '\r', '\n' }, StringSplitOptions.RemoveEmptyEntries));
-    }
-
-    // J34: the text POSTag gives back keeps its sentence breaks "\r\n\r\n", where EndowedContentWin splits it.
-    [Fact]
-    public void J34_TaggedTextKeepsItsSentenceBreaks()
-    {
-        Assert.Equal(2, fx.Service.POSTag("I like apples. They are red.").Split(new[] { "\r\n\r\n" }, StringSplitOptions.RemoveEmptyEntries).Length);
+        string[] sents = fx.Service.POSTag(works[0].StuExerContent).Split(new[] { "\r\n\r\n" }, StringSplitOptions.RemoveEmptyEntries);
+        Assert.Equal(new[] { "The/DT cat/NN sat/VBD on/IN the/DT mat/NN ./. ", "The/DT cat/NN was/VBD happy/NN ./. " }, sents);
     }
 }
 
