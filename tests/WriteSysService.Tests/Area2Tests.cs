@@ -327,7 +327,7 @@ public class Area2Tests
         Assert.Single(fx.Service.GetClassSetByNoCheckClassTeaExer(w.Exer.TeachExerID));
     }
 
-    // Exam questions by article type (ExamWindow).
+    // J13: ExamWindow lists the exam questions of an article type to set an exam from.
     [Fact]
     public void ExamQuestionsByType()
     {

@@ -275,6 +275,8 @@ public class Area5Tests
         Assert.Single(list);
     }
 
+    // J52: FileSearchWin searches the theme for the words of a word-list file (one a line) or of a list; a file it
+    // cannot open gives 2 and no sentences.
     [Fact]
     public void CorpusFileSearch()
     {
