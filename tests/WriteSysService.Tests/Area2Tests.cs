@@ -22,7 +22,7 @@ public class Area2Tests
             ExerEndTime = DateTime.Now.AddDays(3), IfPublish = "0", IfTimeExer = "0", ExerType = "0", IfShowWord = "0", IfShowSent = "0", ExerMakeTime = DateTime.Now });
         Assert.True(id > 0);
         fx.Service.InsertTeachExerClass(new TeachExerClass { TeachExerId = id, ClassSetId = w.Class.ClassSetID });
-        string path = Upload(ServiceFixture.Unique("f") + ".txt", new byte[25000], "作业文件");
+        string path = fx.Upload(ServiceFixture.Unique("f") + ".txt", new byte[25000], "作业文件").RelativePath;
         Assert.True(fx.Service.InsertExerFile(new ExerFile { TeachExerID = id, ExerFileName = "f.txt", PhysicalAddress = path }));
         Assert.True(fx.Service.AddTeachExerSection(new TeachExerSection { TeachExerId = id, SectionNum = 1, SectionKey = "Intro" }));
         Assert.Equal(w.Class.ClassSetID, fx.Service.GetTeachExerClassByExerId(id).Single().ClassSetId);
@@ -363,20 +363,11 @@ public class Area2Tests
     public void FileStoreKeepsChunksAndItsFolder()
     {
         byte[] data = Enumerable.Range(0, 30000).Select(i => (byte)(i * 7)).ToArray();
-        string path = Upload(ServiceFixture.Unique("doc") + ".docx", data, "参考文献");
+        string path = fx.Upload(ServiceFixture.Unique("doc") + ".docx", data, "参考文献").RelativePath;
         Assert.StartsWith("\\UpFiles\\参考文献\\", path);
         Assert.Equal(data, Download(path));
         fx.Service.DelFile(path);
         Assert.Equal(0, fx.Service.GetVoiceFileSize(path));
-    }
-
-    /// <summary>Uploads data in the client's 10 KB chunks; the relative path the service gives back.</summary>
-    private string Upload(string name, byte[] data, string category)
-    {
-        var msg = new FileUploadMessage { Name = name, Length = data.Length };
-        while (msg.Offset != msg.Length)
-            msg = fx.Service.UploadFile(new FileUploadMessage { Name = name, Length = msg.Length, Offset = msg.Offset, Data = data.Skip((int)msg.Offset).Take(10240).ToArray() }, category);
-        return msg.RelativePath;
     }
 
     /// <summary>Downloads a stored file in 4 KB pieces as Annotation does.</summary>

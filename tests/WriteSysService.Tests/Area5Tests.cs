@@ -172,12 +172,7 @@ public class Area5Tests
         Assert.True(fx.Service.AddCourseType(new CourseWareType { SysUserID = tea, CourseTypeName = "lessons" }));
         CourseWareType ct = Assert.Single(fx.Service.GetAllCourseTypeByTea(tea));
         byte[] content = Enumerable.Range(0, 25000).Select(i => (byte)(i * 7)).ToArray();
-        var file = new FileUploadMessage { Name = ServiceFixture.Unique("week1_") + ext, Length = content.Length };
-        while (file.Offset != file.Length)
-        {
-            file.Data = content.Skip((int)file.Offset).Take(10240).ToArray();
-            file = fx.Service.UploadFile(file, "网络课件");
-        }
+        FileUploadMessage file = fx.Upload(ServiceFixture.Unique("week1_") + ext, content, "网络课件");
         CourseWare cw = NewCourseWare(tea, ft.FileTypeId, ct.CourseTypeID, "week1");
         cw.PhysicalAddress = file.ServerPath; cw.RelativeAddress = file.RelativePath;
         Assert.True(fx.Service.AddCourseWare(cw));

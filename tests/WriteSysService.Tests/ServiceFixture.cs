@@ -1,10 +1,12 @@
 using System;
+using System.Data.Objects.DataClasses;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using System.Net;
 using System.Net.Sockets;
-using System.Data.Objects.DataClasses;
 using System.ServiceModel;
+using WriteSys.WriteSysService;
 using WriteSysEntity.DB;
 using WriteSysEntity.DBManager;
 using WriteSysService;
@@ -73,6 +75,15 @@ public class ServiceFixture : IDisposable
 
     /// <summary>A level (word category) that exercises, norms and words are filed under.</summary>
     public Category MakeCategory() { return Add(new Category { CategoryName = Unique("cat") }); }
+
+    /// <summary>Uploads data in the client's 10 KB chunks; the service's answer to the last chunk (its paths).</summary>
+    public FileUploadMessage Upload(string name, byte[] data, string category)
+    {
+        var msg = new FileUploadMessage { Name = name, Length = data.Length };
+        while (msg.Offset != msg.Length)
+            msg = Service.UploadFile(new FileUploadMessage { Name = name, Length = msg.Length, Offset = msg.Offset, Data = data.Skip((int)msg.Offset).Take(10240).ToArray() }, category);
+        return msg;
+    }
 
     /// <summary>The page a window asks for: its size and its number.</summary>
     public static PageInfo Page(int size, int current = 0) { return new PageInfo { PageSize = size, CurrentPage = current }; }
