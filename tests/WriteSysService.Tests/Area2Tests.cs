@@ -133,7 +133,11 @@ public class Area2Tests
         Assert.Contains("apples/NNS", fx.Service.POSTag(sents[0]));
         var spelling = fx.Service.SpellAndGrammarErrorStatistics("I like aples. They are red.");
         Assert.Equal(new[] { 1, 2 }, spelling.Select(x => x.sentId));
-        Assert.Contains(spelling[0].checkContents, c => c.checkType == "拼写错误" && c.checkContent.Contains(">aples<"));
+        var misspelt = Assert.Single(spelling[0].checkContents);
+        Assert.Equal("拼写错误", misspelt.checkType);
+        Assert.StartsWith("<fontcolor=red>aples</font>建议使用:<fontcolor=green>", misspelt.checkContent);
+        Assert.Contains("apples", misspelt.checkContent);
+        Assert.Null(spelling[1].checkContents);
         string type = ServiceFixture.Unique("type");
         Assert.True(fx.Service.InsertUserCheckType(new UserCheckType { UserCheckTypeName = type }));
         var t = fx.Service.GetAllUserCheckTypeEx().Single(x => x.UserCheckTypeName == type);

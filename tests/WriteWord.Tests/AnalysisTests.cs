@@ -27,17 +27,4 @@ public class AnalysisTests
         Assert.Equal(0.39 * 20 / 3 + 11.8 * 32 / 20 - 15.59, info.FleschLevel, 6);
         Assert.Equal(Math.Sqrt(1 * 30.0 / 3) + 3, info.smog, 6);
     }
-
-    [Fact]
-    public void SpellAndGrammarStatisticsListsEachSentenceWithItsMisspellings()
-    {
-        var result = new Analysis().SpellAndGrammarErrorStatistics("I like my scool. It is near home.");
-
-        Assert.Equal(new[] { 1, 2 }, result.Select(s => s.sentId));
-        var check = Assert.Single(result[0].checkContents);
-        Assert.Equal("拼写错误", check.checkType);
-        Assert.StartsWith("<fontcolor=red>scool</font>建议使用:<fontcolor=green>", check.checkContent);
-        Assert.Contains("school", check.checkContent);
-        Assert.Null(result[1].checkContents);
-    }
 }
