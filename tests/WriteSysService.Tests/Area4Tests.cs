@@ -17,8 +17,9 @@ public class Area4Tests
 
     private IWriteSysService S { get { return fx.Service; } }
 
-    // J35: VocabularyManage adds a word and its meanings, finds it by word and level, edits and deletes it;
-    // AddExtendVocabulary adds, lists by type, edits and deletes its extended words.
+    // J35: VocabularyManage adds a word and its meanings and finds it by word and level; addvocabulary edits the row
+    // the list gave it (deletes that row's meanings, adds the new ones); AddExtendVocabulary adds, lists by type, edits
+    // and deletes its extended words; the word is deleted.
     [Fact]
     public void J35_Vocabulary()
     {
@@ -26,11 +27,16 @@ public class Area4Tests
         string w = Unique("w");
         int id = S.InsertWordDict(new WordDict { Word = w, CategoryID = level.CategoryID, Meaning = "m1,m2" });
         Assert.True(id > 0);
-        Assert.True(S.AddWordMeaning(new WordMeaning { WordDictID = id, Meaning = "m1" }));
+        foreach (string m in new[] { "m1", "m2" }) Assert.True(S.AddWordMeaning(new WordMeaning { WordDictID = id, Meaning = m }));
         PageInfo info;
-        Assert.Equal(id, Assert.Single(S.getVocabularyManageByPage(out info, new WordDictFilter { WordKey = w, CmbLevel = level.CategoryID }, Page(16))).WordDictID);
-        Assert.True(S.UpdateWordDict(new WordDict { WordDictID = id, Word = w + "x", CategoryID = level.CategoryID, Meaning = "m1" }));
+        WordDict row = Assert.Single(S.getVocabularyManageByPage(out info, new WordDictFilter { WordKey = w, CmbLevel = level.CategoryID }, Page(16)));
+        row.Word = w + "x";
+        row.Meaning = "n1,n2,n3";
+        Assert.True(S.UpdateWordDict(row));
+        foreach (WordMeaning m in row.WordMeaning.ToList()) S.DeleteWordMeaning(m.MeaningId);
+        foreach (string m in row.Meaning.Split(',')) S.AddWordMeaning(new WordMeaning { WordDictID = id, Meaning = m });
         Assert.Equal(w + "x", Assert.Single(S.GetVocabularyByWordAndLevel(w, level.CategoryID)).Word);
+        Assert.Equal(new[] { "n1", "n2", "n3" }, S.GetAllWordMeaningByDictId(id).Select(m => m.Meaning).OrderBy(m => m));
 
         var type = fx.Add(new WordTypes { WordTypeName = Unique("t") });
         Assert.True(S.InsertExends(new Exends { WordDicId = id, WordTypeId = type.WordTypeId, ExendSrc = "ex", Mem = "n" }));
@@ -44,23 +50,6 @@ public class Area4Tests
         foreach (var m in S.GetAllWordMeaningByDictId(id)) S.DeleteWordMeaning(m.MeaningId);
         Assert.True(S.DeleteWordDict(id));
         Assert.Empty(S.GetWordDict(w));
-    }
-
-    // J35: addvocabulary edits a word's meanings: it deletes the meanings of the row the list gave it, then adds the new ones.
-    [Fact]
-    public void J35_EditedWordHoldsOnlyItsNewMeanings()
-    {
-        var level = fx.MakeCategory();
-        string w = Unique("w");
-        int id = S.InsertWordDict(new WordDict { Word = w, CategoryID = level.CategoryID, Meaning = "m1,m2" });
-        foreach (string m in new[] { "m1", "m2" }) S.AddWordMeaning(new WordMeaning { WordDictID = id, Meaning = m });
-        PageInfo info;
-        WordDict row = Assert.Single(S.getVocabularyManageByPage(out info, new WordDictFilter { WordKey = w, CmbLevel = level.CategoryID }, Page(16)));
-        row.Meaning = "n1,n2,n3";
-        Assert.True(S.UpdateWordDict(row));
-        foreach (WordMeaning m in row.WordMeaning.ToList()) S.DeleteWordMeaning(m.MeaningId);
-        foreach (string m in row.Meaning.Split(',')) S.AddWordMeaning(new WordMeaning { WordDictID = id, Meaning = m });
-        Assert.Equal(new[] { "n1", "n2", "n3" }, S.GetAllWordMeaningByDictId(id).Select(m => m.Meaning).OrderBy(m => m));
     }
 
     // J36: WordGroupTypeManage keeps the types; AddWordGroup checks for a duplicate, adds; WordGroupManage edits, deletes.
