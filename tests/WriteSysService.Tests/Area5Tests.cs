@@ -114,7 +114,8 @@ public class Area5Tests
         Assert.DoesNotContain(fx.Service.GetAllFunTheme(), t => t.ThemeId == topic.ThemeId);
     }
 
-    // J50: FunctionWindow builds a function, its type, a word and the word's types, edits and removes them.
+    // J50: FunctionWindow builds a function and its type; AddFunctionWord adds a word with its 相同/不同 words attached
+    // (they are stored with it), and one more is added to it; all are edited and removed.
     [Fact]
     public void LanguageFunctions()
     {
@@ -123,10 +124,14 @@ public class Area5Tests
         Function f = fx.Service.GetAllFunction().Single(x => x.FunctionContent == name);
         Assert.True(fx.Service.InserFunctionType(new FunctionType { FunctionId = f.FunctionId, FunctionTypeText = "type" }));
         FunctionType type = Assert.Single(fx.Service.GetFunctionTypeByFunctionId(f.FunctionId));
-        Assert.True(fx.Service.InsertFunctionWord(new FunctionWord { FunctionTypeId = type.FunctionTypeId, FunctionWordText = "greet" }));
+        var word = new FunctionWord { FunctionTypeId = type.FunctionTypeId, FunctionWordText = "greet" };
+        word.FunctionWordType.Add(new FunctionWordType { FunctionWordTypeText = "hail", FunctionWordTypeName = 0 });
+        word.FunctionWordType.Add(new FunctionWordType { FunctionWordTypeText = "snub", FunctionWordTypeName = 1 });
+        Assert.True(fx.Service.InsertFunctionWord(word));
         FunctionWord w = Assert.Single(fx.Service.GetFunctionWordByFunctionTypeId(type.FunctionTypeId));
-        Assert.True(fx.Service.InsertFunctionWordType(new FunctionWordType { FunctionWordId = w.FunctionWordId, FunctionWordTypeText = "hail", FunctionWordTypeName = 0 }));
-        FunctionWordType wt = Assert.Single(fx.Service.GetFunctionWordTypeByWordId(w.FunctionWordId));
+        Assert.True(fx.Service.InsertFunctionWordType(new FunctionWordType { FunctionWordId = w.FunctionWordId, FunctionWordTypeText = "salute", FunctionWordTypeName = 0 }));
+        FunctionWordType[] wts = fx.Service.GetFunctionWordTypeByWordId(w.FunctionWordId);
+        Assert.Equal(new[] { "hail", "salute", "snub" }, wts.Select(t => t.FunctionWordTypeText).OrderBy(t => t));
         w.Mem = "changed";
         Assert.True(fx.Service.UpdateFunctionWord(w));
         Assert.Equal("changed", fx.Service.GetFunctionWordById(w.FunctionWordId).Mem);
@@ -135,24 +140,11 @@ public class Area5Tests
         f.FunctionContent = name + "x";
         Assert.True(fx.Service.UpdateFunction(f));
         Assert.Contains(fx.Service.GetAllFunction(), x => x.FunctionContent == name + "x");
-        Assert.True(fx.Service.DeleteFunctionWordType(wt.FunctionWordTypeId));
+        foreach (var wt in wts) Assert.True(fx.Service.DeleteFunctionWordType(wt.FunctionWordTypeId));
         Assert.True(fx.Service.DeleteFunctionWord(w.FunctionWordId));
         Assert.True(fx.Service.DeleteFunctionType(type.FunctionTypeId));
         Assert.True(fx.Service.DeleteFunction(f.FunctionId));
         Assert.Empty(fx.Service.GetFunctionTypeByFunctionId(f.FunctionId));
-    }
-
-    // J50: AddFunctionWord sends a new word with its 相同/不同 words attached; they are stored with it.
-    [Fact]
-    public void FunctionWordKeepsItsSubTypes()
-    {
-        var type = fx.Add(new FunctionType { FunctionTypeText = ServiceFixture.Unique("type") });
-        var word = new FunctionWord { FunctionTypeId = type.FunctionTypeId, FunctionWordText = "greet" };
-        word.FunctionWordType.Add(new FunctionWordType { FunctionWordTypeText = "hail", FunctionWordTypeName = 0 });
-        word.FunctionWordType.Add(new FunctionWordType { FunctionWordTypeText = "snub", FunctionWordTypeName = 1 });
-        Assert.True(fx.Service.InsertFunctionWord(word));
-        FunctionWord stored = Assert.Single(fx.Service.GetFunctionWordByFunctionTypeId(type.FunctionTypeId));
-        Assert.Equal(2, fx.Service.GetFunctionWordTypeByWordId(stored.FunctionWordId).Length);
     }
 
     private CourseWare NewCourseWare(int tea, int fileType, int? courseType, string title)
