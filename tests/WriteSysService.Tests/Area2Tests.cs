@@ -22,7 +22,7 @@ public class Area2Tests
             ExerEndTime = DateTime.Now.AddDays(3), IfPublish = "0", IfTimeExer = "0", ExerType = "0", IfShowWord = "0", IfShowSent = "0", ExerMakeTime = DateTime.Now });
         Assert.True(id > 0);
         fx.Service.InsertTeachExerClass(new TeachExerClass { TeachExerId = id, ClassSetId = w.Class.ClassSetID });
-        string path = Upload(ServiceFixture.Unique("f") + ".txt", new byte[25000], "作业文件");
+        string path = fx.Upload(ServiceFixture.Unique("f") + ".txt", new byte[25000], "作业文件").RelativePath;
         Assert.True(fx.Service.InsertExerFile(new ExerFile { TeachExerID = id, ExerFileName = "f.txt", PhysicalAddress = path }));
         Assert.True(fx.Service.AddTeachExerSection(new TeachExerSection { TeachExerId = id, SectionNum = 1, SectionKey = "Intro" }));
         Assert.Equal(w.Class.ClassSetID, fx.Service.GetTeachExerClassByExerId(id).Single().ClassSetId);
@@ -54,7 +54,7 @@ public class Area2Tests
     public void ReallocateCategoriesAndThemes()
     {
         int id = World.Make(fx).Exer.TeachExerID;
-        var cats = new[] { NewCategory(), NewCategory() };
+        var cats = new[] { fx.MakeCategory().CategoryID, fx.MakeCategory().CategoryID };
         var themes = new[] { new Theme { ThemeName = ServiceFixture.Unique("th") }, new Theme { ThemeName = ServiceFixture.Unique("th") } };
         using (var db = fx.Db()) { foreach (var t in themes) db.AddToTheme(t); db.SaveChanges(); }
         fx.Service.AddTheachExerCategory(new TheachExerCategory { TheachExerId = id, CategoryId = cats[0] });
@@ -72,16 +72,11 @@ public class Area2Tests
     public void DeleteAssignmentKeepsOthersCategoryLinks()
     {
         World a = World.Make(fx), b = World.Make(fx);
-        int cat = NewCategory();
+        int cat = fx.MakeCategory().CategoryID;
         foreach (var w in new[] { a, b }) fx.Service.AddTheachExerCategory(new TheachExerCategory { TheachExerId = w.Exer.TeachExerID, CategoryId = cat });
         fx.Service.DeleteTeachExerClassByExerId(b.Exer.TeachExerID);
         Assert.True(fx.Service.DeleteTeachExer(b.Exer.TeachExerID));
         Assert.Single(fx.Service.GetAllTheachExerCategoryByExerId(a.Exer.TeachExerID));
-    }
-
-    private int NewCategory()
-    {
-        using (var db = fx.Db()) { var c = new Category { CategoryName = ServiceFixture.Unique("cat") }; db.AddToCategory(c); db.SaveChanges(); return c.CategoryID; }
     }
 
     // J15: the marking list of an assignment, of one class, and of one student.
@@ -138,7 +133,11 @@ public class Area2Tests
         Assert.Contains("apples/NNS", fx.Service.POSTag(sents[0]));
         var spelling = fx.Service.SpellAndGrammarErrorStatistics("I like aples. They are red.");
         Assert.Equal(new[] { 1, 2 }, spelling.Select(x => x.sentId));
-        Assert.Contains(spelling[0].checkContents, c => c.checkType == "拼写错误" && c.checkContent.Contains(">aples<"));
+        var misspelt = Assert.Single(spelling[0].checkContents);
+        Assert.Equal("拼写错误", misspelt.checkType);
+        Assert.StartsWith("<fontcolor=red>aples</font>建议使用:<fontcolor=green>", misspelt.checkContent);
+        Assert.Contains("apples", misspelt.checkContent);
+        Assert.Null(spelling[1].checkContents);
         string type = ServiceFixture.Unique("type");
         Assert.True(fx.Service.InsertUserCheckType(new UserCheckType { UserCheckTypeName = type }));
         var t = fx.Service.GetAllUserCheckTypeEx().Single(x => x.UserCheckTypeName == type);
@@ -332,7 +331,7 @@ public class Area2Tests
         Assert.Single(fx.Service.GetClassSetByNoCheckClassTeaExer(w.Exer.TeachExerID));
     }
 
-    // Exam questions by article type (ExamWindow).
+    // J13: ExamWindow lists the exam questions of an article type to set an exam from.
     [Fact]
     public void ExamQuestionsByType()
     {
@@ -368,20 +367,11 @@ public class Area2Tests
     public void FileStoreKeepsChunksAndItsFolder()
     {
         byte[] data = Enumerable.Range(0, 30000).Select(i => (byte)(i * 7)).ToArray();
-        string path = Upload(ServiceFixture.Unique("doc") + ".docx", data, "参考文献");
+        string path = fx.Upload(ServiceFixture.Unique("doc") + ".docx", data, "参考文献").RelativePath;
         Assert.StartsWith("\\UpFiles\\参考文献\\", path);
         Assert.Equal(data, Download(path));
         fx.Service.DelFile(path);
         Assert.Equal(0, fx.Service.GetVoiceFileSize(path));
-    }
-
-    /// <summary>Uploads data in the client's 10 KB chunks; the relative path the service gives back.</summary>
-    private string Upload(string name, byte[] data, string category)
-    {
-        var msg = new FileUploadMessage { Name = name, Length = data.Length };
-        while (msg.Offset != msg.Length)
-            msg = fx.Service.UploadFile(new FileUploadMessage { Name = name, Length = msg.Length, Offset = msg.Offset, Data = data.Skip((int)msg.Offset).Take(10240).ToArray() }, category);
-        return msg.RelativePath;
     }
 
     /// <summary>Downloads a stored file in 4 KB pieces as Annotation does.</summary>

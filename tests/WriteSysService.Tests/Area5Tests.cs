@@ -85,7 +85,7 @@ public class Area5Tests
     public void FunctionalTopics()
     {
         string name = ServiceFixture.Unique("topic"), word = ServiceFixture.Unique("w");
-        using (var db = fx.Db()) { db.AddToWordDict(new WordDict { Word = word, Meaning = "meaning of " + word, CategoryID = 0 }); db.SaveChanges(); }
+        fx.Add(new WordDict { Word = word, Meaning = "meaning of " + word, CategoryID = 0 });
         Assert.True(fx.Service.InsertFunTheme(new FunTheme { ThemeText = name }));
         FunTheme topic = fx.Service.GetAllFunTheme().Single(t => t.ThemeText == name);
         Assert.True(fx.Service.InsertFunThemeType(new ThemeType { ThemeId = topic.ThemeId, ThemeTypeText = "type" }));
@@ -114,7 +114,8 @@ public class Area5Tests
         Assert.DoesNotContain(fx.Service.GetAllFunTheme(), t => t.ThemeId == topic.ThemeId);
     }
 
-    // J50: FunctionWindow builds a function, its type, a word and the word's types, edits and removes them.
+    // J50: FunctionWindow builds a function and its type; AddFunctionWord adds a word with its 相同/不同 words attached
+    // (they are stored with it), and one more is added to it; all are edited and removed.
     [Fact]
     public void LanguageFunctions()
     {
@@ -123,10 +124,14 @@ public class Area5Tests
         Function f = fx.Service.GetAllFunction().Single(x => x.FunctionContent == name);
         Assert.True(fx.Service.InserFunctionType(new FunctionType { FunctionId = f.FunctionId, FunctionTypeText = "type" }));
         FunctionType type = Assert.Single(fx.Service.GetFunctionTypeByFunctionId(f.FunctionId));
-        Assert.True(fx.Service.InsertFunctionWord(new FunctionWord { FunctionTypeId = type.FunctionTypeId, FunctionWordText = "greet" }));
+        var word = new FunctionWord { FunctionTypeId = type.FunctionTypeId, FunctionWordText = "greet" };
+        word.FunctionWordType.Add(new FunctionWordType { FunctionWordTypeText = "hail", FunctionWordTypeName = 0 });
+        word.FunctionWordType.Add(new FunctionWordType { FunctionWordTypeText = "snub", FunctionWordTypeName = 1 });
+        Assert.True(fx.Service.InsertFunctionWord(word));
         FunctionWord w = Assert.Single(fx.Service.GetFunctionWordByFunctionTypeId(type.FunctionTypeId));
-        Assert.True(fx.Service.InsertFunctionWordType(new FunctionWordType { FunctionWordId = w.FunctionWordId, FunctionWordTypeText = "hail", FunctionWordTypeName = 0 }));
-        FunctionWordType wt = Assert.Single(fx.Service.GetFunctionWordTypeByWordId(w.FunctionWordId));
+        Assert.True(fx.Service.InsertFunctionWordType(new FunctionWordType { FunctionWordId = w.FunctionWordId, FunctionWordTypeText = "salute", FunctionWordTypeName = 0 }));
+        FunctionWordType[] wts = fx.Service.GetFunctionWordTypeByWordId(w.FunctionWordId);
+        Assert.Equal(new[] { "hail", "salute", "snub" }, wts.Select(t => t.FunctionWordTypeText).OrderBy(t => t));
         w.Mem = "changed";
         Assert.True(fx.Service.UpdateFunctionWord(w));
         Assert.Equal("changed", fx.Service.GetFunctionWordById(w.FunctionWordId).Mem);
@@ -135,30 +140,11 @@ public class Area5Tests
         f.FunctionContent = name + "x";
         Assert.True(fx.Service.UpdateFunction(f));
         Assert.Contains(fx.Service.GetAllFunction(), x => x.FunctionContent == name + "x");
-        Assert.True(fx.Service.DeleteFunctionWordType(wt.FunctionWordTypeId));
+        foreach (var wt in wts) Assert.True(fx.Service.DeleteFunctionWordType(wt.FunctionWordTypeId));
         Assert.True(fx.Service.DeleteFunctionWord(w.FunctionWordId));
         Assert.True(fx.Service.DeleteFunctionType(type.FunctionTypeId));
         Assert.True(fx.Service.DeleteFunction(f.FunctionId));
         Assert.Empty(fx.Service.GetFunctionTypeByFunctionId(f.FunctionId));
-    }
-
-    // J50: AddFunctionWord sends a new word with its 相同/不同 words attached; they are stored with it.
-    [Fact]
-    public void FunctionWordKeepsItsSubTypes()
-    {
-        var type = new FunctionType { FunctionTypeText = ServiceFixture.Unique("type") };
-        using (var db = fx.Db()) { db.AddToFunctionType(type); db.SaveChanges(); }
-        var word = new FunctionWord { FunctionTypeId = type.FunctionTypeId, FunctionWordText = "greet" };
-        word.FunctionWordType.Add(new FunctionWordType { FunctionWordTypeText = "hail", FunctionWordTypeName = 0 });
-        word.FunctionWordType.Add(new FunctionWordType { FunctionWordTypeText = "snub", FunctionWordTypeName = 1 });
-        Assert.True(fx.Service.InsertFunctionWord(word));
-        FunctionWord stored = Assert.Single(fx.Service.GetFunctionWordByFunctionTypeId(type.FunctionTypeId));
-        Assert.Equal(2, fx.Service.GetFunctionWordTypeByWordId(stored.FunctionWordId).Length);
-    }
-
-    private int NewTeacher()
-    {
-        using (var db = fx.Db()) { var t = new Teacher { SysUserName = ServiceFixture.Unique("tea") }; db.AddToTeacher(t); db.SaveChanges(); return t.SysUserID; }
     }
 
     private CourseWare NewCourseWare(int tea, int fileType, int? courseType, string title)
@@ -171,19 +157,14 @@ public class Area5Tests
     [Fact]
     public void Courseware()
     {
-        int tea = NewTeacher();
+        int tea = fx.MakeTeacher().SysUserID;
         string ext = ServiceFixture.Unique(".d");
-        using (var db = fx.Db()) { db.AddToFileType(new FileType { FileTypeName = ext }); db.SaveChanges(); }
+        fx.Add(new FileType { FileTypeName = ext });
         FileType ft = fx.Service.GetAllFileType().Single(f => f.FileTypeName == ext);
         Assert.True(fx.Service.AddCourseType(new CourseWareType { SysUserID = tea, CourseTypeName = "lessons" }));
         CourseWareType ct = Assert.Single(fx.Service.GetAllCourseTypeByTea(tea));
         byte[] content = Enumerable.Range(0, 25000).Select(i => (byte)(i * 7)).ToArray();
-        var file = new FileUploadMessage { Name = ServiceFixture.Unique("week1_") + ext, Length = content.Length };
-        while (file.Offset != file.Length)
-        {
-            file.Data = content.Skip((int)file.Offset).Take(10240).ToArray();
-            file = fx.Service.UploadFile(file, "网络课件");
-        }
+        FileUploadMessage file = fx.Upload(ServiceFixture.Unique("week1_") + ext, content, "网络课件");
         CourseWare cw = NewCourseWare(tea, ft.FileTypeId, ct.CourseTypeID, "week1");
         cw.PhysicalAddress = file.ServerPath; cw.RelativeAddress = file.RelativePath;
         Assert.True(fx.Service.AddCourseWare(cw));
@@ -205,9 +186,8 @@ public class Area5Tests
     [Fact]
     public void CoursewareTypeDelete()
     {
-        int tea = NewTeacher(), other = NewTeacher();
-        int ft;
-        using (var db = fx.Db()) { var f = new FileType { FileTypeName = ServiceFixture.Unique(".p") }; db.AddToFileType(f); db.SaveChanges(); ft = f.FileTypeId; }
+        int tea = fx.MakeTeacher().SysUserID, other = fx.MakeTeacher().SysUserID;
+        int ft = fx.Add(new FileType { FileTypeName = ServiceFixture.Unique(".p") }).FileTypeId;
         Assert.True(fx.Service.AddCourseType(new CourseWareType { SysUserID = tea, CourseTypeName = "t" }));
         int ct = Assert.Single(fx.Service.GetAllCourseTypeByTea(tea)).CourseTypeID;
         foreach (var t in new[] { "a", "b", "c" }) Assert.True(fx.Service.AddCourseWare(NewCourseWare(tea, ft, ct, t)));
@@ -282,6 +262,8 @@ public class Area5Tests
         Assert.Single(list);
     }
 
+    // J52: FileSearchWin searches the theme for the words of a word-list file (one a line) or of a list; a file it
+    // cannot open gives 2 and no sentences.
     [Fact]
     public void CorpusFileSearch()
     {
