@@ -5,7 +5,7 @@ using WriteSysUtil;
 
 namespace WriteSysService
 {
-    // Area 6: questions, blog, BBS, chat, classes, weekly reports, settings (J53-J60). 55 operations; the comment gives the jobs that call each one.
+    // Area 6: questions, blog, BBS, chat, classes, weekly reports, settings (J53-J60). 56 operations; the comment gives the jobs that call each one.
     public partial interface IWriteSysService
     {
         [OperationContract] bool AddExerNorm(ExerNorm exerNorm); // J59
@@ -49,6 +49,7 @@ namespace WriteSysService
         [OperationContract] bool Insertblock(block block); // J55
         [OperationContract] bool InsertBlog(Blog blog); // J54
         [OperationContract] bool InsertBlogAttention(BlogAttention blogAttention); // J54
+        [OperationContract] bool InsertBlogCategory(BlogCategory blogCategory); // J54
         [OperationContract] bool InsertBlogReadInfo(BlogReadInfo blogReadInfo); // J54
         [OperationContract] bool InsertBlogReply(BlogReply blogReply); // J54
         [OperationContract] int InsertChat(Chat chat); // J56

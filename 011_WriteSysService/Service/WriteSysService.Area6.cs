@@ -167,6 +167,7 @@ namespace WriteSysService
         public bool Insertblock(block block) { return new BlockBll().Insertblock(block); }
         public bool InsertBlog(Blog blog) { return new BlogBll().InsertBlog(blog); }
         public bool InsertBlogAttention(BlogAttention blogAttention) { return new BlogAttentionBll().InsertBlogAttention(blogAttention); }
+        public bool InsertBlogCategory(BlogCategory blogCategory) { return new BlogCategoryDao().InsertBlogCategory(blogCategory); }
         public bool InsertBlogReadInfo(BlogReadInfo blogReadInfo) { return new BlogBll().InsertBlogReadInfo(blogReadInfo); }
         public bool InsertBlogReply(BlogReply blogReply) { return new BlogReplyBll().InsertBlogReply(blogReply); }
         public int InsertChat(Chat chat) { return new ChatDao().InsertChat(chat); }

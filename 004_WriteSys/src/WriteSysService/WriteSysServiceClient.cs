@@ -465,6 +465,7 @@ namespace WriteSys.WriteSysService
         public bool Insertblock(block block) => base.Channel.Insertblock(block);
         public bool InsertBlog(Blog blog) => base.Channel.InsertBlog(blog);
         public bool InsertBlogAttention(BlogAttention blogAttention) => base.Channel.InsertBlogAttention(blogAttention);
+        public bool InsertBlogCategory(BlogCategory blogCategory) => base.Channel.InsertBlogCategory(blogCategory);
         public bool InsertBlogReadInfo(BlogReadInfo blogReadInfo) => base.Channel.InsertBlogReadInfo(blogReadInfo);
         public bool InsertBlogReply(BlogReply blogReply) => base.Channel.InsertBlogReply(blogReply);
         public int InsertChat(Chat chat) => base.Channel.InsertChat(chat);
