@@ -74,18 +74,15 @@ public class Area6Tests
         Assert.Equal(new[] { shared }, fx.Service.getQuestionByPage(out info, list, Page(4, 0)).Select(q => q.QuestionID));
     }
 
-    private BlogCategory BlogCategory(int teaId)
-    {
-        return fx.Add(new BlogCategory { CategoryName = ServiceFixture.Unique("cat"), RoleId = 2, SysUserId = teaId, CreateDate = DateTime.Now });
-    }
-
-    // J54: a teacher writes a blog; another teacher follows, reads and replies; the writer deletes it.
+    // J54: a teacher makes a category and writes a blog in it; another teacher follows, reads and replies; the writer deletes it.
     [Fact]
     public void Blog()
     {
         Teacher writer = fx.MakeTeacher(), reader = fx.MakeTeacher();
-        BlogCategory cat = BlogCategory(writer.SysUserID);
-        Assert.Equal(cat.BlogCategoryId, fx.Service.GetBlogCategory(new BlogCategoryFilter { UserId = writer.SysUserID, RoleId = 2 }).Single().BlogCategoryId);
+        string catName = ServiceFixture.Unique("cat");
+        Assert.True(fx.Service.InsertBlogCategory(new BlogCategory { CategoryName = catName, RoleId = 2, SysUserId = writer.SysUserID, CreateDate = DateTime.Now }));
+        BlogCategory cat = fx.Service.GetBlogCategory(new BlogCategoryFilter { UserId = writer.SysUserID, RoleId = 2 }).Single();
+        Assert.Equal(catName, cat.CategoryName);
         string title = ServiceFixture.Unique("post");
         Assert.True(fx.Service.InsertBlog(new Blog { BlogTitle = title, BlogContent = "text", BlogCategoryId = cat.BlogCategoryId, CreateDate = DateTime.Now, IfShare = 1, RoleId = 2, SysUserId = writer.SysUserID }));
         PageInfo pg;
