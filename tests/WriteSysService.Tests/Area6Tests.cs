@@ -231,12 +231,15 @@ public class Area6Tests
         Assert.Empty(fx.Service.getChatMsgByChatFilter(new ChatFilter { isPublic = 1, classId = cls }));
     }
 
-    // J57: a teacher adds a class (the window's duplicate check, then a look-up by name) and lists their classes.
+    // J57: a teacher adds a class (the window's duplicate check, then a look-up by name) and lists their classes;
+    // another teacher's older class of the same name is not the one found.
     [Fact]
     public void TeacherClasses()
     {
         Teacher tea = fx.MakeTeacher();
         string name = ServiceFixture.Unique("class");
+        int theirs = fx.Add(new ClassSet { ClassName = name, ClassDes = "theirs" }).ClassSetID;
+        fx.Add(new TeachClass { ClassSetID = theirs, SysUserID = fx.MakeTeacher().SysUserID });
         Assert.Empty(fx.Service.GetTeachClassByTeaIdByClassName(tea.SysUserID, name));
         fx.Add(new ClassSet { ClassName = name, ClassDes = "d" });
         ClassSet cls = fx.Service.GetClassSetBySetName(name);

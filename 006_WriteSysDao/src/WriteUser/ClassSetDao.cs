@@ -130,9 +130,8 @@ namespace WriteSysDao.WriteUser
         {
             try
             {
-                // If several classes share this name, whichever row the database returns first is
-                // taken.
-                var m = (from cSet in DBContext.ClassSet where cSet.ClassName == classSetName select cSet).First();
+                // If several classes share this name, the newest (the one just added) is taken.
+                var m = (from cSet in DBContext.ClassSet where cSet.ClassName == classSetName orderby cSet.ClassSetID descending select cSet).First();
                 return m;
             }
             catch (Exception e)
