@@ -369,6 +369,11 @@ namespace WriteSys.WriteTeacher.ClassManage
         private void cmbLevel_SelectionChanged(object sender, SelectionChangedEventArgs e)
         {
             ClassSet cset = cmbClassSet.SelectedItem as ClassSet;
+            // Reloading the classes clears the selection first.
+            if (cset == null)
+            {
+                return;
+            }
 
             InitStudentsInfo(Num, 1, "", "", "", cset.ClassSetID);
         }
@@ -381,6 +386,24 @@ namespace WriteSys.WriteTeacher.ClassManage
             stu.WindowStartupLocation = WindowStartupLocation.CenterScreen;
             stu.Owner = this;
             stu.ShowDialog();
+            InitStudentsInfo(Num, 1, "", "", "", Convert.ToInt32(cmbClassSet.SelectedValue));
+        }
+
+        private void btnModifyStu_Click(object sender, RoutedEventArgs e)
+        {
+            Student curStudent = dgStudentInfo.SelectedItem as Student;
+            if (curStudent == null)
+            {
+                return;
+            }
+
+            AddStudent stu = new AddStudent();
+            stu.WindowStartupLocation = WindowStartupLocation.CenterScreen;
+            stu.Owner = this;
+            stu.IsModify = "modify";
+            stu.StuUser = curStudent;
+            stu.ClassId = Convert.ToInt32(curStudent.ClassSetID);
+            stu.ShowDialog();
         }
 
         private void btnAddClass_Click(object sender, RoutedEventArgs e)
@@ -389,6 +412,7 @@ namespace WriteSys.WriteTeacher.ClassManage
             addClass.WindowStartupLocation = WindowStartupLocation.CenterScreen;
             addClass.Owner = this;
             addClass.ShowDialog();
+            InitClassData();
         }
 
         private void btnClassManage_Click(object sender, RoutedEventArgs e)
