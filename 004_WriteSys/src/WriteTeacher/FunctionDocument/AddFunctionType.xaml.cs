@@ -35,13 +35,13 @@ namespace WriteSys.WriteTeacher.FunctionDocument
                 cmbFunctions.ItemsSource = fun;
                 if (fun.Count() > 0)
                 {
-                    if (myFunction != null)
+                    if (myFunction == null)
                     {
                         cmbFunctions.SelectedIndex = 0;
                     }
                     else
                     {
-                        cmbFunctions.SelectedItem = myFunction;
+                        cmbFunctions.SelectedItem = fun.FirstOrDefault(f => f.FunctionId == myFunction.FunctionId);
                     }
                 }
 

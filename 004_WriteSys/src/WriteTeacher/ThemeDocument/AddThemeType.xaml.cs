@@ -42,7 +42,7 @@ namespace WriteSys.WriteTeacher.ThemeDocument
                     }
                     else
                     {
-                        this.cmbThemes.SelectedItem = myTheme;
+                        this.cmbThemes.SelectedItem = funThemes.FirstOrDefault(t => t.ThemeId == myTheme.ThemeId);
                     }
                 }
             }
