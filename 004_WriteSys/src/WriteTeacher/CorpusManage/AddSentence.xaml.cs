@@ -141,9 +141,8 @@ namespace WriteSys.WriteTeacher.CorpusManage
             TextRange txtRangeMeaning = new TextRange(txtMeaning.Document.ContentStart, txtMeaning.Document.ContentEnd);
             TextRange txtRangeDesc = new TextRange(txtDesc.Document.ContentStart, txtDesc.Document.ContentEnd);
 
-            // Only exactly empty text blocks the save. The check runs before trimming, so
-            // whitespace-only text passes and is saved as an empty string.
-            if (txtSrcSent.Text == string.Empty)
+            // The trimmed text is checked, as an empty box still gives "\r\n".
+            if (txtSrcSent.Text.Trim() == string.Empty)
             {
                 imgSrcSent.Visibility = Visibility.Visible;
                 txtSrcSentContent.Focus();
