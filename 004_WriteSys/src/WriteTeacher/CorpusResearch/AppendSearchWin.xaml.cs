@@ -363,31 +363,15 @@ namespace WriteSys.WriteTeacher.CorpusResearch
         }
 
         /// <summary>
-        /// Keeps the stored search type in step with the radios and resets sentence-library history
-        /// when the type changes. Any exception is swallowed, leaving the stored state unchanged.
+        /// Keeps the stored search type in step with simpleType and resets sentence-library history
+        /// when the type changes. It runs on the search's worker thread, so it reads no controls.
+        /// Any exception is swallowed, leaving the stored state unchanged.
         /// </summary>
         public void setSentList() {
             try
             {
                 string selCmd = WriteSys.Properties.Settings.Default.selCmd;
-                int type = 0;
-                if (rb1.IsChecked == true)
-                {
-                    type = 1;//精准选择;
-
-                }
-                if (rb2.IsChecked == true)
-                {
-                    type = 2;//模糊选择;
-                }
-                if (rb3.IsChecked == true)
-                {
-                    type = 3;//正则表达式;
-                }
-                if (rb4.IsChecked == true)
-                {
-                    type = 4;//逻辑条件;
-                }
+                int type = simpleType;
 
                 // selCmd persists the search type of the last search. When it changes, earlier
                 // sentence-library results and accumulated patterns are dropped, so
