@@ -20,11 +20,27 @@ FK = {'FK_BlogAttention_Role': 'SrcRoleId', 'FK_BlogAttention_Role1': 'Attention
       'FK_Exends_WordDict': 'WordDicId', 'FK_Weeklys_Teacher': 'WeeklyUserId'}
 # Relationships whose rows go with the principal's row (OnDelete Cascade, ON DELETE CASCADE in the database): the
 # deletes the client announces as taking the related rows with them (a teacher, a class, an exercise, a sentence
-# pattern, a word).
+# pattern, a word), down to the students' essays and self-exercises and the rows under them.
 CASCADE = {'FK_TEACHEXE_RELATIONS_TEACHER', 'FK_TeachExerClass_TeachExer', 'FK_TeachExerSection_TeachExer',
            'FK_TeachExerTheme_TeachExer', 'FK_TheachExerCategory_TeachExer', 'FK_EXERKEYW_RELATIONS_TEACHEXE',
            'FK_REFDOC_RELATIONS_TEACHEXE', 'FK_EXERFILE_RELATIONS_TEACHEXE', 'FK_STUDENT_RELATIONS_CLASSSET',
-           'FK_TEACHCLA_RELATIONS_CLASSSET', 'FK_TeachExerClass_ClassSet', 'FK_PATTERNS_RELATIONS_SENTPATT', 'FK_Exends_WordDict'}
+           'FK_TEACHCLA_RELATIONS_CLASSSET', 'FK_TeachExerClass_ClassSet', 'FK_PATTERNS_RELATIONS_SENTPATT', 'FK_Exends_WordDict',
+           'FK_CourseType_Teacher', 'FK_WriteModel_WriteModel', 'FK_STUEXER_RELATIONS_TEACHEXE', 'FK_STUEXER_RELATIONS_STUDENT',
+           'FK_QUESTION_RELATIONS_STUDENT', 'FK_SELFEXER_RELATIONS_STUDENT', 'FK_WORDMEM_RELATIONS_STUDENT',
+           'FK_SELFEXER_RELATIONS_SELFEXER', 'FK_SelfExerCategory_SelfExer', 'FK_SelfExerTheme_SelfExer', 'FK_StuSelfSection_SelfExer',
+           'FK_SelfExerContentHistory_SelfExerContent', 'FK_SelfExerContentSection_SelfExerContentSection',
+           'FK_SENTCOMM_RELATIONS_STUEXER', 'FK_SentMarkUserCheck_StuExer', 'FK_StuExerAdvWordInfo_StuExer',
+           'FK_StuExerCoorConjunction_StuExer', 'FK_StuExerFile_StuExer', 'FK_StuExerFirstEndSent_StuExer', 'FK_StuExerFirstPerson_StuExer',
+           'FK_StuExerGraAnaly_StuExer', 'FK_StuExerNegativeWord_StuExer', 'FK_StuExerParagraphAnaly_StuExer',
+           'FK_StuExerRelativePronoun_StuExer', 'FK_StuExerSection_StuExer', 'FK_StuExerSentInfo_StuExer', 'FK_StuExerSentPattern_StuExer',
+           'FK_StuExerSent_StuExer', 'FK_StuExerSentIndex_StuExerSent', 'FK_StuExerTheProverb_StuExer', 'FK_StuExerThirdPerson_StuExer',
+           'FK_StuExerWordCountStat_StuExer', 'FK_StuExerWordInfo_StuExer', 'FK_StuHistoryExer_StuExer',
+           'FK_SentMarkUserCheckHistory_StuHistoryExer', 'FK_StuHisExerAdvWordInfo_StuHistoryExer',
+           'FK_StuHisExerCoorConjunction_StuHistoryExer', 'FK_StuHisExerFirstEndSent_StuHistoryExer',
+           'FK_StuHisExerFirstPerson_StuHistoryExer', 'FK_StuHisExerGraAnaly_StuHistoryExer', 'FK_StuHisExerNegativeWord_StuHistoryExer',
+           'FK_StuHisExerParagraphAnaly_StuHistoryExer', 'FK_StuHisExerRelativePronoun_StuHistoryExer',
+           'FK_StuHisExerSentInfo_StuHistoryExer', 'FK_StuHisExerSentPattern_StuHistoryExer', 'FK_StuHisExerTheProverb_StuHistoryExer',
+           'FK_StuHisExerThirdPerson_StuHistoryExer', 'FK_StuHisExerWordCountStat_StuHistoryExer', 'FK_StuHisExerWordInfo_StuHistoryExer'}
 MULT = {'One': '1', 'ZeroOrOne': '0..1', 'Many': '*'}
 TYPE = r'(?:global::)?[\w.]+(?:<[\w.:]+>)?(?:\[\])?\??'
 
