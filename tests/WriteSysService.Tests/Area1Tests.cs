@@ -198,20 +198,34 @@ public class Area1Tests
         Assert.DoesNotContain(fx.Service.GetAllWeekly(), w => w.WeeklyUserId == t.SysUserID);
     }
 
-    // J08, J04: as the client announces, a teacher goes with his exercises (and their class links), a class with its students.
+    // J08, J04: as the client announces, a teacher goes with his exercises (and their class links and the students' essays),
+    // course-ware types, model texts and class links, a class with its students (and their essays); an essay with its history.
     [Fact]
     public void J08_DeletesTakeRelatedRows()
     {
         var t = fx.MakeTeacher();
         var c = fx.MakeClass();
+        var c2 = fx.MakeClass();
         var s = fx.MakeStudent(c.ClassSetID);
+        var s2 = fx.MakeStudent(c2.ClassSetID);
         var e = MakeExer(t.SysUserID, c.ClassSetID);
-        Assert.True(fx.Service.DelTeacherInfo(t.SysUserID));
-        Assert.True(fx.Service.DeleteClassSet(c.ClassSetID));
+        var w = fx.Add(new StuExer { TeachExerID = e.TeachExerID, SysUserID = s.SysUserID, CommentState = "0", ExerState = "1" });
+        var w2 = fx.Add(new StuExer { TeachExerID = e.TeachExerID, SysUserID = s2.SysUserID, CommentState = "0", ExerState = "1" });
+        foreach (var x in new[] { w, w2 }) fx.Add(new StuHistoryExer { StuExerID = x.StuExerID, WriteCount = 1, ExerState = "1", CommentState = "0" });
+        fx.Add(new CourseWareType { CourseTypeName = "ct", SysUserID = t.SysUserID });
+        fx.Add(new WriteModel { ModelContent = "m", SysUserID = t.SysUserID });
+        fx.Add(new TeachClass { ClassSetID = c2.ClassSetID, SysUserID = t.SysUserID, StartDate = Day });
+        Assert.True(fx.Service.DeleteClassSet(c.ClassSetID));   // takes s's essay w
+        Assert.True(fx.Service.DelTeacherInfo(t.SysUserID));    // takes s2's essay w2 (on his exercise)
         using (var db = fx.Db())
         {
             Assert.False(db.TeachExer.Any(x => x.TeachExerID == e.TeachExerID));
             Assert.False(db.Student.Any(x => x.SysUserID == s.SysUserID));
+            Assert.False(db.StuExer.Any(x => x.StuExerID == w.StuExerID || x.StuExerID == w2.StuExerID));
+            Assert.False(db.StuHistoryExer.Any(x => x.StuExerID == w.StuExerID || x.StuExerID == w2.StuExerID));
+            Assert.False(db.CourseWareType.Any(x => x.SysUserID == t.SysUserID));
+            Assert.False(db.WriteModel.Any(x => x.SysUserID == t.SysUserID));
+            Assert.False(db.TeachClass.Any(x => x.SysUserID == t.SysUserID));
         }
     }
 

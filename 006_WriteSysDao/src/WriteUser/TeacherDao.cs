@@ -123,6 +123,12 @@ namespace WriteSysDao.WriteUser
                     DBContext.DeleteObject(item);
                 }
 
+                var tc = from c in DBContext.TeachClass where c.SysUserID == m_TeacherId select c;
+                foreach (var item in tc)
+                {
+                    DBContext.DeleteObject(item);
+                }
+
 
                 Teacher t = DBContext.Teacher.First(p => p.SysUserID == m_TeacherId);
                 DBContext.DeleteObject(t);
