@@ -144,7 +144,7 @@ namespace WriteSys.WriteManager.PersonnelManage
                 stu.Owner = this;
                 stu.ShowDialog();
 
-                this.InitStudentsInfo(1, 1,"","","",Convert.ToInt32(cmbClassSet.SelectedValue.ToString()));
+                this.InitStudentsInfo(1, 0,"","","",Convert.ToInt32(cmbClassSet.SelectedValue.ToString()));
             }
             catch (Exception ex)
             {
@@ -320,7 +320,7 @@ namespace WriteSys.WriteManager.PersonnelManage
             }
             catch (Exception ex)
             {
-                InitStudentsInfo(1, 1, userNo, realName, sysUserName, choselevel.ClassSetID);
+                InitStudentsInfo(1, 0, userNo, realName, sysUserName, choselevel.ClassSetID);
             }
 
         }

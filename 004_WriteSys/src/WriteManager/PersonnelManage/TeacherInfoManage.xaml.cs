@@ -94,7 +94,7 @@ namespace WriteSys.WriteManager.PersonnelManage
 				try
 				{
 					//重新绑定
-					Binding(1, 1, "", "", "");
+					Binding(1, 0, "", "", "");
 				}
 				catch (Exception ex)
 				{
@@ -317,7 +317,7 @@ namespace WriteSys.WriteManager.PersonnelManage
 			catch (Exception)
 			{
 				//翻页异常时，始终返回到第一页！
-				Binding(1, 1, number, realName, sysUserName);
+				Binding(1, 0, number, realName, sysUserName);
 			}
 		}
 
