@@ -608,17 +608,17 @@ namespace WriteSys.WriteManager.PersonnelManage
                         try
                         {
                             newStudent.Birthday = Convert.ToDateTime(wsheet.Cells[i, 5].Text.ToString().Trim());
-                            newStudent.Telphone = wsheet.Cells[i, 6].Text.ToString().Trim();
-                            newStudent.MobilePhone = wsheet.Cells[i, 7].Text.ToString().Trim();
-                            newStudent.Email = wsheet.Cells[i, 8].Text.ToString().Trim();
-                            newStudent.QQ = wsheet.Cells[i, 9].Text.ToString().Trim();
-                            newStudent.MSN = wsheet.Cells[i, 10].Text.ToString().Trim();
-                            newStudent.PostCode = wsheet.Cells[i, 11].Text.ToString().Trim();
-                            newStudent.Address = wsheet.Cells[i, 12].Text.ToString().Trim();
                         }
                         catch (Exception e)
                         {
                         }
+                        newStudent.Telphone = wsheet.Cells[i, 6].Text.ToString().Trim();
+                        newStudent.MobilePhone = wsheet.Cells[i, 7].Text.ToString().Trim();
+                        newStudent.Email = wsheet.Cells[i, 8].Text.ToString().Trim();
+                        newStudent.QQ = wsheet.Cells[i, 9].Text.ToString().Trim();
+                        newStudent.MSN = wsheet.Cells[i, 10].Text.ToString().Trim();
+                        newStudent.PostCode = wsheet.Cells[i, 11].Text.ToString().Trim();
+                        newStudent.Address = wsheet.Cells[i, 12].Text.ToString().Trim();
                         Student existSt = myWriteSysService.GetStudentByName(newStudent.SysUserName);
                         if (existSt == null)
                         {
