@@ -27,11 +27,8 @@ namespace WriteSys.WriteManager.UsageManage
         /// <summary>
         /// "4" means no filter. Binding sets both fields from the combo boxes.
         /// </summary>
-        public string SCommentState = "0";
-        public string SExerState = "0";
-        /// <summary>
-        /// The constructor's first load runs while both of these are still 0.
-        /// </summary>
+        public string SCommentState = "4";
+        public string SExerState = "4";
         public int SysUserId;
         public int classSetId;
         WriteSysUtil.StuExerEntity mysef = null;
@@ -44,8 +41,6 @@ namespace WriteSys.WriteManager.UsageManage
             //初始设置评改状态和答案状态均为查询全部
             cmbCommentState.SelectedIndex = 0;
             cmbExerState.SelectedIndex = 0;
-            // Loads the list inside the constructor, before Loaded fires.
-            StuExerData();
 
  
         }
@@ -380,7 +375,7 @@ namespace WriteSys.WriteManager.UsageManage
                 stuExerState.Add("修改中");
                 this.cmbExerState.ItemsSource = stuExerState;
                 // If nothing is selected, no branch matches and SExerState keeps its previous
-                // value, initially "0".
+                // value, initially "4".
                 string select = this.cmbExerState.SelectedItem as string;
                 if (select == "未交")
                 {
@@ -638,10 +633,12 @@ namespace WriteSys.WriteManager.UsageManage
 
 
         /// <summary>
-        /// Hides the dictionary and example-sentence rows only when exerType is "1".
+        /// Loads the list once the opener has set SysUserId and classSetId; hides the dictionary and
+        /// example-sentence rows only when exerType is "1".
         /// </summary>
         private void Window_Loaded(object sender, RoutedEventArgs e)
         {
+            StuExerData();
             //学生自由登录时显示隐藏，不显示课程考试相关
             if (exerType == "1")
             {
