@@ -184,7 +184,7 @@ namespace NorlaNo.WriteManager.UsageManage
             maxNum = myPage.PageNum;
             if (myPage.PageNum != 0)
             {
-                tbkCurrentsize.Text = myPage.CurrentPage.ToString();
+                tbkCurrentsize.Text = (myPage.CurrentPage + 1).ToString();
 
             }
             else

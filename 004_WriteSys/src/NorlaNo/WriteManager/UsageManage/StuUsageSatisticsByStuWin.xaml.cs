@@ -179,7 +179,7 @@ namespace NorlaNo.WriteManager.UsageManage
             maxNum = pageInfo.PageNum;
             if (pageInfo.PageNum != 0)
             {
-                tbkCurrentsize.Text = pageInfo.CurrentPage.ToString();
+                tbkCurrentsize.Text = (pageInfo.CurrentPage + 1).ToString();
             }
             else
             {

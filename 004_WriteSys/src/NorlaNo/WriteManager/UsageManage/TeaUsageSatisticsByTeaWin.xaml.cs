@@ -201,7 +201,7 @@ namespace NorlaNo.WriteManager.UsageManage
 
 			if (pageInfo.PageNum != 0)
 			{
-				tbkCurrentsize.Text = pageInfo.CurrentPage.ToString();
+				tbkCurrentsize.Text = (pageInfo.CurrentPage + 1).ToString();
 			}
 			else
 			{
