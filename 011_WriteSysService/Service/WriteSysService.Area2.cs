@@ -359,7 +359,7 @@ namespace WriteSysService
             return e;
         }
 
-        /// <summary>An assignment with its type, category, classes and the number of essays written for it.</summary>
+        /// <summary>An assignment with its type, category, classes, the number of their students, of essays written for it and of those marked.</summary>
         private StuExerEntity TeaEntity(TeachExer t)
         {
             Category category = t.CategoryID == null ? null : new CategoryBll(Db2).GetCategoryById(t.CategoryID.Value);
@@ -372,7 +372,8 @@ namespace WriteSysService
                 TeachExerRefDoc = t.TeachExerRefDoc, WordNum = t.WordNum ?? 0, ifAssistant = t.ifAssistant, ifOutline = t.ifOutline, ifOutOfDate = t.ifOutOfDate,
                 CorrectNum = t.CorrectNum ?? 0, ArticleTypeID = t.ArticleTypeID ?? 0, ArticleTypeName = t.ArticleType == null ? null : t.ArticleType.ArticleTypeName,
                 CategoryID = t.CategoryID, CategoryName = category == null ? null : category.CategoryName,
-                ClassName = string.Join(",", t.TeachExerClass.Where(c => c.ClassSet != null).Select(c => c.ClassSet.ClassName)), AlreadyDoNum = t.StuExer.Count
+                ClassName = string.Join(",", t.TeachExerClass.Where(c => c.ClassSet != null).Select(c => c.ClassSet.ClassName)), AlreadyDoNum = t.StuExer.Count,
+                ShouldSubNum = t.TeachExerClass.Where(c => c.ClassSet != null).Sum(c => c.ClassSet.Student.Count), AlreadyCommentNum = t.StuExer.Count(s => s.CommentState == "2")
             };
         }
 

@@ -30,14 +30,19 @@ public class Area2Tests
         Assert.Equal("Intro", fx.Service.GetTeachExerSectionByTeachExerId(id).Single().SectionKey);
     }
 
-    // J14: TeachExerManage lists the teacher's assignments with their class and essay count, edits one, deletes one.
+    // J14: TeachExerManage lists the teacher's assignments with their class and the counts of students, essays and marked essays, edits one, deletes one.
     [Fact]
     public void ManageAssignments()
     {
-        var w = World.Make(fx, "x");
+        var w = World.Make(fx, "x", "y");
+        fx.MakeStudent(w.Class.ClassSetID);
+        var marked = fx.Service.GetStuExerById(w.Essays[0].StuExerID);
+        marked.CommentState = "2";
+        Assert.True(fx.Service.UpdateStuExer(marked));
         PageInfo served;
         var row = fx.Service.GetTeachExerByPageAndCondition(out served, new TeacherExerFilter { teaId = w.Teacher.SysUserID, exerType = "0" }, new PageInfo { PageSize = 20, CurrentPage = 1 }).Single();
-        Assert.Equal(new object[] { w.Exer.TeachExerID, w.Class.ClassName, 1 }, new object[] { row.TeachExerID, row.ClassName, row.AlreadyDoNum });
+        Assert.Equal(new object[] { w.Exer.TeachExerID, w.Class.ClassName, 3, 2, 1 },
+            new object[] { row.TeachExerID, row.ClassName, row.ShouldSubNum, row.AlreadyDoNum, row.AlreadyCommentNum });
         var exer = fx.Service.GetTeachExerByTeaExerId(w.Exer.TeachExerID);
         exer.TeachExerTitle = "edited";
         Assert.True(fx.Service.UpdateTeachExer(exer));
