@@ -41,8 +41,6 @@ namespace WriteSys.WriteTeacher.ExerPractice
         /// </summary>
         public int CURRENT = 1; // 当前页码。 
         string localFilePath;
-        private List<CategoryEntity> myrCategoryList = new List<CategoryEntity>();
-        private List<ThemeEntity> myrThemeList = new List<ThemeEntity>();
         public TeachExerManage()
         {
             InitializeComponent();
@@ -152,7 +150,7 @@ namespace WriteSys.WriteTeacher.ExerPractice
             {
                 if (e.ClickCount == 1)
                 {
-                    StuExerEntity myTeachExer = (StuExerEntity)this.lboxExer.SelectedItem;
+                    StuExerEntity myTeachExer = (StuExerEntity)((Hyperlink)sender).DataContext;
                     Hyperlink bt = (Hyperlink)sender;
                     string name = bt.Name;
 
@@ -162,6 +160,7 @@ namespace WriteSys.WriteTeacher.ExerPractice
 
                             ModifyTeachExer win = new ModifyTeachExer();
                             win.param = this.exerType;
+                            win.teaExerId = (int)myTeachExer.TeachExerID;
                             win.Owner = this;
                             if (win.ShowDialog().GetValueOrDefault())
                             {
@@ -669,29 +668,11 @@ namespace WriteSys.WriteTeacher.ExerPractice
                  AlterExerPracticeAllocate win = new AlterExerPracticeAllocate();
                  win.WindowStartupLocation = System.Windows.WindowStartupLocation.CenterScreen;
 
-                 // The cached lists are kept on the window, not per item. When either is non-empty
-                 // it goes to the dialog instead of the lists just loaded from the service.
-                 if (myrCategoryList.Count > 0 || myrThemeList.Count > 0)
-                 {
-                     win.CategoryList = myrCategoryList;
-                     win.ThemeList = myrThemeList;
-                     win.teaExId = Convert.ToInt32(myExer.TeachExerID);
-                 }
-                 else 
-                 { 
-                     win.myCategoryList = myCategoryList;
-                     win.myThemeList = myThemeList;
-                     win.teaExId = Convert.ToInt32(myExer.TeachExerID);
-                 }
+                 win.myCategoryList = myCategoryList;
+                 win.myThemeList = myThemeList;
+                 win.teaExId = Convert.ToInt32(myExer.TeachExerID);
 
                 bool? result = win.ShowDialog();
-                // Only a dialog result of false stores the dialog's lists for the next opening;
-                // true leaves the cache as it was.
-                if (result == false)
-                {
-                        myrCategoryList = win.CategoryList;
-                        myrThemeList = win.ThemeList;
-                }
             } 
         }
 
@@ -718,6 +699,7 @@ namespace WriteSys.WriteTeacher.ExerPractice
             {
                 StuExamListWindow win = new StuExamListWindow();
                 win.WindowStartupLocation = System.Windows.WindowStartupLocation.CenterScreen;
+                win.exerType = "1";
 
                 win.sTeaExerId = Convert.ToInt32(myExer.TeachExerID);
                 win.sTeaExerTitle = myExer.TeachExerTitle;
