@@ -139,7 +139,7 @@ namespace WriteSys.WriteTeacher.ExerPractice
                 {
                     batchgen.SectionId = 1;
                     memberData.Add(batchgen);
-                    dataGrid.DataContext = memberData;
+                    dataGrid.ItemsSource = memberData;
                     dataGrid.Items.Refresh();
                     dataGrid.SelectedIndex = 0;
                 }
@@ -148,7 +148,7 @@ namespace WriteSys.WriteTeacher.ExerPractice
                     if (dataGrid.SelectedIndex != -1)
                     {
                         memberData.Insert(dataGrid.SelectedIndex, batchgen);
-                        dataGrid.DataContext = memberData;
+                        dataGrid.ItemsSource = memberData;
                         dataGrid.Items.Refresh();
 
                         if (dataGrid.SelectedIndex == 0)
@@ -163,7 +163,7 @@ namespace WriteSys.WriteTeacher.ExerPractice
                     else
                     {
                                 memberData.Insert(0, batchgen);
-                                dataGrid.DataContext = memberData;
+                                dataGrid.ItemsSource = memberData;
                                 dataGrid.Items.Refresh();
                                 dataGrid.SelectedIndex = 0;
                     }
@@ -372,7 +372,7 @@ namespace WriteSys.WriteTeacher.ExerPractice
                 kp.SectionText = "";
                 kp.SectionKey = "";
                 memberData.Add(kp);
-                dataGrid.DataContext = memberData;
+                dataGrid.ItemsSource = memberData;
                 dataGrid.Items.Refresh();
             }
             catch (Exception)
