@@ -386,7 +386,7 @@ namespace WriteSys.WriteTeacher.ExerPractice
             stream.Close();
             // serverPath is only filled once the last chunk is acknowledged, and callers store it
             // as the file's physical address.
-            serverPath = myFileUploadInfo.ServerPath;
+            serverPath = myFileUploadInfo.RelativePath;
             return 0;
         }
         #endregion
