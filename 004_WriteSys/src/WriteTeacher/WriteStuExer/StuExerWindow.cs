@@ -44,10 +44,9 @@ namespace WriteSys.WriteTeacher.WriteStuExer
         /// </summary>
         public int maxNum = 0;
         /// <summary>
-        /// Zero-based page index sent to the service. The page number typed into the box is
-        /// one-based.
+        /// Page number sent to the service, counted from 1 as the service and the page box count.
         /// </summary>
-        public int CURRENT = 0;
+        public int CURRENT = 1;
         
         /// <summary>初始化StuExerWindow类的实例。</summary>
         public StuExerWindow()
@@ -184,10 +183,10 @@ namespace WriteSys.WriteTeacher.WriteStuExer
             try
             {
                 // The typed page must lie in 1..maxNum. For example, with maxNum 5, typing 3 sets
-                // CURRENT to 2. Non-numeric text makes int.Parse throw, and the catch ignores it.
+                // CURRENT to 3. Non-numeric text makes int.Parse throw, and the catch ignores it.
                 if (int.Parse(tbxPageNum.Text) <= maxNum && int.Parse(tbxPageNum.Text) > 0)
                 {
-                    CURRENT = int.Parse(tbxPageNum.Text) - 1;
+                    CURRENT = int.Parse(tbxPageNum.Text);
                     Search();
                 }
             }
@@ -200,8 +199,8 @@ namespace WriteSys.WriteTeacher.WriteStuExer
         {
             try
             {
-                // Page index 0 is the lower bound.
-                if (CURRENT > 0)
+                // Page 1 is the lower bound.
+                if (CURRENT > 1)
                 {
                     CURRENT--;
                     Search();
@@ -216,9 +215,8 @@ namespace WriteSys.WriteTeacher.WriteStuExer
         {
             try
             {
-                // The last valid index is maxNum - 1. With maxNum 4, Next stops once CURRENT
-                // reaches 3.
-                if (CURRENT + 1 < maxNum)
+                // The last page is maxNum. With maxNum 4, Next stops once CURRENT reaches 4.
+                if (CURRENT < maxNum)
                 {
                     CURRENT++;
                     Search();
