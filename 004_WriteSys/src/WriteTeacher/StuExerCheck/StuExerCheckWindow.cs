@@ -136,7 +136,7 @@ namespace WriteSys.WriteTeacher.StuExerCheck
 
                 WriteSysUtil.StuExerEntity[] _wses = myWriteSysService.getStuExerInfoByStuId(selectStu.SysUserID, exerType);
 
-                List<WriteSysUtil.StuExerEntity> newList = new List<WriteSysUtil.StuExerEntity>();
+                List<WriteSysUtil.StuExerEntity> newList = _wses.ToList();
                 myProofList = newList;
                 dgStuExer.ItemsSource = newList;
                 var _newWses = newList.Where(c => c.ExerState == "2");
