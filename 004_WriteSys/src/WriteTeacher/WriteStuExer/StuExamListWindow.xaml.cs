@@ -229,7 +229,7 @@ namespace WriteSys.WriteTeacher.WriteStuExer
             }
             // No try block here, so a failure while opening the comparison window reaches the
             // dispatcher.
-            MatchSentWindow matchWindow = new MatchSentWindow() { stuExerId = (int)tb.Tag,Owner=this };
+            StuExerCheck.MatchSentWindow matchWindow = new StuExerCheck.MatchSentWindow() { stuExerId = (int)tb.Tag,Owner=this };
             ///这里添加模式对话框
             matchWindow.ShowDialog();
         }

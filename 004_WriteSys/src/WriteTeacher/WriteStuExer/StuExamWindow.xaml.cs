@@ -601,7 +601,7 @@ namespace WriteSys.WriteTeacher.WriteStuExer
                 return;
             if (tbPerson.Tag == null)
                 return;
-            new MatchSentWindow
+            new StuExerCheck.MatchSentWindow
             {
                 stuExerId = (int)tbPerson.Tag,
                 Owner = this
