@@ -136,11 +136,9 @@ namespace WriteSys.WriteTeacher.CorpusManage
                     bool tag = myWriteSysService.UpdateWriteKnowledge(oldWriteKnowledge);
                     if (tag)
                     {
-                        //调用ModelManage的Method，赋值后刷新dataGrid
-                        ModelManage mm = new ModelManage();
-                        // Owner must be a ModelManage. Otherwise the cast throws after the update
-                        // has already been saved, and the error is only logged.
-                        mm = (ModelManage)this.Owner;
+                        //调用WriteKnowledgeManage的Method，赋值后刷新dataGrid
+                        WriteKnowledgeManage mm = new WriteKnowledgeManage();
+                        mm = (WriteKnowledgeManage)this.Owner;
                         // Passes m_Title and m_Content back so the owner re-runs its query and
                         // refreshes its grid.
                         mm.QueryMethod(m_Title, m_Content);

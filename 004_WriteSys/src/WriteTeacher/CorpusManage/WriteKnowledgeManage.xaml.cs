@@ -189,8 +189,7 @@ namespace WriteSys.WriteTeacher.CorpusManage
         {
             try
             {
-               
-
+                Search(1);
             }
             catch (Exception ex)
             {
@@ -520,7 +519,8 @@ namespace WriteSys.WriteTeacher.CorpusManage
         public void Search(int num)
         {
             WriteKnowledgeFilter ffilter = new WriteKnowledgeFilter();
-           
+            ffilter.title = txtContent.Text;
+            ffilter.content = txtDesc.Text;
 
 
 
