@@ -398,7 +398,7 @@ namespace WriteSys.WriteTeacher.CorpusManage
                             mp.ProverbTypeId = ppType.ProverbTypeId;
                             Proverb[] p1 = myWriteSysService.GetProverbByStringCondition(mp.ProverbContent, mp.ProverbSource);
                             var p2 = p1.Where(p => p.ProverbTypeId == ppType.ProverbTypeId).ToList();
-                            if (p2.Count == 0)
+                            if (p2.Count > 0)
                             {
                                 continue;
                             }
