@@ -337,7 +337,7 @@ namespace WriteSys.WriteTeacher.CorpusManage
                         // The whole dictionary is fetched again for every row, so words inserted
                         // from earlier rows of the same sheet are seen by the duplicate test.
                         List<WordDict> lsworddict1 = myWriteSysService.GetAllWordDict().ToList();
-                        List<WordDict> lsworddict = lsworddict1.Where(m => m.Word.Equals(myinfo.Word) && m.WordLevelID == selectedValue).ToList();
+                        List<WordDict> lsworddict = lsworddict1.Where(m => m.Word.Equals(myinfo.Word) && m.CategoryID == selectedValue).ToList();
 
                         // A word that already exists counts as success and is not inserted again.
                         if (lsworddict.Count > 0)
