@@ -276,13 +276,15 @@ namespace WriteSys.WriteTeacher.Essay
                     #region//操作&处理数据
                     // Every used row from row 1 is read as an essay, so no header row is skipped.
                     // Columns are 1 English title, 2 Chinese title, 3 theme name, 5 description
-                    // and 6 memo. Column 4 is never read.
+                    // and 6 memo. Column 4 is never read. The file holds no essay text, so the
+                    // English content, which the model requires, is left empty.
                     for (int i = 1; i <= iRows; i++)
                     {
                         string userName = oSheet.Cells[i, 1].Text.ToString();
                         MyEssay = new WriteSysEntity.DB.Essay();
                         MyEssay.EssayEngTitle = oSheet.Cells[i, 1].Text.ToString().Trim();
                         MyEssay.EssayChnTitle = oSheet.Cells[i, 2].Text.ToString().Trim();
+                        MyEssay.EssayEngContent = "";
                         string categoryName = oSheet.Cells[i, 3].Text.ToString().Trim();
                         // Themes are fetched again for every row.
                         var themeSource = myWriteSysService.GetAllTheme().ToList();
@@ -431,9 +433,8 @@ namespace WriteSys.WriteTeacher.Essay
                     myRange = (Range)objSheet.Cells[i, 3];
                     myRange.Value2 = ThemeName;
                     myRange = (Range)objSheet.Cells[i, 4];
-                    // If ArticleType is null this throws, and the catch returns null without
-                    // saving.
-                    myRange.Value2 = item.ArticleType.ArticleTypeName;
+                    // Essays saved without an article type leave column 4 empty.
+                    myRange.Value2 = item.ArticleType == null ? "" : item.ArticleType.ArticleTypeName;
                     myRange=(Range)objSheet.Cells[i,5];
                     myRange.Value2 =item.EssayDesc;
                     myRange=(Range)objSheet.Cells[i,6];
