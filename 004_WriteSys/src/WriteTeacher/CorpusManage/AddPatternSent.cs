@@ -82,7 +82,8 @@ namespace WriteSys.WriteTeacher.CorpusManage
 
         /// <summary>
         /// Every appended value has Trim called on it, so none of these strings or the category may
-        /// be null. AppendText adds to the existing content, so this must run once per window.
+        /// be null, except the pattern's memo, which patterns made by AddSentPattern or the import
+        /// lack. AppendText adds to the existing content, so this must run once per window.
         /// </summary>
         private void InitPatternSentInfo()
         {
@@ -90,14 +91,14 @@ namespace WriteSys.WriteTeacher.CorpusManage
             {
                 rtbSentPattern.AppendText("句型:" + mySentPattern.SentPatternContent.Trim());
                 rtbSentPattern.AppendText("\n解释:" + mySentPattern.Meaning.Trim());
-                rtbSentPattern.AppendText("\n备注:" + mySentPattern.Mem.Trim());
+                rtbSentPattern.AppendText("\n备注:" + (mySentPattern.Mem == null ? null : mySentPattern.Mem.Trim()));
                 rtbSentPattern.AppendText("\n分类:" + mySentPattern.SentPatternCategory.SentPatternCategoryName.Trim());
             }
             if (XmalType == 2)
             {
                 rtbSentPattern.AppendText("句型:" + myPatternSent.SentPattern.SentPatternContent.Trim());
                 rtbSentPattern.AppendText("\n解释:" + myPatternSent.SentPattern.Meaning.Trim());
-                rtbSentPattern.AppendText("\n备注:" + myPatternSent.SentPattern.Mem.Trim());
+                rtbSentPattern.AppendText("\n备注:" + (myPatternSent.SentPattern.Mem == null ? null : myPatternSent.SentPattern.Mem.Trim()));
                 rtbSentPattern.AppendText("\n分类:" + myPatternSent.SentPattern.SentPatternCategory.SentPatternCategoryName.Trim());
 
                 txtSent.AppendText(myPatternSent.Sent.Trim());

@@ -287,6 +287,7 @@ namespace WriteSys.WriteTeacher.CorpusManage
                 PatternSent[] patternSents1 = myWriteSysService.GetPatternSent(sentPattern.SentPatternID);
                 Y_data = patternSents1.ToList();
                 PageRichLoad();
+                PatternSentData(sentPattern.SentPatternID);
             }
             catch (Exception)
             {
