@@ -389,13 +389,21 @@ namespace WriteSys.WriteTeacher.CorpusManage
             string meaning = "";
             content = txtContent.Text as string;
             meaning = txtMeaning.Text as string;
-            SentPatternCategory spc = cmbPCategory.SelectedItem as SentPatternCategory;
+            WordGroupType spc = cmbPCategory.SelectedItem as WordGroupType;
 
             if (spc != null)
             {
-                var plist = myWriteSysService.GetSentPatternByStringCondition(content, meaning).Where(p => p.SentPatternCategoryID == spc.SentPatternCategoryID).ToList();
+                WordGroupFilter wordGroupfilter = new WordGroupFilter();
+                wordGroupfilter.WordGroupContent = content;
+                wordGroupfilter.Meaning = meaning;
+                wordGroupfilter.WordGroupTypeId = spc.WordGroupTypeId;
+                // One page as large as the list holds every matching entry of the category.
+                PageInfo page = new PageInfo();
+                page.PageSize = int.MaxValue;
+                PageInfo page1 = new PageInfo();
+                var plist = myWriteSysService.GetWordGroupByStringConditionEx(out page1, wordGroupfilter, page).ToList();
                 SaveFileDialog();
-                SaveToEx(localFilePath, plist, spc.SentPatternCategoryName);
+                SaveToEx(localFilePath, plist, spc.WordGroupTypeName);
             }
         }
 
@@ -404,7 +412,7 @@ namespace WriteSys.WriteTeacher.CorpusManage
         /// in column 3. Returns a message without writing when the file exists, null on failure and
         /// "OK" on success.
         /// </summary>
-        public string SaveToEx(string path, List<SentPattern> mySentPattern, string SentPatternName)
+        public string SaveToEx(string path, List<WordGroupEntity> mySentPattern, string SentPatternName)
         {
             string rslt = "";
             Excel.Application myExcel = null;
@@ -429,14 +437,14 @@ namespace WriteSys.WriteTeacher.CorpusManage
                 range.Value2 = "解释";
                 range = ws.Cells[i, 3] as Excel.Range;
                 range.Value2 = "类别";
-                foreach (SentPattern sp in mySentPattern)
+                foreach (WordGroupEntity sp in mySentPattern)
                 {
                     i++;
                     range = ws.Cells[i, 1] as Excel.Range;
-                    range.Value2 = sp.SentPatternContent.Trim();
+                    range.Value2 = sp.WordGroupContent.Trim();
 
                     range = ws.Cells[i, 2] as Excel.Range;
-                    range.Value2 = sp.Meaning.Trim();
+                    range.Value2 = sp.WordGroupMeaning.Trim();
 
                     range = ws.Cells[i, 3] as Excel.Range;
                     range.Value2 = SentPatternName.Trim();
