@@ -329,12 +329,20 @@ namespace WriteSys.WriteTeacher.CorpusManage
                 string Meaning = "";
                 Content = txtContent.Text;
                 Meaning = txtMeaning.Text;
-                var spc = cmbPCategory.SelectedItem as SentPatternCategory;
+                var spc = cmbPCategory.SelectedItem as TopicWordType;
                 if (spc != null)
                 {
-                    List<SentPattern> mySentPattern = myWriteSysService.GetSentPatternByStringCondition(Content, Meaning).Where(p => p.SentPatternCategoryID == spc.SentPatternCategoryID).ToList();
+                    TopicWordFilter filter = new TopicWordFilter();
+                    filter.TopicWordContent = Content;
+                    filter.Meaning = Meaning;
+                    filter.TopicId = spc.TopicWordTypeId;
+                    // One page as large as the list holds every matching word of the topic.
+                    PageInfo pageinfo = new PageInfo();
+                    pageinfo.PageSize = int.MaxValue;
+                    PageInfo newpageinfo = new PageInfo();
+                    List<TopicWordEntity> mySentPattern = myWriteSysService.GetTopicWordByStringConditionEx(out newpageinfo, filter, pageinfo).ToList();
                     SaveFileDialog();
-                    SaveToEx(localFilePath, mySentPattern, spc.SentPatternCategoryName);
+                    SaveToEx(localFilePath, mySentPattern, spc.TopicWordTypeName);
                 }
            
         }
@@ -342,7 +350,7 @@ namespace WriteSys.WriteTeacher.CorpusManage
         /// <summary>
         /// 导出Excel
         /// </summary>
-        public String SaveToEx(String path, List<SentPattern> mySentPattern, String SentPatternName)
+        public String SaveToEx(String path, List<TopicWordEntity> mySentPattern, String SentPatternName)
         {
 
             String result = "";
@@ -359,10 +367,8 @@ namespace WriteSys.WriteTeacher.CorpusManage
                     result = "源文件存在！";
                     return result;
                 }
-                // The created COM object is cast to the Excel Application interface. Excel runs as
-                // its own process until Quit.
-                Type excelType = Type.GetTypeFromCLSID(new Guid("00024500-0000-0000-C000-000000000046"));
-                excel = (Microsoft.Office.Interop.Excel.Application)Activator.CreateInstance(excelType);
+                // Excel runs as its own process until Quit.
+                excel = new Microsoft.Office.Interop.Excel.Application();
 
                 workbooks = excel.Application.Workbooks.Add(true);
 
@@ -379,9 +385,9 @@ namespace WriteSys.WriteTeacher.CorpusManage
                 {
                     i++;
                     Microsoft.Office.Interop.Excel.Range range3 = (Microsoft.Office.Interop.Excel.Range)worksheet.Cells[i, 1];
-                    range3.Value2 = item.SentPatternContent.Trim();
+                    range3.Value2 = item.TopicWordContent.Trim();
                     Microsoft.Office.Interop.Excel.Range range4 = (Microsoft.Office.Interop.Excel.Range)worksheet.Cells[i, 2];
-                    range4.Value2 = item.Meaning.Trim();
+                    range4.Value2 = item.TopicWordMeaning.Trim();
                     Microsoft.Office.Interop.Excel.Range range5 = (Microsoft.Office.Interop.Excel.Range)worksheet.Cells[i, 3];
                     range5.Value2 = SentPatternName.Trim();
                 }
@@ -601,7 +607,7 @@ namespace WriteSys.WriteTeacher.CorpusManage
             string s1 = "";
             try
             {
-                wordApp = (Microsoft.Office.Interop.Word.Application)Activator.CreateInstance(Type.GetTypeFromCLSID(new Guid("000209FF-0000-0000-C000-000000000046")));
+                wordApp = new Microsoft.Office.Interop.Word.Application();
                 Object format = Microsoft.Office.Interop.Word.WdOpenFormat.wdOpenFormatAuto;
                 wordApp.Visible = true;
                 wordApp.WindowState = Microsoft.Office.Interop.Word.WdWindowState.wdWindowStateNormal;//这一语句控制窗口状态
