@@ -122,7 +122,7 @@ namespace WriteSys.WriteTeacher.CorpusManage
             ProverbType myProverbType = null;
             try
             {
-                myExcel = (Microsoft.Office.Interop.Excel.Application)Activator.CreateInstance(Type.GetTypeFromCLSID(Guid.Parse("00024500-0000-0000-C000-000000000046")));
+                myExcel = new Microsoft.Office.Interop.Excel.Application();
                 myExcel.UserControl = true;
                 // Stops Excel from showing prompts that would block this call.
                 myExcel.DisplayAlerts = false;
@@ -237,7 +237,7 @@ namespace WriteSys.WriteTeacher.CorpusManage
                     return error;
                 }
 
-                m_XlApp = (Microsoft.Office.Interop.Excel.Application)Activator.CreateInstance(Type.GetTypeFromCLSID(Guid.Parse("00024500-0000-0000-C000-000000000046")));
+                m_XlApp = new Microsoft.Office.Interop.Excel.Application();
                 Microsoft.Office.Interop.Excel._Workbook WorkBook = m_XlApp.Application.Workbooks.Add(true);
 
                 Microsoft.Office.Interop.Excel._Worksheet WorkSheet = (Microsoft.Office.Interop.Excel._Worksheet)WorkBook.ActiveSheet;

@@ -342,9 +342,8 @@ namespace WriteSys.WriteTeacher.ExamQuestion
                     return retVal;
                 }
 
-                // Creates the COM server from its class ID and drives it late-bound through
-                // dynamic.
-                ExcelApp = Activator.CreateInstance(Type.GetTypeFromCLSID(new Guid("00024500-0000-0000-C000-000000000046")));
+                // Excel is driven late-bound through dynamic.
+                ExcelApp = new Microsoft.Office.Interop.Excel.Application();
 
                 ExcelBook = ExcelApp.Application.Workbooks.Add(true);
                 _worksheet = ExcelBook.ActiveSheet as Worksheet;
@@ -463,7 +462,7 @@ namespace WriteSys.WriteTeacher.ExamQuestion
             Range range = null;
             try
             {
-                ExcelCopyApp = Activator.CreateInstance(Type.GetTypeFromCLSID(new Guid("00024500-0000-0000-C000-000000000046")));
+                ExcelCopyApp = new Microsoft.Office.Interop.Excel.Application();
                 // DisplayAlerts off keeps the Open and Close calls from stopping on prompts.
                 ExcelCopyApp.UserControl = true;
                 ExcelCopyApp.DisplayAlerts = false;
