@@ -429,5 +429,10 @@ namespace WriteSys.WriteTeacher.CorpusManage
             addW.ShowDialog();
         }
         #endregion
+
+        private void btnClose_Click(object sender, RoutedEventArgs e)
+        {
+            this.Close();
+        }
     }
 }
