@@ -120,6 +120,7 @@ namespace WriteSysService
             {
                 ExamQuestionID = q.ExamQuestionID, ArticleTypeID = q.ArticleTypeID, ExamWordNum = q.ExamWordNum, ExamTitle = q.ExamTitle, ExamDesc = q.ExamDesc,
                 CategoryID = q.CategoryID ?? 0, ArticleTypeName = q.ArticleType == null ? null : q.ArticleType.ArticleTypeName,
+                CategoryName = q.Category == null ? null : q.Category.CategoryName,
                 SectionId = q.ExamQuestionSection.Select(s => s.SectionId).ToList()
             }).ToArray();
         }

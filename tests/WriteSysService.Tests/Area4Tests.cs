@@ -227,19 +227,22 @@ public class Area4Tests
     }
 
     // J44: AddExamQuestion adds and edits (dropping the old sections first); ExamQuestionManage pages by title and
-    // article type, exports with the type's name and deletes with the sections.
+    // article type (SeeExamQuestion shows the row's type and category names), exports with the type's name and
+    // deletes with the sections.
     [Fact]
     public void J44_ExamQuestions()
     {
         var at = fx.Add(new ArticleType { ArticleTypeName = Unique("at") });
+        var cat = fx.MakeCategory();
         string title = Unique("q");
-        int id = S.AddExamQuestionEx(new ExamQuestion { ArticleTypeID = at.ArticleTypeID, ExamTitle = title, ExamWordNum = 120 });
+        int id = S.AddExamQuestionEx(new ExamQuestion { ArticleTypeID = at.ArticleTypeID, CategoryID = cat.CategoryID, ExamTitle = title, ExamWordNum = 120 });
         Assert.True(id > 0);
         var s1 = fx.Add(new ExamQuestionSection { ExamQuestionId = id, SectionContent = "a" });
         var s2 = fx.Add(new ExamQuestionSection { ExamQuestionId = id, SectionContent = "b" });
         PageInfo info;
         var row = Assert.Single(S.getExamQuestionEntityByPage(out info, title, at.ArticleTypeID, Page(20)));
         Assert.Equal(at.ArticleTypeName, row.ArticleTypeName);
+        Assert.Equal(cat.CategoryName, row.CategoryName);
         Assert.Equal(new[] { s1.SectionId, s2.SectionId }, row.SectionId.OrderBy(x => x));
 
         ArticleType type;
