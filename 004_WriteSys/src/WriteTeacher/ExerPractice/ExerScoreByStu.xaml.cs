@@ -102,8 +102,8 @@ namespace WriteSys.WriteTeacher.ExerPractice
                 {
                     ExerTitle = myWriteSysService.GetTeachExerByStuExer(m.StuExerID).TeachExerTitle == null ? "" : myWriteSysService.GetTeachExerByStuExer(m.StuExerID).TeachExerTitle,
                     TeacherScore = m.TeacherScore == null ? 0 : m.TeacherScore,
-                    PublishTime = m.ExerEndTime,
-                    ExerEndTime = m.PublishTime
+                    PublishTime = m.PublishTime,
+                    ExerEndTime = m.ExerEndTime
                 });
 
                 OverallScore.ItemsSource = mySource;

@@ -421,7 +421,7 @@ namespace WriteSys.WriteTeacher.ExerPractice
             {
                 StuExerEntity ter = (dgTeachExer.SelectedItem) as StuExerEntity;
                 int teachExerId = (ter.TeachExerID).Value;
-                List<StuExer> SEID = myWriteSysService.GetAllStuExerByExerTypeClass(exerType, classId).Where(p => p.TeachExerID == teachExerId).ToList();
+                List<StuExer> SEID = myWriteSysService.GetAllStuExerByExerTypeClass(exerType, classId).Where(p => p.TeachExerID == teachExerId && p.ExerState == "2").ToList();
                 if (SEID != null && SEID.Count > 0)
                 {
                     ObservableCollection<KeyValuePair<int, Nullable<double>>> sebring = new ObservableCollection<KeyValuePair<int, double?>>();
