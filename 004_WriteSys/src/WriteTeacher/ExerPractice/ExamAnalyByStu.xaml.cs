@@ -306,7 +306,7 @@ namespace WriteSys.WriteTeacher.ExerPractice
         /// </summary>
         private void tbBtnView_MouseLeftButtonDown_1(object sender, MouseButtonEventArgs e)
         {
-            AnalyInfo myAnalyInfo = dgForm.SelectedItem as AnalyInfo;
+            AnalyInfo myAnalyInfo = (sender as TextBlock).DataContext as AnalyInfo;
             if (myAnalyInfo != null)
             {
                 StuHisExerAnanlyWindow myStuHisExerAnanlyWindow = new StuHisExerAnanlyWindow();

@@ -285,7 +285,7 @@ namespace WriteSys.WriteTeacher.ExerPractice
 
         private void tbBtnView_MouseLeftButtonDown_1(object sender, MouseButtonEventArgs e)
         {
-            AnalyInfo myAnalyInfo =this.dgForm.SelectedItem as AnalyInfo;
+            AnalyInfo myAnalyInfo =(sender as TextBlock).DataContext as AnalyInfo;
             if (myAnalyInfo != null)
             {
                 StuHisExerAnanlyWindow myAnlyWin = new StuHisExerAnanlyWindow();

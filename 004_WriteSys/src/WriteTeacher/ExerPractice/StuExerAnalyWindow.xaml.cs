@@ -298,9 +298,9 @@ namespace WriteSys.WriteTeacher.ExerPractice
         /// <param name="e"></param>
         private void tbBtnView_MouseLeftButtonDown_1(object sender, MouseButtonEventArgs e)
         {
-            // Reads the grid's selected row, then opens the per-student detail modally for that
-            // student exercise id.
-            WriteSysUtil.AnalyInfo seExer = this.dgForm.SelectedItem as WriteSysUtil.AnalyInfo;
+            // Reads the clicked row (the cell is clicked before its row is selected), then opens the
+            // per-student detail modally for that student exercise id.
+            WriteSysUtil.AnalyInfo seExer = (sender as TextBlock).DataContext as WriteSysUtil.AnalyInfo;
             if (seExer != null)
             {
                 //查看详细
