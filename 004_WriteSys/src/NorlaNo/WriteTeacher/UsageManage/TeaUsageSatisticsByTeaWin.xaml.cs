@@ -14,7 +14,6 @@ namespace NorlaNo.WriteTeacher.UsageManage
     {
         WriteSys.WriteSysService.WriteSysServiceClient myWriteSysService = null;
         private int SysUserID = WriteSys.Properties.Settings.Default.teaId;
-        private int year;
 
         public TeaUsageSatisticsByTeaWin()
         {
@@ -46,13 +45,6 @@ namespace NorlaNo.WriteTeacher.UsageManage
 
         private void Button_Click(object sender, RoutedEventArgs e)
         {
-
-            WriteSysUtil.TeacherExerFilter filter = new WriteSysUtil.TeacherExerFilter();
-            filter.DStart = Convert.ToDateTime(this.StartDateTime.Text);
-            filter.DEnd = Convert.ToDateTime(this.EndDateTime.Text);
-            int beginYear = filter.DStart.Year;
-            int endYear = filter.DEnd.Year;
-            year = beginYear;
 
             // Search must run first, because StuExerChart reads its data back from the grid's
             // ItemsSource, which QueryMethod sets.
