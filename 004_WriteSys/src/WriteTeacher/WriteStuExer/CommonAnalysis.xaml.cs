@@ -545,8 +545,8 @@ namespace WriteSys.WriteTeacher.WriteStuExer
                     }
 
                 }
-                // The numerators total wordNum over every record the service returned.
-                foreach (WordClassAnalysis word in stuexers)
+                // The numerators total wordNum over the records of the columns' students.
+                foreach (WordClassAnalysis word in stuexers.Where(m => Y_data1.Any(s => s.SysUserID == m.stuid)))
                 {
                     words0 = words0 + word.wordNum[0];
                     words1 = words1 + word.wordNum[1];

@@ -356,9 +356,8 @@ namespace WriteSys.WriteTeacher.WriteStuExer.ExerAnalysis
                             }
                         }
                     }
-                    // Counts are summed over every returned analysis, including any whose stuid
-                    // has no column. allWord_i only includes students matched to a column.
-                    foreach (var item in stuexers)
+                    // Counts are summed, as allWord_i is, over the analyses of the columns' students.
+                    foreach (var item in stuexers.Where(m => Y_data1.Any(s => s.SysUserID == m.stuid)))
                     {
                         wordNum1_ = wordNum1_ + item.wordNum[0];
                         wordNum2_ = wordNum2_ + item.wordNum[1];
