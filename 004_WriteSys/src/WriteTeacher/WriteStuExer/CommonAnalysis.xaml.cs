@@ -712,7 +712,7 @@ namespace WriteSys.WriteTeacher.WriteStuExer
                 {
                     WriteSysUtil.StuUseWordPre stuUseWordPer = WordList[i].stuUseWordPre[j - 1];
                     lbCompareAnalysis.UpdateLayout();
-                    lbCompareAnalysis.ScrollIntoView(lbCompareAnalysis.Items[j1]);
+                    lbCompareAnalysis.ScrollIntoView(lbCompareAnalysis.Items[i]);
 
                     if (this.lbCompareAnalysis.Columns[j1].GetCellContent(this.lbCompareAnalysis.Items[(i)]) != null)
                     {
