@@ -424,7 +424,7 @@ namespace WriteSys.WriteTeacher.WriteStuExer.ExerAnalysis
                             lbCompareAnalysisTwo.Columns.RemoveAt(1);
                         }
                     }
-                    Y_data1 = stuListT.ToList();
+                    stuList = stuListT.ToList();
                     foreach (var item in stuListT)
                     {
                         Student s = item;
@@ -483,10 +483,10 @@ namespace WriteSys.WriteTeacher.WriteStuExer.ExerAnalysis
                 //获取学生作业信息
                 List<StuExerEntity> stuExerList = new List<StuExerEntity>();
                 List<StuExerEntity> stuExerTwoList = new List<StuExerEntity>();             
-                // Unlike ReadMethod, all submissions are fetched with no state filter, and
+                // The submissions of the columns' students (Y_data1, stuList); unlike ReadMethod,
                 // StuExerID is copied as well.
-                StuExerEntity[] stuExerEntityArray = myWriteSysService.getStuExerInfoAllStu(exer_one.TeachExerID);
-                StuExerEntity[] stuExerEntityArrayT = myWriteSysService.getStuExerInfoAllStu(exer_two.TeachExerID);
+                StuExerEntity[] stuExerEntityArray = myWriteSysService.getStuExerInfoAllStuByExerState(exer_one.TeachExerID, "2").Where(m => Y_data1.Any(s => s.SysUserID == m.SysUserID)).ToArray();
+                StuExerEntity[] stuExerEntityArrayT = myWriteSysService.getStuExerInfoAllStuByExerState(exer_two.TeachExerID, "2").Where(m => stuList.Any(s => s.SysUserID == m.SysUserID)).ToArray();
                 if (stuExerEntityArray != null && stuExerEntityArray.Count() > 0)
                 {
                     foreach (StuExerEntity item in stuExerEntityArray)
@@ -570,10 +570,9 @@ namespace WriteSys.WriteTeacher.WriteStuExer.ExerAnalysis
                     // columns, the pairs start at 1, 3 and 5, and the loop stops before 7.
                     for (int ii = 1; ii < lbCompareAnalysis.Columns.Count - 2; ii += 2)
                     {
-                        // n counts pairs from 1, so the nth entry of stuUseWordPre is shown under
-                        // the nth student's columns. Its order must match the student order used
-                        // when the columns were built.
-                        StuUseWordPre wordPre = stuusewords_one[i].stuUseWordPre[n - 1];
+                        // n counts pairs from 1, so the nth student's (Y_data1[n - 1]) entry of
+                        // stuUseWordPre is shown under the nth student's columns.
+                        StuUseWordPre wordPre = stuusewords_one[i].stuUseWordPre.First(m => m.stuId == Y_data1[n - 1].SysUserID);
                         //强制刷新DataGrid
                         lbCompareAnalysis.UpdateLayout();
                         lbCompareAnalysis.ScrollIntoView(lbCompareAnalysis.Items[i]);
@@ -608,7 +607,7 @@ namespace WriteSys.WriteTeacher.WriteStuExer.ExerAnalysis
                     int n = 1;
                     for (int ii = 1; ii < lbCompareAnalysisTwo.Columns.Count - 2; ii += 2)
                     {
-                        StuUseWordPre wordPre = stuusewords_two[i].stuUseWordPre[n - 1];
+                        StuUseWordPre wordPre = stuusewords_two[i].stuUseWordPre.First(m => m.stuId == stuList[n - 1].SysUserID);
                         //强制刷新DataGrid
                         lbCompareAnalysisTwo.UpdateLayout();
                         lbCompareAnalysisTwo.ScrollIntoView(lbCompareAnalysisTwo.Items[i]);
