@@ -37,6 +37,16 @@ WHERE NOT EXISTS (SELECT 1 FROM dbo."ArticleType");
 INSERT INTO dbo."Theme" ("ThemeName")
 SELECT n FROM (VALUES ('校园生活'),('社会'),('科技'),('环境'),('文化')) AS v(n)
 WHERE NOT EXISTS (SELECT 1 FROM dbo."Theme");
+-- The part-of-speech tags the tagger (POSTag) gives, with their meanings: the legend beside 词性标注's tagged text.
+INSERT INTO dbo."Endowed" ("EndowedContent", "EndowedContentMeaning")
+SELECT t, m FROM (VALUES ('CC','并列连词'),('CD','基数词'),('DT','限定词'),('EX','存在句的there'),('IN','介词或从属连词'),
+  ('JJ','形容词'),('JJR','形容词比较级'),('JJS','形容词最高级'),('MD','情态动词'),('NN','名词原形'),('NNP','专有名词'),
+  ('NNS','名词复数'),('PRP','人称代词'),('PRP$','物主代词'),('RB','副词'),('RBR','副词比较级'),('RBS','副词最高级'),
+  ('SYM','符号'),('TO','to'),('UH','感叹词'),('VB','动词原形'),('VBD','动词过去式'),('VBG','动词ING'),('VBN','动词过去分词'),
+  ('VBP','动词非第三人称单数现在式'),('VBZ','动词第三人称单数现在式'),('WDT','wh限定词'),('WP','wh代词'),('WP$','wh物主代词'),
+  ('WRB','wh副词'),('.','句末标点'),(',','逗号'),(':','冒号、分号、破折号、省略号'),('-LRB-','左括号'),('-RRB-','右括号'),
+  ('``','左引号'),('''''','右引号'),('$','货币符号')) AS v(t, m)
+WHERE NOT EXISTS (SELECT 1 FROM dbo."Endowed" WHERE "EndowedContent" = t);
 -- The first administrator (administrators sign in by name; no operation makes one): admin, password admin, stored as
 -- the client's PassWordToMd5 makes it. Change the password under 修改密码 after the first sign-in.
 INSERT INTO dbo."SysAdmin" ("SysUserName", "Pwd", "RealName")
