@@ -447,6 +447,23 @@ namespace WriteSys.WriteTeacher.ExerPractice
             }
         }
 
+        //作业排名
+        private void btnRanking_Click(object sender, RoutedEventArgs e)
+        {
+            StuExerEntity teaExer = dgTeachExer.SelectedItem as StuExerEntity;
+            // Nothing opens until an exercise is picked.
+            if (teaExer == null)
+            {
+                return;
+            }
+            // The ranking window reads the exercise id and title when it loads.
+            WriteStuExer.StuExerRankingWin win = new WriteStuExer.StuExerRankingWin();
+            win.sTeaExerId = Convert.ToInt32(teaExer.TeachExerID);
+            win.sTeaExerTitle = teaExer.TeachExerTitle;
+            win.Owner = this;
+            win.ShowDialog();
+        }
+
         //历史练习成绩详情
         private void StuExerHistoryDetail_MouseLeftButtonDown(object sender, System.Windows.Input.MouseButtonEventArgs e)
         {
