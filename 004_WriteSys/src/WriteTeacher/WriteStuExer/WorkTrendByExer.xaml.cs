@@ -114,8 +114,8 @@ namespace WriteSys.WriteTeacher.WriteStuExer
         {
             try
             {
-                // The service returns every student exercise of this type, and only those of the
-                // chosen exercise are kept here.
+                // The service returns every student exercise of this type, and only the submitted
+                // ones of the chosen exercise are kept here.
                 var stuExers = myWriteSysService.GetAllStuExerByExerType(exerType).Where(p => p.TeachExerID == teachExerId && p.ExerState == "2").ToList();
                 int markIndex = 0;
                 if (stuExers != null && stuExers.Count > 0)
