@@ -131,12 +131,11 @@ namespace WriteSys.WriteTeacher.StuExerCheck
                                 else
                                 {
                                     matchSent.sentContent = item.SentContent.Trim();
-                                    // OrderBy sorts ascending by Similarity, so First takes the
-                                    // match with the lowest similarity; the list is sorted twice,
-                                    // once for the text and once for the score, and both pick the
-                                    // same element.
-                                    matchSent.matchContent = matchSentArr.OrderBy(p => p.Similarity).First().SrcSent.Trim();
-                                    matchSent.Similarity = matchSentArr.OrderBy(p => p.Similarity).First().Similarity;
+                                    // OrderByDescending sorts by Similarity, highest first, so First
+                                    // takes the most similar match; the list is sorted twice, once for
+                                    // the text and once for the score, and both pick the same element.
+                                    matchSent.matchContent = matchSentArr.OrderByDescending(p => p.Similarity).First().SrcSent.Trim();
+                                    matchSent.Similarity = matchSentArr.OrderByDescending(p => p.Similarity).First().Similarity;
                                 }
                             }
                             else   //单句查重失败，  表示原句为前景文章或者无匹配
@@ -203,12 +202,12 @@ namespace WriteSys.WriteTeacher.StuExerCheck
                                 else
                                 {
                                     matchSent.sentContent = item.SentContent.Trim();
-                                    matchSent.matchContent = matchSentArr.OrderBy(p => p.Similarity) == null
+                                    matchSent.matchContent = matchSentArr.OrderByDescending(p => p.Similarity) == null
                                         ? ""
-                                        : matchSentArr.OrderBy(p => p.Similarity).FirstOrDefault().SrcSent.Trim();
-                                    matchSent.Similarity = matchSentArr.OrderBy(p => p.Similarity) == null
+                                        : matchSentArr.OrderByDescending(p => p.Similarity).FirstOrDefault().SrcSent.Trim();
+                                    matchSent.Similarity = matchSentArr.OrderByDescending(p => p.Similarity) == null
                                         ? 0
-                                        : matchSentArr.OrderBy(p => p.Similarity).FirstOrDefault().Similarity;
+                                        : matchSentArr.OrderByDescending(p => p.Similarity).FirstOrDefault().Similarity;
                                 }
                             }
                             else   //单句查重失败，  表示原句为前景文章或者无匹配

@@ -144,8 +144,8 @@ namespace WriteSys.WriteTeacher.WriteStuExer
                                 else
                                 {
                                     entity.sentContent = item.SentContent.Trim();
-                                    entity.matchContent = sents.OrderBy(p => p.Similarity).First().SrcSent.Trim();
-                                    entity.Similarity = sents.OrderBy(p => p.Similarity).First().Similarity;
+                                    entity.matchContent = sents.OrderByDescending(p => p.Similarity).First().SrcSent.Trim();
+                                    entity.Similarity = sents.OrderByDescending(p => p.Similarity).First().Similarity;
                                 }
                             }
                             else

@@ -200,7 +200,7 @@ namespace NorlaNo.WriteTeacher.UsageManage
             maxNum = info.PageNum;
             if (info.PageNum != 0)
             {
-                tbkCurrentsize.Text = info.CurrentPage.ToString();
+                tbkCurrentsize.Text = (info.CurrentPage + 1).ToString();
             }
             else
             {
