@@ -63,56 +63,56 @@ namespace LangAnalysis
             cmd.Add(disk);
             // The tools run with wwbtmp as the working directory and take the base directory as
             // their argument.
-            cmd.Add("cd " + path + "wwbtmp");
+            cmd.Add("cd \"" + path + "wwbtmp\"");
 
             switch (typeStr)
             {
                 case "AutoScoreDiversity":
                 case "Diversity":
-                    // Paths are not quoted, so a base directory that contains spaces splits the
-                    // command.
-                    paths = path + "wwbbin\\ctlDiversity.exe " + path;
+                    // Paths are quoted, and the argument's trailing backslash is doubled so it does
+                    // not escape the closing quote.
+                    paths = "\"" + path + "wwbbin\\ctlDiversity.exe\" \"" + path + "\\\"";
                     cmd.Add(paths);
                     break;
                 case "Vague":
                 case "Abstract":
-                    paths = path + "wwbbin\\ctlVagueAbstract.exe " + path;
+                    paths = "\"" + path + "wwbbin\\ctlVagueAbstract.exe\" \"" + path + "\\\"";
                     cmd.Add(paths);
                     break;
                 case "Style":
-                    paths = path + "wwbbin\\ctlStyle.exe " + path;
+                    paths = "\"" + path + "wwbbin\\ctlStyle.exe\" \"" + path + "\\\"";
                     cmd.Add(paths);
                     break;
                 case "ProseStyle":
-                    paths = path + "wwbbin\\ctlProseStyle.exe " + path;
+                    paths = "\"" + path + "wwbbin\\ctlProseStyle.exe\" \"" + path + "\\\"";
                     cmd.Add(paths);
                     break;
                 case "Diction":
-                    paths = path + "wwbbin\\ctlDiction.exe " + path;
+                    paths = "\"" + path + "wwbbin\\ctlDiction.exe\" \"" + path + "\\\"";
                     cmd.Add(paths);
                     break;
                 case "Check":
-                    paths = path + "wwbbin\\ctlCheck.exe " + path;
+                    paths = "\"" + path + "wwbbin\\ctlCheck.exe\" \"" + path + "\\\"";
                     cmd.Add(paths);
                     break;
                 case "Negative":
-                    paths = path + "wwbbin\\ctlNegative.exe " + path;
+                    paths = "\"" + path + "wwbbin\\ctlNegative.exe\" \"" + path + "\\\"";
                     cmd.Add(paths);
                     break;
                 case "Grammar":
-                    paths = path + "wwbbin\\ctlGrammar.exe " + path;
+                    paths = "\"" + path + "wwbbin\\ctlGrammar.exe\" \"" + path + "\\\"";
                     cmd.Add(paths);
                     break;
                 case "ProbSent":
-                    paths = path + "wwbbin\\ctlProbSent.exe " + path;
+                    paths = "\"" + path + "wwbbin\\ctlProbSent.exe\" \"" + path + "\\\"";
                     cmd.Add(paths);
                     break;
                 case "Punctuation":
-                    paths = path + "wwbbin\\ctlPunctuation.exe " + path;
+                    paths = "\"" + path + "wwbbin\\ctlPunctuation.exe\" \"" + path + "\\\"";
                     cmd.Add(paths);
                     break;
                 case "WMGrade":
-                    paths = path + "wwbbin\\ctlWMGrade.exe " + path;
+                    paths = "\"" + path + "wwbbin\\ctlWMGrade.exe\" \"" + path + "\\\"";
                     cmd.Add(paths);
                     break;
                 // With an unknown type only the cd lines run, and then no result files are found.
