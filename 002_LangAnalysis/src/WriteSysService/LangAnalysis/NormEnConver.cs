@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
+using System.Runtime.CompilerServices;
 
 namespace WriteSysService.LangAnalysis
 {
@@ -20,6 +21,7 @@ namespace WriteSysService.LangAnalysis
         /// 转换中文的可读性数据
         /// </summary>
         /// <returns></returns>
+        [MethodImpl(MethodImplOptions.Synchronized)]
         public static ObservableCollection<KeyValuePair<string, string>> GetNormCN()
         {
             // Every call builds a fresh collection and replaces the shared field. Anyone still
