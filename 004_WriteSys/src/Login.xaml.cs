@@ -202,6 +202,7 @@ namespace WriteSys
                         this.Close();
                         Login myLogin = new Login();
                         myLogin.Visibility = Visibility.Hidden;
+                        myLogin.Close();
                     }
                     else
                     {
