@@ -141,9 +141,8 @@ namespace NorlaNo.WriteManager.UsageManage
         public void Search()
         {
             ClassSet selectClass = ClassFilter.SelectedItem as ClassSet;
-            // A search needs a selected class and a non-empty start date. The end date text is not
-            // checked before parsing.
-            if (selectClass != null && StartDateTime.Text != null && StartDateTime.Text != "")
+            // A search needs a selected class, a non-empty start date and a non-empty end date.
+            if (selectClass != null && StartDateTime.Text != null && StartDateTime.Text != "" && !string.IsNullOrEmpty(EndDateTime.Text))
             {
                 TeacherExerFilter filter = new TeacherExerFilter();
                 filter.DStart = Convert.ToDateTime(StartDateTime.Text);
