@@ -134,6 +134,11 @@ namespace NorlaNo.WriteManager.UsageManage
 
         private void Button_Click(object sender, RoutedEventArgs e)
         {
+            if (string.IsNullOrEmpty(StartDateTime.Text) || string.IsNullOrEmpty(EndDateTime.Text))
+            {
+                MessageBox.Show("请选择开始和结束日期！");
+                return;
+            }
             TeacherExerFilter Filter = new TeacherExerFilter();
             Filter.DStart = Convert.ToDateTime(StartDateTime.Text);
             Filter.DEnd = Convert.ToDateTime(EndDateTime.Text);
