@@ -158,6 +158,10 @@ namespace NorlaNo.WriteManager.UsageManage
 		/// <param name="e"></param>
 		private void Button_Click(object sender, RoutedEventArgs e)
 		{
+			if (string.IsNullOrEmpty(StartDateTime.Text) || string.IsNullOrEmpty(EndDateTime.Text))
+			{
+				return;
+			}
 			TeacherExerFilter filter = new TeacherExerFilter();
 			filter.DStart = Convert.ToDateTime(StartDateTime.Text);
 			filter.DEnd = Convert.ToDateTime(EndDateTime.Text);
