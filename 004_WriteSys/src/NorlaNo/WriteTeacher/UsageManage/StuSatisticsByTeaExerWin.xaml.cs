@@ -80,13 +80,20 @@ namespace NorlaNo.WriteTeacher.UsageManage
             filter.TeachExerID = tem;
             // The dates are read from the pickers when a row is chosen, so editing them after the
             // query changes this lookup too.
-            filter.PublishTime = Convert.ToDateTime(this.StartDateTime.Text);
-            filter.ExerEndTime = Convert.ToDateTime(this.EndDateTime.Text);
-            filter.ExerType = "0";
+            try
+            {
+                filter.PublishTime = Convert.ToDateTime(this.StartDateTime.Text);
+                filter.ExerEndTime = Convert.ToDateTime(this.EndDateTime.Text);
+                filter.ExerType = "0";
 
-            var result = myWriteSysService.GetStuExerStatisticByFilter(filter);
+                var result = myWriteSysService.GetStuExerStatisticByFilter(filter);
 
-            lbExerStu.ItemsSource = result;
+                lbExerStu.ItemsSource = result;
+            }
+            catch (Exception)
+            {
+
+            }
         }
 
         //点击Go按钮，跳转
