@@ -154,6 +154,11 @@ namespace NorlaNo.WriteTeacher.UsageManage
         #region 查询
         private void Button_Click(object sender, RoutedEventArgs e)
         {
+            if (string.IsNullOrEmpty(StartDateTime.Text) || string.IsNullOrEmpty(EndDateTime.Text))
+            {
+                MessageBox.Show("请选择开始和结束日期！");
+                return;
+            }
             TeacherExerFilter filter = new TeacherExerFilter();
             filter.DStart = Convert.ToDateTime(StartDateTime.Text);
             filter.DEnd = Convert.ToDateTime(EndDateTime.Text);
