@@ -44,7 +44,7 @@ namespace NorlaNo.WriteTeacher.UsageManage
 
             StuExerFilter filter = new StuExerFilter();
             TeachExerStatistic teaExer = TeacherExerSelect.SelectedItem as TeachExerStatistic;//从这里需要对习题，班级，时间进行自动搜索
-            if (teaExer != null)
+            if (teaExer != null && !string.IsNullOrEmpty(StartDateTime.Text) && !string.IsNullOrEmpty(EndDateTime.Text))
             {
                 int GroupStudentID = (int)teaExer.CreateUserId;
                 filter.SysUserID = GroupStudentID;
@@ -125,8 +125,8 @@ namespace NorlaNo.WriteTeacher.UsageManage
         public void Search()//搜索方法
         {
 
-            // A department and a start date are required; otherwise the search does nothing.
-            if (DepartmentFilter.SelectedItem is Department && StartDateTime.Text != null && StartDateTime.Text != "")
+            // A department, a start date and an end date are required; otherwise the search does nothing.
+            if (DepartmentFilter.SelectedItem is Department && StartDateTime.Text != null && StartDateTime.Text != "" && !string.IsNullOrEmpty(EndDateTime.Text))
             {
 
                 #region 每次都预先把条件进行定义
