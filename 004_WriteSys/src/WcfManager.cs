@@ -48,12 +48,16 @@ namespace WriteSys
 
                     // Double-checked locking on a volatile field, so concurrent callers create
                     // only one client.
-                    if (_instance == null)
+                    if (_instance == null || _instance.State == CommunicationState.Faulted)
                     {
                         lock (lockHelper)
                         {
-                            if (_instance == null)
+                            if (_instance == null || _instance.State == CommunicationState.Faulted)
                             {
+                                if (_instance != null)
+                                {
+                                    _instance.Abort();
+                                }
                                 // The endpoint configuration name must exist in the application
                                 // config. The address given here replaces the configured one.
                                 _instance = new WriteSysServiceClient("BasicHttpBinding_IWriteSysService", new EndpointAddress(realwcfpath));
