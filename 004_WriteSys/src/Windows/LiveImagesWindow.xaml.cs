@@ -113,7 +113,16 @@ namespace WriteSys.Windows
         /// </summary>
         private void ExecuteImageSearch(object searchTerm)
         {
-            IEnumerable<ImageInfo> images = LiveService.GetImages((string)searchTerm, 20);
+            IEnumerable<ImageInfo> images;
+            try
+            {
+                images = LiveService.GetImages((string)searchTerm, 20);
+            }
+            catch (Exception)
+            {
+                this.imagesItemsControl.Dispatcher.BeginInvoke(DispatcherPriority.DataBind, new ThreadStart(this.OnSearchStop));
+                return;
+            }
             this.imagesItemsControl.Dispatcher.BeginInvoke(DispatcherPriority.DataBind, new SearchDelegate(this.PopulateImages), images);
         }
 
