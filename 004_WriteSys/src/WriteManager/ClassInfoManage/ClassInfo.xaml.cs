@@ -17,6 +17,8 @@ namespace WriteSys.WriteManager.ClassInfoManage
         /// One service client is created in the constructor and reused by every handler.
         /// </summary>
         WriteSysService.WriteSysServiceClient myWriteSysService = null;
+        //当前载入编辑的班级信息
+        private ClassSet editingClassSet = null;
         /// <summary>管理员添加班级信息的构造函数
         /// </summary>
         public ClassInfo()
@@ -123,6 +125,7 @@ namespace WriteSys.WriteManager.ClassInfoManage
                 //班级信息初始化
                 if (classset != null)
                 {
+                    editingClassSet = classset;
                     //班级名称
                     txtClassName.Text = classset.ClassName;
                     //班级描述
@@ -192,8 +195,8 @@ namespace WriteSys.WriteManager.ClassInfoManage
         {
             try
             {
-                //初始化选中的班级信息
-                ClassSet classset = dgClassSet.SelectedItem as ClassSet;
+                //初始化载入编辑的班级信息
+                ClassSet classset = editingClassSet;
                 //修改班级信息赋值
                 classset.ClassName = txtClassName.Text.Trim();
                 classset.ClassDes = txtClassDesc.Text.Trim(); 
