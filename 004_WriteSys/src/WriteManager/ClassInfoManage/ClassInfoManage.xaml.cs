@@ -192,13 +192,14 @@ namespace WriteSys.WriteManager.ClassInfoManage
         {
             try
             {
-                this.btnSubmit.Visibility = Visibility.Collapsed;
-                this.btnSubmitModify.Visibility = Visibility.Visible;
-                this.selectedClass = this.dgTeachClassInfo.SelectedItem as ClassInfoEntity;
-                this.dpBeginTime.Text = this.selectedClass.StartDate.ToShortDateString();
-                this.dpEndTime.Text = this.selectedClass.EndDate.ToShortDateString();
-                if (this.selectedClass != null)
+                ClassInfoEntity tempSelected = this.dgTeachClassInfo.SelectedItem as ClassInfoEntity;
+                if (tempSelected != null)
                 {
+                    this.selectedClass = tempSelected;
+                    this.btnSubmit.Visibility = Visibility.Collapsed;
+                    this.btnSubmitModify.Visibility = Visibility.Visible;
+                    this.dpBeginTime.Text = this.selectedClass.StartDate.ToShortDateString();
+                    this.dpEndTime.Text = this.selectedClass.EndDate.ToShortDateString();
                     this.btnCancelModify.Visibility = Visibility.Visible;
                     // Selecting by id works because the combos use ClassSetID and SysUserID as
                     // SelectedValuePath.
@@ -218,6 +219,8 @@ namespace WriteSys.WriteManager.ClassInfoManage
         /// </summary>
         private void btnSubmitModify_Click(object sender, RoutedEventArgs e)
         {
+            try
+            {
             if (this.selectedClass != null)
             {
                 TeachClass tempTc = new TeachClass();
@@ -273,6 +276,11 @@ namespace WriteSys.WriteManager.ClassInfoManage
                         }
                     }
                 }
+            }
+            }
+            catch (Exception ex)
+            {
+                WriteSysLog.PrintLog(ex.Message, "btnSubmitModify_Click", "ClassInfoManage");
             }
         }
 
