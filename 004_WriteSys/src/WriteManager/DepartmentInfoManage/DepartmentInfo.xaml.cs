@@ -22,6 +22,11 @@ namespace WriteSys.WriteManager.DepartmentInfoManage
         /// window.
         /// </summary>
         private WriteSysService.WriteSysServiceClient myWriteSysService = null;
+
+        /// <summary>
+        /// The department whose values were copied into the text boxes for editing.
+        /// </summary>
+        private WriteSysEntity.DB.Department editingDepartment = null;
         #endregion Declaration
 
 
@@ -127,6 +132,7 @@ namespace WriteSys.WriteManager.DepartmentInfoManage
                 WriteSysEntity.DB.Department Department = this.dgDepartment.SelectedItem as WriteSysEntity.DB.Department;
                 if (Department != null)
                 {
+                    editingDepartment = Department;
                     txtDepartmentName.Text = Department.DepartmentName;
                     txtDepartmentDesc.Text = Department.DepartmentDes;
                     btnSubmit.Visibility = Visibility.Hidden;
@@ -176,8 +182,8 @@ namespace WriteSys.WriteManager.DepartmentInfoManage
         {
             try
             {
-                WriteSysEntity.DB.Department Department = dgDepartment.SelectedItem as WriteSysEntity.DB.Department;
-                // The selected grid object itself is changed and then sent whole to
+                WriteSysEntity.DB.Department Department = editingDepartment;
+                // The grid object chosen for editing is changed and then sent whole to
                 // UpdateDepartment.
                 Department.DepartmentName = txtDepartmentName.Text.Trim();
                 Department.DepartmentDes = txtDepartmentDesc.Text.Trim();
