@@ -347,6 +347,10 @@ namespace WriteSys.WriteManager.PersonnelManage
                         vaildOk = false;
                     }
                 }
+                else
+                {
+                    StuUser.Telphone = null;
+                }
                 //手机
                 if (txtMobilePhone.Text != string.Empty)
                 {
@@ -360,6 +364,10 @@ namespace WriteSys.WriteManager.PersonnelManage
                         imgMobilePhone.Visibility = Visibility.Visible;
                         vaildOk = false;
                     }
+                }
+                else
+                {
+                    StuUser.MobilePhone = null;
                 }
                 //msn
                 StuUser.MSN = this.txtMSN.Text == string.Empty ? null : this.txtMSN.Text.Trim();
@@ -377,6 +385,10 @@ namespace WriteSys.WriteManager.PersonnelManage
                         vaildOk = false;
                     }
                 }
+                else
+                {
+                    StuUser.Email = null;
+                }
                 //qq
                 if (txtQQ.Text != string.Empty)
                 {
@@ -391,6 +403,10 @@ namespace WriteSys.WriteManager.PersonnelManage
                         vaildOk = false;
                     }
                 }
+                else
+                {
+                    StuUser.QQ = null;
+                }
                 //邮编
                 if (txtPostCode.Text != string.Empty)
                 {
@@ -404,6 +420,10 @@ namespace WriteSys.WriteManager.PersonnelManage
                         imgPostCode.Visibility = Visibility.Visible;
                         vaildOk = false;
                     }
+                }
+                else
+                {
+                    StuUser.PostCode = null;
                 }
                 StuUser.Address = this.txtAddress.Text == string.Empty ? null : this.txtAddress.Text.Trim();
                 //如果有一个验证不成功则返回
