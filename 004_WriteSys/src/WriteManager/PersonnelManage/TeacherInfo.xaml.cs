@@ -254,6 +254,10 @@ namespace WriteSys.WriteManager.PersonnelManage
                         return;
                     }
                 }
+                else
+                {
+                    TeaUser.Telphone = null;
+                }
 
                 if (txtMobilePhone.Text != string.Empty)
                 {
@@ -269,6 +273,10 @@ namespace WriteSys.WriteManager.PersonnelManage
                         MessageBox.Show("不合法！");
                         return;
                     }
+                }
+                else
+                {
+                    TeaUser.MobilePhone = null;
                 }
                 TeaUser.MSN = txtMSN.Text == string.Empty ? null : txtMSN.Text.Trim();
 
@@ -287,6 +295,10 @@ namespace WriteSys.WriteManager.PersonnelManage
                         return;
                     }
                 }
+                else
+                {
+                    TeaUser.Email = null;
+                }
                 if (txtQQ.Text != string.Empty)
                 {
                     if (MyValidator.IsQQ(txtQQ.Text))
@@ -302,6 +314,10 @@ namespace WriteSys.WriteManager.PersonnelManage
                         return;
                     }
                 }
+                else
+                {
+                    TeaUser.QQ = null;
+                }
                 if (txtPostCode.Text != string.Empty)
                 {
                     if (MyValidator.IsPostCode(txtPostCode.Text))
@@ -316,6 +332,10 @@ namespace WriteSys.WriteManager.PersonnelManage
                         MessageBox.Show("不合法！");
                         return;
                     }
+                }
+                else
+                {
+                    TeaUser.PostCode = null;
                 }
                 Department department = lbTeachClass.SelectedItem as Department;
                 if (department != null)
