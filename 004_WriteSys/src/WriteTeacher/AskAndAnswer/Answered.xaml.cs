@@ -44,7 +44,7 @@ namespace WriteSys.WriteTeacher.AskAndAnswer
             }
             string answerstr = string.Empty;
             List<AnswerInfo> listAnswer = new List<AnswerInfo>();
-            if (list.Count > 0)
+            if (list != null && list.Count > 0)
             {
                 AnswerInfo answer = null;
                 foreach (var item in list)
