@@ -53,7 +53,7 @@ namespace WriteSys.WriteTeacher.AskAndAnswer
             }
             string info = string.Empty;
             List<AnswerInfo> Alist = new List<AnswerInfo>();
-            if (list.Count > 0)
+            if (list != null && list.Count > 0)
             {
                 AnswerInfo ai = null;
                 foreach (Question question in list)
