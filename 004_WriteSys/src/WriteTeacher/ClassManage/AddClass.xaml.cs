@@ -20,6 +20,7 @@ namespace WriteSys.WriteTeacher.ClassManage
        /// </summary>
        private int teaID = Properties.Settings.Default.teaId;
        private string localFilePath;
+       private WriteSysEntity.DB.ClassSet modifyClassSet;
 
         public AddClass()
         {
@@ -136,6 +137,7 @@ namespace WriteSys.WriteTeacher.ClassManage
                 WriteSysEntity.DB.ClassSet classSetInfo = dgClassSet.SelectedItem as WriteSysEntity.DB.ClassSet;
                 if (classSetInfo != null)
                 {
+                    modifyClassSet = classSetInfo;
                     txtClassName.Text = classSetInfo.ClassName;
                     txtClassDesc.Text = classSetInfo.ClassDes;
                     btnSubmit.Visibility = Visibility.Hidden;
@@ -198,9 +200,9 @@ namespace WriteSys.WriteTeacher.ClassManage
         {
             try
             {
-                // The selected grid item is edited in place and sent whole, so its ClassSetID
-                // decides which record is updated.
-                WriteSysEntity.DB.ClassSet classSetInfo = dgClassSet.SelectedItem as WriteSysEntity.DB.ClassSet;
+                // The item loaded by the grid's modify button is edited in place and sent whole,
+                // so its ClassSetID decides which record is updated.
+                WriteSysEntity.DB.ClassSet classSetInfo = modifyClassSet;
                 classSetInfo.ClassName = txtClassName.Text.Trim();
                 classSetInfo.ClassDes = txtClassDesc.Text.Trim();
 
@@ -247,6 +249,8 @@ namespace WriteSys.WriteTeacher.ClassManage
         /// <param name="e"></param>
         private void btnExportAllClass_Click(object sender, RoutedEventArgs e)
         {
+            try
+            {
             //1.获取所有班级信息
             List<WriteSysUtil.ClassInfoEntity> tClassList = myWriteSysService.GetClassInfoByTeaID(teaID).ToList();
 
@@ -255,6 +259,11 @@ namespace WriteSys.WriteTeacher.ClassManage
             
             //3.保存到Excel文件里
             SaveToEx(localFilePath, tClassList);
+            }
+            catch (Exception ex)
+            {
+                WriteSysUtil.WriteSysLog.PrintLog(ex.Message, "btnExportAllClass_Click", "ClassInfo.xaml");
+            }
         }
 
         #region 保存到Excel文件
@@ -374,6 +383,8 @@ namespace WriteSys.WriteTeacher.ClassManage
                // SelectedItems does not change while it is indexed.
                int selectLength = dgClassSet.SelectedItems.Count;
                int successNums = 0;
+                try
+                {
                 for (int i = 0; i < selectLength; i++)
                 {
                     WriteSysEntity.DB.ClassSet classSetInfo = dgClassSet.SelectedItems[i] as WriteSysEntity.DB.ClassSet;
@@ -382,6 +393,11 @@ namespace WriteSys.WriteTeacher.ClassManage
                     {
                         successNums += 1;
                     }
+                }
+                }
+                catch (Exception ex)
+                {
+                    WriteSysUtil.WriteSysLog.PrintLog(ex.Message, "btnMulDelClass_Click", "ClassInfo.xaml");
                 }
 
                 // The success message appears only when every selected deletion succeeded. A
