@@ -387,6 +387,10 @@ namespace WriteSys.WriteTeacher.ClassManage
                         isInformat = false;
                     }
                 }
+                else
+                {
+                    StuUser.Telphone = null;
+                }
                 if (txtMobilePhone.Text != string.Empty)
                 {
                     if (MyValidator.IsMobile(txtMobilePhone.Text))
@@ -399,6 +403,10 @@ namespace WriteSys.WriteTeacher.ClassManage
                         imgMobilePhone.Visibility = Visibility.Visible;
                         isInformat = false;
                     }
+                }
+                else
+                {
+                    StuUser.MobilePhone = null;
                 }
                 StuUser.MSN = txtMSN.Text == string.Empty ? null : txtMSN.Text.Trim();
                 if (txtEmail.Text != string.Empty)
@@ -414,6 +422,10 @@ namespace WriteSys.WriteTeacher.ClassManage
                         isInformat = false;
                     }
                 }
+                else
+                {
+                    StuUser.Email = null;
+                }
                 if (txtQQ.Text != string.Empty)
                 {
                     if (MyValidator.IsQQ(txtQQ.Text))
@@ -427,6 +439,10 @@ namespace WriteSys.WriteTeacher.ClassManage
                         isInformat = false;
                     }
                 }
+                else
+                {
+                    StuUser.QQ = null;
+                }
                 if (txtPostCode.Text != string.Empty)
                 {
                     if (MyValidator.IsPostCode(txtPostCode.Text))
@@ -439,6 +455,10 @@ namespace WriteSys.WriteTeacher.ClassManage
                         imgPostCode.Visibility = Visibility.Visible;
                         isInformat = false;
                     }
+                }
+                else
+                {
+                    StuUser.PostCode = null;
                 }
                 StuUser.Address = txtAddress.Text == string.Empty ? null : txtAddress.Text.Trim();
                 #endregion
