@@ -131,7 +131,7 @@ namespace WriteSys.WriteTeacher.ClassManage
                     realName = "";
                 }
 
-                InitStudentsInfo(Num, 1, userno, realName, syusername, cset.ClassSetID);
+                InitStudentsInfo(0, 1, userno, realName, syusername, cset.ClassSetID);
             }
             catch (Exception ex)
             {
@@ -198,6 +198,10 @@ namespace WriteSys.WriteTeacher.ClassManage
         private void btnGo_Click(object sender, RoutedEventArgs e)
         {
             ClassSet cset = cmbClassSet.SelectedItem as ClassSet;
+            if (cset == null)
+            {
+                return;
+            }
 
             string realName = string.Empty;
             string userno = string.Empty;
@@ -239,7 +243,7 @@ namespace WriteSys.WriteTeacher.ClassManage
                 {
                     CURRENT = 0;
                 }
-                else if (tbkCurrentsize.Text.Trim() == tbkTotal.Text)
+                else if (tbkCurrentsize.Text.Trim() == tbkTotal.Text && string.IsNullOrEmpty(tbxPageNum.Text))
                 {
                     CURRENT = int.Parse(tbkTotal.Text.Trim()) - 1;
                 }
@@ -375,7 +379,7 @@ namespace WriteSys.WriteTeacher.ClassManage
                 return;
             }
 
-            InitStudentsInfo(Num, 1, "", "", "", cset.ClassSetID);
+            InitStudentsInfo(0, 1, "", "", "", cset.ClassSetID);
         }
 
         #endregion
