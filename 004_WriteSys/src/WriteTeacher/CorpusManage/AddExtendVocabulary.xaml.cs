@@ -104,6 +104,7 @@ namespace WriteSys.WriteTeacher.CorpusManage
                 {
                     txtWord.Text = pExends.ExendsSrc == null ? null : pExends.ExendsSrc.Trim();
                     txtMeaning.Text = pExends.ExendsMeaning == null ? null : pExends.ExendsMeaning.Trim();
+                    txtMem.Document.Blocks.Clear();
                     txtMem.AppendText(pExends.Comment);
                     cmbLevel.SelectedValue = pExends.WordTypeId;
                     WordTypes level = cmbLevel.SelectedItem as WordTypes;
