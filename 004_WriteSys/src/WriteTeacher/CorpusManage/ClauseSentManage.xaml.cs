@@ -120,6 +120,10 @@ namespace WriteSys.WriteTeacher.CorpusManage
             myWindowModifyMode.WindowStartupLocation = WindowStartupLocation.CenterScreen;
             // The row's buttons act on the grid's selected item.
             ClauseSentType myClauseSent = this.dgClauseSentType.SelectedItem as ClauseSentType;
+            if (myClauseSent == null)
+            {
+                return;
+            }
             myWindowModifyMode.Owner = this;
             // keyWord and PClauseSentType pass the selected entry to the dialog. The grid is not
             // reloaded after it closes.
@@ -227,7 +231,11 @@ namespace WriteSys.WriteTeacher.CorpusManage
                 // The typed number is one-based and CURRENT is zero-based, so entering "3"
                 // requests page index 2. Empty text leaves CURRENT unchanged and reruns the
                 // search.
-                CURRENT = Convert.ToInt32(tbxPageNum.Text.ToString()) - 1;
+                int pageNum;
+                if (int.TryParse(tbxPageNum.Text.ToString(), out pageNum))
+                {
+                    CURRENT = pageNum - 1;
+                }
             }
             Search();
         }
