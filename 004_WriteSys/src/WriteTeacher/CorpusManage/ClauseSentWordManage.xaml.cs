@@ -320,12 +320,13 @@ namespace WriteSys.WriteTeacher.CorpusManage
             }
             catch (Exception error)
             {
-                return null;
+                flag = null;
             }
             try
             {
                 if (application != null)
                 {
+                    application.DisplayAlerts = false;
                     application.Quit();
                     WriteSysUtil.ComObject.Release(application);
                     application = null;
@@ -336,7 +337,7 @@ namespace WriteSys.WriteTeacher.CorpusManage
             }
 
             GC.Collect();
-            flag = "OK";
+            flag = flag == null ? null : "OK";
             return flag;
         }
         #endregion
@@ -421,8 +422,14 @@ namespace WriteSys.WriteTeacher.CorpusManage
             // written, not just the visible page.
             int wordLevel = Convert.ToInt32(this.cmbLevel.SelectedValue.ToString());
             ClauseSentWord[] myClauseSentWord = myWriteSysService.GetClauseSentWordByWordAndLevel(clauseSentContent, wordLevel);
+            localFilePath = null;
             this.SaveFileDialog();
-            this.SaveToEx(localFilePath, myClauseSentWord.ToList());
+            if (string.IsNullOrEmpty(localFilePath))
+            {
+                return;
+            }
+            string exportFlag = this.SaveToEx(localFilePath, myClauseSentWord.ToList());
+            System.Windows.MessageBox.Show(exportFlag == "OK" ? "导出成功！" : (exportFlag ?? "导出失败！"));
         }
 
         private void btnNext_Click(object sender, RoutedEventArgs e)
@@ -443,7 +450,11 @@ namespace WriteSys.WriteTeacher.CorpusManage
             {
                 // The page box is one-based and CURRENT is zero-based, so typing 3 gives CURRENT
                 // 2.
-                CURRENT = Convert.ToInt32(this.tbxPageNum.Text.ToString()) - 1;
+                int pageNum;
+                if (int.TryParse(this.tbxPageNum.Text, out pageNum))
+                {
+                    CURRENT = pageNum - 1;
+                }
             }
             this.Search();
         }
