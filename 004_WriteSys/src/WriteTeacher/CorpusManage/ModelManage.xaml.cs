@@ -396,8 +396,8 @@ namespace WriteSys.WriteTeacher.CorpusManage
                 catch (Exception err1)
                 {
                     // Rows processed before a failure stay inserted and the remaining rows are not
-                    // read. The full list of stored entries is still returned.
-                    myModelList = myWriteSysService.GetAllWriteModel().ToList();
+                    // read. The error is then passed on to the caller.
+                    throw;
                 }
    
             }
@@ -511,13 +511,14 @@ namespace WriteSys.WriteTeacher.CorpusManage
             {
                 // Possible return values are "OK" on success, the exists message when the path is
                 // already taken, and null on any exception.
-                return null;
+                err = null;
             }
 
             try
             {
                 if (excelApp != null)
                 {
+                    excelApp.DisplayAlerts = false;
                     excelApp.Quit();
                     WriteSysUtil.ComObject.Release(excelApp);
                     excelApp = null;
@@ -528,7 +529,7 @@ namespace WriteSys.WriteTeacher.CorpusManage
             }
 
             GC.Collect();
-            err = "OK";
+            err = err == null ? null : "OK";
 
             return err;
         }
@@ -554,8 +555,21 @@ namespace WriteSys.WriteTeacher.CorpusManage
             string modelContent = "";
             string modelMeaning = "";
             WriteSysEntity.DB.WriteModel[] writeModels = myWriteSysService.GetWriteModelByStringCondition(modelContent, modelMeaning);
+            this.localFilePath = null;
             SaveFileDialog();
-            SaveToEx(this.localFilePath, writeModels.ToList());
+            if (string.IsNullOrEmpty(this.localFilePath))
+            {
+                return;
+            }
+            string result = SaveToEx(this.localFilePath, writeModels.ToList());
+            if (result == "OK")
+            {
+                MessageBox.Show("导出成功！");
+            }
+            else
+            {
+                MessageBox.Show(result ?? "导出失败！");
+            }
 
         }
 
@@ -621,7 +635,7 @@ namespace WriteSys.WriteTeacher.CorpusManage
             try
             {
                 // Pages run from 0 to maxNum - 1. With maxNum 5 the last page is CURRENT 4, and
-                // Next does nothing there. Unlike Go and Up, an exception here is rethrown.
+                // Next does nothing there. Unlike Go and Up, an exception here is logged.
                 if (CURRENT + 1 < maxNum)
                 {
                     CURRENT++;
@@ -630,7 +644,7 @@ namespace WriteSys.WriteTeacher.CorpusManage
             }
             catch (Exception exp)
             {
-                throw exp;
+                WriteSysLog.PrintLog(exp.Message, "btnNext_Click", "ModelManage.xmal.cs");
             }
         }
 
