@@ -314,10 +314,14 @@ namespace WriteSys.WriteTeacher.CorpusManage
             // The export uses the same keyword as the search box. An empty keyword is passed to
             // the service as it stands.
             ProverbType[] proverbTypeArrar = myWriteSysService.GetAllProverbTypeByWord(proverbTypeName);            
-            // If the dialog is cancelled, localFilePath keeps its earlier value, which is null
-            // before the first choice.
+            // localFilePath is cleared first, so it stays null if the dialog is cancelled.
+            localFilePath = null;
             SaveFileDialog();
-            SaveToEx(localFilePath, proverbTypeArrar.ToList());
+            if (string.IsNullOrEmpty(localFilePath))
+                return;
+            string result = SaveToEx(localFilePath, proverbTypeArrar.ToList());
+            if (result != "OK")
+                MessageBox.Show(result ?? "导出失败！");
         }
         #endregion
 
