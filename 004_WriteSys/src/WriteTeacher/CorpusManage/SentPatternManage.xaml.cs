@@ -463,10 +463,19 @@ namespace WriteSys.WriteTeacher.CorpusManage
                 List<SentPattern> mySentPattern = (from p in myWriteSysService.GetSentPatternByStringCondition(content, meaning)
                                                    where p.SentPatternCategoryID == spc.SentPatternCategoryID
                                                    select p).ToList();
-                // localFilePath is only set when the dialog is confirmed. On cancel it keeps its
-                // earlier value.
+                // localFilePath is cleared first and only set when the dialog is confirmed, so it
+                // stays null on cancel.
+                localFilePath = null;
                 SaveFileDialog();
-                SaveToEx(localFilePath, mySentPattern, spc.SentPatternCategoryName);
+                if (string.IsNullOrEmpty(localFilePath))
+                {
+                    return;
+                }
+                string result = SaveToEx(localFilePath, mySentPattern, spc.SentPatternCategoryName);
+                if (result != "OK")
+                {
+                    MessageBox.Show(result ?? "导出失败！");
+                }
             }
         }
 
@@ -527,8 +536,8 @@ Excel.XlSaveAsAccessMode.xlNoChange, Value, Value, Value, Value, Value);
             }
             catch (Exception)
             {
-                // Any failure returns null and skips the Quit block below.
-                return null;
+                // Any failure returns null once the Quit block below has run.
+                msg = null;
             }
             #endregion
 
@@ -538,6 +547,7 @@ Excel.XlSaveAsAccessMode.xlNoChange, Value, Value, Value, Value, Value);
             {
                 if (myExcel != null)
                 {
+                    myExcel.DisplayAlerts = false;
                     myExcel.Quit();
                     // Releasing the COM reference and collecting lets the Excel process end once
                     // Quit has run.
@@ -550,7 +560,10 @@ Excel.XlSaveAsAccessMode.xlNoChange, Value, Value, Value, Value, Value);
             }
             GC.Collect();
             #endregion
-            msg = "OK";
+            if (msg != null)
+            {
+                msg = "OK";
+            }
             return msg;
 
         }
@@ -665,7 +678,7 @@ Excel.XlSaveAsAccessMode.xlNoChange, Value, Value, Value, Value, Value);
                         {
                             SentPatternCategory category = (from p in categoryList
                                                             where p.SentPatternCategoryName == sentpatterncategoryName
-                                                            select p).First();
+                                                            select p).FirstOrDefault();
                             if (category != null)
                             {
                                 mySentence.SentPatternCategoryID = category.SentPatternCategoryID;
