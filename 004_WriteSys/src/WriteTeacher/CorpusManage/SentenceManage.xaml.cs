@@ -179,8 +179,14 @@ namespace WriteSys.WriteTeacher.CorpusManage
             {
                 // This branch lists every sentence of the type and category, unfiltered and
                 // unpaged, and leaves the page labels as they were.
-                List<SentLib> category = myWriteSysService.GetAllSentByCataOrArtic(m_ArticleTypeID, m_CategoryID).ToList();
-                this.dgSents.ItemsSource = category;
+                try
+                {
+                    List<SentLib> category = myWriteSysService.GetAllSentByCataOrArtic(m_ArticleTypeID, m_CategoryID).ToList();
+                    this.dgSents.ItemsSource = category;
+                }
+                catch (Exception)
+                {
+                }
 
             }
         }
@@ -260,7 +266,7 @@ namespace WriteSys.WriteTeacher.CorpusManage
 
         /// <summary>
         /// Reads the first sheet of the file. Row 1 is skipped as a header, and columns 1–3 hold
-        /// the sentence, translation and note. The result reflects only the last row's insert, and
+        /// the sentence, translation and note. The result reflects only the last non-duplicate row's insert, and
         /// a sheet with no data rows returns false. If a row fails, rows inserted before it stay
         /// stored.
         /// </summary>
@@ -307,6 +313,10 @@ namespace WriteSys.WriteTeacher.CorpusManage
 
                         //看看是否重复
                         SentLib[] result = myWriteSysService.GetSentByConditions(st.SrcSent, categoryID, articleTypeID);
+                        if (result != null && result.Length > 0)
+                        {
+                            continue;
+                        }
 
                         var isSuccess = myWriteSysService.InsertASent(st);
                         if (isSuccess)
