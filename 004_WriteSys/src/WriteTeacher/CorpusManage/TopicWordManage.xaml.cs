@@ -400,12 +400,13 @@ namespace WriteSys.WriteTeacher.CorpusManage
             }
             catch (Exception ex)
             {
-                return null;
+                result = null;
             }
             try
             {
                 if (excel!= null)
                 {
+                    excel.DisplayAlerts = false;
                     excel.Quit();
                     WriteSysUtil.ComObject.Release(excel);
                     excel = null;
@@ -418,7 +419,10 @@ namespace WriteSys.WriteTeacher.CorpusManage
             // The Range objects are never released one by one, so their COM wrappers are left to
             // this collection before Excel can exit fully.
             GC.Collect();//强行销毁
-            result = "OK";
+            if (result != null)
+            {
+                result = "OK";
+            }
             return result;
         }
 
