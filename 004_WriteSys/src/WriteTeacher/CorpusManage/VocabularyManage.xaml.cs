@@ -226,7 +226,7 @@ namespace WriteSys.WriteTeacher.CorpusManage
             }
             catch (Exception ex01)
             {
-                return null;
+                result = null;
             }
             try
             {
@@ -234,6 +234,7 @@ namespace WriteSys.WriteTeacher.CorpusManage
                 // is dropped.
                 if (ex != null)
                 {
+                    ex.DisplayAlerts = false;
                     ex.Quit();
                     WriteSysUtil.ComObject.Release(ex);
                     ex = null;
@@ -244,7 +245,7 @@ namespace WriteSys.WriteTeacher.CorpusManage
             // Collects the COM wrappers for the sheet and the cell ranges, which are not released
             // one by one.
             GC.Collect();
-            result = "OK";
+            result = result == null ? null : "OK";
             return result;
         }
         private void SaveFileDialog()
@@ -1020,12 +1021,12 @@ namespace WriteSys.WriteTeacher.CorpusManage
                             {
                                 if (pStr.ToString() != "")
                                 {
-                                    string[] pstrs = pStr.ToString().Split(new char[] { '.' });
+                                    string[] pstrs = pStr.ToString().Split(new char[] { ':' });
                                     foreach (string item in pstrs)
                                     {
                                         if (item != "")
                                         {
-                                            wordList.Add(item + ":" + valueStr.Substring(valueStr.IndexOf(".") + 1));
+                                            wordList.Add(item + ":" + valueStr.Substring(valueStr.IndexOf(":") + 1));
                                         }
                                     }
                                     pStr = new StringBuilder();
