@@ -258,11 +258,20 @@ namespace WriteSys.WriteTeacher.CorpusManage
 
             WordConjunctionType[] myWordConjunctionTypeArr = myWriteSysService.GetAllWordconjunctionTypeByWord(contentStr);
 
-            // localFilePath changes only when the user confirms the dialog. A cancel leaves the
-            // previous value in place.
+            // localFilePath is cleared first and changes only when the user confirms the dialog,
+            // so a cancel leaves it empty and nothing is exported.
+            localFilePath = null;
             SaveFileDialog();
+            if (string.IsNullOrEmpty(localFilePath))
+            {
+                return;
+            }
 
-            this.SaveToEx(localFilePath, myWordConjunctionTypeArr.ToList<WordConjunctionType>());
+            string result = this.SaveToEx(localFilePath, myWordConjunctionTypeArr.ToList<WordConjunctionType>());
+            if (result != "OK")
+            {
+                MessageBox.Show(result ?? "导出失败！");
+            }
         }
 
         public string SaveToEx(string path, List<WordConjunctionType> myWordConjunctionTypeList)
@@ -308,12 +317,13 @@ namespace WriteSys.WriteTeacher.CorpusManage
             {
                 // null means the export failed, "OK" means it succeeded, and any other text comes
                 // from the existing-file check.
-                return null;
+                result = null;
             }
             try
             {
                 if (excelApp != null)
                 {
+                    excelApp.DisplayAlerts = false;
                     excelApp.Quit();
                     WriteSysUtil.ComObject.Release(excelApp);
                     excelApp = null;
@@ -323,7 +333,7 @@ namespace WriteSys.WriteTeacher.CorpusManage
             {
             }
             GC.Collect();
-            result = "OK";
+            result = result == null ? null : "OK";
             return result;
         }
 
