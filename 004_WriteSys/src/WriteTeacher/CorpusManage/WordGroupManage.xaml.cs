@@ -292,7 +292,7 @@ namespace WriteSys.WriteTeacher.CorpusManage
                 {
                     CURRENT = 0;
                 }
-                else if (tbkCurrentsize.Text.Trim() == tbkTotal.Text)
+                else if (tbkCurrentsize.Text.Trim() == tbkTotal.Text && String.IsNullOrEmpty(tbxPageNum.Text))
                 {
                     CURRENT = int.Parse(tbkTotal.Text.Trim()) - 1;
                 }
