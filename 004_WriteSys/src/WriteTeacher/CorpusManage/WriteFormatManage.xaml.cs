@@ -220,7 +220,7 @@ namespace WriteSys.WriteTeacher.CorpusManage
             }
             catch (Exception ex)
             {
-                throw ex;
+                WriteSysUtil.WriteSysLog.PrintLog(ex.Message, "btnNext_Click", "WriteFormatManage.xaml.cs");
             }
         }
 
@@ -331,10 +331,9 @@ namespace WriteSys.WriteTeacher.CorpusManage
 
                         if (articletype.Count > 0)
                         {
-                            // First throws when no article type has this name. The catch below
-                            // then ends the whole import at this row, and rows already added stay
-                            // in the store.
-                            var articleTypeth = articletype.Where(a => a.ArticleTypeName == articleTypeName).First();
+                            // FirstOrDefault returns null when no article type has this name; the
+                            // type id is then left unset and the import goes on with the next rows.
+                            var articleTypeth = articletype.Where(a => a.ArticleTypeName == articleTypeName).FirstOrDefault();
                             if (articleTypeth != null)
                             {
                                 myWriteFormat.ArticleTypeID = articleTypeth.ArticleTypeID;
@@ -455,9 +454,15 @@ namespace WriteSys.WriteTeacher.CorpusManage
             string conj = "";
             WriteSysEntity.DB.WriteFormat[] myWriteFormats = myWriteSysService.GetWriteFormatByStringCondition(condition, conj);
             // localFilePath changes only when the dialog is confirmed. If it is cancelled, the
-            // previous path, or null, is used.
+            // path stays null and nothing is exported.
+            localFilePath = null;
             SaveFileDialog();
-            SaveToEx(localFilePath, myWriteFormats.ToList());
+            if (string.IsNullOrEmpty(localFilePath))
+            {
+                return;
+            }
+            string result = SaveToEx(localFilePath, myWriteFormats.ToList());
+            System.Windows.MessageBox.Show(result == "OK" ? "导出成功！" : (result ?? "导出失败！"));
         }
         public string SaveToEx(string path, List<WriteSysEntity.DB.WriteFormat> myWriteFormatList)
         {
