@@ -272,10 +272,10 @@ namespace WriteSys.WriteTeacher.CorpusManage
                 {
                     string filename = dlg.FileName;
                     List<WriteKnowledge> myWriteKnowledge = null;
-                    myWriteKnowledge = ExcelWriteKnowledge(filename);
 
                     try
                     {
+                        myWriteKnowledge = ExcelWriteKnowledge(filename);
                         // The grid now holds every tip instead of one page, and the page labels
                         // are not updated until the next Search.
                         dgWriteKnowledge.ItemsSource = myWriteKnowledge;
@@ -366,9 +366,9 @@ namespace WriteSys.WriteTeacher.CorpusManage
                 }
                 catch (Exception ex)
                 {
-                    // A failure on any row stops the loop. Rows added before it stay stored, and
-                    // the caller still gets the full list.
-                    datalist = myWriteSysService.GetAllWriteKnowledge().ToList();
+                    // A failure on any row stops the loop and is passed on to the caller. Rows
+                    // added before it stay stored.
+                    throw;
                 }
                 #endregion
             }
@@ -428,7 +428,19 @@ namespace WriteSys.WriteTeacher.CorpusManage
             SaveFileDialog();
             if (!string.IsNullOrEmpty(localFilePath))
             {
-                SaveToEx(localFilePath, myWriteKnowledge);
+                string result = SaveToEx(localFilePath, myWriteKnowledge);
+                if (result == "OK")
+                {
+                    MessageBox.Show("导出成功！");
+                }
+                else if (result != null)
+                {
+                    MessageBox.Show(result);
+                }
+                else
+                {
+                    MessageBox.Show("导出失败！");
+                }
             }
         }
 
