@@ -363,7 +363,11 @@ namespace WriteSys.WriteTeacher.CorpusManage
             SaveFileDialog();
             if (!string.IsNullOrEmpty(localFilePath))
             {
-                SaveToEx(localFilePath, writeSkillReader.ToList());
+                string exportResult = SaveToEx(localFilePath, writeSkillReader.ToList());
+                if (exportResult != "OK")
+                {
+                    MessageBox.Show(exportResult ?? "导出失败！");
+                }
             }
         }
 
