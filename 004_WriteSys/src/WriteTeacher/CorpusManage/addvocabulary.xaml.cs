@@ -170,6 +170,10 @@ namespace WriteSys.WriteTeacher.CorpusManage
                        }
                     }
                 }
+                else
+                {
+                    iRes = false;
+                }
                 if (iRes)
                 {
                     VocabularyManage vm = new VocabularyManage();
