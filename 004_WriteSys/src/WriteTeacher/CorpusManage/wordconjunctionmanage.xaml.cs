@@ -232,7 +232,14 @@ namespace WriteSys.WriteTeacher.CorpusManage
         {
             // Runs on every keystroke and keeps CURRENT, so the new filter is asked for the
             // current page index.
-            Search();
+            try
+            {
+                Search();
+            }
+            catch (System.Exception ex)
+            {
+                WriteSysLog.PrintLog(ex.Message, "txtWConjunctionContent_TextChanged", "WordConjunction.xmal.cs");
+            }
         }
 
         private void cmbLevel_SelectionChanged(object sender, SelectionChangedEventArgs e)
@@ -456,7 +463,11 @@ namespace WriteSys.WriteTeacher.CorpusManage
             {
                 return;
             }
-            SaveToEx(localFilePath, wordCon.ToList()); 
+            string result = SaveToEx(localFilePath, wordCon.ToList());
+            if (result != "OK")
+            {
+                MessageBox.Show(result ?? "导出失败！");
+            }
         }
         /// <summary>
         /// Returns "OK" on success, the exists message when the path is taken (nothing is written
