@@ -224,6 +224,23 @@ namespace WriteSys.WriteTeacher.CorpusResearch
         /// </summary>
         int type = 0;
         public delegate void SearchMethod();
+
+        private void SearchDone(IAsyncResult ar)
+        {
+            try
+            {
+                ((SearchMethod)ar.AsyncState).EndInvoke(ar);
+            }
+            catch (Exception ex)
+            {
+                this.Dispatcher.BeginInvoke(System.Windows.Threading.DispatcherPriority.Normal, new Action(delegate
+                {
+                    _loading.Visibility = Visibility.Collapsed;
+                    MessageBox.Show("检索失败：" + ex.Message);
+                }));
+            }
+        }
+
         private void button1_Click(object sender, RoutedEventArgs e)
         {
             try
@@ -320,7 +337,7 @@ namespace WriteSys.WriteTeacher.CorpusResearch
                         // Delegate BeginInvoke runs the worker on a thread-pool thread, which
                         // keeps the WCF search off the UI thread. The worker must therefore reach
                         // controls only through the Dispatcher.
-                        sm.BeginInvoke(null,null);
+                        sm.BeginInvoke(SearchDone, sm);
                     }
 
                     if (resourceType == 1)
