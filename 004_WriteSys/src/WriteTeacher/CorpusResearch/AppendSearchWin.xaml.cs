@@ -209,6 +209,22 @@ namespace WriteSys.WriteTeacher.CorpusResearch
             return "2"; 
         }
 
+        private void SearchDone(IAsyncResult ar)
+        {
+            try
+            {
+                ((SearchMethod)ar.AsyncState).EndInvoke(ar);
+            }
+            catch (Exception ex)
+            {
+                this.Dispatcher.BeginInvoke(DispatcherPriority.Normal, new Action(delegate
+                {
+                    Collapsed_loading();
+                    MessageBox.Show(ex.Message);
+                }));
+            }
+        }
+
         private void button1_Click(object sender, RoutedEventArgs e)
         {
             
@@ -295,12 +311,12 @@ namespace WriteSys.WriteTeacher.CorpusResearch
                             // BeginInvoke runs the search on a thread-pool thread so the window
                             // stays responsive. The surrounding try only catches failures to start
                             // the call, not exceptions raised inside the search.
-                            method.BeginInvoke(null, null);
+                            method.BeginInvoke(SearchDone, method);
                         }
                         if (libType == 1)
                         {
                             SearchMethod method = this.StuExerSimleMarksman;
-                            method.BeginInvoke(null, null);
+                            method.BeginInvoke(SearchDone, method);
                         }
 
                     }
@@ -310,12 +326,12 @@ namespace WriteSys.WriteTeacher.CorpusResearch
                         if (libType == 0)
                         {
                             SearchMethod method = this.SimleVague;
-                            method.BeginInvoke(null, null);
+                            method.BeginInvoke(SearchDone, method);
                         }
                         if (libType == 1)
                         {
                             SearchMethod method = this.StuExerSimleVague;
-                            method.BeginInvoke(null, null);
+                            method.BeginInvoke(SearchDone, method);
                         }
                     }
 
@@ -324,12 +340,12 @@ namespace WriteSys.WriteTeacher.CorpusResearch
                         if (libType == 0)
                         {
                             SearchMethod method = this.SimleReg;
-                            method.BeginInvoke(null, null);
+                            method.BeginInvoke(SearchDone, method);
                         }
                         if (libType == 1)
                         {
                             SearchMethod method = this.StuExerSimleReg;
-                            method.BeginInvoke(null, null);
+                            method.BeginInvoke(SearchDone, method);
                         }
                     }
 
@@ -340,12 +356,12 @@ namespace WriteSys.WriteTeacher.CorpusResearch
                         if (libType == 0)
                         {
                             SearchMethod method = this.SimleRope;
-                            method.BeginInvoke(null, null);
+                            method.BeginInvoke(SearchDone, method);
                         }
                         if (libType == 1)
                         {
                             SearchMethod method = this.StuExerSimleRope;
-                            method.BeginInvoke(null, null);
+                            method.BeginInvoke(SearchDone, method);
                         }
                     }
                 }
