@@ -326,6 +326,8 @@ namespace WriteSys.WriteTeacher.CorpusResearch
             }
             catch (Exception ex)
             {
+                this._loading.Visibility = Visibility.Collapsed;
+                MessageBox.Show(ex.Message);
             }
 
         }
@@ -359,6 +361,7 @@ namespace WriteSys.WriteTeacher.CorpusResearch
             }
             catch (Exception ex)
             {
+                this.Dispatcher.BeginInvoke(new Action(() => MessageBox.Show(ex.Message)));
             }
             // If the service call throws, list stays null, and UpdateUI then sets the grid to
             // null, which clears it. The SystemIdle post runs after the Normal-priority update, so
@@ -593,7 +596,7 @@ namespace WriteSys.WriteTeacher.CorpusResearch
             string suff = fileName.Substring(index, fileName.Length - index);
             // The copy goes to the temp folder under a timestamp name. File.Copy does not
             // overwrite, so a second copy within the same second throws, and button1_Click's catch
-            // absorbs it.
+            // shows it.
             string newFileName = DateTime.Now.ToString("yyyyMMddhhmmss") + suff;
             string tmpPath = System.IO.Path.GetTempPath();
             string newFilePath = tmpPath + newFileName;
