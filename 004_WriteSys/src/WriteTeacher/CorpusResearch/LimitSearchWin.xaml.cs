@@ -190,6 +190,22 @@ namespace WriteSys.WriteTeacher.CorpusResearch
             return "2";
         }
 
+        private void SearchDone(IAsyncResult ar)
+        {
+            try
+            {
+                ((SearchMethod)ar.AsyncState).EndInvoke(ar);
+            }
+            catch (Exception ex)
+            {
+                this.Dispatcher.BeginInvoke(DispatcherPriority.Normal, new Action(() =>
+                {
+                    Collapsed_loading();
+                    MessageBox.Show(ex.Message);
+                }));
+            }
+        }
+
         private void button1_Click(object sender, RoutedEventArgs e)
         {
             try
@@ -267,7 +283,7 @@ namespace WriteSys.WriteTeacher.CorpusResearch
                         // A delegate's BeginInvoke runs the search on a thread-pool thread, so the
                         // window stays responsive during the service call. Results return to the
                         // UI thread through the Dispatcher.
-                        sendworddelegate.BeginInvoke(null, null);
+                        sendworddelegate.BeginInvoke(SearchDone, sendworddelegate);
                     }
                     if (!isSentLib) 
                     {
