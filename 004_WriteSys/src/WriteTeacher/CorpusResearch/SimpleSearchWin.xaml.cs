@@ -7,6 +7,7 @@ using System.Windows.Documents;
 using WriteSysLinq.DB;
 using System.Threading;
 using System.Windows.Threading;
+using System.Runtime.Remoting.Messaging;
 using WriteSysUtil;
 
 namespace WriteSys.WriteTeacher.CorpusResearch
@@ -244,44 +245,44 @@ namespace WriteSys.WriteTeacher.CorpusResearch
                         // the window stays responsive. The worker reads gSearchKey, g_StartCount,
                         // g_themeId and simpleType when it runs, which is why they are all
                         // assigned above before this call.
-                        new SearchMethod(SimleMarksman).BeginInvoke(null, null);
+                        new SearchMethod(SimleMarksman).BeginInvoke(SearchCompleted, null);
                     }
                     if (state == 1)
                     {
-                        new SearchMethod(StuExerSimleMarksman).BeginInvoke(null, null);
+                        new SearchMethod(StuExerSimleMarksman).BeginInvoke(SearchCompleted, null);
                     }
                 }
                 if (simpleType == 2)
                 {
                     if (state == 0)
                     {
-                        new SearchMethod(SimleVague).BeginInvoke(null, null);
+                        new SearchMethod(SimleVague).BeginInvoke(SearchCompleted, null);
                     }
                     if (state == 1)
                     {
-                        new SearchMethod(StuExerSimleVague).BeginInvoke(null, null);
+                        new SearchMethod(StuExerSimleVague).BeginInvoke(SearchCompleted, null);
                     }
                 }
                 if (simpleType == 3)
                 {
                     if (state == 0)
                     {
-                        new SearchMethod(SimleReg).BeginInvoke(null, null);
+                        new SearchMethod(SimleReg).BeginInvoke(SearchCompleted, null);
                     }
                     if (state == 1)
                     {
-                        new SearchMethod(StuExerSimleReg).BeginInvoke(null, null);
+                        new SearchMethod(StuExerSimleReg).BeginInvoke(SearchCompleted, null);
                     }
                 }
                 if (simpleType == 4)
                 {
                     if (state == 0)
                     {
-                        new SearchMethod(SimleRope).BeginInvoke(null, null);
+                        new SearchMethod(SimleRope).BeginInvoke(SearchCompleted, null);
                     }
                     if (state == 1)
                     {
-                        new SearchMethod(StuExerSimleRope).BeginInvoke(null, null);
+                        new SearchMethod(StuExerSimleRope).BeginInvoke(SearchCompleted, null);
                     }
                 }
 
@@ -574,6 +575,18 @@ namespace WriteSys.WriteTeacher.CorpusResearch
         private delegate string GetTextHandle(Control control);
 
         public delegate void SearchMethod();
+
+        private void SearchCompleted(IAsyncResult ar)
+        {
+            try
+            {
+                ((SearchMethod)((AsyncResult)ar).AsyncDelegate).EndInvoke(ar);
+            }
+            catch (Exception)
+            {
+                this.Dispatcher.BeginInvoke(DispatcherPriority.Normal, new AnsycMethod(Collapsed_loading));
+            }
+        }
 
         private void gvSentLib_LoadingRow(object sender, DataGridRowEventArgs e)
         {
