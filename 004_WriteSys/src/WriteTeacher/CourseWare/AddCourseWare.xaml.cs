@@ -152,8 +152,8 @@ namespace WriteSys.WriteTeacher.CourseWare
             stream = dialog.OpenFile();
             file = new FileUploadMessage();
             string safeFileName = dialog.SafeFileName;
-            // A name without a dot gives -1 here and Substring throws; the worker swallows the
-            // exception and no chunk is sent.
+            // A name without a dot gives -1 here and Substring throws; the upload then fails
+            // before any chunk is sent.
             int index = safeFileName.LastIndexOf(".");
             string suffix = safeFileName.Substring(index, safeFileName.Length - index);
             // A time stamp goes between name and suffix: essay.doc becomes essay_ plus fourteen
@@ -197,8 +197,9 @@ namespace WriteSys.WriteTeacher.CourseWare
                 MessageBox.Show("请输入课件标题！");
                 return;
             }
-            // A second click while an upload runs makes RunWorkerAsync throw
-            // InvalidOperationException.
+            // A second click while an upload runs is ignored.
+            if (bgWorker.IsBusy)
+                return;
             bgWorker.RunWorkerAsync();
         }
 
@@ -216,9 +217,11 @@ namespace WriteSys.WriteTeacher.CourseWare
                 // The out argument writes straight into the field, so the completion handler reads
                 // the server paths from the last reply.
                 int res = UpLoad(fileDialog, out newFileName, out file);
+                e.Result = res;
             }
             catch (Exception ex)
             {
+                throw;
             }
         }
 
@@ -238,6 +241,11 @@ namespace WriteSys.WriteTeacher.CourseWare
             {
                 try
                 {
+                    if (e.Error != null || (int)e.Result != 0)
+                    {
+                        MessageBox.Show("上传失败!");
+                        return;
+                    }
                     FileType ft = this.cboFileType.SelectedItem as FileType;
                     WriteSysEntity.DB.CourseWare cw = new WriteSysEntity.DB.CourseWare();
                     cw.FileTypeId = ft.FileTypeId;
@@ -269,6 +277,8 @@ namespace WriteSys.WriteTeacher.CourseWare
                 }
                 catch (Exception ex)
                 {
+                    WriteSysLog.PrintLog(ex.Message, "bgWorker_RunWorkerCompleted", "添加网络课件");
+                    MessageBox.Show("添加失败!");
                     bgWorker.CancelAsync();
                     bgWorker.Dispose();
                 }
