@@ -210,6 +210,8 @@ namespace WriteSys.WriteTeacher.CourseWare
         private void btnModify_Click(object sender, RoutedEventArgs e)
         {
             CourseWareEntity courseware = dgCourseWare.SelectedItem as CourseWareEntity;
+            if (courseware == null)
+                return;
             CourseWare cw = myWriteSysService.GetCourseWareById(courseware.CourseWareId);
             if (cw != null)
             {
@@ -227,6 +229,8 @@ namespace WriteSys.WriteTeacher.CourseWare
             if (messageBoxResult == MessageBoxResult.OK || messageBoxResult == MessageBoxResult.Yes)
             {
                 CourseWareEntity courseware = dgCourseWare.SelectedItem as CourseWareEntity;
+                if (courseware == null)
+                    return;
                 if (myWriteSysService.DelCourseWare(courseware.CourseWareId))
                 {
                     MessageBox.Show("删除成功!");
@@ -308,6 +312,8 @@ namespace WriteSys.WriteTeacher.CourseWare
         private void btnInto_Click_1(object sender, RoutedEventArgs e)
         {
             CourseWareEntity courseware = dgCourseWare.SelectedItem as CourseWareEntity;
+            if (courseware == null)
+                return;
             ContentIntroduce content = new ContentIntroduce();
             CourseWare cw = myWriteSysService.GetCourseWareById(courseware.CourseWareId);
             if (cw != null)
