@@ -290,9 +290,8 @@ namespace WriteSys.WriteTeacher.Essay
                         var themeSource = myWriteSysService.GetAllTheme().ToList();
                         if (themeSource.Count > 0)
                         {
-                            // If no theme has this name, First throws and the catch below ends the
-                            // loop; rows already added stay added.
-                            var tempTheme = themeSource.Where(d => d.ThemeName == categoryName).First();
+                            // If no theme has this name, the row keeps no theme and the loop goes on.
+                            var tempTheme = themeSource.Where(d => d.ThemeName == categoryName).FirstOrDefault();
                             if (tempTheme != null)
                                 MyEssay.ThemeId = tempTheme.ThemeId;
                         }
@@ -386,10 +385,19 @@ namespace WriteSys.WriteTeacher.Essay
                 // The theme is filtered here on the client after the service matches titles. With
                 // no theme selected nothing is exported.
                 List<WriteSysEntity.DB.Essay> tempEssays = myWriteSysService.GetEssayByStringCondition(txtEnglish, txtChinese).Where(p => p.ThemeId == myTheme.ThemeId).ToList();
-                // localFilePath is not cleared, so after a cancelled dialog the previous path, or
-                // null, is used.
+                // localFilePath is cleared first, so a cancelled dialog exports nothing.
+                localFilePath = null;
                 SaveFileDialog();
-                SaveToEx(localFilePath, tempEssays,myTheme.ThemeName);
+                if (localFilePath != null)
+                {
+                    string result = SaveToEx(localFilePath, tempEssays,myTheme.ThemeName);
+                    if (result == null)
+                        MessageBox.Show("导出失败！");
+                    else if (result != "OK")
+                        MessageBox.Show(result);
+                    else
+                        MessageBox.Show("导出成功！");
+                }
             }
 
         }
@@ -452,6 +460,7 @@ namespace WriteSys.WriteTeacher.Essay
             }
             catch (Exception ex)
             {
+                WriteSysUtil.WriteSysLog.PrintLog(ex.Message, "SaveToEx", "EssayManage");
                 return null;
             }
             finally
