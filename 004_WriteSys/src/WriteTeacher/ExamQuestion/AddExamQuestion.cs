@@ -27,7 +27,7 @@ namespace WriteSys.WriteTeacher.ExamQuestion
         public bool isAdd = true;
 
         /// <summary>
-        /// Must be filled in edit mode; these sections are deleted before the question is updated.
+        /// Must be filled in edit mode; these sections are deleted after the question is updated.
         /// </summary>
         public List<int> ExamQuestionSectionId;
 
@@ -72,11 +72,14 @@ namespace WriteSys.WriteTeacher.ExamQuestion
                         cmbCategory.SelectedValue = myExamQuestion.CategoryID == null ? 10 : myExamQuestion.CategoryID;
                     }
                 }
-                catch (Exception)
+                catch (Exception ex)
                 {
                     txtExamWordNum.Text = "";
                     txtExamTitle.Text = "";
                     rtbExamDesc.AppendText("");
+                    WriteSysLog.PrintLog(ex.Message, "Window_Loaded", "AddExamQuestion");
+                    MessageBox.Show("加载范文失败：" + ex.Message);
+                    btnSubmit.IsEnabled = false;
                 }
             }
         }
@@ -146,8 +149,8 @@ namespace WriteSys.WriteTeacher.ExamQuestion
         {
             try
             {
-                // If loading threw in edit mode, myExamQuestion is still null and the click saves
-                // a new question instead of updating.
+                // If loading threw in edit mode, the submit button is disabled, so no new question
+                // is saved in its place.
                 if (!isAdd && myExamQuestion != null)//当修改时
                 {
                     if (txtExamTitle.Text == string.Empty)
@@ -156,25 +159,25 @@ namespace WriteSys.WriteTeacher.ExamQuestion
                         txtExamTitle.Focus();
                         return;
                     }
-                    //根据范文Id删除改范文所有的试题
-                    bool res = myWriteSysService.DeleteExamQuestionSectionByList(ExamQuestionSectionId.ToArray());
                     ArticleType at = cbArticleType.SelectedItem as ArticleType;
                     myExamQuestion.ArticleTypeID = at.ArticleTypeID;
                     myExamQuestion.ProvinceID = null;
                     myExamQuestion.ExamTime = null;
                     myExamQuestion.ExamTitle = txtExamTitle.Text;
                     // int.Parse throws on an empty or non-numeric word count, and the catch below
-                    // shows nothing.
+                    // reports it.
                     myExamQuestion.ExamWordNum = int.Parse(txtExamWordNum.Text);
                     // TextRange over the whole document ends with the paragraph break, so the
                     // saved description ends with "\r\n" even when the box looks empty.
                     myExamQuestion.ExamDesc = new TextRange(rtbExamDesc.Document.ContentStart, rtbExamDesc.Document.ContentEnd).Text;
                     // Unboxing a null SelectedValue throws, so a category must be selected; the
-                    // outer catch then leaves the window open with no message.
+                    // outer catch then leaves the window open and shows the error.
                     myExamQuestion.CategoryID = (int)cmbCategory.SelectedValue;
                     bool result = myWriteSysService.UpdateExamQuestion(myExamQuestion);
                     if (result)
                     {
+                        //根据范文Id删除改范文所有的试题
+                        bool res = myWriteSysService.DeleteExamQuestionSectionByList(ExamQuestionSectionId.ToArray());
                         MessageBox.Show("修改成功！");
 
                         Close();
@@ -223,9 +226,10 @@ namespace WriteSys.WriteTeacher.ExamQuestion
                 }
                 
             }
-            catch (Exception)
+            catch (Exception exc)
             {
-               
+                WriteSysLog.PrintLog(exc.Message, "btnSubmit_Click", "AddExamQuestion");
+                MessageBox.Show("保存失败：" + exc.Message);
             }
         }
 
