@@ -315,8 +315,25 @@ namespace WriteSys.WriteTeacher.ExamQuestion
 
             ExamQuestion[] lstExamQuestion = myWriteSysService.GetExamQuestionByFilter(filter, articletypeid);
 
+            this.localFilePath = null;
             this.SaveFileDialog();
-            this.SaveToEx(this.localFilePath, lstExamQuestion.ToList());     
+            if (string.IsNullOrEmpty(this.localFilePath))
+            {
+                return;
+            }
+            string result = this.SaveToEx(this.localFilePath, lstExamQuestion.ToList());
+            if (result == "OK")
+            {
+                MessageBox.Show("导出成功！");
+            }
+            else if (result == null)
+            {
+                MessageBox.Show("导出失败！");
+            }
+            else
+            {
+                MessageBox.Show(result);
+            }
         }
 
 
@@ -368,9 +385,9 @@ namespace WriteSys.WriteTeacher.ExamQuestion
                     wordRange1.Value2 = item.ExamDesc;
                     dynamic wordRange2 = _worksheet.Cells[i, 3];
 
-                    // One service call per row. A question with a null ArticleTypeID makes Value
-                    // throw, and the whole export returns null.
-                    String strArticleName = myWriteSysService.GetArticleTypeNameById(item.ArticleTypeID.Value);
+                    // One service call per row. A question with a null ArticleTypeID, as an
+                    // import row with an unknown type leaves it, gets an empty type.
+                    String strArticleName = item.ArticleTypeID == null ? "" : myWriteSysService.GetArticleTypeNameById(item.ArticleTypeID.Value);
                     wordRange2.Value2 = strArticleName;                    
                 }
                 // Workbook is released before the application object, and the application is quit
@@ -381,12 +398,13 @@ namespace WriteSys.WriteTeacher.ExamQuestion
             }
             catch (Exception)
             {
-                return null;
+                retVal = null;
             }
             try
             {
                 if (ExcelApp != null)
                 {
+                    ExcelApp.DisplayAlerts = false;
                     ExcelApp.Quit();
                     WriteSysUtil.ComObject.Release(ExcelApp);
                     ExcelApp = null;
@@ -397,7 +415,10 @@ namespace WriteSys.WriteTeacher.ExamQuestion
             }
             // Forces collection so runtime wrappers of released COM objects are finalized.
             GC.Collect();
-            retVal = "OK";
+            if (retVal != null)
+            {
+                retVal = "OK";
+            }
             return retVal;
         }
 
@@ -494,10 +515,9 @@ namespace WriteSys.WriteTeacher.ExamQuestion
 
                         if (lstArticleType.Count > 0)
                         {
-                            // First throws when no type has this name; the inner catch then ends
-                            // the loop, so rows after that one are not imported, and the grid
-                            // still gets the full list.
-                            ArticleType myArticleType = lstArticleType.Where(c => c.ArticleTypeName == sentpatterncategoryName).First();
+                            // When no type has this name the row keeps no article type and the
+                            // loop goes on with the next row.
+                            ArticleType myArticleType = lstArticleType.Where(c => c.ArticleTypeName == sentpatterncategoryName).FirstOrDefault();
 
                             if (myArticleType != null)
                             {
