@@ -296,6 +296,11 @@ namespace WriteSys.WriteTeacher.ExerPractice
                     if (IsSelectExerFile)
                     {
                         int exerR = UpLoad(exerFileDialog, "作业文件", out exerNewFileName, out exerFileSerPath);
+                        if (exerR == -1)
+                        {
+                            MessageBox.Show("作业文件上传失败！", "提示", MessageBoxButton.OK);
+                            return;
+                        }
                         if (exerR == 1)
                         {
                             MessageBox.Show("该文件已经在服务器中,不用上传！", "提示", MessageBoxButton.OK);
@@ -393,8 +398,8 @@ namespace WriteSys.WriteTeacher.ExerPractice
 
         /// <summary>
         /// Return codes: 0 after a full upload, with serverPath taken from the last reply; 1 when
-        /// nothing was sent; -1 on any exception, with both out values emptied. The caller only
-        /// stops on 1.
+        /// nothing was sent; -1 on any exception, with both out values emptied. The exercise-file
+        /// caller stops on 1 and on -1.
         /// </summary>
         private int UpLoad(OpenFileDialog dialog, string fileCategory, out string newFileName, out string serverPath)
         {
