@@ -64,7 +64,7 @@ namespace WriteSys.WriteTeacher.ExerPractice
 
         /// <summary>
         /// Replaces all links: every old link is deleted, then one link is added per checked item.
-        /// Any exception stops the remaining service calls without a message, and the window still
+        /// Any exception stops the remaining service calls and shows a message, and the window still
         /// closes.
         /// </summary>
         private void btnSubmit_Click(object sender, RoutedEventArgs e)
@@ -139,8 +139,10 @@ namespace WriteSys.WriteTeacher.ExerPractice
 
                 #endregion
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                WriteSysLog.PrintLog(ex.Message, "btnSubmit_Click", "AlterExerPracticeAllocate.xaml");
+                MessageBox.Show("保存写作类型和题材失败：" + ex.Message);
             }
             this.Close();
         }
@@ -156,7 +158,7 @@ namespace WriteSys.WriteTeacher.ExerPractice
         /// <param name="e"></param>
         private void Window_Loaded(object sender, RoutedEventArgs e)
         {
-            // A load failure leaves the grids empty with no message.
+            // A theme load failure shows a message and closes the window.
             try
             {
                 //文体类型
@@ -165,7 +167,11 @@ namespace WriteSys.WriteTeacher.ExerPractice
                 //文体题材
                 ThemeData();
             }
-            catch (Exception) { }
+            catch (Exception ex)
+            {
+                MessageBox.Show("加载写作类型和题材失败：" + ex.Message);
+                this.Close();
+            }
         }
 
         /// <summary>
@@ -259,7 +265,11 @@ namespace WriteSys.WriteTeacher.ExerPractice
                 }
                 dgTheme.ItemsSource = myThemeEntity;
             }
-            catch (Exception) { }
+            catch (Exception ex)
+            {
+                WriteSysLog.PrintLog(ex.Message, "ThemeData", "AlterExerPracticeAllocate.xaml");
+                throw;
+            }
         }
 
 
