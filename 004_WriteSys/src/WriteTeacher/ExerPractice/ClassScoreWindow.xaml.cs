@@ -118,7 +118,8 @@ namespace WriteSys.WriteTeacher.ExerPractice
         {
             try
             {
-                StuExer[] derExer = myWriteSysService.GetAllStuExerByExerType(exerType);
+                ClassSet _ClassSet = cmbClassSet.SelectedItem as ClassSet;
+                StuExer[] derExer = myWriteSysService.GetAllStuExerByExerTypeClass(exerType, _ClassSet.ClassSetID);
                 List<StuExer> StuExerSet = derExer.Where(p => p.TeachExerID == teachExerId && p.ExerState == "2").ToList();
                 ObservableCollection<KeyValuePair<string, int>> collection = new ObservableCollection<KeyValuePair<string, int>>();
                 // A null score fails every comparison, so it falls in no band.
@@ -307,7 +308,7 @@ namespace WriteSys.WriteTeacher.ExerPractice
                 }
                 else
                 {
-                    midScore = scoreSet[(scoreSet.Count) / 2 - 1];
+                    midScore = (scoreSet[(scoreSet.Count) / 2 - 1] + scoreSet[(scoreSet.Count) / 2]) / 2;
                 }
             }
             return midScore;
