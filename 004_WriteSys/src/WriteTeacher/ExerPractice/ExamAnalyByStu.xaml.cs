@@ -138,6 +138,7 @@ namespace WriteSys.WriteTeacher.ExerPractice
                     StuExerEntity[] myStuExerEntitys = this.myWriteSysService.
                       GetStuExerEntityByFilterAndStuId(myStu.SysUserID, myFilter);
 
+                    dgForm.ItemsSource = null;
                     if (myStuExerEntitys.Count() > 0)
                     {
                         List<AnalyInfo> myList = new List<AnalyInfo>();
