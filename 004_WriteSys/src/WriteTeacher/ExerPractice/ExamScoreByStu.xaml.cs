@@ -163,9 +163,13 @@ namespace WriteSys.WriteTeacher.ExerPractice
               
 
             }
-            catch (Exception)
+            catch (Exception ex)
             { 
-
+                dgTeachExer.ItemsSource = null;
+                OverallScore.ItemsSource = null;
+                OverallScore_Line.ItemsSource = null;
+                tbMinScore.Text = tbMaxScore.Text = tbAvageScore.Text = tbMostScore.Text = tbsquareDeviation.Text = tbMidScore.Text = "";
+                MessageBox.Show(ex.Message);
             }
 
         }
@@ -246,9 +250,9 @@ namespace WriteSys.WriteTeacher.ExerPractice
                 }
                 else
                 {
-                    // For an even count this takes the lower of the two middle values. For
-                    // example, [60, 70, 80, 90] gives 70.
-                    middle = scoreSet[scoreSet.Count / 2-1];
+                    // For an even count this takes the mean of the two middle values. For
+                    // example, [60, 70, 80, 90] gives 75.
+                    middle = (scoreSet[scoreSet.Count / 2-1] + scoreSet[scoreSet.Count / 2]) / 2;
                 }
             }
             return middle;
