@@ -259,8 +259,8 @@ namespace WriteSys.WriteTeacher.ExerPractice
         //查询
         private void btnQuery_Click(object sender, RoutedEventArgs e)
         {
-            // CURRENT is kept, so a new filter is queried at the page already shown.
-            Search(1);
+            // CURRENT is reset, so a new filter is queried from the first page.
+            Search(0);
         }
 
         private void dgExamQuestion_MouseDoubleClick(object sender, MouseButtonEventArgs e)
