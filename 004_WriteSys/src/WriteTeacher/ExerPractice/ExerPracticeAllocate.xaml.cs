@@ -56,6 +56,12 @@ namespace WriteSys.WriteTeacher.ExerPractice
 
                     DataGridTemplateColumn myContentColumn = this.dgTheme.Columns[0] as DataGridTemplateColumn;
                     FrameworkElement myFrameworkElement = this.dgTheme.Columns[0].GetCellContent(e1);
+                    if (myFrameworkElement == null)
+                    {
+                        this.dgTheme.ScrollIntoView(e1);
+                        this.dgTheme.UpdateLayout();
+                        myFrameworkElement = this.dgTheme.Columns[0].GetCellContent(e1);
+                    }
 
                     CheckBox cBox =
                         myContentColumn.CellTemplate.FindName("cBoxSelectedEx", myFrameworkElement) as CheckBox;
@@ -74,6 +80,12 @@ namespace WriteSys.WriteTeacher.ExerPractice
 
                     DataGridTemplateColumn myContentColumn = this.dgCategory.Columns[0] as DataGridTemplateColumn;
                     FrameworkElement myFrameworkElement = this.dgCategory.Columns[0].GetCellContent(e1);
+                    if (myFrameworkElement == null)
+                    {
+                        this.dgCategory.ScrollIntoView(e1);
+                        this.dgCategory.UpdateLayout();
+                        myFrameworkElement = this.dgCategory.Columns[0].GetCellContent(e1);
+                    }
 
                     CheckBox cBox =
                         myContentColumn.CellTemplate.FindName("cBoxSelected", myFrameworkElement) as CheckBox;
