@@ -163,7 +163,10 @@ namespace WriteSys.WriteTeacher.ExerPractice
             }
             catch (Exception)
             {
-
+                dgStuExerScore.ItemsSource = null;
+                OverallScore.ItemsSource = null;
+                tbMinScore.Text = tbMaxScore.Text = tbAvageScore.Text = "0";
+                tbMostScore.Text = tbsquareDeviation.Text = tbMidScore.Text = "0";
             }
         }
 
@@ -215,9 +218,9 @@ namespace WriteSys.WriteTeacher.ExerPractice
                 }
                 else
                 {
-                    // For an even count this takes the lower of the two middle scores, so
-                    // 60,70,80,90 gives 70.
-                    midScore = scoreSet[(scoreSet.Count / 2)-1];
+                    // For an even count this averages the two middle scores, so
+                    // 60,70,80,90 gives 75.
+                    midScore = (scoreSet[(scoreSet.Count / 2)-1] + scoreSet[scoreSet.Count / 2]) / 2;
                 }
             }
             return midScore;
