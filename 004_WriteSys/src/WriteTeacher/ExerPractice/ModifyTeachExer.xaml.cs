@@ -589,6 +589,8 @@ namespace WriteSys.WriteTeacher.ExerPractice
                     }
 
                     #region----TeachExerClass----               
+                    var oldClassLinks = myWriteSysService.GetTeachExerClassByExerId(te.TeachExerID);
+                    ClassSet[] ownClasses = lbClass.ItemsSource as ClassSet[];
                     //删除作业-班级中间表
                     myWriteSysService.DeleteTeachExerClassByExerId(te.TeachExerID);
                     //增加作业-班级中间表
@@ -598,6 +600,16 @@ namespace WriteSys.WriteTeacher.ExerPractice
                         tec.TeachExerId = te.TeachExerID;
                         tec.ClassSetId = cs.ClassSetID;
                         myWriteSysService.InsertTeachExerClass(tec);
+                    }
+                    foreach (var oldLink in oldClassLinks)
+                    {
+                        if (ownClasses == null || !ownClasses.Any(c => c.ClassSetID == oldLink.ClassSetId))
+                        {
+                            TeachExerClass keep = new TeachExerClass();
+                            keep.TeachExerId = te.TeachExerID;
+                            keep.ClassSetId = oldLink.ClassSetId;
+                            myWriteSysService.InsertTeachExerClass(keep);
+                        }
                     }
                     #region 增加
                     //获得更改前：作业文件，参考文献文件的路径
@@ -615,9 +627,9 @@ namespace WriteSys.WriteTeacher.ExerPractice
                 }
                 #endregion
 
-                // Success requires both the file update and every student copy update to report no
-                // error.
-                if (errCount == 0 && stuExerErr == 0)
+                // Success requires the exercise update, the file update and every student copy
+                // update to report no error.
+                if (rtvl && errCount == 0 && stuExerErr == 0)
                 {
                     this.DialogResult = true;
                     MessageBox.Show("更新成功！");
