@@ -30,9 +30,9 @@ namespace WriteSys.WriteTeacher.ExerPractice
 
         private void btnExerList_Click(object sender, RoutedEventArgs e)
         {
-            // Changing the view only switches visibility. The data is reloaded on the next
-            // exercise selection.
+            // Changing to the table view reloads the data for the selected exercise.
             analyType = "0";
+            FormAnalyLoad();
             this.gridForm.Visibility = Visibility.Visible;
             this.gridTrendChart.Visibility = Visibility.Collapsed;
         }
@@ -136,7 +136,8 @@ namespace WriteSys.WriteTeacher.ExerPractice
                     // submissions.
                     myStuExerFilter.ExerState = "2";
                     StuExerEntity[] myStuExerEntitys = myWriteSysService.GetStuExerEntityByFilterAndTeachExerId(myTeachExer.TeachExerID, myStuExerFilter);
-                    // With no submissions the grid is left as it was.
+                    // With no submissions the grid is emptied.
+                    this.dgForm.ItemsSource = null;
                     if (myStuExerEntitys.Count() > 0)
                     {
                         List<AnalyInfo> myAnalyInfo = new List<AnalyInfo>();
