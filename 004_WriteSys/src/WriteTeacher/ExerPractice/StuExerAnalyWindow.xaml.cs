@@ -127,6 +127,7 @@ namespace WriteSys.WriteTeacher.ExerPractice
             try
             {
                 WriteSysEntity.DB.TeachExer tExer = lbTeachExer.SelectedItem as WriteSysEntity.DB.TeachExer;
+                this.dgForm.ItemsSource = null;
                 if (tExer != null)
                 {
                     // The table and the chart use the same filter, so both list the same student
@@ -134,8 +135,8 @@ namespace WriteSys.WriteTeacher.ExerPractice
                     WriteSysUtil.StuExerFilter filter = new StuExerFilter { ExerState = "2" };
                     WriteSysUtil.StuExerEntity[] sExerList = myWriteSysService.GetStuExerEntityByFilterAndTeachExerId(tExer.TeachExerID, filter);
 
-                    // When the exercise has no matching student exercises, the table keeps the
-                    // previous exercise's rows.
+                    // When the exercise has no matching student exercises, the table stays
+                    // empty.
                     if (sExerList.Count() > 0)
                     {
                         List<WriteSysUtil.AnalyInfo> analyList = new List<AnalyInfo>();
