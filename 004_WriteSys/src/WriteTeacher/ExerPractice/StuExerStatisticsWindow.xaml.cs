@@ -146,6 +146,7 @@ namespace WriteSys.WriteTeacher.ExerPractice
                     else
                     {
                         classSetList = myWriteSysService.GetClassSetByNoCheckClassTeaExer(teaExerId).ToList();
+                        cmbClassSet.ItemsSource = classSetList;
                     }
                     if (classSetList.Count > 0)
                     {
@@ -361,6 +362,7 @@ namespace WriteSys.WriteTeacher.ExerPractice
                 StuExerEntity teaExer = dgTeachExer.SelectedItem as StuExerEntity;
                 int teachExerId = teaExer.TeachExerID.Value;
                 List<StuExer> stuExer = myWriteSysService.GetAllStuExerByExerTypeClass(exerType,classId).Where(p => p.TeachExerID == teachExerId && p.ExerState == "2").ToList();
+                OverallScore.DataContext = null;
                 if (stuExer != null)
                 {
                     if (stuExer.Any())
