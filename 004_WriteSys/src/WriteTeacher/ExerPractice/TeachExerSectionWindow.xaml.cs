@@ -208,6 +208,12 @@ namespace WriteSys.WriteTeacher.ExerPractice
                 for (int i = 0; i < dataGrid.Items.Count; i++)
                 {
                     Member myModuleSetting = new Member();
+                    // A virtualized row has no cell content until it is generated.
+                    if (dataGrid.ItemContainerGenerator.ContainerFromIndex(i) == null)
+                    {
+                        dataGrid.UpdateLayout();
+                        dataGrid.ScrollIntoView(dataGrid.Items[i]);
+                    }
                     // Columns[0] and Columns[1], and the names txtSectionText and txtSel, must
                     // match the XAML cell templates.
                     FrameworkElement myElement = (FrameworkElement)dataGrid.Columns[0].GetCellContent(dataGrid.Items[i]);
@@ -254,6 +260,7 @@ namespace WriteSys.WriteTeacher.ExerPractice
             {
                 int sectionNum = 1;
                 bool isAdd = false;
+                bool hasFailed = false;
                 bool isSpace = false;
                 // Values are trimmed, so a row whose text or keyword is only spaces counts as
                 // empty and blocks submission.
@@ -289,13 +296,14 @@ namespace WriteSys.WriteTeacher.ExerPractice
                             myExerSection.SectionText = myMember.SectionText;
                             myExerSection.SectionKey = myMember.SectionKey;
                             myExerSection.TeachExerId = TeachExerIdList[i];
-                            // isAdd keeps only the last call's result, and that result decides the
-                            // success branch below.
+                            // Any failed call makes the whole submission fail below.
                             isAdd = myWriteSysService.AddTeachExerSection(myExerSection);
+                            if (!isAdd) hasFailed = true;
                             sectionNum++;
                         }
                         sectionNum = 1;
                     }
+                    if (hasFailed) isAdd = false;
                     #endregion
                 }
                 else
