@@ -94,7 +94,7 @@ namespace WriteSys.WriteTeacher.FunctionDocument
             }
             catch (Exception)
             {
-
+                MessageBox.Show(IsAdd ? "添加失败" : "修改失败");
             }
         }
 
