@@ -36,6 +36,11 @@ namespace WriteSys.WriteTeacher.FunctionDocument
 
                     //单词信息
                     WriteSysEntity.DB.FunctionWord word = myWriteSysService.GetFunctionWordById(myWordInfo.ThemeWordId);
+                    if (word == null)
+                    {
+                        MessageBox.Show("修改失败!");
+                        return;
+                    }
                     if (word != null)
                     {
                         word.FunctionTypeId = myWordInfo.ThemeTypeId;
