@@ -298,11 +298,11 @@ namespace WriteSys.WriteTeacher.FunctionDocument
 
                     }
 
-                    cmbFunction();
                     // Id -1 is passed to clear both grids, which relies on no function type or
                     // word having that id.
                     FunctionTypeLoad(-1);
                     FunctionWordLoad(-1);
+                    cmbFunction();
                 }
             }
             catch (Exception ex)
@@ -336,13 +336,16 @@ namespace WriteSys.WriteTeacher.FunctionDocument
             Function myFunction = cmbFunctions.SelectedItem as Function;
             FunctionType myFunctionType = dgFunctionType.SelectedItem as FunctionType;
 
-            AddFunctionType myWin = new AddFunctionType();
-            myWin.IsAdd = false;
-            myWin.myType = myFunctionType;
-            myWin.myFunction = myFunction;
-            myWin.ShowDialog();
+            if ((myFunction != null) && (myFunctionType != null))
+            {
+                AddFunctionType myWin = new AddFunctionType();
+                myWin.IsAdd = false;
+                myWin.myType = myFunctionType;
+                myWin.myFunction = myFunction;
+                myWin.ShowDialog();
 
-            FunctionTypeLoad(myFunction.FunctionId);
+                FunctionTypeLoad(myFunction.FunctionId);
+            }
 
         }
 
