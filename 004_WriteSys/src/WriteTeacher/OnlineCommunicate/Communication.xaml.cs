@@ -111,9 +111,9 @@ namespace WriteSys.WriteTeacher.OnlineCommunicate
         /// </summary>
         public void ClassBind()
         {
-            try
+            while (isClose) //高控制用户结束异步，查询
             {
-                while (isClose) //高控制用户结束异步，查询
+                try
                 {
                     #region
                     Chat myChat = new Chat();
@@ -169,8 +169,9 @@ namespace WriteSys.WriteTeacher.OnlineCommunicate
                     // exit.
                     System.Threading.Thread.Sleep(20000); //暂停20秒
                     #endregion
+                }catch(Exception){
+                    System.Threading.Thread.Sleep(20000); //暂停20秒
                 }
-            }catch(Exception){
             
             }
         }
