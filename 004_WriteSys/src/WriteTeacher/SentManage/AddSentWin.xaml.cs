@@ -523,7 +523,7 @@ namespace WriteSys.WriteTeacher.SentManage
                 }
                 catch (Exception)
                 {
-
+                    throw;
                 }
 
             }
@@ -582,14 +582,26 @@ namespace WriteSys.WriteTeacher.SentManage
         /// </summary> 
         private void Export_Click(object sender, RoutedEventArgs e)
         {
-            // localFilePath is set only when the save dialog is confirmed. After a cancel,
-            // SaveToEx gets the previous path, or null on the first use.
+            // localFilePath is set only when the save dialog is confirmed. After a cancel it is
+            // null and nothing is exported.
             try
             {
                 //选择导出路径
                 SaveFileDialog();
+                if (string.IsNullOrEmpty(localFilePath))
+                {
+                    return;
+                }
                 //生成Excel 
-                SaveToEx(localFilePath);
+                string msg = SaveToEx(localFilePath);
+                if (msg == "OK")
+                {
+                    MessageBox.Show("导出成功！");
+                }
+                else
+                {
+                    MessageBox.Show(msg ?? "导出失败！");
+                }
             }
             catch (Exception)
             {
@@ -607,6 +619,7 @@ namespace WriteSys.WriteTeacher.SentManage
             Microsoft.Win32.SaveFileDialog dlg = new Microsoft.Win32.SaveFileDialog();
             dlg.Filter = "Excel (*.XLS)|*.xls";
             dlg.RestoreDirectory = true;
+            localFilePath = null;
             if (dlg.ShowDialog() == true)
             {
                 localFilePath = dlg.FileName.ToString(); //获得文件路径
@@ -623,7 +636,7 @@ namespace WriteSys.WriteTeacher.SentManage
             string msg = "";
             Microsoft.Office.Interop.Excel.Application xlApp = null;
             Microsoft.Office.Interop.Excel._Worksheet xlSheet;
-            Microsoft.Office.Interop.Excel._Workbook xlWb;
+            Microsoft.Office.Interop.Excel._Workbook xlWb = null;
             System.Object nothing = System.Reflection.Missing.Value;
            
             try
@@ -636,6 +649,7 @@ namespace WriteSys.WriteTeacher.SentManage
                     return msg;
                 }
                 xlApp = new Microsoft.Office.Interop.Excel.Application();
+                xlApp.DisplayAlerts = false;
                 xlWb = xlApp.Application.Workbooks.Add(true);//获取工作薄模块
                 xlSheet = (Microsoft.Office.Interop.Excel._Worksheet)xlWb.ActiveSheet;//将ActiveSheet转换为工作表
                 // i is the sheet row: the header goes in row 1 and the nth sentence in row n+1,
@@ -673,6 +687,12 @@ namespace WriteSys.WriteTeacher.SentManage
                 {
                     if (xlApp != null)
                     {
+                        if (xlWb != null)
+                        {
+                            xlWb.Close(false, nothing, nothing);
+                            WriteSysUtil.ComObject.Release(xlWb);
+                            xlWb = null;
+                        }
                         xlApp.Quit();
                         WriteSysUtil.ComObject.Release(xlApp);
                         xlApp = null;
