@@ -148,8 +148,8 @@ namespace WriteSys.WriteTeacher.SysSetting
             try
             {
                 // Fields are copied in this order. If one fails to parse, the fields before it
-                // already hold the new values, the rest keep their old ones, and the object is
-                // still returned.
+                // already hold the new values, the rest keep their old ones, and the parse error
+                // is passed on to the caller.
                 myExerNorm.Standard_StartWordCount = Convert.ToInt32(txtStandard_StartWordCount.Text);
                 myExerNorm.Standard_EndWordCount = Convert.ToInt32(txtStandard_EndWordCount.Text);
                 myExerNorm.Standard_SentAvgLength = Convert.ToInt32(txtStandard_SentAvgLength.Text);
@@ -167,6 +167,7 @@ namespace WriteSys.WriteTeacher.SysSetting
             }
             catch (Exception)
             {
+                throw;
                 
                
             }
