@@ -88,7 +88,7 @@ namespace WriteSys.WriteTeacher.SysSetting
                 Y_data1 = myWriteSysService.getNoticeByPage(out pinfo, teaID, page).ToList();
                 foreach (ExerNotice r in Y_data1)
                 {
-                    List<string> temps = r.ObjClassID.Split(',').ToList();
+                    List<string> temps = r.ObjClassID.Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries).ToList();
                     string tempStr = string.Empty;
                     foreach (string t in temps)
                     {
@@ -239,7 +239,16 @@ namespace WriteSys.WriteTeacher.SysSetting
                     {
                         // The selected row is read here, before dgUnselect clears the selection.
                         ExerNotice temp = (ExerNotice)dgExerNotice.SelectedItem;
-                        b = myWriteSysService.DeleteExerNotice(temp.ExerNoticeID);
+                        try
+                        {
+                            b = myWriteSysService.DeleteExerNotice(temp.ExerNoticeID);
+                        }
+                        catch (Exception ex)
+                        {
+                            //记录日志
+                            WriteSysLog.PrintLog(ex.Message, "btnChange_Click", "ExerNoticeWin.xaml.cs");
+                            b = false;
+                        }
                         if (b)
                         {
                             MessageBox.Show("修改成功！");
