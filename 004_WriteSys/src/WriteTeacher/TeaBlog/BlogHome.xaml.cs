@@ -34,13 +34,13 @@ namespace WriteSys.WriteTeacher.TeaBlog
         public int CURRENT = 0;
 
         /// <summary>
-        /// Zero or the teacher's own id means the teacher's own blog. Any other userId shows that
+        /// Zero, or the teacher's own id with role 2, means the teacher's own blog. Any other user shows that
         /// user's blog read-only, with follow enabled. The follow and fan lists also call this to
         /// switch users.
         /// </summary>
         private void Window_Loaded(object sender, RoutedEventArgs e)
         {
-            if(userId!=0&&userId!=teaID)
+            if(userId!=0&&!(userId==teaID&&roleid==2))
             {
                 string name="";
                 // Role 2 is a teacher. Every other role is looked up as a student.
@@ -72,7 +72,7 @@ namespace WriteSys.WriteTeacher.TeaBlog
             }
     
             // Categories load first. Selecting the first one runs Search(0), which fills the post
-            // grid. With no categories no search runs, and the grid keeps its earlier rows.
+            // grid. With no categories no search runs, and the grid is cleared.
             BlogCategoryData();
             BlogAttens();
             BlogFaces();
@@ -86,7 +86,7 @@ namespace WriteSys.WriteTeacher.TeaBlog
             BlogAttentionFilter filter = new BlogAttentionFilter();
             // Only the source side is filled, so the list holds the users this user follows. It is
             // bound to attUserName.
-            if(roleid!=0&&userId!=teaID)
+            if(roleid!=0&&!(userId==teaID&&roleid==2))
             {
                 filter.srcRoleId = roleid;
                 filter.srcUserId = userId;
@@ -113,7 +113,7 @@ namespace WriteSys.WriteTeacher.TeaBlog
             BlogAttentionFilter filter = new BlogAttentionFilter();
             // Mirror of BlogAttens: only the followed side is filled, which gives this user's
             // followers. It is bound to srcUserName.
-            if (roleid != 0 && userId != teaID)
+            if (roleid != 0 && !(userId == teaID && roleid == 2))
             {
                 filter.srcRoleId = 0;
                 filter.srcUserId = 0;
@@ -155,6 +155,10 @@ namespace WriteSys.WriteTeacher.TeaBlog
             {
                 lbCatagory.SelectedIndex = 0;
             }
+            else
+            {
+                dgBlogSel.ItemsSource = null;
+            }
         }
 
         /// <summary>
@@ -169,7 +173,7 @@ namespace WriteSys.WriteTeacher.TeaBlog
                 BlogCategory category = lbCatagory.SelectedItem as BlogCategory;
 
                 BlogFilter filter = new BlogFilter();
-                if(userId!=0)
+                if(userId!=0&&!(userId==teaID&&roleid==2))
                 {
                     filter.UserId = userId;
                     // Another user's blog is queried with ifShare 1 (shared only). The teacher's
@@ -297,6 +301,7 @@ namespace WriteSys.WriteTeacher.TeaBlog
         {
             BlogDetails bd = new BlogDetails();
             BlogEntity be = dgBlogSel.SelectedItem as BlogEntity;
+            if (be == null) return;
             // The read is recorded before the details window opens, so every view counts even if
             // nothing else is done.
             BlogReadInfo ri = new BlogReadInfo();
@@ -352,6 +357,7 @@ namespace WriteSys.WriteTeacher.TeaBlog
         private void btnReply_Click(object sender, RoutedEventArgs e)
         {
             BlogEntity be = dgBlogSel.SelectedItem as BlogEntity;
+            if (be == null) return;
             // Opening a reply also records a read by this teacher.
             BlogReadInfo ri = new BlogReadInfo();
             ri.BlogId = be.BlogId;
