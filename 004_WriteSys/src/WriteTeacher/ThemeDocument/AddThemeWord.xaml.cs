@@ -46,6 +46,11 @@ namespace WriteSys.WriteTeacher.ThemeDocument
                     // The word is fetched again from the service. Only its type id, text and memo
                     // are overwritten.
                     ThemeWord myWord = myWriteSysService.GetFunThemeWordById(myWordInfo.ThemeWordId);
+                    if (myWord == null)
+                    {
+                        MessageBox.Show("修改失败!");
+                        return;
+                    }
                     if (myWord != null)
                     {
                         myWord.ThemeTypeId = myWordInfo.ThemeTypeId;
