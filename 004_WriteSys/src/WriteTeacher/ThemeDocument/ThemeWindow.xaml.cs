@@ -251,11 +251,11 @@ namespace WriteSys.WriteTeacher.ThemeDocument
                     {
                         MessageBox.Show("删除成功！");
                     }
-                    cmbTheme();
                     // Both grids reload with -1 instead of the old ids; if the service returns
                     // nothing for it or throws, each grid ends up empty.
                     ThemeTypeLoad(-1);
                     ThemeWordLoad(-1);
+                    cmbTheme();
                 }
             }
             catch (Exception ex)
@@ -290,12 +290,15 @@ namespace WriteSys.WriteTeacher.ThemeDocument
         {
             FunTheme theme = this.cmbThemes.SelectedItem as FunTheme;
             ThemeType themType = this.dgThemeType.SelectedItem as ThemeType;
-            AddThemeType addThemeType = new AddThemeType();
-            addThemeType.IsAdd = false;
-            addThemeType.myThemeType = themType;
-            addThemeType.myTheme = theme;
-            addThemeType.ShowDialog();
-            ThemeTypeLoad(theme.ThemeId);
+            if (theme != null && themType != null)
+            {
+                AddThemeType addThemeType = new AddThemeType();
+                addThemeType.IsAdd = false;
+                addThemeType.myThemeType = themType;
+                addThemeType.myTheme = theme;
+                addThemeType.ShowDialog();
+                ThemeTypeLoad(theme.ThemeId);
+            }
 
         }
 
