@@ -125,7 +125,7 @@ namespace WriteSys.WriteTeacher.UsageManage
                     dgStuUsages.ItemsSource = null;
                     dgStuUsages.ItemsSource = myStuExerStatistics;
                 }
-                catch (Exception) { }
+                catch (Exception) { dgStuUsages.ItemsSource = null; }
             }
         }
         #endregion
