@@ -186,9 +186,16 @@ namespace WriteSys.WriteTeacher.WeeklyManagement
 
         private void btnExportAllClass_Click(object sender, RoutedEventArgs e)
         {
-            List<ClassInfoEntity> tClassList = (myWriteSysService.GetClassInfoByTeaID(teaID)).ToList();
-            SaveFileDialog();
-            SaveToEx(localFilePath, tClassList);
+            try
+            {
+                List<ClassInfoEntity> tClassList = (myWriteSysService.GetClassInfoByTeaID(teaID)).ToList();
+                SaveFileDialog();
+                SaveToEx(localFilePath, tClassList);
+            }
+            catch (Exception ex)
+            {
+                WriteSysUtil.WriteSysLog.PrintLog(ex.Message, "btnExportAllClass_Click", "ClassInfo.xaml");
+            }
         }
 
         private string localFilePath;//文件路径变量
@@ -258,6 +265,7 @@ namespace WriteSys.WriteTeacher.WeeklyManagement
             }
             catch (Exception ex)
             {
+                WriteSysUtil.WriteSysLog.PrintLog(ex.Message, "SaveToEx", "ClassInfo.xaml");
                 return null;
             }
             finally
