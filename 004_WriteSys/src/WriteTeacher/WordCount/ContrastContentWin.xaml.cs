@@ -49,6 +49,7 @@ namespace WriteSys.WriteTeacher.WordCount
 
                 FlowDocument flowdocument = new FlowDocument();
 
+                EndowedContentWin.EnsureFlowDocumentMarkup(se1.StuExerContent);
                 System.IO.StringReader stringReader = new System.IO.StringReader(se1.StuExerContent);
 
                 XmlReader xmlReader = XmlReader.Create(stringReader);
@@ -56,6 +57,7 @@ namespace WriteSys.WriteTeacher.WordCount
                 flowdocument = (FlowDocument)XamlReader.Load(xmlReader);
                 //学生2
                 FlowDocument flowdocument2 = new FlowDocument();
+                EndowedContentWin.EnsureFlowDocumentMarkup(se2.StuExerContent);
                 System.IO.StringReader stringReader2 = new System.IO.StringReader(se2.StuExerContent);
 
                 XmlReader xmlReader2 = XmlReader.Create(stringReader2);
@@ -167,7 +169,7 @@ namespace WriteSys.WriteTeacher.WordCount
                 }
 
 
-                return stirngE.ToString().Substring(0, 8);
+                return stirngE.ToString().Contains("E") ? stirngE.ToString() : stirngE.ToString().Substring(0, 8);
             }
             catch (Exception e)
             {

@@ -148,7 +148,7 @@ namespace WriteSys.WriteTeacher.WordCount
         /// rejected, as is a value starting with "{" unless it begins with the "{}" escape. Returns
         /// normally only if every node passes.
         /// </summary>
-        private static void EnsureFlowDocumentMarkup(string xaml)
+        internal static void EnsureFlowDocumentMarkup(string xaml)
         {
             const string presentationNs = "http://schemas.microsoft.com/winfx/2006/xaml/presentation";
             const string xmlnsNs = "http://www.w3.org/2000/xmlns/";
