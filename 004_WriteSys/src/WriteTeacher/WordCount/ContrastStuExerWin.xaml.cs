@@ -141,10 +141,16 @@ namespace WriteSys.WriteTeacher.WordCount
                 // by name in each row's cell.
                 DataGridTemplateColumn myContentColumn = this.dgStudent.Columns[0] as DataGridTemplateColumn;
                 FrameworkElement myFrameworkElement = this.dgStudent.Columns[0].GetCellContent(e1);
+                if (myFrameworkElement == null)
+                {
+                    this.dgStudent.ScrollIntoView(e1);
+                    this.dgStudent.UpdateLayout();
+                    myFrameworkElement = this.dgStudent.Columns[0].GetCellContent(e1);
+                }
 
                 CheckBox cBox =
                     myContentColumn.CellTemplate.FindName("cBoxSelectedEx", myFrameworkElement) as CheckBox;
-                if (cBox.IsChecked==true)
+                if (cBox != null && cBox.IsChecked==true)
                 {
                     StuExerEntity myStuEx = this.dgStudent.Items[i] as StuExerEntity;
                     if (myStuEx!=null)
