@@ -149,8 +149,14 @@ namespace WriteSys.WriteTeacher
             catch (Exception)
             {
                 // On failure the class list is fetched again from the service.
-                ClassSet[] claInfolist = this.myWriteSysService.GetTeachClassInfoByTeaId(Properties.Settings.Default.teaId);
-                this.cmbClass.ItemsSource = claInfolist;
+                try
+                {
+                    ClassSet[] claInfolist = this.myWriteSysService.GetTeachClassInfoByTeaId(Properties.Settings.Default.teaId);
+                    this.cmbClass.ItemsSource = claInfolist;
+                }
+                catch (Exception)
+                {
+                }
             }
         }
         #endregion
