@@ -85,7 +85,7 @@ namespace WriteSys.WriteTeacher.WriteStuExer
             UserCheckTypeEntity[] myUserCheckTypeEntitys = cboUserCheckType.ItemsSource as UserCheckTypeEntity[];
             // The type comes from the row selected in the grid, and only if at least one row's box
             // is ticked. With none ticked nothing is saved and the window still closes.
-            foreach (UserCheckTypeEntity myUserCheckTypeEntity in myUserCheckTypeEntitys)
+            foreach (UserCheckTypeEntity myUserCheckTypeEntity in myUserCheckTypeEntitys ?? new UserCheckTypeEntity[0])
             {
                 if (myUserCheckTypeEntity.IsChecked)
                 {
