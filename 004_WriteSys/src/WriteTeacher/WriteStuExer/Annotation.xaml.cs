@@ -536,7 +536,13 @@ namespace WriteSys.WriteTeacher.WriteStuExer
                         readSize = fileSise - nStart;
                     //先得到流
                     downloadStream = myWriteSysService.DownloadVoiceFileStream(_serverfile, nStart, readSize);
-                    downloadStream.Read(buffer, 0, (int)readSize);
+                    int readTotal = 0;
+                    int readCount;
+                    while (readTotal < readSize && (readCount = downloadStream.Read(buffer, readTotal, (int)readSize - readTotal)) > 0)
+                        readTotal += readCount;
+                    if (readTotal == 0)
+                        break;
+                    readSize = readTotal;
                     //再将流的数据写入到fs中，
                     fs.Seek(nStart, SeekOrigin.Begin);
                     fs.Write(buffer, 0, (int)readSize);
@@ -737,7 +743,9 @@ namespace WriteSys.WriteTeacher.WriteStuExer
                 sr.Close();
 
                 this.myStuExerEntity.TeacherComment = str;
-                this.myStuExerEntity.TeacherScore = Convert.ToInt32(stuExerScore == "" ? "0" : stuExerScore);
+                double teacherScore;
+                double.TryParse(stuExerScore, out teacherScore);
+                this.myStuExerEntity.TeacherScore = Convert.ToInt32(teacherScore);
                 myStuExerEntity.CommentText = commentText;
                 if (MachineContent != string.Empty)
                 {
@@ -789,19 +797,26 @@ namespace WriteSys.WriteTeacher.WriteStuExer
                     string relativeFilePath = string.Empty;
                     int TeacherId = Convert.ToInt32(teaId);
                     int TeachExerId = Convert.ToInt32(myStuExerEntity.TeachExerID);
-                    //此方法删除对应录音，同时删除表中的记录且表中记录置成空值
-                    myWriteSysService.DelVoiceRecorderFile(myStuExerEntity.StuExerID);
-                    //上传录音文件
-                    int count = UpLoad(savedFilePath, "录音文件", TeacherId, TeachExerId, out relativeFilePath, out newFileName, out localFilePath);
-                    if (count != -1)
+                    if (File.Exists(savedFilePath))
                     {
-                        if (File.Exists(savedFilePath))
+                        //此方法删除对应录音，同时删除表中的记录且表中记录置成空值
+                        myWriteSysService.DelVoiceRecorderFile(myStuExerEntity.StuExerID);
+                        //上传录音文件
+                        int count = UpLoad(savedFilePath, "录音文件", TeacherId, TeachExerId, out relativeFilePath, out newFileName, out localFilePath);
+                        if (count != -1)
                         {
-                            System.IO.File.Delete(savedFilePath);
+                            if (File.Exists(savedFilePath))
+                            {
+                                System.IO.File.Delete(savedFilePath);
+                            }
                         }
+                        StuExer.IntPrepareTwo = count == 0 ? 1 : 0;
+                        StuExer.StringPrepareOne = count == 0 ? localFilePath : string.Empty;
                     }
-                    StuExer.IntPrepareTwo = 1;
-                    StuExer.StringPrepareOne = localFilePath;
+                    else
+                    {
+                        StuExer.StringPrepareOne = myStuExerEntity.StringPrepareOne;
+                    }
 
                     StuExer.ifAssistant = myStuExerEntity.ifAssistant;
                     StuExer.ifOutline = myStuExerEntity.ifOutline;
@@ -837,6 +852,8 @@ namespace WriteSys.WriteTeacher.WriteStuExer
                     {
                         if (IsType != "OnUnloaded")
                             MessageBox.Show(faileInfo);
+                        AnnotationStream = new System.IO.FileStream(fileName, System.IO.FileMode.OpenOrCreate);
+                        service.Enable(new System.Windows.Annotations.Storage.XmlStreamStore(AnnotationStream));
                     }
                 }
             }
@@ -1200,7 +1217,8 @@ namespace WriteSys.WriteTeacher.WriteStuExer
                 {
                     this.Dispatcher.BeginInvoke(new Action(() =>
                     {
-                        WriterControl.Speech.readText(Viewer.Document.ToString());
+                        FlowDocument readDoc = (FlowDocument)Viewer.Document;
+                        WriterControl.Speech.readText(new TextRange(readDoc.ContentStart, readDoc.ContentEnd).Text);
                     }), null);
                 }).BeginInvoke(null, null);
             }
@@ -1304,7 +1322,7 @@ namespace WriteSys.WriteTeacher.WriteStuExer
 
         private void Play_Click(object sender, RoutedEventArgs e)
         {
-            mediaElement1.Source = new Uri(voiceFilePath, UriKind.Relative);
+            mediaElement1.Source = new Uri(voiceFilePath, UriKind.RelativeOrAbsolute);
             mediaElement1.Play();
         }
 
