@@ -305,7 +305,7 @@ namespace WriteSys.WriteTeacher.WriteStuExer
 
         private void Play_Click(object sender, RoutedEventArgs e)
         {
-            mediaElement1.Source = new Uri(voiceFilePath, UriKind.Relative);
+            mediaElement1.Source = new Uri(voiceFilePath, UriKind.RelativeOrAbsolute);
             mediaElement1.Play();
         }
 
@@ -410,7 +410,15 @@ namespace WriteSys.WriteTeacher.WriteStuExer
                     else blocksize = (fileLen - offset);
                     stream = myWriteSysService.DownloadVoiceFileStream(_serverfile,
                           offset, blocksize);
-                    stream.Read(buf, 0, (int)blocksize);
+                    int read = 0;
+                    while (read < blocksize)
+                    {
+                        int count = stream.Read(buf, read, (int)blocksize - read);
+                        if (count <= 0) break;
+                        read += count;
+                    }
+                    if (read == 0) break;
+                    blocksize = read;
 
                     fso.Seek(offset, SeekOrigin.Begin);
                     fso.Write(buf, 0, (int)blocksize);
