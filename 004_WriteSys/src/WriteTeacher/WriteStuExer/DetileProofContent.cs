@@ -76,7 +76,7 @@ namespace WriteSys.WriteTeacher.WriteStuExer
                 myTeachExer = myWriteSysService.GetTeachExerByStuExer(myStuExer.StuExerID);
                 if (myTeachExer != null)
                 {
-                    rtbExerDetail.AppendText(string.Format("备注:{0}\n", myTeachExer.TeachExerDesc.Trim()));
+                    rtbExerDetail.AppendText(string.Format("备注:{0}\n", (myTeachExer.TeachExerDesc ?? string.Empty).Trim()));
                 }
                 if (myStuExer != null)
                 {
