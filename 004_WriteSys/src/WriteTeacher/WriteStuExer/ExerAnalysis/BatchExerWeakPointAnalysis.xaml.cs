@@ -694,6 +694,10 @@ namespace WriteSys.WriteTeacher.WriteStuExer.ExerAnalysis
 
         private void btnOpenImg_Click(object sender, RoutedEventArgs e)
         {
+            if (exer_one == null || exer_two == null)
+            {
+                return;
+            }
             BatchAnalysisImg indexImg = new BatchAnalysisImg();
             indexImg.OneExerTitle = exer_one.TeachExerTitle.Trim();
             indexImg.TwoExerTitle = exer_two.TeachExerTitle.Trim();
