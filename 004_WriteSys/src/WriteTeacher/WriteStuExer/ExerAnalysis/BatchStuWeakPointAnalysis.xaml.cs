@@ -208,6 +208,7 @@ namespace WriteSys.WriteTeacher.WriteStuExer.ExerAnalysis
         protected void ReadMethod()
         {
             List<WriteSysUtil.StuExerEntity> StuEntity_List;
+            StuExerReadAnalysises_List = null;
             try
             {
                 if (set != null)
@@ -218,7 +219,7 @@ namespace WriteSys.WriteTeacher.WriteStuExer.ExerAnalysis
                         List<int> intStuList = stuList.Select(p => p.SysUserID).ToList();
                         WriteSysUtil.StuExerEntity[] StuExers = myWriteSysService.getStuExerInfoByStuList(exer.TeachExerID, intStuList.ToArray());
                         // When no student exercises come back, the analysis service is not called
-                        // and StuExerReadAnalysises_List keeps the previous result.
+                        // and StuExerReadAnalysises_List stays null.
                         if (StuExers != null && StuExers.Count() > 0)
                         {
                             foreach (var item in StuExers)
@@ -546,10 +547,10 @@ namespace WriteSys.WriteTeacher.WriteStuExer.ExerAnalysis
                         StuUseWordPre _useWordPre = WordList[i].stuUseWordPre[j - 1];
 
                         // The grid virtualizes rows, so GetCellContent returns null for a row with
-                        // no container. Laying out and scrolling to row i creates that container
+                        // no container. Scrolling to row i and laying out creates that container
                         // before its cells are written.
-                        lbCompareAnalysis.UpdateLayout();
                         lbCompareAnalysis.ScrollIntoView(lbCompareAnalysis.Items[i]);
+                        lbCompareAnalysis.UpdateLayout();
                         // Headers and cell texts are set by hand here. The "num" and "pre"
                         // bindings on these columns only give each cell its TextBlock.
                         if ((lbCompareAnalysis.Columns[k].GetCellContent(lbCompareAnalysis.Items[i])) != null)
@@ -652,6 +653,10 @@ namespace WriteSys.WriteTeacher.WriteStuExer.ExerAnalysis
         /// <param name="e"></param>
         private void btnOpenImg_Click(object sender, RoutedEventArgs e)
         {
+            if (exer == null)
+            {
+                return;
+            }
             BatchStuWeakPointAnalysisImg StuExerAnalysis_Img = new BatchStuWeakPointAnalysisImg();
             StuExerAnalysis_Img.OneExerTitle = exer.TeachExerTitle.Trim();
             // This passes whatever the last run stored, which is null if no analysis has finished
