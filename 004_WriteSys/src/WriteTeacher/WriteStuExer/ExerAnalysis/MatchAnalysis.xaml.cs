@@ -212,6 +212,18 @@ namespace WriteSys.WriteTeacher.WriteStuExer.ExerAnalysis
             return "2";
         }
 
+        private void SearchCompleted(IAsyncResult ar)
+        {
+            try
+            {
+                ((MatchAnalysis.SearchMethod)ar.AsyncState).EndInvoke(ar);
+            }
+            catch (Exception)
+            {
+                this.Dispatcher.BeginInvoke(DispatcherPriority.Normal, new MatchAnalysis.AnsycMethod(this.Collapsed_loading));
+            }
+        }
+
         //开始搜索
         private void button1_Click(object sender, RoutedEventArgs e)
         {
@@ -286,24 +298,24 @@ namespace WriteSys.WriteTeacher.WriteStuExer.ExerAnalysis
                 {
                     MatchAnalysis.SearchMethod myAsyncDelegate = new MatchAnalysis.SearchMethod(this.StuExerCorpusExactDataSource);
                     // Delegate BeginInvoke moves the service call off the UI thread so the window
-                    // stays responsive. No EndInvoke is called, so a failure in the search is not
-                    // reported here.
-                    myAsyncDelegate.BeginInvoke(null, null);
+                    // stays responsive. SearchCompleted calls EndInvoke and hides the overlay if
+                    // the search fails.
+                    myAsyncDelegate.BeginInvoke(new AsyncCallback(this.SearchCompleted), myAsyncDelegate);
                 }
                 if (type == 2)
                 {
                     MatchAnalysis.SearchMethod myAsyncDelegate = new MatchAnalysis.SearchMethod(this.StuExerCorpusVagueLimitDataSource);
-                    myAsyncDelegate.BeginInvoke(null, null);
+                    myAsyncDelegate.BeginInvoke(new AsyncCallback(this.SearchCompleted), myAsyncDelegate);
                 }
                 if (type == 3)
                 {
                     MatchAnalysis.SearchMethod myAsyncDelegate = new MatchAnalysis.SearchMethod(this.StuExerCorpusRegexDataSource);
-                    myAsyncDelegate.BeginInvoke(null, null);
+                    myAsyncDelegate.BeginInvoke(new AsyncCallback(this.SearchCompleted), myAsyncDelegate);
                 }
                 if (type == 4)
                 {
                     MatchAnalysis.SearchMethod myAsyncDelegate = new MatchAnalysis.SearchMethod(this.StuExerCorpusRuleDataSource);
-                    myAsyncDelegate.BeginInvoke(null, null);
+                    myAsyncDelegate.BeginInvoke(new AsyncCallback(this.SearchCompleted), myAsyncDelegate);
                 }
             }
             catch (Exception) { }
