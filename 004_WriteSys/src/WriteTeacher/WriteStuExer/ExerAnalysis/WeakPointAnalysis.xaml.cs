@@ -169,7 +169,8 @@ namespace WriteSys.WriteTeacher.WriteStuExer.ExerAnalysis
                     return;
                 }
 
-                dgWordAnalysis.Visibility = Visibility.Visible;
+                if (btnType == "WordAnalysis")
+                    dgWordAnalysis.Visibility = Visibility.Visible;
                 _loading.Visibility = Visibility.Visible;
                 dgWordAnalysis.ItemsSource = null;
                 dgReadAnalysis.ItemsSource = null;
