@@ -205,14 +205,34 @@ namespace WriteSys.WriteTeacher.WriteStuExer
             {
                 try
                 {
-                    FlowDocument doc = (FlowDocument)XamlReader.Load(XmlReader.Create(new StringReader(content)));
-                    text = new TextRange(doc.ContentStart, doc.ContentEnd).Text;
+                    text = FlowDocumentToText(content);
                 }
                 catch (Exception)
                 {
                 }
             }
             return WebUtility.HtmlEncode(text);
+        }
+
+        private static string FlowDocumentToText(string content)
+        {
+            StringBuilder sb = new StringBuilder();
+            using (XmlReader reader = XmlReader.Create(new StringReader(content)))
+            {
+                while (reader.Read())
+                {
+                    if (reader.NodeType == XmlNodeType.Text || reader.NodeType == XmlNodeType.CDATA || reader.NodeType == XmlNodeType.SignificantWhitespace)
+                        sb.Append(reader.Value);
+                    else if (reader.NodeType == XmlNodeType.Element && reader.LocalName == "Run" && reader.GetAttribute("Text") != null)
+                        sb.Append(reader.GetAttribute("Text"));
+                    else if (reader.NodeType == XmlNodeType.Element && reader.LocalName == "LineBreak")
+                        sb.Append("\r\n");
+
+                    if (reader.LocalName == "Paragraph" && (reader.NodeType == XmlNodeType.EndElement || (reader.NodeType == XmlNodeType.Element && reader.IsEmptyElement)))
+                        sb.Append("\r\n");
+                }
+            }
+            return sb.ToString();
         }
 
         /// <summary>
@@ -225,20 +245,12 @@ namespace WriteSys.WriteTeacher.WriteStuExer
         {
             if (srcContent.IndexOf("FlowDocument") != -1)
             {
-                StringReader reader1 = new StringReader(srcContent);
-                  XmlReader xmldReader = XmlReader.Create(reader1);
-                  FlowDocument pkg1 = (FlowDocument)XamlReader.Load(xmldReader);
-                  TextRange text1 = new TextRange(pkg1.ContentStart, pkg1.ContentEnd);
-                  srcContent = text1.Text;
+                  srcContent = FlowDocumentToText(srcContent);
             }
 
             if (targetContent.IndexOf("FlowDocument") != -1)
             {
-                StringReader reader = new StringReader(targetContent);
-                XmlReader xmldReader1 = XmlReader.Create(reader);
-                FlowDocument pkg = (FlowDocument)XamlReader.Load(xmldReader1);
-                TextRange text = new TextRange(pkg.ContentStart, pkg.ContentEnd);
-                targetContent = text.Text;
+                targetContent = FlowDocumentToText(targetContent);
             }
             
             SentenceDeal test = new SentenceDeal();
