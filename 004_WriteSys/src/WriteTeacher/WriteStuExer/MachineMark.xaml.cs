@@ -319,8 +319,8 @@ namespace WriteSys.WriteTeacher.WriteStuExer
                 {
                     Directory.CreateDirectory(localDataPath);
                 }
-                // Only files directly inside the folder are removed; subfolders stay.
-                DeleteDir(localDataPath);
+                // Only the stale statstable.txt is removed; other files and subfolders stay.
+                File.Delete(Path.Combine(localDataPath.Trim(), "statstable.txt"));
 
                 string[] strInfo = { "WMGrade"};//创造一个变量数组
                 List<string> strlLocResult = new List<string>();
