@@ -56,16 +56,16 @@ namespace WriteSys.WriteTeacher.WriteStuExer
                 System.Windows.MessageBox.Show("模板名称不能为空！");
                 return;
             }
-            // CheckIfRepeat runs outside the try, so its exceptions are not logged by this
+            // CheckIfRepeat runs inside the try, so its exceptions are logged by this
             // handler.
-            bool flag = myWriteSysService.CheckIfRepeat(txtModelContent.Text.Trim());
-            if (flag)
-            {
-                System.Windows.MessageBox.Show("该模板已存在！");
-                return;
-            }
             try
             {
+                bool flag = myWriteSysService.CheckIfRepeat(txtModelContent.Text.Trim());
+                if (flag)
+                {
+                    System.Windows.MessageBox.Show("该模板已存在！");
+                    return;
+                }
                 MarkingTemplate markTemplate = new MarkingTemplate();
                 markTemplate.MarkingTemplateContent = txtModelContent.Text.ToString().Trim();
                 markTemplate.ModifyDate = DateTime.Now;
@@ -254,8 +254,8 @@ namespace WriteSys.WriteTeacher.WriteStuExer
             }
             catch (System.Exception ex)
             {
-                WordConjunction[] templlist = myWriteSysService.GetAllWordConjunction();
-                dgModels.ItemsSource = templlist;
+                WriteSysUtil.WriteSysLog.PrintLog(ex.Message, "Binding", "MarkTemplateWindow.xmal.cs");
+                dgModels.ItemsSource = new List<MarkingTemplate>();
             }
         }
 
