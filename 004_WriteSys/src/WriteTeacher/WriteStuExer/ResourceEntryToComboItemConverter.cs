@@ -24,10 +24,13 @@ namespace WriteSys.WriteTeacher.WriteStuExer
             Collection<StyleMetaData> cboData = new Collection<StyleMetaData>();
             foreach (ResourceDictionary res in resDict)
             {
-                // Every key must be a string. The foreach cast throws on any other key, such as
-                // the Type key of an implicit style.
-                foreach (string key in res.Keys)
+                // Only string keys are listed. Any other key, such as the Type key of an
+                // implicit style, is skipped.
+                foreach (object entry in res.Keys)
                 {
+                    string key = entry as string;
+                    if (key == null)
+                        continue;
                     Style sn = res[key] as Style;
                      // Only styles whose TargetType is StickyNoteControl reach the picker. Other
                      // resources are skipped.
