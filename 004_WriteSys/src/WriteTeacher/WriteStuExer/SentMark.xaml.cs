@@ -564,9 +564,9 @@ namespace WriteSys.WriteTeacher.WriteStuExer
                     // Pattern text containing an ellipsis or "*" is matched as a regular
                     // expression with a lazy wildcard. Any other pattern is matched as a plain
                     // substring.
+                    if ((content.IndexOf("*") != -1)) { content = content.Replace("*", ".*?").Trim(); isRegx = true; }
                     if ((content.IndexOf("…") != -1)) { content = content.Replace("…", ".*?").Trim(); isRegx = true; }
                     if ((content.IndexOf("...") != -1)) { content = content.Replace("...", ".*?").Trim(); isRegx = true; }
-                    if ((content.IndexOf("*") != -1)) { content = content.Replace("*", ".*?").Trim(); isRegx = true; }
 
                     if (isRegx == true)
                     {
