@@ -354,11 +354,11 @@ namespace WriteSys.WriteTeacher.WriteStuExer
             //检查源文件是否存在
             try
             {
-                // An existing file is never overwritten; nothing is written and no message is
-                // shown here, because the caller does not read the return value.
+                // An existing file is never overwritten; nothing is written and the user is told.
                 if (File.Exists(path))
                 {
                     returnValue = "源文件存在！";
+                    MessageBox.Show(returnValue);
                     return returnValue;
                 }
 
@@ -416,6 +416,20 @@ namespace WriteSys.WriteTeacher.WriteStuExer
             catch (Exception e)
             {
                 // On failure the caller gets null and the user sees no message.
+                if (excelApp != null)
+                {
+                    try
+                    {
+                        excelApp.DisplayAlerts = false;
+                        excelApp.Quit();
+                        WriteSysUtil.ComObject.Release(excelApp);
+                    }
+                    catch
+                    {
+                    }
+                    excelApp = null;
+                }
+                GC.Collect();
                 return null;
             }
             try
