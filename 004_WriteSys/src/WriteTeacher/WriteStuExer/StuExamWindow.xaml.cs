@@ -447,14 +447,15 @@ namespace WriteSys.WriteTeacher.WriteStuExer
             {
                 // Only finished papers (ExerState "2") are exported.
                 List<StuExerEntity> myShouldFinishExerList = Array.FindAll(myWriteSysService.getStuExerInfoAllStu(Convert.ToInt32(myTeachExer.TeachExerID)), (m) => m.ExerState == "2").ToList();
-                // Cancelling the dialog leaves localFilePath unchanged: null before any save,
-                // otherwise the last chosen path.
+                // Cancelling the dialog leaves localFilePath null, and nothing is exported.
                 SaveFileDialog();
-                SaveToEx(localFilePath, myShouldFinishExerList);
+                if (localFilePath != null)
+                    SaveToEx(localFilePath, myShouldFinishExerList);
             }
         }
         private void SaveFileDialog()//文件保存对话框
         {
+            localFilePath = null;
             Microsoft.Win32.SaveFileDialog myFileDialog = new Microsoft.Win32.SaveFileDialog();
             myFileDialog.Filter = "excel (*.XLS)|*.xls";
             myFileDialog.RestoreDirectory = true;
@@ -535,14 +536,15 @@ namespace WriteSys.WriteTeacher.WriteStuExer
             }
             catch (System.Exception ex)
             {
-                return null;
+                state = null;
             }
             try
             {
                 if (excelapp != null)
                 {
                     // Quitting and releasing the application object lets the Excel process end.
-                    // Failures here are ignored because the file is already saved.
+                    // Failures here are ignored because the result is already decided.
+                    excelapp.DisplayAlerts = false;
                     excelapp.Quit();
                     WriteSysUtil.ComObject.Release(excelapp);
                     excelapp = null;
@@ -552,6 +554,8 @@ namespace WriteSys.WriteTeacher.WriteStuExer
             { }
             // Collects the Range and sheet wrappers that were not released one by one.
             GC.Collect();
+            if (state == null)
+                return null;
             state = "OK";
             return state;
         }
@@ -568,7 +572,8 @@ namespace WriteSys.WriteTeacher.WriteStuExer
                 // Only this student's finished papers (ExerState "2") for exerType are exported.
                 List<StuExerEntity> myShouldFinishExerList = Array.FindAll(myWriteSysService.getStuExerInfoByStuId(myStudent.SysUserID, exerType), (m) => m.ExerState == "2").ToList();
                 SaveFileDialog();
-                SaveToEx(localFilePath, myShouldFinishExerList);
+                if (localFilePath != null)
+                    SaveToEx(localFilePath, myShouldFinishExerList);
             }
             else{
                 MessageBox.Show("请选择学生");
@@ -584,7 +589,8 @@ namespace WriteSys.WriteTeacher.WriteStuExer
             ClassSet selClassSet = (ClassSet)lbTeachClass.SelectedItem;
             List<StuExerEntity> list = myWriteSysService.GetAllStuExerByClass(selClassSet.ClassSetID).ToList();
             SaveFileDialog();
-            SaveToEx(localFilePath, list);
+            if (localFilePath != null)
+                SaveToEx(localFilePath, list);
         }
 
         private void btnExprotStuAllExer_Click(object obj, RoutedEventArgs e)
