@@ -507,6 +507,7 @@ namespace WriteSys.WriteTeacher.WriteStuExer
             {
                 // On any failure the method returns null, and the quit and success message below
                 // are skipped.
+                MessageBox.Show("导出失败！" + e.Message);
                 return null;
             }
             try
