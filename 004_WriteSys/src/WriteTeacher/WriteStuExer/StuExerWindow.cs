@@ -165,7 +165,7 @@ namespace WriteSys.WriteTeacher.WriteStuExer
                 
                 ProofContentWindow sew = new ProofContentWindow();
                 sew.myStuExer = se;
-                WriteSysUtil.StuExerEntity sewss = myProofList.Where(pl => pl.StuExerID == (int)tb.Tag).First();
+                WriteSysUtil.StuExerEntity sewss = myProofList == null ? null : myProofList.Where(pl => pl.StuExerID == (int)tb.Tag).FirstOrDefault();
                 if (sewss != null)
                 {
                     sew.title = sewss.TeachExerTitle;
