@@ -102,6 +102,8 @@ namespace WriteSys.WriteTeacher.WriteStuExer
             }
             catch (Exception ex)
             {
+                dgExer.ItemsSource = null;
+                MessageBox.Show(ex.Message);
                 
             }
         }
