@@ -85,6 +85,9 @@ namespace WriteSys.WriteTeacher.WriteStuExer {
                 // The revision grid is emptied whenever the student changes, so the previous
                 // student's revisions are not shown.
                 dgStuExerHistory.ItemsSource = null;
+                myStuExerEntity = null;
+                selectType = "0";
+                SingleScore.ItemsSource = new ObservableCollection<KeyValuePair<int, double?>>();
                 Student student = dgStudent.SelectedItem as Student;
                 if (student != null) {
                     StuExerFilter filter = new StuExerFilter();
@@ -279,6 +282,8 @@ namespace WriteSys.WriteTeacher.WriteStuExer {
         /// 鼠标抬起事件
         /// </summary>
         private void dgStuExer_MouseLeftButtonUp(object sender, MouseButtonEventArgs e) {
+            if (dgStuExer.SelectedIndex == -1)
+                return;
             Parts.Clear();
             Parts2.Clear();
             this.rtbTeaComment.Document.Blocks.Clear();
