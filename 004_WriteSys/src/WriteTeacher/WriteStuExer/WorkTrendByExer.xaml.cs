@@ -132,7 +132,7 @@ namespace WriteSys.WriteTeacher.WriteStuExer
                                                       WriteCount = "次数" + m.WriteCount,
                                                       stuExerId = m.StuExerID,
                                                       TeachExerId = m.TeachExerID
-                                                  }).OrderByDescending(p => p.TeacherScore);
+                                                  }).OrderByDescending(p => System.Convert.ToDouble(stuExers.First(s => s.StuExerID == p.stuExerId).TeacherScore == null ? 0 : stuExers.First(s => s.StuExerID == p.stuExerId).TeacherScore));
 
                     ObservableCollection<KeyValuePair<int, double?>> resourceSources = new ObservableCollection<KeyValuePair<int, double?>>();
                     ObservableCollection<KeyValuePair<int, double?>> HistorySources = new ObservableCollection<KeyValuePair<int, double?>>();
