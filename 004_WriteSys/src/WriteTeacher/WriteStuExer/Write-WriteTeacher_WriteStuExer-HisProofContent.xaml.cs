@@ -155,13 +155,13 @@ namespace WriteSys.WriteTeacher.WriteStuExer
                 ProofContentEntity proofContentselect = this.dgTransProof.SelectedItem as ProofContentEntity;
                 if (proofContentselect != null)
                 {
-                    // After a successful delete the grid shows round 1 again, whatever round the
-                    // combo box shows.
+                    // After a successful delete the grid reloads the round the combo box shows,
+                    // or round 1 when nothing is selected.
                     bool flag = this.myWriteSysService.DeleteProofContent(proofContentselect.ProofContentId);
                     if (flag)
                     {
                         MessageBox.Show("删除成功！");
-                        ProofContentLoad(1);
+                        ProofContentLoad(this.cmbWriteCount.SelectedIndex >= 0 ? this.cmbWriteCount.SelectedIndex + 1 : 1);
                     }
                     else
                     {
