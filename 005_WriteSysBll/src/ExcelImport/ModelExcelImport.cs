@@ -60,10 +60,15 @@ namespace WriteSysBll.ExcelImport
                     writeModel.ModelMeaning= ws.Cells[i, 2].Text.ToString().Trim().ToString();
                     writeModel.ModelDesc = ws.Cells[i, 5].Text.ToString().Trim().ToString();
                     writeModel.ModelMem = ws.Cells[i, 6].Text.ToString().Trim().ToString();
-                    // Convert.ToDateTime throws on a blank or unparseable seventh cell; that ends
-                    // the import with no list returned, though the finally block still closes
-                    // Excel.
-                    writeModel.RecTime = Convert.ToDateTime(ws.Cells[i, 7].Text.Trim().ToString());
+                    // A row whose seventh cell is blank or not a date is skipped; the other rows
+                    // are still imported.
+                    string recTimeText = ws.Cells[i, 7].Text.ToString().Trim();
+                    DateTime recTime;
+                    if (!DateTime.TryParse(recTimeText, out recTime))
+                    {
+                        continue;
+                    }
+                    writeModel.RecTime = recTime;
 
                     listWriteModel.Add(writeModel);
                 }
