@@ -47,11 +47,14 @@ namespace WriteSysBll.StuSentLibSearch
             pMsg = "";
             memSentList = null;
             SentLibDao lib = new SentLibDao();
+            IQueryable<MatchSent> memSentListCount;
+            lib.SentFull(sent, TopCount, out memSentListCount);
             // Page count is worked out on a copy, so the caller's page only has CurrentPage
             // clamped.
             PageInfo pageTemp = new PageInfo();
             pageTemp.CurrentPage = page.CurrentPage;
             pageTemp.PageSize = page.PageSize;
+            pageTemp.AllNum = memSentListCount.Count();
             pageTemp.getAllPageNum();
             // A negative page is clamped to 0.
             if (page.CurrentPage < 0) { page.CurrentPage = 0; pageTemp.CurrentPage = page.CurrentPage; }
@@ -61,8 +64,6 @@ namespace WriteSysBll.StuSentLibSearch
 
             int wSkip = 0;
             wSkip = page.CurrentPage;
-            IQueryable<MatchSent> memSentListCount;
-            lib.SentFull(sent, TopCount, out memSentListCount);
             // Pages are zero-based. For example, CurrentPage 2 with PageSize 10 skips 20 rows and
             // takes 10. The query runs here, on ToList.
             memSentList = memSentListCount.Skip(wSkip * page.PageSize).Take(page.PageSize).ToList();
