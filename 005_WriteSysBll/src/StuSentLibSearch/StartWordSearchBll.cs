@@ -36,11 +36,11 @@ namespace WriteSysBll.StuSentLibSearch
             memSentList = null;
             SentLibDao mSentLibDao = new SentLibDao();
 
-            // The copy holds only page number and size, so the page count worked out from it
-            // cannot depend on how many results there are.
+            // The page count is worked out on a copy, from the number of results.
             PageInfo pageEx = new PageInfo();
             pageEx.CurrentPage = page.CurrentPage;
             pageEx.PageSize = page.PageSize;
+            pageEx.AllNum = mSentLibDao.GetSentLibByStartWithByThemeEx(sent, themeList).Count();
             
             pageEx.getAllPageNum();
 
