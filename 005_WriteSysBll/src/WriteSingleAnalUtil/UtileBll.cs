@@ -254,6 +254,14 @@ namespace WriteSysBll.WriteSingleAnalUtil
                     //去(s)结尾
                     string verPrimary = word.Substring(0, word.Length - 1);
                     listRes.Add(verPrimary);
+                    if (word.EndsWith("ies"))
+                    {
+                        listRes.Add(word.Substring(0, word.Length - 3) + "y");
+                    }
+                    else if (word.EndsWith("es"))
+                    {
+                        listRes.Add(word.Substring(0, word.Length - 2));
+                    }
                     return listRes;
                 }
                 // Null, not an empty list, for tags other than VB, VBP, VBG, VBD, VBN and VBZ.
