@@ -308,9 +308,8 @@ namespace WriteSysDao.BlogDAO
             try
             {
 
-                // Looks the row up by BlogId, so this removes the first permission row found for
-                // that post id.
-                BlogReadInfo blog = DBContext.BlogReadInfo.First(p => p.BlogId == m_BlogReadInfoId);
+                // Looks the row up by its own id, so this removes only that permission row.
+                BlogReadInfo blog = DBContext.BlogReadInfo.First(p => p.BlogReadInfoId == m_BlogReadInfoId);
                 DBContext.DeleteObject(blog);
                 int result = DBContext.SaveChanges();
                 if (result < 1)
