@@ -43,9 +43,11 @@ namespace WriteSysDao.FunctionDcument
             }
             catch (Exception ex)
             {
-                // Unlike the other methods, this rethrows the inner exception and writes nothing
-                // to the log. Callers see the underlying provider error rather than the wrapping
-                // exception.
+                // Unlike the other methods, this rethrows the inner exception when there is one and
+                // writes nothing to the log. Callers see the underlying provider error rather than
+                // the wrapping exception, or the original exception when it has no inner one.
+                if (ex.InnerException == null)
+                    throw;
                 throw ex.InnerException;
             }
         }
