@@ -84,10 +84,11 @@ namespace WriteSysDao.HisExerAnalysis
             try
             {
                 // First throws when no row matches, so a missing id ends in the log-and-rethrow
-                // path rather than a false return. If several rows share the exercise id, only the
-                // first is removed.
-                var StuHisExerNegativeWord = this.DBContext.StuHisExerNegativeWord.First(p => p.StuHisExerId == m_StuHisExerId);
-                this.DBContext.DeleteObject(StuHisExerNegativeWord);
+                // path rather than a false return. If several rows share the exercise id, all of
+                // them are removed.
+                this.DBContext.StuHisExerNegativeWord.First(p => p.StuHisExerId == m_StuHisExerId);
+                foreach (var StuHisExerNegativeWord in this.DBContext.StuHisExerNegativeWord.Where(p => p.StuHisExerId == m_StuHisExerId).ToList())
+                    this.DBContext.DeleteObject(StuHisExerNegativeWord);
                 int x = this.DBContext.SaveChanges();
                 if (x >= 1)
                     return true;
