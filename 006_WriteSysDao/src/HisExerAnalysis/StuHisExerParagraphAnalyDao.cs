@@ -75,10 +75,13 @@ namespace WriteSysDao.HisExerAnalysis
         {
             try
             {
-                // Removes only the first record for this exercise; others stay. No record makes
+                // Removes every record for this exercise. No record makes
                 // First throw.
                 StuHisExerParagraphAnaly StuHisExerParagraphAnaly = DBContext.StuHisExerParagraphAnaly.First(p => p.StuHisExerId == m_StuHisExerId);
-                DBContext.DeleteObject(StuHisExerParagraphAnaly);
+                foreach (StuHisExerParagraphAnaly item in DBContext.StuHisExerParagraphAnaly.Where(p => p.StuHisExerId == m_StuHisExerId).ToList())
+                {
+                    DBContext.DeleteObject(item);
+                }
                 int result = DBContext.SaveChanges();
                 if (result >= 1)
                     return true;
