@@ -75,10 +75,13 @@ namespace WriteSysDao.HisExerAnalysis
         {
             try
             {
-                // Only the first matching record is removed; if an exercise has several, the rest
-                // remain. With none, First throws.
-                StuHisExerRelativePronoun StuHisExerRelativePronoun = DBContext.StuHisExerRelativePronoun.First(p => p.StuHisExerId == m_StuHisExerId);
-                DBContext.DeleteObject(StuHisExerRelativePronoun);
+                // Every matching record for the exercise is removed; with none, the result is 0
+                // and false.
+                List<StuHisExerRelativePronoun> StuHisExerRelativePronouns = DBContext.StuHisExerRelativePronoun.Where(p => p.StuHisExerId == m_StuHisExerId).ToList();
+                foreach (StuHisExerRelativePronoun StuHisExerRelativePronoun in StuHisExerRelativePronouns)
+                {
+                    DBContext.DeleteObject(StuHisExerRelativePronoun);
+                }
                 int result = DBContext.SaveChanges();
                 if (result >= 1)
                     return true;
