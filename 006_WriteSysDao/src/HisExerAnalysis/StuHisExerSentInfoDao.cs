@@ -76,10 +76,12 @@ namespace WriteSysDao.HisExerAnalysis
         {
             try
             {
-                // Only the first matching row is deleted, even if several sentences share this
-                // essay id.
-                var query = DBContext.StuHisExerSentInfo.First(p => p.StuHisExerId == m_StuHisExerId);
-                DBContext.DeleteObject(query);
+                // Every row that shares this essay id is deleted.
+                List<StuHisExerSentInfo> lst = DBContext.StuHisExerSentInfo.Where(p => p.StuHisExerId == m_StuHisExerId).ToList();
+                foreach (StuHisExerSentInfo m in lst)
+                {
+                    DBContext.DeleteObject(m);
+                }
 
                 int iResult = DBContext.SaveChanges();
                 if (iResult < 1)
