@@ -69,10 +69,13 @@ namespace WriteSysDao.HisExerAnalysis
         {
             try
             {
-                StuHisExerSentPattern tempStuHisExerSentPattern
-                    = DBContext.StuHisExerSentPattern.First(p => p.StuHisExerId == m_StuHisExerId);
+                List<StuHisExerSentPattern> tempStuHisExerSentPattern
+                    = DBContext.StuHisExerSentPattern.Where(p => p.StuHisExerId == m_StuHisExerId).ToList();
 
-                DBContext.DeleteObject(tempStuHisExerSentPattern);
+                foreach (StuHisExerSentPattern temp in tempStuHisExerSentPattern)
+                {
+                    DBContext.DeleteObject(temp);
+                }
                 int resultFlag=DBContext.SaveChanges();
                 if (resultFlag < 1)
                     return false;
