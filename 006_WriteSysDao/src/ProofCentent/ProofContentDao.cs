@@ -148,10 +148,13 @@ namespace WriteSysDao.ProofCentent
         {
             try
             {
-                // Removes only the first record for this exercise; when there are several (one per
-                // TransCount), the rest remain.
+                // Removes every record for this exercise (one per TransCount); First throws when
+                // there are none.
                 ProofContent proofContent = DBContext.ProofContent.First(p => p.StuExerId == ExerId);
-                DBContext.DeleteObject(proofContent);
+                foreach (ProofContent item in DBContext.ProofContent.Where(p => p.StuExerId == ExerId).ToList())
+                {
+                    DBContext.DeleteObject(item);
+                }
                 int c = DBContext.SaveChanges();
 
                 if (c >= 1)
