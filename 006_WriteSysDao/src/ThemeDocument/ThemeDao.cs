@@ -61,7 +61,7 @@ namespace WriteSysDao.ThemeDocument
             try
             {
                 Theme sourceTheme = DBContext.Theme.First(p => p.ThemeId== m_Theme.ThemeId);
-                
+                DBContext.Theme.ApplyCurrentValues(m_Theme);
                 int result = DBContext.SaveChanges();
                 if (result >= 1) return true;
                 else return false;
