@@ -168,13 +168,14 @@ namespace WriteSysDao.WriteDict
                     wordConjunctionTypeResult = from n in DBContext.WordConjunctionType
                                                 where n.ConjunctionTypeName.Contains(wordKey)
                                                 select n;
-                    // Each pass replaces the result, so only the last matching type is kept. With
+                    // Each pass adds the words of one matching type to the result. With
                     // no matching type, the empty word query is returned.
                     foreach (var item in wordConjunctionTypeResult)
                     {
-                        wordConjunctionResult = from m in DBContext.WordConjunction
-                                                where m.ConjunctionTypeId.Equals(item.ConjunctionTypeId)
-                                                select m;
+                        var typeId = item.ConjunctionTypeId;
+                        wordConjunctionResult = wordConjunctionResult.Concat(from m in DBContext.WordConjunction
+                                                where m.ConjunctionTypeId.Equals(typeId)
+                                                select m);
                     }
                 }
                 return wordConjunctionResult;
