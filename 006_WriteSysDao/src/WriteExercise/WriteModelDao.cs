@@ -122,10 +122,10 @@ namespace WriteSysDao.WriteExercise
         {
             try
             {
-                // Only the first template owned by this user is deleted; a user with several
-                // templates needs repeated calls, and a user with none throws.
+                // Every template owned by this user is deleted; a user with none throws.
                 WriteModel model = DBContext.WriteModel.First(p => p.SysUserID == m_UserId);
-                DBContext.DeleteObject(model);
+                foreach (WriteModel item in DBContext.WriteModel.Where(p => p.SysUserID == m_UserId).ToList())
+                    DBContext.DeleteObject(item);
                 int result = DBContext.SaveChanges();
                 if (result < 1)
                     return false;
