@@ -8,7 +8,7 @@ using Xunit;
 public class ModelExcelImportTests
 {
     [Fact]
-    public void EveryUsedRowBecomesAModelFromColumnsOneTwoFiveSixSeven()
+    public void EveryUsedRowWithADateBecomesAModelFromColumnsOneTwoFiveSixSeven()
     {
         string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".xls");
         IWorkbook book = new HSSFWorkbook();
@@ -16,6 +16,7 @@ public class ModelExcelImportTests
         string[][] rows =
         {
             new[] { " I think that ... ", "我认为……", "x", "y", "opinion", "mem 1", "2020-05-01" },
+            new[] { "No date", "", "x", "y", "", "", "" },
             new[] { "It is said that ...", "据说……", "x", "y", "hearsay", "", "2021-12-31 08:30" }
         };
         for (int r = 0; r < rows.Length; r++)
