@@ -128,7 +128,8 @@ public class Area2Tests
         Assert.Equal("", rel);
     }
 
-    // J17: SentMark splits the essay, tags a sentence, and keeps the teacher's own error tags by sentence.
+    // J17: SentMark splits the essay, tags a sentence, finds a verb's extended words from its -es form, and keeps the
+    // teacher's own error tags by sentence.
     [Fact]
     public void MarkSentencesWithErrorTags()
     {
@@ -136,6 +137,10 @@ public class Area2Tests
         string[] sents = fx.Service.SplitSents("I like apples. They are red.");
         Assert.Equal(2, sents.Length);
         Assert.Contains("apples/NNS", fx.Service.POSTag(sents[0]));
+        string verb = ServiceFixture.Unique("wash");
+        int wordId = fx.Service.InsertWordDict(new WordDict { Word = verb, CategoryID = 1 });
+        Assert.True(fx.Service.InsertExends(new Exends { WordDicId = wordId, WordTypeId = 1, ExendSrc = "clean" }));
+        Assert.Equal(verb + " 同义词:clean;\r\n##", fx.Service.GetVBExendsContent(new[] { verb + "es/VBZ" }));
         var spelling = fx.Service.SpellAndGrammarErrorStatistics("I like aples. They are red.");
         Assert.Equal(new[] { 1, 2 }, spelling.Select(x => x.sentId));
         var misspelt = Assert.Single(spelling[0].checkContents);
