@@ -76,10 +76,11 @@ namespace WriteSysDao.HisExerAnalysis
         {
             try
             {
-                // First throws if the exercise has no analysis record. Only the first record is
-                // deleted when several exist.
+                // First throws if the exercise has no analysis record. Every record of the
+                // exercise is deleted when several exist.
                 WriteSysEntity.DB.StuHisExerGraAnaly graAnaly = DBContext.StuHisExerGraAnaly.First(p => p.StuHisExerId == m_StuHisExerId);
-                DBContext.DeleteObject(graAnaly);
+                foreach (WriteSysEntity.DB.StuHisExerGraAnaly item in DBContext.StuHisExerGraAnaly.Where(p => p.StuHisExerId == m_StuHisExerId).ToList())
+                    DBContext.DeleteObject(item);
                 int result = DBContext.SaveChanges();
                 if (result < 1)
                     return false;
