@@ -62,15 +62,16 @@ namespace WriteSysDao.HisExerAnalysis
         }
 
         /// <summary>
-        /// Removes only the first record with this StuHisExerId, although
-        /// GetStuHisExerFirstEndSentById can return several. It throws when there is none.
+        /// Removes every record with this StuHisExerId, as GetStuHisExerFirstEndSentById can
+        /// return several. It throws when there is none.
         /// </summary>
         public bool DeleteStuHisExerFirstEndSent(int m_StuHisExerId)
         {
             try
             {
                 StuHisExerFirstEndSent m_StuHisExerFirstEndSent = this.DBContext.StuHisExerFirstEndSent.First(p => p.StuHisExerId == m_StuHisExerId);
-                DBContext.DeleteObject(m_StuHisExerFirstEndSent);
+                foreach (StuHisExerFirstEndSent item in this.DBContext.StuHisExerFirstEndSent.Where(p => p.StuHisExerId == m_StuHisExerId).ToList())
+                    DBContext.DeleteObject(item);
                 int result = DBContext.SaveChanges();
                 if (result >= 1)
                     return true;
