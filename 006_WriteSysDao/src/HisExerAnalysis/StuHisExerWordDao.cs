@@ -80,10 +80,11 @@ namespace WriteSysDao.HisExerAnalysis
             try
             {
                 // First throws when no row has this exercise ID, so a missing record surfaces as
-                // an exception, not as false. Only the first matching word is removed, even if the
-                // exercise has several.
+                // an exception, not as false. Every matching word is removed when the exercise
+                // has several.
                 WriteSysEntity.DB.StuHisExerWordInfo wordInfo = DBContext.StuHisExerWordInfo.First(p => p.StuHisExerId == m_StuHisExerId);
-                DBContext.DeleteObject(wordInfo);
+                foreach (WriteSysEntity.DB.StuHisExerWordInfo item in DBContext.StuHisExerWordInfo.Where(p => p.StuHisExerId == m_StuHisExerId).ToList())
+                    DBContext.DeleteObject(item);
                 int result = DBContext.SaveChanges();
                 if (result < 1)
                     return false;
