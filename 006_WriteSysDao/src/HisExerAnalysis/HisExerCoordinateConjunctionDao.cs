@@ -75,10 +75,11 @@ namespace WriteSysDao.HisExerAnalysis
             try
             {
                 // First throws InvalidOperationException when the essay has no record, so deleting
-                // a missing id raises rather than returning false; only the first matching row is
+                // a missing id raises rather than returning false; every matching row is
                 // removed.
                 StuHisExerCoorConjunction m_StuHisExerCoorConjunction = DBContext.StuHisExerCoorConjunction.First(p => p.StuHisExerId == m_StuHisExerId);
-                DBContext.DeleteObject(m_StuHisExerCoorConjunction);
+                foreach (StuHisExerCoorConjunction item in DBContext.StuHisExerCoorConjunction.Where(p => p.StuHisExerId == m_StuHisExerId).ToList())
+                    DBContext.DeleteObject(item);
                 if (DBContext.SaveChanges() >= 1)
                     return true;
 
