@@ -74,9 +74,10 @@ namespace WriteSysDao.HisExerAnalysis
             try
             {
                 // First() throws when the answer has no comment; that is logged and rethrown. With
-                // several comments, only the first one is removed.
+                // several comments, all of them are removed.
                 StuHisExerThirdPerson StuHisExerThirdPerson = this.DBContext.StuHisExerThirdPerson.Where(p => p.StuHisExerId == m_StuHisExerId).First();
-                this.DBContext.DeleteObject(StuHisExerThirdPerson);
+                foreach (StuHisExerThirdPerson item in this.DBContext.StuHisExerThirdPerson.Where(p => p.StuHisExerId == m_StuHisExerId).ToList())
+                    this.DBContext.DeleteObject(item);
                 int temp = this.DBContext.SaveChanges();
                 if (temp < 1) return false;
                 return true;
