@@ -387,8 +387,15 @@ public class Area4Tests
         Assert.True(S.AddWordConjunction(new WordConjunction { ConjunctionTypeId = type.ConjunctionTypeId, ConjunctionWord = Unique("j") }));
         var c = Assert.Single(S.GetWordConjunctionByWord(tn));
         Assert.Equal(type.ConjunctionTypeId, c.ConjunctionTypeId);
-        S.DeleteWordConjunction(c.ConjunctionId);
+        // A keyword held by the names of two types finds the conjunctions of both.
+        Assert.True(S.InsertWordConjunctionType(new WordConjunctionType { ConjunctionTypeName = tn + "b" }));
+        var type2 = Assert.Single(S.GetAllWordconjunctionTypeByWord(tn + "b"));
+        Assert.True(S.AddWordConjunction(new WordConjunction { ConjunctionTypeId = type2.ConjunctionTypeId, ConjunctionWord = Unique("j") }));
+        var both = S.GetWordConjunctionByWord(tn);
+        Assert.Equal(new[] { type.ConjunctionTypeId, type2.ConjunctionTypeId }.OrderBy(t => t), both.Select(x => x.ConjunctionTypeId).OrderBy(t => t));
+        foreach (var x in both) S.DeleteWordConjunction(x.ConjunctionId);
         S.DeleteWordConjunctionType(type.ConjunctionTypeId);
+        S.DeleteWordConjunctionType(type2.ConjunctionTypeId);
 
         string pn = Unique("pt");
         Assert.True(S.InsertProverbType(new ProverbType { ProverbTypeName = pn }));
