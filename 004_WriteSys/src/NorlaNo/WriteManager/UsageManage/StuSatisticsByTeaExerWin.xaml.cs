@@ -60,7 +60,7 @@ namespace NorlaNo.WriteManager.UsageManage
         
             StuExerFilter filter=new StuExerFilter();
             TeachExerStatistic myTeachExerStatistic = this.CustomerSelect.SelectedItem as TeachExerStatistic;
-            if (myTeachExerStatistic == null)
+            if (myTeachExerStatistic == null || string.IsNullOrEmpty(StartDateTime.Text) || string.IsNullOrEmpty(EndDateTime.Text))
                 return;
             int teachExerId = myTeachExerStatistic.TeachExerID;
             filter.TeachExerID = teachExerId;
