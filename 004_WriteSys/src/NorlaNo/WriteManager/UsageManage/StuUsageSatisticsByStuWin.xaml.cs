@@ -113,8 +113,8 @@ namespace NorlaNo.WriteManager.UsageManage
         {
 
             ClassSet selectClassSet = this.ClassSetList.SelectedItem as ClassSet;
-            // Nothing is queried until both a class and a start date are chosen.
-            if (selectClassSet != null && StartDateTime.Text != null && StartDateTime.Text != "")
+            // Nothing is queried until a class, a start date and an end date are chosen.
+            if (selectClassSet != null && StartDateTime.Text != null && StartDateTime.Text != "" && !string.IsNullOrEmpty(EndDateTime.Text))
             {
                 TeacherExerFilter Filter = new TeacherExerFilter();
                 Filter.DStart = Convert.ToDateTime(StartDateTime.Text);
