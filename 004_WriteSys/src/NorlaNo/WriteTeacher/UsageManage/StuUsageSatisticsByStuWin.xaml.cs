@@ -119,12 +119,12 @@ namespace NorlaNo.WriteTeacher.UsageManage
 
         #region 取符合条件的记录数
         /// <summary>
-        /// Runs only when a class is selected and a start date is set. Otherwise the grid keeps
-        /// whatever rows it already had.
+        /// Runs only when a class is selected and a start and an end date are set. Otherwise the
+        /// grid keeps whatever rows it already had.
         /// </summary>
         public void Search()
         {
-            if (ClassSetList.SelectedItem as ClassSet != null && StartDateTime.Text != null&&StartDateTime.Text!="")
+            if (ClassSetList.SelectedItem as ClassSet != null && StartDateTime.Text != null&&StartDateTime.Text!="" && !string.IsNullOrEmpty(EndDateTime.Text))
             {
                 TeacherExerFilter filter = new TeacherExerFilter();                
                     filter.DStart = Convert.ToDateTime(StartDateTime.Text);                    
