@@ -127,9 +127,8 @@ namespace NorlaNo.WriteManager.UsageManage
 		/// </summary>
 		public void Search()
 		{
-			// Searches only when a department and a start date are chosen. An end date that does
-			// not parse throws.
-			if (DepartmentFilter.SelectedItem as Department != null && StartDateTime.Text != null&& StartDateTime.Text!="")
+			// Searches only when a department, a start date and an end date are chosen.
+			if (DepartmentFilter.SelectedItem as Department != null && StartDateTime.Text != null&& StartDateTime.Text!="" && !string.IsNullOrEmpty(EndDateTime.Text))
 			{
 
 				TeacherExerFilter filter = new TeacherExerFilter();
