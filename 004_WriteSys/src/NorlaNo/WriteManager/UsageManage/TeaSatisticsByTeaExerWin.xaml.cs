@@ -73,7 +73,7 @@ namespace NorlaNo.WriteManager.UsageManage
             // Resetting the grid's ItemsSource clears the selection and raises this event with no
             // item, so the null check is needed.
             WriteSysUtil.TeachExerStatistic teaExercount = TeacherExerSelect.SelectedItem as WriteSysUtil.TeachExerStatistic;
-            if (teaExercount != null)
+            if (teaExercount != null && !string.IsNullOrEmpty(StartDateTime.Text) && !string.IsNullOrEmpty(EndDateTime.Text))
             {
                 int i = (int)teaExercount.CreateUserId;
                 stuExerFilter.SysUserID = i;
@@ -165,9 +165,9 @@ namespace NorlaNo.WriteManager.UsageManage
         public void Search()
         {
             Department department = this.DepartmentFilter.SelectedItem as Department;
-            // Without a department and a start date, nothing is queried and the grid keeps its
-            // rows.
-            if (department != null && StartDateTime.Text != null && StartDateTime.Text != "")
+            // Without a department, a start date and an end date, nothing is queried and the grid
+            // keeps its rows.
+            if (department != null && StartDateTime.Text != null && StartDateTime.Text != "" && !string.IsNullOrEmpty(EndDateTime.Text))
             {
 
                 TeacherExerFilter filter = new TeacherExerFilter();
