@@ -28,7 +28,7 @@ namespace NorlaNo.WriteTeacher.UsageManage
         ////根据“教师Id”，“开始时间”，“结束时间”，"未批阅"来进一步查询老师练习
         public void Search()
         {
-            if (this.StartDateTime.Text != null && this.StartDateTime.Text != "")
+            if (this.StartDateTime.Text != null && this.StartDateTime.Text != "" && !string.IsNullOrEmpty(this.EndDateTime.Text))
             {
                 WriteSysUtil.TeacherExerFilter filter = new WriteSysUtil.TeacherExerFilter();
                 filter.DStart = Convert.ToDateTime(this.StartDateTime.Text);
@@ -68,7 +68,7 @@ namespace NorlaNo.WriteTeacher.UsageManage
         /// </summary>
         private void StuExerChart()
         {
-            // If Search skipped the query because no start date was picked, this is the earlier
+            // If Search skipped the query because a date was not picked, this is the earlier
             // result or null. ChartLoad ignores null and empty arrays.
             WriteSysUtil.StuExerStatistic[] teaExers = (dgStuUsages.ItemsSource) as WriteSysUtil.StuExerStatistic[];
 
