@@ -144,8 +144,6 @@ namespace WriteSys.SystemSetting
                 // IsChecked is a nullable bool and null converts to false, so with neither button
                 // checked the user is saved as "1".
                 myTeacher.UserSex = Convert.ToBoolean(rbtnMale.IsChecked) ? "0" : "1";
-                // For phone, mobile, e-mail, QQ and postcode an empty box keeps the previous
-                // value. Only MSN and address are set to null when left empty.
                 if (txtTelphone.Text != string.Empty)
                 {
                     if (MyValidator.IsTel(txtTelphone.Text))
@@ -162,6 +160,10 @@ namespace WriteSys.SystemSetting
                         errVal = false;
                     }
                 }
+                else
+                {
+                    myTeacher.Telphone = null;
+                }
                 if (txtMobilePhone.Text != string.Empty)
                 {
                     if (MyValidator.IsMobile(txtMobilePhone.Text))
@@ -175,6 +177,10 @@ namespace WriteSys.SystemSetting
                         imgMobilePhone.Visibility = Visibility.Visible;
                         errVal = false;
                     }
+                }
+                else
+                {
+                    myTeacher.MobilePhone = null;
                 }
                 myTeacher.MSN = txtMSN.Text == string.Empty ? null : txtMSN.Text.Trim();
                 if (txtEmail.Text != string.Empty)
@@ -191,6 +197,10 @@ namespace WriteSys.SystemSetting
                         errVal = false;
                     }
                 }
+                else
+                {
+                    myTeacher.Email = null;
+                }
                 if (txtQQ.Text != string.Empty)
                 {
                     if (MyValidator.IsQQ(txtQQ.Text))
@@ -205,6 +215,10 @@ namespace WriteSys.SystemSetting
                         errVal = false;
                     }
                 }
+                else
+                {
+                    myTeacher.QQ = null;
+                }
                 if (txtPostCode.Text != string.Empty)
                 {
                     if (MyValidator.IsPostCode(txtPostCode.Text))
@@ -218,6 +232,10 @@ namespace WriteSys.SystemSetting
                         imgPostCode.Visibility = Visibility.Visible;
                         errVal = false;
                     }
+                }
+                else
+                {
+                    myTeacher.PostCode = null;
                 }
                 myTeacher.Address = txtAddress.Text == string.Empty ? null : txtAddress.Text.Trim();
                 #endregion
@@ -293,6 +311,10 @@ namespace WriteSys.SystemSetting
                         errVal = false;
                     }
                 }
+                else
+                {
+                    mySysAdmin.Telphone = null;
+                }
                 if (txtMobilePhone.Text != string.Empty)
                 {
                     if (MyValidator.IsMobile(txtMobilePhone.Text))
@@ -306,6 +328,10 @@ namespace WriteSys.SystemSetting
                         imgMobilePhone.Visibility = Visibility.Visible;
                         errVal = false;
                     }
+                }
+                else
+                {
+                    mySysAdmin.MobilePhone = null;
                 }
                 mySysAdmin.MSN = txtMSN.Text == string.Empty ? null : txtMSN.Text.Trim();
                 if (txtEmail.Text != string.Empty)
@@ -322,6 +348,10 @@ namespace WriteSys.SystemSetting
                         errVal = false;
                     }
                 }
+                else
+                {
+                    mySysAdmin.Email = null;
+                }
                 if (txtQQ.Text != string.Empty)
                 {
                     if (MyValidator.IsQQ(txtQQ.Text))
@@ -336,6 +366,10 @@ namespace WriteSys.SystemSetting
                         errVal = false;
                     }
                 }
+                else
+                {
+                    mySysAdmin.QQ = null;
+                }
                 if (txtPostCode.Text != string.Empty)
                 {
                     if (MyValidator.IsPostCode(txtPostCode.Text))
@@ -349,6 +383,10 @@ namespace WriteSys.SystemSetting
                         imgPostCode.Visibility = Visibility.Visible;
                         errVal = false;
                     }
+                }
+                else
+                {
+                    mySysAdmin.PostCode = null;
                 }
                 mySysAdmin.Address = txtAddress.Text == string.Empty ? null : txtAddress.Text.Trim();
                 #endregion
