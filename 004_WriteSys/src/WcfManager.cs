@@ -23,7 +23,14 @@ namespace WriteSys
                 if (_instance != null)
                 {
                   
-                  _instance.Close();           
+                  if (_instance.State == CommunicationState.Faulted)
+                  {
+                      _instance.Abort();
+                  }
+                  else
+                  {
+                      _instance.Close();
+                  }
 
                     // Clearing the field makes the next GetWriteSysService call build a fresh
                     // client.
