@@ -462,10 +462,18 @@ namespace WriteSys.WriteTeacher.CorpusManage
             ClauseSentType[] myClauseSentType = myWriteSysService.GetClauseSentTypeByWord(text);
 
 
-            // If the dialog is cancelled, localFilePath keeps the path from an earlier export, or
-            // null on first use.
+            // localFilePath is cleared first, so it stays null if the dialog is cancelled.
+            localFilePath = null;
             SaveFileDialog();
-            SaveToEx(localFilePath, myClauseSentType.ToList());//导出Excel
+            if (string.IsNullOrEmpty(localFilePath))
+            {
+                return;
+            }
+            string result = SaveToEx(localFilePath, myClauseSentType.ToList());//导出Excel
+            if (result != "OK")
+            {
+                MessageBox.Show(result ?? "导出失败！");
+            }
         }
 
         /// <summary>
@@ -514,12 +522,13 @@ namespace WriteSys.WriteTeacher.CorpusManage
             }
             catch (Exception ex)
             {
-                return null;
+                result = null;
             }
             try
             {
                 if (myExcel != null)
                 {
+                    myExcel.DisplayAlerts = false;
                     myExcel.Quit();
                     WriteSysUtil.ComObject.Release(myExcel);
                     myExcel = null;
@@ -527,7 +536,7 @@ namespace WriteSys.WriteTeacher.CorpusManage
             }
             catch { }
             GC.Collect();
-            result = "OK";
+            result = result == null ? null : "OK";
             return result;
         }
         #endregion
