@@ -466,9 +466,18 @@ namespace WriteSys.WriteTeacher.CorpusManage
             // No PageInfo is passed, unlike GetProverbByPage.
             Proverb[] pm = myWriteSysService.GetProverbByStringCondition1(content, meaning, cmbLevel);
 
-            // On cancel, localFilePath keeps its previous value, which is null on first use.
+            // localFilePath is cleared first, so it stays null if the dialog is cancelled.
+            localFilePath = null;
             SaveFileDialog();
-            SaveToEx(localFilePath, pm.ToList());
+            if (string.IsNullOrEmpty(localFilePath))
+            {
+                return;
+            }
+            string result = SaveToEx(localFilePath, pm.ToList());
+            if (result != "OK")
+            {
+                MessageBox.Show(result ?? "导出失败！");
+            }
         }
 
 
@@ -539,12 +548,13 @@ namespace WriteSys.WriteTeacher.CorpusManage
             }
             catch (Exception ex)
             {
-                return null;
+                s = null;
             }
             try
             {
                 if (app != null)
                 {
+                    app.DisplayAlerts = false;
                     app.Quit();
                     WriteSysUtil.ComObject.Release(app);
                     app = null;
@@ -552,7 +562,7 @@ namespace WriteSys.WriteTeacher.CorpusManage
             }
             catch { }
             GC.Collect();
-            s = "OK";
+            s = s == null ? null : "OK";
             return s;
 
         }
