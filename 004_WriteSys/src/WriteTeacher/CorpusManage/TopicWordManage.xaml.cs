@@ -341,8 +341,17 @@ namespace WriteSys.WriteTeacher.CorpusManage
                     pageinfo.PageSize = int.MaxValue;
                     PageInfo newpageinfo = new PageInfo();
                     List<TopicWordEntity> mySentPattern = myWriteSysService.GetTopicWordByStringConditionEx(out newpageinfo, filter, pageinfo).ToList();
+                    localFilePath = null;
                     SaveFileDialog();
-                    SaveToEx(localFilePath, mySentPattern, spc.TopicWordTypeName);
+                    if (string.IsNullOrEmpty(localFilePath))
+                    {
+                        return;
+                    }
+                    String result = SaveToEx(localFilePath, mySentPattern, spc.TopicWordTypeName);
+                    if (result != "OK")
+                    {
+                        MessageBox.Show(result ?? "导出失败！");
+                    }
                 }
            
         }
