@@ -175,9 +175,18 @@ namespace WriteSys.WriteTeacher.CorpusManage
             {
                 myWordDictList = myWriteSysService.GetWordDict(txtWord.Text).Where(w => w.CategoryID == Convert.ToInt32(wordLevel)).ToList();
             }
-            // If the dialog is cancelled, localFilePath keeps whatever it held before.
+            // localFilePath is cleared first, so it stays null if the dialog is cancelled.
+            localFilePath = null;
             SaveFileDialog();
-            SaveToEx(localFilePath, myWordDictList);
+            if (string.IsNullOrEmpty(localFilePath))
+            {
+                return;
+            }
+            string result = SaveToEx(localFilePath, myWordDictList);
+            if (result != "OK")
+            {
+                MessageBox.Show(result ?? "导出失败！");
+            }
         }
         /// <summary>
         /// 导出excel文件
