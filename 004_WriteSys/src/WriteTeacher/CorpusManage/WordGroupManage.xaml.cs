@@ -402,8 +402,17 @@ namespace WriteSys.WriteTeacher.CorpusManage
                 page.PageSize = int.MaxValue;
                 PageInfo page1 = new PageInfo();
                 var plist = myWriteSysService.GetWordGroupByStringConditionEx(out page1, wordGroupfilter, page).ToList();
+                localFilePath = null;
                 SaveFileDialog();
-                SaveToEx(localFilePath, plist, spc.WordGroupTypeName);
+                if (string.IsNullOrEmpty(localFilePath))
+                {
+                    return;
+                }
+                string result = SaveToEx(localFilePath, plist, spc.WordGroupTypeName);
+                if (result != "OK")
+                {
+                    MessageBox.Show(result ?? "导出失败！");
+                }
             }
         }
 
@@ -458,13 +467,14 @@ namespace WriteSys.WriteTeacher.CorpusManage
             }
             catch (Exception e)
             {
-                return null;
+                rslt = null;
             }
             //释放资源
             try
             {
                 if (myExcel != null)
                 {
+                    myExcel.DisplayAlerts = false;
                     myExcel.Quit();
                     WriteSysUtil.ComObject.Release(myExcel);
                     myExcel = null;
@@ -475,7 +485,7 @@ namespace WriteSys.WriteTeacher.CorpusManage
             }
             //强制垃圾回收
             GC.Collect();
-            rslt = "OK";
+            rslt = rslt == null ? null : "OK";
             return rslt;
         }
 
