@@ -517,13 +517,14 @@ namespace WriteSys.WriteTeacher.CorpusManage
             }
             catch (Exception ex)
             {
-                return null;
+                myResult = null;
             }
 
             try
             {
                 if (excel != null)
                 {
+                    excel.DisplayAlerts = false;
                     excel.Quit();
                     WriteSysUtil.ComObject.Release(excel);
                     excel = null;
@@ -532,7 +533,7 @@ namespace WriteSys.WriteTeacher.CorpusManage
             catch { }
             // Forces collection so released COM wrappers are finalised and Excel can exit.
             GC.Collect();
-            myResult = "OK";
+            myResult = myResult == null ? null : "OK";
             return myResult;
         }
 
