@@ -480,7 +480,7 @@ namespace WriteSys.WriteTeacher.CorpusManage
             }
             catch (Exception ex)
             {
-                return null;
+                ReturnValue = null;
 
             }
 
@@ -489,6 +489,7 @@ namespace WriteSys.WriteTeacher.CorpusManage
                 if (excel != null)
                 {
 
+                    excel.DisplayAlerts = false;
                     excel.Quit();
                     WriteSysUtil.ComObject.Release(excel);
                     excel = null;
@@ -499,8 +500,8 @@ namespace WriteSys.WriteTeacher.CorpusManage
 
             }
             GC.Collect();
-            ReturnValue = "OK";
-            return ReturnValue.ToString();
+            ReturnValue = ReturnValue == null ? null : "OK";
+            return ReturnValue;
 
         }
 
