@@ -426,7 +426,7 @@ namespace WriteSys.WriteTeacher.CorpusManage
             }
             catch (Exception ex)
             {
-                return null;
+                result = null;
             }
 
             //退出进程
@@ -434,6 +434,7 @@ namespace WriteSys.WriteTeacher.CorpusManage
             {
                 try
                 {
+                    excel.DisplayAlerts = false;
                     excel.Quit();
                     WriteSysUtil.ComObject.Release(excel);
                     excel = null;
@@ -444,7 +445,7 @@ namespace WriteSys.WriteTeacher.CorpusManage
             }
             //释放dispose对象资源
             GC.Collect();
-            result = "OK";
+            result = result == null ? null : "OK";
             return result;
         }
 
