@@ -532,12 +532,13 @@ namespace WriteSys.WriteTeacher.CorpusManage
             }
             catch (Exception e)
             {
-                return null;
+                info = null;
             }
             try
             {
                 if (excel != null)
                 {
+                    excel.DisplayAlerts = false;
                     excel.Quit();
                     WriteSysUtil.ComObject.Release(excel);
                     excel = null;
@@ -546,7 +547,7 @@ namespace WriteSys.WriteTeacher.CorpusManage
             catch { }
             GC.Collect();
 
-            info = "OK";
+            info = info == null ? null : "OK";
             return info;
 
         }
