@@ -402,10 +402,9 @@ namespace WriteSys.WriteTeacher.CorpusManage
                 }
                 catch (Exception e)
                 {
-                    // Rows inserted before the failure stay in the database. The caller gets the
-                    // current full list.
-                    myClauseSentTypeList = myWriteSysService.GetAllClauseSentType().ToList();
-                    return myClauseSentTypeList;
+                    // Rows inserted before the failure stay in the database. The error is passed
+                    // on to the caller.
+                    throw;
                 }
             }
             finally
