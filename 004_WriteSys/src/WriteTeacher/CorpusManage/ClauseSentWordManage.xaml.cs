@@ -217,9 +217,9 @@ namespace WriteSys.WriteTeacher.CorpusManage
                 }
                 catch (Exception exp1)
                 {
-                    // If a row fails partway through, the rows already added stay stored. The list
-                    // returned is whatever the service now holds.
-                    clauseSentWordsListRefresh = myWriteSysService.GetAllClauseSentWord().ToList();
+                    // If a row fails partway through, the rows already added stay stored. The error
+                    // is passed on to the caller.
+                    throw;
                 }
             }
             finally
