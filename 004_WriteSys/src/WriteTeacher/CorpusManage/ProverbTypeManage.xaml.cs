@@ -167,10 +167,9 @@ namespace WriteSys.WriteTeacher.CorpusManage
                 }
                 catch (Exception ex)
                 {
-                    // If a row fails, the rows already inserted stay inserted. The caller still
-                    // gets the full list, and if this call also fails, the exception reaches
-                    // Import_Click.
-                    itemList = myWriteSysService.GetAllProverbType().ToList();
+                    // If a row fails, the rows already inserted stay inserted, and the exception
+                    // reaches Import_Click.
+                    throw;
                 }
             }
             finally
