@@ -707,8 +707,8 @@ Excel.XlSaveAsAccessMode.xlNoChange, Value, Value, Value, Value, Value);
                 catch (Exception ex)
                 {
                     // Any failure inside the row loop stops the import at that row. Rows already
-                    // sent stay added and the full list is still returned.
-                    mySentPattern = myWriteSysService.GetAllSentPattern().ToList();
+                    // sent stay added and the error is passed on to the caller.
+                    throw;
                 }
             }
             finally
