@@ -363,7 +363,7 @@ namespace WriteSys.WriteTeacher.CorpusManage
                 }
                 catch (Exception ex1)
                 {
-                    myBankList = myWriteSysService.GetAllWriteFormat().ToList();
+                    throw;
                 }
             }
 
