@@ -407,7 +407,7 @@ namespace WriteSys.WriteTeacher.CorpusManage
                     }
                 }
                 catch (Exception ex)
-                { }
+                { throw; }
             }
             finally
             {
