@@ -306,9 +306,9 @@ namespace WriteSys.WriteTeacher.CorpusManage
                 }
                 catch(Exception ex)
                 {
-                    // Rows added before the failure stay stored; the caller still gets the current
-                    // full list.
-                    writeSkillList = myWriteSysService.GetAllWriteSkill().ToList<WriteSkill>();
+                    // Rows added before the failure stay stored; the error is passed on to the
+                    // caller.
+                    throw;
                 }
             }
             finally
