@@ -401,8 +401,8 @@ namespace WriteSys.WriteTeacher.CorpusManage
                 catch (System.Exception ex)
                 {
                     // A failing row ends the import. Rows added before it stay stored, and the
-                    // full corpus is still returned.
-                    ListWordConjunction = this.myWriteSysService.GetAllWordConjunction().ToList();
+                    // error is passed on to the caller.
+                    throw;
                 }
             }
             finally
