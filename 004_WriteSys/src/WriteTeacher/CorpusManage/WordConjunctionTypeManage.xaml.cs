@@ -207,9 +207,9 @@ namespace WriteSys.WriteTeacher.CorpusManage
                 }
                 catch (Exception ex)
                 {
-                    // Rows inserted before the failure stay inserted. The grid still receives the
-                    // current full list.
-                    myList = myWriteSysService.GetAllWordConjunctionType().ToList<WordConjunctionType>();
+                    // Rows inserted before the failure stay inserted. The error is passed on to
+                    // the caller.
+                    throw;
                 }
             }
             finally
