@@ -343,7 +343,7 @@ namespace WriteSys.WriteTeacher.CorpusResearch
                     if (resourceType == 1)
                     {
                         SearchMethod sm = new SearchMethod(this.StuExerCorpusExactDataSource);
-                        sm.BeginInvoke(null,null);
+                        sm.BeginInvoke(SearchDone, sm);
                     }
                     
 
@@ -354,13 +354,13 @@ namespace WriteSys.WriteTeacher.CorpusResearch
                     if (resourceType == 0)
                     {
                         SearchMethod sm = new SearchMethod(this.CorpusVagueLimitDataSource);
-                        sm.BeginInvoke(null, null);
+                        sm.BeginInvoke(SearchDone, sm);
                     }
 
                     if (resourceType == 1)
                     {
                         SearchMethod sm = new SearchMethod(this.StuExerCorpusVagueLimitDataSource);
-                        sm.BeginInvoke(null, null);
+                        sm.BeginInvoke(SearchDone, sm);
                     }
 
                 }
@@ -372,13 +372,13 @@ namespace WriteSys.WriteTeacher.CorpusResearch
                     if (resourceType == 0)
                     {
                         SearchMethod sm = new SearchMethod(this.CorpusRegexDataSource);
-                        sm.BeginInvoke(null, null);
+                        sm.BeginInvoke(SearchDone, sm);
                     }
 
                     if (resourceType == 1)
                     {
                         SearchMethod sm = new SearchMethod(this.StuExerCorpusRegexDataSource);
-                        sm.BeginInvoke(null, null);
+                        sm.BeginInvoke(SearchDone, sm);
                     }
 
                 }
@@ -389,13 +389,13 @@ namespace WriteSys.WriteTeacher.CorpusResearch
                     if (resourceType == 0)
                     {
                         SearchMethod sm = new SearchMethod(this.CorpusRuleDataSource);
-                        sm.BeginInvoke(null, null);
+                        sm.BeginInvoke(SearchDone, sm);
                     }
 
                     if (resourceType == 1)
                     {
                         SearchMethod sm = new SearchMethod(this.StuExerCorpusRuleDataSource);
-                        sm.BeginInvoke(null, null);
+                        sm.BeginInvoke(SearchDone, sm);
                     }
 
                 }
