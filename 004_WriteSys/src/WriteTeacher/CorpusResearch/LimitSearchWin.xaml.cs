@@ -288,7 +288,7 @@ namespace WriteSys.WriteTeacher.CorpusResearch
                     if (!isSentLib) 
                     {
                         SearchMethod sendworddelegate = StuExerCorpusExactDataSource;
-                        sendworddelegate.BeginInvoke(null, null);
+                        sendworddelegate.BeginInvoke(SearchDone, sendworddelegate);
                     }
                 }
                 if (type == 2)
@@ -296,12 +296,12 @@ namespace WriteSys.WriteTeacher.CorpusResearch
                     if (isSentLib)
                     {
                         SearchMethod sendworddelegate = CorpusVagueLimitDataSource;
-                        sendworddelegate.BeginInvoke(null, null);
+                        sendworddelegate.BeginInvoke(SearchDone, sendworddelegate);
                     }
                     if (!isSentLib)
                     {
                         SearchMethod sendworddelegate = StuExerCorpusVagueLimitDataSource;
-                        sendworddelegate.BeginInvoke(null, null);
+                        sendworddelegate.BeginInvoke(SearchDone, sendworddelegate);
                     }
                 }
                 if (type == 3)
@@ -309,12 +309,12 @@ namespace WriteSys.WriteTeacher.CorpusResearch
                      if (isSentLib)
                      {
                          SearchMethod sendworddelegate = CorpusRegexDataSource;
-                         sendworddelegate.BeginInvoke(null, null);
+                         sendworddelegate.BeginInvoke(SearchDone, sendworddelegate);
                      }
                      if (!isSentLib)
                      {
                          SearchMethod sendworddelegate = StuExerCorpusRegexDataSource;
-                         sendworddelegate.BeginInvoke(null, null);
+                         sendworddelegate.BeginInvoke(SearchDone, sendworddelegate);
                      }
                  }
                 if (type == 4)
@@ -322,12 +322,12 @@ namespace WriteSys.WriteTeacher.CorpusResearch
                     if (isSentLib)
                     {
                         SearchMethod sendworddelegate = CorpusRuleDataSource;
-                        sendworddelegate.BeginInvoke(null, null);
+                        sendworddelegate.BeginInvoke(SearchDone, sendworddelegate);
                     }
                     if (!isSentLib)
                     {
                         SearchMethod sendworddelegate = StuExerCorpusRuleDataSource;
-                        sendworddelegate.BeginInvoke(null, null);
+                        sendworddelegate.BeginInvoke(SearchDone, sendworddelegate);
                     }
                 }
             }
