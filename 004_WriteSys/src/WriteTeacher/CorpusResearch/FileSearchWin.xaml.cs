@@ -396,6 +396,7 @@ namespace WriteSys.WriteTeacher.CorpusResearch
             }
             catch (Exception ex)
             {
+                this.Dispatcher.BeginInvoke(new Action(() => MessageBox.Show(ex.Message)));
             }
             this.Dispatcher.BeginInvoke(DispatcherPriority.SystemIdle, new AnsycMethod(Collapsed_loading));
             UIDisplyMethod ud = new UIDisplyMethod(UpdateUI);
@@ -436,6 +437,7 @@ namespace WriteSys.WriteTeacher.CorpusResearch
             }
             catch (Exception ex)
             {
+                this.Dispatcher.BeginInvoke(new Action(() => MessageBox.Show(ex.Message)));
             }
             this.Dispatcher.BeginInvoke(DispatcherPriority.SystemIdle, new AnsycMethod(Collapsed_loading));
             UIDisplyMethod ud = new UIDisplyMethod(UpdateUI);
@@ -466,6 +468,7 @@ namespace WriteSys.WriteTeacher.CorpusResearch
             }
             catch (Exception ex)
             {
+                this.Dispatcher.BeginInvoke(new Action(() => MessageBox.Show(ex.Message)));
             }
             this.Dispatcher.BeginInvoke(DispatcherPriority.SystemIdle, new AnsycMethod(Collapsed_loading));
             UIDisplyMethod ud = new UIDisplyMethod(UpdateUI);
@@ -634,6 +637,7 @@ namespace WriteSys.WriteTeacher.CorpusResearch
             }
             catch (Exception ex)
             {
+                this.Dispatcher.BeginInvoke(new Action(() => MessageBox.Show(ex.Message)));
             }
             this.Dispatcher.BeginInvoke(DispatcherPriority.SystemIdle, new AnsycMethod(Collapsed_loading));
             UIStuDisplyMethod ud = new UIStuDisplyMethod(UpdateStuUI);
@@ -667,6 +671,7 @@ namespace WriteSys.WriteTeacher.CorpusResearch
             }
             catch (Exception ex)
             {
+                this.Dispatcher.BeginInvoke(new Action(() => MessageBox.Show(ex.Message)));
             }
             this.Dispatcher.BeginInvoke(DispatcherPriority.SystemIdle, new AnsycMethod(Collapsed_loading));
             UIStuDisplyMethod ud = new UIStuDisplyMethod(UpdateStuUI);
@@ -699,6 +704,7 @@ namespace WriteSys.WriteTeacher.CorpusResearch
             }
             catch (Exception ex)
             {
+                this.Dispatcher.BeginInvoke(new Action(() => MessageBox.Show(ex.Message)));
             }
             this.Dispatcher.BeginInvoke(DispatcherPriority.SystemIdle, new AnsycMethod(Collapsed_loading));
             UIStuDisplyMethod ud = new UIStuDisplyMethod(UpdateStuUI);
@@ -729,6 +735,7 @@ namespace WriteSys.WriteTeacher.CorpusResearch
             }
             catch (Exception ex)
             {
+                this.Dispatcher.BeginInvoke(new Action(() => MessageBox.Show(ex.Message)));
             }
             this.Dispatcher.BeginInvoke(DispatcherPriority.SystemIdle, new AnsycMethod(Collapsed_loading));
             UIStuDisplyMethod ud = new UIStuDisplyMethod(UpdateStuUI);
