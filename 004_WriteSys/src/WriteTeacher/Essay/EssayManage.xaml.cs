@@ -470,6 +470,7 @@ namespace WriteSys.WriteTeacher.Essay
                 {
                     if (objExcel != null)
                     {
+                        objExcel.DisplayAlerts = false;
                         objExcel.Quit();
                         WriteSysUtil.ComObject.Release(objExcel);
                         objExcel = null;
