@@ -158,7 +158,7 @@ namespace WriteSys.WriteTeacher.ExerPractice
         /// <param name="e"></param>
         private void Window_Loaded(object sender, RoutedEventArgs e)
         {
-            // A theme load failure shows a message and closes the window.
+            // A load failure shows a message and closes the window.
             try
             {
                 //文体类型
@@ -222,6 +222,7 @@ namespace WriteSys.WriteTeacher.ExerPractice
             catch (Exception ex)
             {
                 WriteSysLog.PrintLog(ex.Message, "CategoryDataSource", "AddWriteFormat.xaml");
+                throw;
             }
         }
 
