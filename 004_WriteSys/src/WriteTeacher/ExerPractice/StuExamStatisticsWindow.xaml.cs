@@ -389,8 +389,8 @@ namespace WriteSys.WriteTeacher.ExerPractice
         public double getMidScore(List<double> scoreSet)
         {
             double midSocre = 0;
-            // This sorts the caller's list in place. For an even count it takes the lower of the
-            // two middle values without averaging: {70,80,90,100} gives 80.
+            // This sorts the caller's list in place. For an even count it averages the two middle
+            // values: {70,80,90,100} gives 85.
             scoreSet.Sort();
             int remainder = 0;
             //保存计算后的余数，用来判断该组数是奇数个还是偶数个。
@@ -404,8 +404,8 @@ namespace WriteSys.WriteTeacher.ExerPractice
                 }
                 else
                 {
-                    //如果是偶数个，就取n/2个数
-                    midSocre = scoreSet[scoreSet.Count / 2 - 1];
+                    //如果是偶数个，就取第n/2个数和第n/2+1个数的平均数
+                    midSocre = (scoreSet[scoreSet.Count / 2 - 1] + scoreSet[scoreSet.Count / 2]) / 2;
                 }
             }
             return midSocre;
