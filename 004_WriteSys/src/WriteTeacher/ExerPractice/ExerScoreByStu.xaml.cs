@@ -148,7 +148,11 @@ namespace WriteSys.WriteTeacher.ExerPractice
             }
             catch (Exception ex)
             {
-
+                dgTeachExer.ItemsSource = null;
+                OverallScore.ItemsSource = null;
+                OverallScore_Line.ItemsSource = null;
+                tbMinScore.Text = tbMaxScore.Text = tbAvageScore.Text = tbMostScore.Text = tbsquareDeviation.Text = tbMidScore.Text = "";
+                System.Windows.MessageBox.Show(ex.Message);
             }
 
         }
@@ -217,9 +221,9 @@ namespace WriteSys.WriteTeacher.ExerPractice
                 }
                 else
                 {
-                    // For an even count this takes the lower of the two middle values. For 4
-                    // scores it takes index 1.
-                    mid = scoreSet[scoreSet.Count / 2 - 1];
+                    // For an even count this averages the two middle values. For 4 scores it
+                    // averages indexes 1 and 2.
+                    mid = (scoreSet[scoreSet.Count / 2 - 1] + scoreSet[scoreSet.Count / 2]) / 2;
                 }
             }
             return mid;
