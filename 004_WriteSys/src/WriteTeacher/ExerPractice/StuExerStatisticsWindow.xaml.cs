@@ -346,9 +346,9 @@ namespace WriteSys.WriteTeacher.ExerPractice
                 }
                 else
                 {
-                    // Even count takes the lower middle value: for {60, 70, 80, 90}, index 4 / 2 -
-                    // 1 = 1, giving 70.
-                    midScore = scoreSet[(scoreSet.Count) / 2 - 1];
+                    // Even count averages the two middle values: for {60, 70, 80, 90} that is
+                    // (70 + 80) / 2 = 75.
+                    midScore = (scoreSet[(scoreSet.Count) / 2 - 1] + scoreSet[(scoreSet.Count) / 2]) / 2;
                 }
             }
             return midScore;
