@@ -40,6 +40,7 @@ namespace WriteSys.WriteTeacher.ExerPractice
         private void btnStuList_Click(object sender, RoutedEventArgs e)
         {
             analyType = "1";
+            StuExerData(cmbAnaly.SelectedItem as string);
             this.gridForm.Visibility = Visibility.Collapsed;
             this.gridTrendChart.Visibility = Visibility.Visible;
         }
@@ -129,6 +130,8 @@ namespace WriteSys.WriteTeacher.ExerPractice
             try
             {
                 TeachExer myTeachExer = this.lbTeachExer.SelectedItem as TeachExer;
+                // With no exercise selected or no submissions the grid is emptied.
+                this.dgForm.ItemsSource = null;
                 if (myTeachExer != null)
                 {
                     StuExerFilter myStuExerFilter = new StuExerFilter();
@@ -136,8 +139,6 @@ namespace WriteSys.WriteTeacher.ExerPractice
                     // submissions.
                     myStuExerFilter.ExerState = "2";
                     StuExerEntity[] myStuExerEntitys = myWriteSysService.GetStuExerEntityByFilterAndTeachExerId(myTeachExer.TeachExerID, myStuExerFilter);
-                    // With no submissions the grid is emptied.
-                    this.dgForm.ItemsSource = null;
                     if (myStuExerEntitys.Count() > 0)
                     {
                         List<AnalyInfo> myAnalyInfo = new List<AnalyInfo>();
