@@ -36,9 +36,9 @@ namespace WriteSys.WriteTeacher.ExerPractice
 
         private void btnExerList_Click(object sender, RoutedEventArgs e)
         {
-            // Switching mode only swaps visibility. The new view fills on the next exercise or
-            // analysis selection.
+            // Switching mode reloads the new view for the selected exercise.
             analyType = "0";
+            FormAnalyLoad();
             this.gridForm.Visibility = Visibility.Visible;
             this.gridTrendChart.Visibility = Visibility.Collapsed;
         }
@@ -46,6 +46,7 @@ namespace WriteSys.WriteTeacher.ExerPractice
         private void btnStuList_Click(object sender, RoutedEventArgs e)
         {
             analyType = "1";
+            StuExerData(cmbAnaly.SelectedItem as string);
             this.gridForm.Visibility = Visibility.Collapsed;
             this.gridTrendChart.Visibility = Visibility.Visible;
         }
