@@ -53,7 +53,7 @@ namespace WriteSys.WriteTeacher.FunctionDocument
         }
         /// <summary>
         /// Edit mode changes only the type text and ignores the combo box. Add mode needs a
-        /// selected function; without one nothing happens. Any exception ends the click with no
+        /// selected function; without one nothing happens. Any exception shows the failure
         /// message.
         /// </summary>
         private void btnAdd_Click(object sender, RoutedEventArgs e)
@@ -100,6 +100,7 @@ namespace WriteSys.WriteTeacher.FunctionDocument
             }
             catch (Exception ex)
             {
+                MessageBox.Show(IsAdd ? "添加失败" : "修改失败");
             }
         }
 
