@@ -183,23 +183,30 @@ namespace WriteSys.WriteTeacher.OnlineCommunicate
         {
                 while (isClose)//高控制用户结束异步，查询
                 {
-                    #region
-                    ChatFilter myChatFilter = new ChatFilter();
-                    myChatFilter.roleId = 0;
-                    myChatFilter.isPublic = 1;//公共的
-                    myChatFilter.classId = classSetId;
-                    myChatFilter.userId = 0;
-                    // The full public history for the class is fetched on every pass, not only new
-                    // messages.
-                    var items = myWriteSysService.getChatMsgByChatFilter(myChatFilter);
-                    #region 收回动态等待图
-                    this.Dispatcher.BeginInvoke(System.Windows.Threading.DispatcherPriority.SystemIdle, new AnsycMethod(Collapsed_loading));
-                    #endregion
-                    #region 绑定显示消息
-                    this.Dispatcher.BeginInvoke(System.Windows.Threading.DispatcherPriority.Normal, new UIPublicMethod(UpdatePublicUI), items);
-                    #endregion
-                    System.Threading.Thread.Sleep(5000); //暂停5秒
-                    #endregion
+                    try
+                    {
+                        #region
+                        ChatFilter myChatFilter = new ChatFilter();
+                        myChatFilter.roleId = 0;
+                        myChatFilter.isPublic = 1;//公共的
+                        myChatFilter.classId = classSetId;
+                        myChatFilter.userId = 0;
+                        // The full public history for the class is fetched on every pass, not only new
+                        // messages.
+                        var items = myWriteSysService.getChatMsgByChatFilter(myChatFilter);
+                        #region 收回动态等待图
+                        this.Dispatcher.BeginInvoke(System.Windows.Threading.DispatcherPriority.SystemIdle, new AnsycMethod(Collapsed_loading));
+                        #endregion
+                        #region 绑定显示消息
+                        this.Dispatcher.BeginInvoke(System.Windows.Threading.DispatcherPriority.Normal, new UIPublicMethod(UpdatePublicUI), items);
+                        #endregion
+                        System.Threading.Thread.Sleep(5000); //暂停5秒
+                        #endregion
+                    }
+                    catch (Exception)
+                    {
+                        System.Threading.Thread.Sleep(5000); //暂停5秒
+                    }
                 }
         }
         /// <summary>
@@ -209,24 +216,31 @@ namespace WriteSys.WriteTeacher.OnlineCommunicate
         {
                 while (isClose)//高控制用户结束异步，查询
                 {
-                    #region
-                    ChatFilter myChatFilter = new ChatFilter();
-                    myChatFilter.roleId = 2;
-                    myChatFilter.isPublic = 0;//私聊的
-                    myChatFilter.classId = classSetId;
-                    // Role 2 and this teacher's id select the private messages addressed to this
-                    // teacher.
-                    myChatFilter.userId = SysUserID; //发送给当前老师
-                    var items = myWriteSysService.getChatMsgByChatFilter(myChatFilter);
-                    #region 收回动态等待图
-                    this.Dispatcher.BeginInvoke(System.Windows.Threading.DispatcherPriority.SystemIdle, new AnsycMethod(Collapsed_loading));
-                    #endregion
-                    #region 绑定显示消息
-                    this.Dispatcher.BeginInvoke(System.Windows.Threading.DispatcherPriority.Normal, new UIPublicMethod(UpdatePrivateUI), items);
-                    #endregion
-                    // A 5-second interval; the view is rebuilt in full each time.
-                    System.Threading.Thread.Sleep(5000); //暂停5秒
-                    #endregion
+                    try
+                    {
+                        #region
+                        ChatFilter myChatFilter = new ChatFilter();
+                        myChatFilter.roleId = 2;
+                        myChatFilter.isPublic = 0;//私聊的
+                        myChatFilter.classId = classSetId;
+                        // Role 2 and this teacher's id select the private messages addressed to this
+                        // teacher.
+                        myChatFilter.userId = SysUserID; //发送给当前老师
+                        var items = myWriteSysService.getChatMsgByChatFilter(myChatFilter);
+                        #region 收回动态等待图
+                        this.Dispatcher.BeginInvoke(System.Windows.Threading.DispatcherPriority.SystemIdle, new AnsycMethod(Collapsed_loading));
+                        #endregion
+                        #region 绑定显示消息
+                        this.Dispatcher.BeginInvoke(System.Windows.Threading.DispatcherPriority.Normal, new UIPublicMethod(UpdatePrivateUI), items);
+                        #endregion
+                        // A 5-second interval; the view is rebuilt in full each time.
+                        System.Threading.Thread.Sleep(5000); //暂停5秒
+                        #endregion
+                    }
+                    catch (Exception)
+                    {
+                        System.Threading.Thread.Sleep(5000); //暂停5秒
+                    }
                 }
         }
         #endregion
