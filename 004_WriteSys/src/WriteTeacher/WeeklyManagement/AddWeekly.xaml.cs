@@ -190,7 +190,12 @@ namespace WriteSys.WriteTeacher.WeeklyManagement
             {
                 List<ClassInfoEntity> tClassList = (myWriteSysService.GetClassInfoByTeaID(teaID)).ToList();
                 SaveFileDialog();
-                SaveToEx(localFilePath, tClassList);
+                if (string.IsNullOrEmpty(localFilePath))
+                {
+                    return;
+                }
+                string msg = SaveToEx(localFilePath, tClassList);
+                MessageBox.Show(msg == "OK" ? "导出成功！" : (msg ?? "导出失败！"));
             }
             catch (Exception ex)
             {
@@ -205,6 +210,7 @@ namespace WriteSys.WriteTeacher.WeeklyManagement
             Microsoft.Win32.SaveFileDialog saveFileDialog = new Microsoft.Win32.SaveFileDialog();
             saveFileDialog.Filter = "excel (*.XLS)|*.xls";
             saveFileDialog.RestoreDirectory = true;
+            localFilePath = null;
             if(saveFileDialog.ShowDialog()==true)
             {
                 localFilePath = saveFileDialog.FileName.ToString();
@@ -230,6 +236,7 @@ namespace WriteSys.WriteTeacher.WeeklyManagement
                 }
                 //实例化一个Excel.Application对象
                 eapp = new Microsoft.Office.Interop.Excel.Application();
+                eapp.DisplayAlerts = false;
                 //插入新的WorkBook并插入新的Sheet
                 Microsoft.Office.Interop.Excel._Workbook workbook = eapp.Application.Workbooks.Add(true);
                 Microsoft.Office.Interop.Excel._Worksheet worksheet = (Microsoft.Office.Interop.Excel._Worksheet)workbook.ActiveSheet;
