@@ -138,7 +138,7 @@ namespace WriteSys.WriteTeacher.WriteStuExer
                     this.myStuHisExerEntity = myWriteSysService.GetStuHistoryExerByStuHistoryExerIdEx(myHisExerId);
                 }
 
-                this.rtbExerDetail.AppendText(string.Format("备注:{0}\n", myTeachExer.TeachExerDesc.Trim()));
+                this.rtbExerDetail.AppendText(string.Format("备注:{0}\n", (myTeachExer.TeachExerDesc ?? string.Empty).Trim()));
 
                 if (myStuHisExerEntity.StuExerTitle != null)
                 {
