@@ -98,7 +98,7 @@ namespace WriteSys.WriteTeacher.UsageManage
                 {
                     string title = mysef.TeachExerTitle.Trim();
                     lblTitle.Content = title;
-                    string desc = mysef.TeachExerDesc.Trim();
+                    string desc = (mysef.TeachExerDesc ?? string.Empty).Trim();
                     tbkDesc.Text = desc;
                     string isTime = StringConverter.ConvertToState(mysef.IfTimeExer).ToString();
                     lblIsTime.Content = isTime;
@@ -223,7 +223,7 @@ namespace WriteSys.WriteTeacher.UsageManage
                 win.myStuExerEntity = dgEntity;
 
                 System.Text.StringBuilder span = new System.Text.StringBuilder();
-                span.Append(string.Format("作业信息:{0}\n", dgEntity.TeachExerDesc.Trim()));
+                span.Append(string.Format("作业信息:{0}\n", (dgEntity.TeachExerDesc ?? string.Empty).Trim()));
                 // A null memo prints as an empty line instead of failing.
                 span.Append(string.Format("备注:{0}\n", dgEntity.StuExerMemo == null ? "" : dgEntity.StuExerMemo));
                 span.Append(string.Format("开始句:{0}\n", dgEntity.StartParagraphContent));
