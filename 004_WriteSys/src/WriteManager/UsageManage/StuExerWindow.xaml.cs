@@ -100,7 +100,7 @@ namespace WriteSys.WriteManager.UsageManage
                     lblTitle.Content = title;
 
                     // tbkDesc
-                    string desc = mysef.TeachExerDesc.Trim();
+                    string desc = (mysef.TeachExerDesc ?? string.Empty).Trim();
                     tbkDesc.Text = desc;
 
 
@@ -253,7 +253,7 @@ namespace WriteSys.WriteManager.UsageManage
                     StringBuilder sb = new StringBuilder();
                     // The memo null is mapped to empty text. string.Format also renders null start
                     // and end sentences as empty.
-                    sb.Append(string.Format("作业信息:{0}\n", stuexer.TeachExerDesc.Trim()));
+                    sb.Append(string.Format("作业信息:{0}\n", (stuexer.TeachExerDesc ?? string.Empty).Trim()));
                     sb.Append(string.Format("备注:{0}\n", stuexer.StuExerMemo == null ? "" : stuexer.StuExerMemo));
                     sb.Append(string.Format("开始句:{0}\n", stuexer.StartParagraphContent));
                     sb.Append(string.Format("结束句:{0}", stuexer.TailerParagraphContent));
