@@ -1077,7 +1077,7 @@ namespace WriteSys.WriteTeacher.WriteStuExer
             StringBuilder str = new StringBuilder();
             MarkingTemplateEntity[] myEntitys = this.cmb1.ItemsSource as MarkingTemplateEntity[];
             bool b = false;
-            foreach (MarkingTemplateEntity m in myEntitys)
+            foreach (MarkingTemplateEntity m in myEntitys ?? new MarkingTemplateEntity[0])
             {
                 if (m.IsChecked)
                 {
