@@ -348,6 +348,11 @@ namespace WriteSys.WriteTeacher.WriteStuExer
                     // Any of "…", "..." or "*" in a pattern turns it into a regular expression,
                     // with each of them becoming a lazy wildcard. The rest of the pattern text is
                     // taken as regex syntax as it stands.
+                    if (sentPater.IndexOf("*") != -1)
+                    {
+                        sentPater = sentPater.Replace("*", ".*?").Trim();
+                        matchResult = true;
+                    }
                     if (sentPater.IndexOf("…") != -1)
                     {
                         sentPater = sentPater.Replace("…", ".*?").Trim();
@@ -356,11 +361,6 @@ namespace WriteSys.WriteTeacher.WriteStuExer
                     if (sentPater.IndexOf("...") != -1)
                     {
                         sentPater = sentPater.Replace("...", ".*?").Trim();
-                        matchResult = true;
-                    }
-                    if (sentPater.IndexOf("*") != -1)
-                    {
-                        sentPater = sentPater.Replace("*", ".*?").Trim();
                         matchResult = true;
                     }
                     if (matchResult)
