@@ -465,8 +465,8 @@ namespace WriteSys.WriteTeacher.WriteStuExer
             }
         }
         /// <summary>
-        /// Returns "OK" on success and null on any exception. If the file already exists it returns
-        /// the message below before Excel is started, so an existing file is never overwritten.
+        /// Returns "OK" on success and null on any exception. If the file already exists it shows
+        /// and returns the message below before Excel is started, so an existing file is never overwritten.
         /// </summary>
         private string SaveToEx(string path, List<StuExerEntity> stuExerList)//方法保存为Excel
         {
@@ -477,6 +477,7 @@ namespace WriteSys.WriteTeacher.WriteStuExer
                 if (System.IO.File.Exists(path))
                 {
                     state = "源文件存在！";
+                    MessageBox.Show(state);
                     return state;
                 }
                 excelapp = new Application();
