@@ -431,11 +431,12 @@ namespace WriteSys.WriteTeacher.WriteStuExer
             }
             try
             {
-                // An existing file is never overwritten. The method returns before Excel is
-                // started, so nothing is written.
+                // An existing file is never overwritten. The method tells the user and returns
+                // before Excel is started, so nothing is written.
                 if (File.Exists(path))
                 {
                     message = "源文件存在！";
+                    MessageBox.Show(message);
                     return message;
                 }
                 //创建Excel实例
@@ -505,8 +506,22 @@ namespace WriteSys.WriteTeacher.WriteStuExer
             }
             catch (Exception e)
             {
-                // On any failure the method returns null, and the quit and success message below
-                // are skipped.
+                // On any failure the method returns null, and the success message below is
+                // skipped.
+                if (excel != null)
+                {
+                    try
+                    {
+                        excel.DisplayAlerts = false;
+                        excel.Quit();
+                        WriteSysUtil.ComObject.Release(excel);
+                    }
+                    catch
+                    {
+                    }
+                    excel = null;
+                }
+                GC.Collect();
                 MessageBox.Show("导出失败！" + e.Message);
                 return null;
             }
