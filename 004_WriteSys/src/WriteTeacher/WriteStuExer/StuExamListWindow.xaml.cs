@@ -415,7 +415,7 @@ namespace WriteSys.WriteTeacher.WriteStuExer
             }
             catch (Exception e)
             {
-                // On failure the caller gets null and the user sees no message.
+                // On failure the caller gets null.
                 if (excelApp != null)
                 {
                     try
@@ -430,6 +430,7 @@ namespace WriteSys.WriteTeacher.WriteStuExer
                     excelApp = null;
                 }
                 GC.Collect();
+                MessageBox.Show("导出失败！" + e.Message);
                 return null;
             }
             try
