@@ -112,6 +112,7 @@ namespace WriteSys.WriteTeacher.WriteStuExer
                 FlowDocument myDoc = new FlowDocument();
                 if (myStuExerEntity.StuExerContent != null)
                 {
+                    WordCount.EndowedContentWin.EnsureFlowDocumentMarkup(myStuExerEntity.StuExerContent);
                     StringReader sr = new StringReader(myStuExerEntity.StuExerContent);
                     XmlReader myxml = XmlReader.Create(sr);
                     myDoc = (FlowDocument)XamlReader.Load(myxml);
@@ -125,6 +126,7 @@ namespace WriteSys.WriteTeacher.WriteStuExer
                 {
                     if (stu.StuExerContent != null)
                     {
+                        WordCount.EndowedContentWin.EnsureFlowDocumentMarkup(stu.StuExerContent);
                         StringReader sr = new StringReader(stu.StuExerContent);
                         XmlReader myxml = XmlReader.Create(sr);
                         allDoc = (FlowDocument)XamlReader.Load(myxml);
@@ -397,6 +399,7 @@ namespace WriteSys.WriteTeacher.WriteStuExer
                 {
                     try
                     {
+                        WordCount.EndowedContentWin.EnsureFlowDocumentMarkup(myStuExerEntity.StuExerContent);
                         StringReader sr = new StringReader(myStuExerEntity.StuExerContent);
                         XmlReader myxml = XmlReader.Create(sr);
                         Viewer.Document = (FlowDocument)XamlReader.Load(myxml);
