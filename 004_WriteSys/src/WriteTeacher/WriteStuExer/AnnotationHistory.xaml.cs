@@ -160,6 +160,7 @@ namespace WriteSys.WriteTeacher.WriteStuExer
 
                 try
                 {
+                    WordCount.EndowedContentWin.EnsureFlowDocumentMarkup(myStuHisExerEntity.StuExerContent);
                     StringReader strReader = new StringReader(myStuHisExerEntity.StuExerContent);
                     XmlReader xmlReader = XmlReader.Create(strReader);
                     this.Viewer.Document = (FlowDocument)XamlReader.Load(xmlReader);
