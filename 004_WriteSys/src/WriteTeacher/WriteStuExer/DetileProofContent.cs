@@ -89,6 +89,7 @@ namespace WriteSys.WriteTeacher.WriteStuExer
                     File.Delete(fileName);
                 }
                 //将学生答题添加到FlowDocument中
+                WordCount.EndowedContentWin.EnsureFlowDocumentMarkup(myproof.StuExerContent);
                 StringReader stringReader = new StringReader(myproof.StuExerContent);
                 XmlReader xmlReader = XmlReader.Create(stringReader);
                 Viewer.Document = (FlowDocument)System.Windows.Markup.XamlReader.Load(xmlReader);
