@@ -255,10 +255,19 @@ namespace WriteSys.WriteTeacher.ClassManage
             List<WriteSysUtil.ClassInfoEntity> tClassList = myWriteSysService.GetClassInfoByTeaID(teaID).ToList();
 
             //2.选择文件保存位置
+            localFilePath = null;
             SaveFileDialog();
+            if (string.IsNullOrEmpty(localFilePath))
+            {
+                return;
+            }
             
             //3.保存到Excel文件里
-            SaveToEx(localFilePath, tClassList);
+            string result = SaveToEx(localFilePath, tClassList);
+            if (result != "OK")
+            {
+                MessageBox.Show(result ?? "导出失败！");
+            }
             }
             catch (Exception ex)
             {
