@@ -587,11 +587,20 @@ namespace WriteSys.WriteManager.PersonnelManage
 			}
 
 			List<WriteSysEntity.DB.Teacher> lstTeacher = this.dgTeacherInfo.ItemsSource as List<WriteSysEntity.DB.Teacher>;
+			localFilePath = null;
 			SaveFileDialog();
+			if (string.IsNullOrEmpty(localFilePath))
+			{
+				return;
+			}
 			string flag = SaveToEx(localFilePath, lstTeacher);
 			if (flag == "OK")
 			{
 				MessageBox.Show("导出成功！");
+			}
+			else
+			{
+				MessageBox.Show(flag ?? "导出失败！");
 			}
 		}
 
