@@ -445,11 +445,20 @@ namespace WriteSys.WriteManager.PersonnelManage
                 realName = "";
             }
             List<Student> myStudentList = myWriteSysService.GetStudentInfoByConditions(userNo, sysUserName, realName).ToList();
+            this.localFilePath = null;
             this.SaveFileDialog();
+            if (string.IsNullOrEmpty(this.localFilePath))
+            {
+                return;
+            }
             string ret = this.SaveToEx(this.localFilePath, myStudentList);
             if (ret == "OK")
             {
                 System.Windows.MessageBox.Show("导出成功！");
+            }
+            else
+            {
+                System.Windows.MessageBox.Show(ret ?? "导出失败！");
             }
         }
 
