@@ -114,11 +114,11 @@ namespace WriteSysDao.WriteUser
         {
             try
             {
-                // First removes only one link even when the teacher has several, and it throws
-                // when the teacher has none. That exception is logged and rethrown, so the caller
-                // sees an exception, not false.
+                // Every link of the teacher is removed. First throws when the teacher has none.
+                // That exception is logged and rethrown, so the caller sees an exception, not false.
                 TeachClass item = DBContext.TeachClass.First(p => p.SysUserID==m_UserId);
-                DBContext.DeleteObject(item);
+                foreach (TeachClass link in DBContext.TeachClass.Where(p => p.SysUserID==m_UserId).ToList())
+                    DBContext.DeleteObject(link);
                 int result = DBContext.SaveChanges();
                 if (result >= 1) return true;
                 else return false;
@@ -137,10 +137,11 @@ namespace WriteSysDao.WriteUser
         {
             try
             {
-                // As above, only the first link found for this class is deleted per call, and a
-                // class with no links makes First throw.
+                // As above, every link of this class is deleted, and a class with no links makes
+                // First throw.
                 TeachClass item = DBContext.TeachClass.First(p => p.ClassSetID==classSetId);
-                DBContext.DeleteObject(item);
+                foreach (TeachClass link in DBContext.TeachClass.Where(p => p.ClassSetID==classSetId).ToList())
+                    DBContext.DeleteObject(link);
                 int result = DBContext.SaveChanges();
                 if (result >= 1) return true;
                 else return false;
