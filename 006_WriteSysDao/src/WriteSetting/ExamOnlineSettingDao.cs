@@ -132,11 +132,11 @@ namespace WriteSysDao.WriteSetting
         {
             try
             {
-                // Deletes only the first setting for the exercise; any others with the same
-                // exercise ID are left in place.
+                // Deletes every setting for the exercise; First throws when there is none.
                 var query = DBContext.ExamOnlineSetting.
                 First(p => p.TeachExerId == m_ExerId);
-                DBContext.DeleteObject(query);
+                foreach (ExamOnlineSetting item in DBContext.ExamOnlineSetting.Where(p => p.TeachExerId == m_ExerId).ToList())
+                    DBContext.DeleteObject(item);
                 int difference = DBContext.SaveChanges();
                 if (difference >= 1)
                     return true;
