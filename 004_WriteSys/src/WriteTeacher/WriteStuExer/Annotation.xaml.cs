@@ -705,6 +705,12 @@ namespace WriteSys.WriteTeacher.WriteStuExer
                     }
                     this.Close();
                 }
+                else if (service != null && !service.IsEnabled)
+                {
+                    // The update failed: the annotation service stopped above starts again.
+                    AnnotationStream = new System.IO.FileStream(fileName, System.IO.FileMode.OpenOrCreate);
+                    service.Enable(new System.Windows.Annotations.Storage.XmlStreamStore(AnnotationStream));
+                }
 
             }
 
