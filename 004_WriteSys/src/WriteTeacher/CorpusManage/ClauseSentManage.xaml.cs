@@ -120,6 +120,10 @@ namespace WriteSys.WriteTeacher.CorpusManage
             myWindowModifyMode.WindowStartupLocation = WindowStartupLocation.CenterScreen;
             // The row's buttons act on the grid's selected item.
             ClauseSentType myClauseSent = this.dgClauseSentType.SelectedItem as ClauseSentType;
+            if (myClauseSent == null)
+            {
+                return;
+            }
             myWindowModifyMode.Owner = this;
             // keyWord and PClauseSentType pass the selected entry to the dialog. The grid is not
             // reloaded after it closes.
@@ -227,7 +231,11 @@ namespace WriteSys.WriteTeacher.CorpusManage
                 // The typed number is one-based and CURRENT is zero-based, so entering "3"
                 // requests page index 2. Empty text leaves CURRENT unchanged and reruns the
                 // search.
-                CURRENT = Convert.ToInt32(tbxPageNum.Text.ToString()) - 1;
+                int pageNum;
+                if (int.TryParse(tbxPageNum.Text.ToString(), out pageNum))
+                {
+                    CURRENT = pageNum - 1;
+                }
             }
             Search();
         }
@@ -394,10 +402,9 @@ namespace WriteSys.WriteTeacher.CorpusManage
                 }
                 catch (Exception e)
                 {
-                    // Rows inserted before the failure stay in the database. The caller gets the
-                    // current full list.
-                    myClauseSentTypeList = myWriteSysService.GetAllClauseSentType().ToList();
-                    return myClauseSentTypeList;
+                    // Rows inserted before the failure stay in the database. The error is passed
+                    // on to the caller.
+                    throw;
                 }
             }
             finally
@@ -454,10 +461,18 @@ namespace WriteSys.WriteTeacher.CorpusManage
             ClauseSentType[] myClauseSentType = myWriteSysService.GetClauseSentTypeByWord(text);
 
 
-            // If the dialog is cancelled, localFilePath keeps the path from an earlier export, or
-            // null on first use.
+            // localFilePath is cleared first, so it stays null if the dialog is cancelled.
+            localFilePath = null;
             SaveFileDialog();
-            SaveToEx(localFilePath, myClauseSentType.ToList());//导出Excel
+            if (string.IsNullOrEmpty(localFilePath))
+            {
+                return;
+            }
+            string result = SaveToEx(localFilePath, myClauseSentType.ToList());//导出Excel
+            if (result != "OK")
+            {
+                MessageBox.Show(result ?? "导出失败！");
+            }
         }
 
         /// <summary>
@@ -506,12 +521,13 @@ namespace WriteSys.WriteTeacher.CorpusManage
             }
             catch (Exception ex)
             {
-                return null;
+                result = null;
             }
             try
             {
                 if (myExcel != null)
                 {
+                    myExcel.DisplayAlerts = false;
                     myExcel.Quit();
                     WriteSysUtil.ComObject.Release(myExcel);
                     myExcel = null;
@@ -519,7 +535,7 @@ namespace WriteSys.WriteTeacher.CorpusManage
             }
             catch { }
             GC.Collect();
-            result = "OK";
+            result = result == null ? null : "OK";
             return result;
         }
         #endregion

@@ -167,10 +167,9 @@ namespace WriteSys.WriteTeacher.CorpusManage
                 }
                 catch (Exception ex)
                 {
-                    // If a row fails, the rows already inserted stay inserted. The caller still
-                    // gets the full list, and if this call also fails, the exception reaches
-                    // Import_Click.
-                    itemList = myWriteSysService.GetAllProverbType().ToList();
+                    // If a row fails, the rows already inserted stay inserted, and the exception
+                    // reaches Import_Click.
+                    throw;
                 }
             }
             finally
@@ -314,10 +313,14 @@ namespace WriteSys.WriteTeacher.CorpusManage
             // The export uses the same keyword as the search box. An empty keyword is passed to
             // the service as it stands.
             ProverbType[] proverbTypeArrar = myWriteSysService.GetAllProverbTypeByWord(proverbTypeName);            
-            // If the dialog is cancelled, localFilePath keeps its earlier value, which is null
-            // before the first choice.
+            // localFilePath is cleared first, so it stays null if the dialog is cancelled.
+            localFilePath = null;
             SaveFileDialog();
-            SaveToEx(localFilePath, proverbTypeArrar.ToList());
+            if (string.IsNullOrEmpty(localFilePath))
+                return;
+            string result = SaveToEx(localFilePath, proverbTypeArrar.ToList());
+            if (result != "OK")
+                MessageBox.Show(result ?? "导出失败！");
         }
         #endregion
 

@@ -341,8 +341,17 @@ namespace WriteSys.WriteTeacher.CorpusManage
                     pageinfo.PageSize = int.MaxValue;
                     PageInfo newpageinfo = new PageInfo();
                     List<TopicWordEntity> mySentPattern = myWriteSysService.GetTopicWordByStringConditionEx(out newpageinfo, filter, pageinfo).ToList();
+                    localFilePath = null;
                     SaveFileDialog();
-                    SaveToEx(localFilePath, mySentPattern, spc.TopicWordTypeName);
+                    if (string.IsNullOrEmpty(localFilePath))
+                    {
+                        return;
+                    }
+                    String result = SaveToEx(localFilePath, mySentPattern, spc.TopicWordTypeName);
+                    if (result != "OK")
+                    {
+                        MessageBox.Show(result ?? "导出失败！");
+                    }
                 }
            
         }
@@ -400,12 +409,13 @@ namespace WriteSys.WriteTeacher.CorpusManage
             }
             catch (Exception ex)
             {
-                return null;
+                result = null;
             }
             try
             {
                 if (excel!= null)
                 {
+                    excel.DisplayAlerts = false;
                     excel.Quit();
                     WriteSysUtil.ComObject.Release(excel);
                     excel = null;
@@ -418,7 +428,10 @@ namespace WriteSys.WriteTeacher.CorpusManage
             // The Range objects are never released one by one, so their COM wrappers are left to
             // this collection before Excel can exit fully.
             GC.Collect();//强行销毁
-            result = "OK";
+            if (result != null)
+            {
+                result = "OK";
+            }
             return result;
         }
 

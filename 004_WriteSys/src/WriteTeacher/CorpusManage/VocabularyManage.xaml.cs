@@ -175,9 +175,18 @@ namespace WriteSys.WriteTeacher.CorpusManage
             {
                 myWordDictList = myWriteSysService.GetWordDict(txtWord.Text).Where(w => w.CategoryID == Convert.ToInt32(wordLevel)).ToList();
             }
-            // If the dialog is cancelled, localFilePath keeps whatever it held before.
+            // localFilePath is cleared first, so it stays null if the dialog is cancelled.
+            localFilePath = null;
             SaveFileDialog();
-            SaveToEx(localFilePath, myWordDictList);
+            if (string.IsNullOrEmpty(localFilePath))
+            {
+                return;
+            }
+            string result = SaveToEx(localFilePath, myWordDictList);
+            if (result != "OK")
+            {
+                MessageBox.Show(result ?? "导出失败！");
+            }
         }
         /// <summary>
         /// 导出excel文件
@@ -226,7 +235,7 @@ namespace WriteSys.WriteTeacher.CorpusManage
             }
             catch (Exception ex01)
             {
-                return null;
+                result = null;
             }
             try
             {
@@ -234,6 +243,7 @@ namespace WriteSys.WriteTeacher.CorpusManage
                 // is dropped.
                 if (ex != null)
                 {
+                    ex.DisplayAlerts = false;
                     ex.Quit();
                     WriteSysUtil.ComObject.Release(ex);
                     ex = null;
@@ -244,7 +254,7 @@ namespace WriteSys.WriteTeacher.CorpusManage
             // Collects the COM wrappers for the sheet and the cell ranges, which are not released
             // one by one.
             GC.Collect();
-            result = "OK";
+            result = result == null ? null : "OK";
             return result;
         }
         private void SaveFileDialog()
@@ -1020,12 +1030,12 @@ namespace WriteSys.WriteTeacher.CorpusManage
                             {
                                 if (pStr.ToString() != "")
                                 {
-                                    string[] pstrs = pStr.ToString().Split(new char[] { '.' });
+                                    string[] pstrs = pStr.ToString().Split(new char[] { ':' });
                                     foreach (string item in pstrs)
                                     {
                                         if (item != "")
                                         {
-                                            wordList.Add(item + ":" + valueStr.Substring(valueStr.IndexOf(".") + 1));
+                                            wordList.Add(item + ":" + valueStr.Substring(valueStr.IndexOf(":") + 1));
                                         }
                                     }
                                     pStr = new StringBuilder();

@@ -306,9 +306,9 @@ namespace WriteSys.WriteTeacher.CorpusManage
                 }
                 catch(Exception ex)
                 {
-                    // Rows added before the failure stay stored; the caller still gets the current
-                    // full list.
-                    writeSkillList = myWriteSysService.GetAllWriteSkill().ToList<WriteSkill>();
+                    // Rows added before the failure stay stored; the error is passed on to the
+                    // caller.
+                    throw;
                 }
             }
             finally
@@ -363,7 +363,11 @@ namespace WriteSys.WriteTeacher.CorpusManage
             SaveFileDialog();
             if (!string.IsNullOrEmpty(localFilePath))
             {
-                SaveToEx(localFilePath, writeSkillReader.ToList());
+                string exportResult = SaveToEx(localFilePath, writeSkillReader.ToList());
+                if (exportResult != "OK")
+                {
+                    MessageBox.Show(exportResult ?? "导出失败！");
+                }
             }
         }
 
@@ -422,7 +426,7 @@ namespace WriteSys.WriteTeacher.CorpusManage
             }
             catch (Exception ex)
             {
-                return null;
+                result = null;
             }
 
             //退出进程
@@ -430,6 +434,7 @@ namespace WriteSys.WriteTeacher.CorpusManage
             {
                 try
                 {
+                    excel.DisplayAlerts = false;
                     excel.Quit();
                     WriteSysUtil.ComObject.Release(excel);
                     excel = null;
@@ -440,7 +445,7 @@ namespace WriteSys.WriteTeacher.CorpusManage
             }
             //释放dispose对象资源
             GC.Collect();
-            result = "OK";
+            result = result == null ? null : "OK";
             return result;
         }
 

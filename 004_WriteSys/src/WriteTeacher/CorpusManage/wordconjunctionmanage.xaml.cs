@@ -232,7 +232,14 @@ namespace WriteSys.WriteTeacher.CorpusManage
         {
             // Runs on every keystroke and keeps CURRENT, so the new filter is asked for the
             // current page index.
-            Search();
+            try
+            {
+                Search();
+            }
+            catch (System.Exception ex)
+            {
+                WriteSysLog.PrintLog(ex.Message, "txtWConjunctionContent_TextChanged", "WordConjunction.xmal.cs");
+            }
         }
 
         private void cmbLevel_SelectionChanged(object sender, SelectionChangedEventArgs e)
@@ -394,8 +401,8 @@ namespace WriteSys.WriteTeacher.CorpusManage
                 catch (System.Exception ex)
                 {
                     // A failing row ends the import. Rows added before it stay stored, and the
-                    // full corpus is still returned.
-                    ListWordConjunction = this.myWriteSysService.GetAllWordConjunction().ToList();
+                    // error is passed on to the caller.
+                    throw;
                 }
             }
             finally
@@ -456,7 +463,11 @@ namespace WriteSys.WriteTeacher.CorpusManage
             {
                 return;
             }
-            SaveToEx(localFilePath, wordCon.ToList()); 
+            string result = SaveToEx(localFilePath, wordCon.ToList());
+            if (result != "OK")
+            {
+                MessageBox.Show(result ?? "导出失败！");
+            }
         }
         /// <summary>
         /// Returns "OK" on success, the exists message when the path is taken (nothing is written
@@ -521,12 +532,13 @@ namespace WriteSys.WriteTeacher.CorpusManage
             }
             catch (Exception e)
             {
-                return null;
+                info = null;
             }
             try
             {
                 if (excel != null)
                 {
+                    excel.DisplayAlerts = false;
                     excel.Quit();
                     WriteSysUtil.ComObject.Release(excel);
                     excel = null;
@@ -535,7 +547,7 @@ namespace WriteSys.WriteTeacher.CorpusManage
             catch { }
             GC.Collect();
 
-            info = "OK";
+            info = info == null ? null : "OK";
             return info;
 
         }

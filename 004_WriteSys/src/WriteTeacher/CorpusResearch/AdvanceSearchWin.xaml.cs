@@ -224,6 +224,23 @@ namespace WriteSys.WriteTeacher.CorpusResearch
         /// </summary>
         int type = 0;
         public delegate void SearchMethod();
+
+        private void SearchDone(IAsyncResult ar)
+        {
+            try
+            {
+                ((SearchMethod)ar.AsyncState).EndInvoke(ar);
+            }
+            catch (Exception ex)
+            {
+                this.Dispatcher.BeginInvoke(System.Windows.Threading.DispatcherPriority.Normal, new Action(delegate
+                {
+                    _loading.Visibility = Visibility.Collapsed;
+                    MessageBox.Show("检索失败：" + ex.Message);
+                }));
+            }
+        }
+
         private void button1_Click(object sender, RoutedEventArgs e)
         {
             try
@@ -320,13 +337,13 @@ namespace WriteSys.WriteTeacher.CorpusResearch
                         // Delegate BeginInvoke runs the worker on a thread-pool thread, which
                         // keeps the WCF search off the UI thread. The worker must therefore reach
                         // controls only through the Dispatcher.
-                        sm.BeginInvoke(null,null);
+                        sm.BeginInvoke(SearchDone, sm);
                     }
 
                     if (resourceType == 1)
                     {
                         SearchMethod sm = new SearchMethod(this.StuExerCorpusExactDataSource);
-                        sm.BeginInvoke(null,null);
+                        sm.BeginInvoke(SearchDone, sm);
                     }
                     
 
@@ -337,13 +354,13 @@ namespace WriteSys.WriteTeacher.CorpusResearch
                     if (resourceType == 0)
                     {
                         SearchMethod sm = new SearchMethod(this.CorpusVagueLimitDataSource);
-                        sm.BeginInvoke(null, null);
+                        sm.BeginInvoke(SearchDone, sm);
                     }
 
                     if (resourceType == 1)
                     {
                         SearchMethod sm = new SearchMethod(this.StuExerCorpusVagueLimitDataSource);
-                        sm.BeginInvoke(null, null);
+                        sm.BeginInvoke(SearchDone, sm);
                     }
 
                 }
@@ -355,13 +372,13 @@ namespace WriteSys.WriteTeacher.CorpusResearch
                     if (resourceType == 0)
                     {
                         SearchMethod sm = new SearchMethod(this.CorpusRegexDataSource);
-                        sm.BeginInvoke(null, null);
+                        sm.BeginInvoke(SearchDone, sm);
                     }
 
                     if (resourceType == 1)
                     {
                         SearchMethod sm = new SearchMethod(this.StuExerCorpusRegexDataSource);
-                        sm.BeginInvoke(null, null);
+                        sm.BeginInvoke(SearchDone, sm);
                     }
 
                 }
@@ -372,13 +389,13 @@ namespace WriteSys.WriteTeacher.CorpusResearch
                     if (resourceType == 0)
                     {
                         SearchMethod sm = new SearchMethod(this.CorpusRuleDataSource);
-                        sm.BeginInvoke(null, null);
+                        sm.BeginInvoke(SearchDone, sm);
                     }
 
                     if (resourceType == 1)
                     {
                         SearchMethod sm = new SearchMethod(this.StuExerCorpusRuleDataSource);
-                        sm.BeginInvoke(null, null);
+                        sm.BeginInvoke(SearchDone, sm);
                     }
 
                 }

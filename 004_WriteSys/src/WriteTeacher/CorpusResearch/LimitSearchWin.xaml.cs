@@ -190,6 +190,22 @@ namespace WriteSys.WriteTeacher.CorpusResearch
             return "2";
         }
 
+        private void SearchDone(IAsyncResult ar)
+        {
+            try
+            {
+                ((SearchMethod)ar.AsyncState).EndInvoke(ar);
+            }
+            catch (Exception ex)
+            {
+                this.Dispatcher.BeginInvoke(DispatcherPriority.Normal, new Action(() =>
+                {
+                    Collapsed_loading();
+                    MessageBox.Show(ex.Message);
+                }));
+            }
+        }
+
         private void button1_Click(object sender, RoutedEventArgs e)
         {
             try
@@ -267,12 +283,12 @@ namespace WriteSys.WriteTeacher.CorpusResearch
                         // A delegate's BeginInvoke runs the search on a thread-pool thread, so the
                         // window stays responsive during the service call. Results return to the
                         // UI thread through the Dispatcher.
-                        sendworddelegate.BeginInvoke(null, null);
+                        sendworddelegate.BeginInvoke(SearchDone, sendworddelegate);
                     }
                     if (!isSentLib) 
                     {
                         SearchMethod sendworddelegate = StuExerCorpusExactDataSource;
-                        sendworddelegate.BeginInvoke(null, null);
+                        sendworddelegate.BeginInvoke(SearchDone, sendworddelegate);
                     }
                 }
                 if (type == 2)
@@ -280,12 +296,12 @@ namespace WriteSys.WriteTeacher.CorpusResearch
                     if (isSentLib)
                     {
                         SearchMethod sendworddelegate = CorpusVagueLimitDataSource;
-                        sendworddelegate.BeginInvoke(null, null);
+                        sendworddelegate.BeginInvoke(SearchDone, sendworddelegate);
                     }
                     if (!isSentLib)
                     {
                         SearchMethod sendworddelegate = StuExerCorpusVagueLimitDataSource;
-                        sendworddelegate.BeginInvoke(null, null);
+                        sendworddelegate.BeginInvoke(SearchDone, sendworddelegate);
                     }
                 }
                 if (type == 3)
@@ -293,12 +309,12 @@ namespace WriteSys.WriteTeacher.CorpusResearch
                      if (isSentLib)
                      {
                          SearchMethod sendworddelegate = CorpusRegexDataSource;
-                         sendworddelegate.BeginInvoke(null, null);
+                         sendworddelegate.BeginInvoke(SearchDone, sendworddelegate);
                      }
                      if (!isSentLib)
                      {
                          SearchMethod sendworddelegate = StuExerCorpusRegexDataSource;
-                         sendworddelegate.BeginInvoke(null, null);
+                         sendworddelegate.BeginInvoke(SearchDone, sendworddelegate);
                      }
                  }
                 if (type == 4)
@@ -306,12 +322,12 @@ namespace WriteSys.WriteTeacher.CorpusResearch
                     if (isSentLib)
                     {
                         SearchMethod sendworddelegate = CorpusRuleDataSource;
-                        sendworddelegate.BeginInvoke(null, null);
+                        sendworddelegate.BeginInvoke(SearchDone, sendworddelegate);
                     }
                     if (!isSentLib)
                     {
                         SearchMethod sendworddelegate = StuExerCorpusRuleDataSource;
-                        sendworddelegate.BeginInvoke(null, null);
+                        sendworddelegate.BeginInvoke(SearchDone, sendworddelegate);
                     }
                 }
             }

@@ -36,9 +36,9 @@ namespace WriteSys.WriteTeacher.ExerPractice
 
         private void btnExerList_Click(object sender, RoutedEventArgs e)
         {
-            // Switching mode only swaps visibility. The new view fills on the next exercise or
-            // analysis selection.
+            // Switching mode reloads the new view for the selected exercise.
             analyType = "0";
+            FormAnalyLoad();
             this.gridForm.Visibility = Visibility.Visible;
             this.gridTrendChart.Visibility = Visibility.Collapsed;
         }
@@ -46,6 +46,7 @@ namespace WriteSys.WriteTeacher.ExerPractice
         private void btnStuList_Click(object sender, RoutedEventArgs e)
         {
             analyType = "1";
+            StuExerData(cmbAnaly.SelectedItem as string);
             this.gridForm.Visibility = Visibility.Collapsed;
             this.gridTrendChart.Visibility = Visibility.Visible;
         }
@@ -127,6 +128,7 @@ namespace WriteSys.WriteTeacher.ExerPractice
             try
             {
                 WriteSysEntity.DB.TeachExer tExer = lbTeachExer.SelectedItem as WriteSysEntity.DB.TeachExer;
+                this.dgForm.ItemsSource = null;
                 if (tExer != null)
                 {
                     // The table and the chart use the same filter, so both list the same student
@@ -134,8 +136,8 @@ namespace WriteSys.WriteTeacher.ExerPractice
                     WriteSysUtil.StuExerFilter filter = new StuExerFilter { ExerState = "2" };
                     WriteSysUtil.StuExerEntity[] sExerList = myWriteSysService.GetStuExerEntityByFilterAndTeachExerId(tExer.TeachExerID, filter);
 
-                    // When the exercise has no matching student exercises, the table keeps the
-                    // previous exercise's rows.
+                    // When the exercise has no matching student exercises, the table stays
+                    // empty.
                     if (sExerList.Count() > 0)
                     {
                         List<WriteSysUtil.AnalyInfo> analyList = new List<AnalyInfo>();

@@ -146,6 +146,7 @@ namespace WriteSys.WriteTeacher.ExerPractice
                     else
                     {
                         classSetList = myWriteSysService.GetClassSetByNoCheckClassTeaExer(teaExerId).ToList();
+                        cmbClassSet.ItemsSource = classSetList;
                     }
                     if (classSetList.Count > 0)
                     {
@@ -345,9 +346,9 @@ namespace WriteSys.WriteTeacher.ExerPractice
                 }
                 else
                 {
-                    // Even count takes the lower middle value: for {60, 70, 80, 90}, index 4 / 2 -
-                    // 1 = 1, giving 70.
-                    midScore = scoreSet[(scoreSet.Count) / 2 - 1];
+                    // Even count averages the two middle values: for {60, 70, 80, 90} that is
+                    // (70 + 80) / 2 = 75.
+                    midScore = (scoreSet[(scoreSet.Count) / 2 - 1] + scoreSet[(scoreSet.Count) / 2]) / 2;
                 }
             }
             return midScore;
@@ -361,6 +362,7 @@ namespace WriteSys.WriteTeacher.ExerPractice
                 StuExerEntity teaExer = dgTeachExer.SelectedItem as StuExerEntity;
                 int teachExerId = teaExer.TeachExerID.Value;
                 List<StuExer> stuExer = myWriteSysService.GetAllStuExerByExerTypeClass(exerType,classId).Where(p => p.TeachExerID == teachExerId && p.ExerState == "2").ToList();
+                OverallScore.DataContext = null;
                 if (stuExer != null)
                 {
                     if (stuExer.Any())

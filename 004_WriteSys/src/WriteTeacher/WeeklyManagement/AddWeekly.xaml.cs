@@ -186,9 +186,21 @@ namespace WriteSys.WriteTeacher.WeeklyManagement
 
         private void btnExportAllClass_Click(object sender, RoutedEventArgs e)
         {
-            List<ClassInfoEntity> tClassList = (myWriteSysService.GetClassInfoByTeaID(teaID)).ToList();
-            SaveFileDialog();
-            SaveToEx(localFilePath, tClassList);
+            try
+            {
+                List<ClassInfoEntity> tClassList = (myWriteSysService.GetClassInfoByTeaID(teaID)).ToList();
+                SaveFileDialog();
+                if (string.IsNullOrEmpty(localFilePath))
+                {
+                    return;
+                }
+                string msg = SaveToEx(localFilePath, tClassList);
+                MessageBox.Show(msg == "OK" ? "导出成功！" : (msg ?? "导出失败！"));
+            }
+            catch (Exception ex)
+            {
+                WriteSysUtil.WriteSysLog.PrintLog(ex.Message, "btnExportAllClass_Click", "ClassInfo.xaml");
+            }
         }
 
         private string localFilePath;//文件路径变量
@@ -198,6 +210,7 @@ namespace WriteSys.WriteTeacher.WeeklyManagement
             Microsoft.Win32.SaveFileDialog saveFileDialog = new Microsoft.Win32.SaveFileDialog();
             saveFileDialog.Filter = "excel (*.XLS)|*.xls";
             saveFileDialog.RestoreDirectory = true;
+            localFilePath = null;
             if(saveFileDialog.ShowDialog()==true)
             {
                 localFilePath = saveFileDialog.FileName.ToString();
@@ -223,6 +236,7 @@ namespace WriteSys.WriteTeacher.WeeklyManagement
                 }
                 //实例化一个Excel.Application对象
                 eapp = new Microsoft.Office.Interop.Excel.Application();
+                eapp.DisplayAlerts = false;
                 //插入新的WorkBook并插入新的Sheet
                 Microsoft.Office.Interop.Excel._Workbook workbook = eapp.Application.Workbooks.Add(true);
                 Microsoft.Office.Interop.Excel._Worksheet worksheet = (Microsoft.Office.Interop.Excel._Worksheet)workbook.ActiveSheet;
@@ -258,6 +272,7 @@ namespace WriteSys.WriteTeacher.WeeklyManagement
             }
             catch (Exception ex)
             {
+                WriteSysUtil.WriteSysLog.PrintLog(ex.Message, "SaveToEx", "ClassInfo.xaml");
                 return null;
             }
             finally

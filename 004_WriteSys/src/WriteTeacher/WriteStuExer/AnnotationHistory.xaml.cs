@@ -138,7 +138,7 @@ namespace WriteSys.WriteTeacher.WriteStuExer
                     this.myStuHisExerEntity = myWriteSysService.GetStuHistoryExerByStuHistoryExerIdEx(myHisExerId);
                 }
 
-                this.rtbExerDetail.AppendText(string.Format("备注:{0}\n", myTeachExer.TeachExerDesc.Trim()));
+                this.rtbExerDetail.AppendText(string.Format("备注:{0}\n", (myTeachExer.TeachExerDesc ?? string.Empty).Trim()));
 
                 if (myStuHisExerEntity.StuExerTitle != null)
                 {
@@ -160,6 +160,7 @@ namespace WriteSys.WriteTeacher.WriteStuExer
 
                 try
                 {
+                    WordCount.EndowedContentWin.EnsureFlowDocumentMarkup(myStuHisExerEntity.StuExerContent);
                     StringReader strReader = new StringReader(myStuHisExerEntity.StuExerContent);
                     XmlReader xmlReader = XmlReader.Create(strReader);
                     this.Viewer.Document = (FlowDocument)XamlReader.Load(xmlReader);
@@ -305,7 +306,7 @@ namespace WriteSys.WriteTeacher.WriteStuExer
 
         private void Play_Click(object sender, RoutedEventArgs e)
         {
-            mediaElement1.Source = new Uri(voiceFilePath, UriKind.Relative);
+            mediaElement1.Source = new Uri(voiceFilePath, UriKind.RelativeOrAbsolute);
             mediaElement1.Play();
         }
 
@@ -410,7 +411,15 @@ namespace WriteSys.WriteTeacher.WriteStuExer
                     else blocksize = (fileLen - offset);
                     stream = myWriteSysService.DownloadVoiceFileStream(_serverfile,
                           offset, blocksize);
-                    stream.Read(buf, 0, (int)blocksize);
+                    int read = 0;
+                    while (read < blocksize)
+                    {
+                        int count = stream.Read(buf, read, (int)blocksize - read);
+                        if (count <= 0) break;
+                        read += count;
+                    }
+                    if (read == 0) break;
+                    blocksize = read;
 
                     fso.Seek(offset, SeekOrigin.Begin);
                     fso.Write(buf, 0, (int)blocksize);

@@ -76,7 +76,7 @@ namespace WriteSys.WriteTeacher.WriteStuExer
                 myTeachExer = myWriteSysService.GetTeachExerByStuExer(myStuExer.StuExerID);
                 if (myTeachExer != null)
                 {
-                    rtbExerDetail.AppendText(string.Format("备注:{0}\n", myTeachExer.TeachExerDesc.Trim()));
+                    rtbExerDetail.AppendText(string.Format("备注:{0}\n", (myTeachExer.TeachExerDesc ?? string.Empty).Trim()));
                 }
                 if (myStuExer != null)
                 {
@@ -89,6 +89,7 @@ namespace WriteSys.WriteTeacher.WriteStuExer
                     File.Delete(fileName);
                 }
                 //将学生答题添加到FlowDocument中
+                WordCount.EndowedContentWin.EnsureFlowDocumentMarkup(myproof.StuExerContent);
                 StringReader stringReader = new StringReader(myproof.StuExerContent);
                 XmlReader xmlReader = XmlReader.Create(stringReader);
                 Viewer.Document = (FlowDocument)System.Windows.Markup.XamlReader.Load(xmlReader);

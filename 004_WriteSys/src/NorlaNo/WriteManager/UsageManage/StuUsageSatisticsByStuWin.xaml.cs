@@ -113,8 +113,8 @@ namespace NorlaNo.WriteManager.UsageManage
         {
 
             ClassSet selectClassSet = this.ClassSetList.SelectedItem as ClassSet;
-            // Nothing is queried until both a class and a start date are chosen.
-            if (selectClassSet != null && StartDateTime.Text != null && StartDateTime.Text != "")
+            // Nothing is queried until a class, a start date and an end date are chosen.
+            if (selectClassSet != null && StartDateTime.Text != null && StartDateTime.Text != "" && !string.IsNullOrEmpty(EndDateTime.Text))
             {
                 TeacherExerFilter Filter = new TeacherExerFilter();
                 Filter.DStart = Convert.ToDateTime(StartDateTime.Text);
@@ -134,6 +134,11 @@ namespace NorlaNo.WriteManager.UsageManage
 
         private void Button_Click(object sender, RoutedEventArgs e)
         {
+            if (string.IsNullOrEmpty(StartDateTime.Text) || string.IsNullOrEmpty(EndDateTime.Text))
+            {
+                MessageBox.Show("请选择开始和结束日期！");
+                return;
+            }
             TeacherExerFilter Filter = new TeacherExerFilter();
             Filter.DStart = Convert.ToDateTime(StartDateTime.Text);
             Filter.DEnd = Convert.ToDateTime(EndDateTime.Text);
