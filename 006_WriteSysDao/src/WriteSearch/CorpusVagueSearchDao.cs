@@ -123,7 +123,7 @@ namespace WriteSysDao.WriteSearch
 
                 if (leftDistance == 0)
                 {
-                    searchPattern += "(\\s+(\\w|\')*)*\\s+)";
+                    searchPattern += "(\\s+(\\w|\')*)*\\s+";
                 }
                 else
                 {
@@ -139,7 +139,7 @@ namespace WriteSysDao.WriteSearch
                 //右侧词
                 if (rightDistance == 0)
                 {
-                    searchPattern += "(\\s+(\\w|\')*)*\\s+)";
+                    searchPattern += "(\\s+(\\w|\')*)*\\s+";
                 }
                 else
                 {
@@ -214,7 +214,7 @@ namespace WriteSysDao.WriteSearch
                 searchPattern += "((\\w|\')*?" + includeWord + "(\\w|\')*?)";
                 if (leftDistance == 0)
                 {
-                    searchPattern += "(\\s+(\\w|\')*)*\\s+)";
+                    searchPattern += "(\\s+(\\w|\')*)*\\s+";
                 }
                 else
                 {
@@ -233,7 +233,7 @@ namespace WriteSysDao.WriteSearch
 
                 if (rightDistance == 0)
                 {
-                    searchPattern += "(\\s+(\\w|\')*)*\\s+)";
+                    searchPattern += "(\\s+(\\w|\')*)*\\s+";
                 }
                 else
                 {
@@ -489,7 +489,7 @@ namespace WriteSysDao.WriteSearch
                 searchPattern += "((\\w|\')*" + leftWord + "(\\w|\')*)";
                 if (leftDistance == 0)
                 {
-                    searchPattern += "(\\s+(\\w|\')*)*\\s+)";
+                    searchPattern += "(\\s+(\\w|\')*)*\\s+";
                 }
                 else
                 {
@@ -505,7 +505,7 @@ namespace WriteSysDao.WriteSearch
                 //右侧词
                 if (rightDistance == 0)
                 {
-                    searchPattern += "(\\s+(\\w|\')*)*\\s+)";
+                    searchPattern += "(\\s+(\\w|\')*)*\\s+";
                 }
                 else
                 {
@@ -580,7 +580,7 @@ namespace WriteSysDao.WriteSearch
                 searchPattern += "((\\w|\')*?" + includeWord + "(\\w|\')*?)";
                 if (leftDistance == 0)
                 {
-                    searchPattern += "(\\s+(\\w|\')*)*\\s+)";
+                    searchPattern += "(\\s+(\\w|\')*)*\\s+";
                 }
                 else
                 {
@@ -599,7 +599,7 @@ namespace WriteSysDao.WriteSearch
 
                 if (rightDistance == 0)
                 {
-                    searchPattern += "(\\s+(\\w|\')*)*\\s+)";
+                    searchPattern += "(\\s+(\\w|\')*)*\\s+";
                 }
                 else
                 {
