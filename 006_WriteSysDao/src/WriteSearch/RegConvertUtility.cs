@@ -88,7 +88,7 @@ namespace WriteSysDao.WriteSearch
                     // they were typed.
                     if (i % 2 == 1)
                     {
-                        keyWordStr += "\\(" + KeyStr[i] + ")";
+                        keyWordStr += "(" + KeyStr[i] + ")";
                     }
                     else
                     {
@@ -135,7 +135,7 @@ namespace WriteSysDao.WriteSearch
             if (leftDistance == 0)
             {
                 //这个逻辑表达式控制如果引导词直接和关键词相连，即leftDistance为0时的情形。
-                refExp += @"(\s+(\w|'|\%|\.)*)*\s+)";
+                refExp += @"(\s+(\w|'|\%|\.)*)*\s+";
             }
             else
             {
@@ -155,7 +155,7 @@ namespace WriteSysDao.WriteSearch
             // whitespace; for example 3 gives {0,2}\s+.
             if (rightDistance == 0)        
             {
-                refExp += @"(\s+(\w|'|\%|\.)*)*\s+)";
+                refExp += @"(\s+(\w|'|\%|\.)*)*\s+";
             }
             else
             {
@@ -197,7 +197,7 @@ namespace WriteSysDao.WriteSearch
                 if (leftDistance == 0)
                 {
                     //这个逻辑表达式控制如果引导词直接和关键词相连，即leftDistance为0时的情形。
-                    refExp += @"((\w|'|\%|\.)*\s+)*)";
+                    refExp += @"((\w|'|\%|\.)*\s+)*";
                 }
                 else
                 {
@@ -213,7 +213,7 @@ namespace WriteSysDao.WriteSearch
                 //rightDistance参数同leftDistance
                 if (rightDistance == 0)
                 {
-                    refExp += @"(\s+(\w|'|\%|\.)*)*)";
+                    refExp += @"(\s+(\w|'|\%|\.)*)*";
                 }
                 else
                 {
@@ -243,7 +243,7 @@ namespace WriteSysDao.WriteSearch
                 if (leftDistance == 0)
                 {
                     //这个逻辑表达式控制如果引导词直接和关键词相连，即leftDistance为0时的情形。
-                    refExp += @"((\w|'|\%|\.)*\s+)*)";
+                    refExp += @"((\w|'|\%|\.)*\s+)*";
                 }
                 else
                 {
@@ -259,7 +259,7 @@ namespace WriteSysDao.WriteSearch
                 //rightDistance参数同leftDistance
                 if (rightDistance == 0)
                 {
-                    refExp += @"(\s+(\w|'|\%|\.)*)*)";
+                    refExp += @"(\s+(\w|'|\%|\.)*)*";
                 }
                 else
                 {
@@ -304,7 +304,7 @@ namespace WriteSysDao.WriteSearch
                 if (leftDistance == 0)
                 {
                     //这个逻辑表达式控制如果引导词直接和关键词相连，即leftDistance为0时的情形。
-                    refExp += @"(\s+(\w|'|\%|\.)*)*\s+)";
+                    refExp += @"(\s+(\w|'|\%|\.)*)*\s+";
                 }
                 else
                 {
@@ -319,7 +319,7 @@ namespace WriteSysDao.WriteSearch
                 //理解同上
                 if (rightDistance == 0)
                 {
-                    refExp += @"(\s+(\w|'|\%|\.)*)*\s+)";
+                    refExp += @"(\s+(\w|'|\%|\.)*)*\s+";
                 }
                 else
                 {
@@ -355,7 +355,7 @@ namespace WriteSysDao.WriteSearch
                 if (leftDistance == 0)
                 {
                     //这个逻辑表达式控制如果引导词直接和关键词相连，即leftDistance为0时的情形。
-                    refExp += @"(\s+(\w|')*)*\s+)";
+                    refExp += @"(\s+(\w|')*)*\s+";
                 }
                 else
                 {
@@ -369,7 +369,7 @@ namespace WriteSysDao.WriteSearch
                 //理解同上
                 if (rightDistance == 0)
                 {
-                    refExp += @"(\s+(\w|')*)*\s+)";
+                    refExp += @"(\s+(\w|')*)*\s+";
                 }
                 else
                 {
@@ -405,7 +405,7 @@ namespace WriteSysDao.WriteSearch
                 if (leftDistance == 0)
                 {
                     //这个逻辑表达式控制如果引导词直接和关键词相连，即leftDistance为0时的情形。
-                    refExp += @"(\s+(\w|')*)*\s+)";
+                    refExp += @"(\s+(\w|')*)*\s+";
                 }
                 else
                 {
@@ -419,7 +419,7 @@ namespace WriteSysDao.WriteSearch
                 //理解同上
                 if (rightDistance == 0)
                 {
-                    refExp += @"(\s+(\w|')*)*\s+)";
+                    refExp += @"(\s+(\w|')*)*\s+";
                 }
                 else
                 {
