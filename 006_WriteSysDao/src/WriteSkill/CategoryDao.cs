@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using System.Data;
 using WriteSysUtil;
 using WriteSysEntity.DB;
 using WriteSysEntity.DBManager;
@@ -65,10 +66,16 @@ namespace WriteSysDao.WriteSkill
         /// <returns></returns>
         public bool UpdateCategory(Category m_Category)
         {
-            // The argument is not used; only changes already made to entities tracked by this same
-            // context get saved, so the category must have been loaded through it.
+            // A detached category has its values copied onto the tracked row with the same key;
+            // a category loaded through this same context is saved as it is.
             try
             {
+                if (m_Category.EntityState == EntityState.Detached)
+                {
+                    object current;
+                    if (this.DBContext.TryGetObjectByKey(this.DBContext.CreateEntityKey("Category", m_Category), out current))
+                        this.DBContext.ApplyCurrentValues("Category", m_Category);
+                }
                 int res = this.DBContext.SaveChanges();
                 // With no pending changes SaveChanges returns 0 and this reports false.
                 if (res < 1)
