@@ -190,16 +190,15 @@ namespace WriteSysDao.WriteSkill
                 results = from m in this.DBContext.WriteKnowledge
                           select m;
 
-                // A null title is not equal to string.Empty, so it adds a Contains filter with a
-                // null argument rather than being skipped.
-                if (m_Title != string.Empty)
+                // A null title is treated like an empty one, so no title filter is added.
+                if (!string.IsNullOrEmpty(m_Title))
                 {
                     // Contains is translated to a SQL LIKE match; the title must contain the text
                     // as a substring.
                     results = results.Where(myResult => myResult.WriteKnowledgeTitle.Contains(m_Title));
                 }
                 
-                if (m_Content != string.Empty)
+                if (!string.IsNullOrEmpty(m_Content))
                 {
                     // The content filter narrows the title-filtered set further, so both texts
                     // must occur when both are given.
