@@ -208,9 +208,9 @@ namespace WriteSysDao.WriteUser
                 // PageSize 10 that is 30 rows, after which Skip(20).Take(10) returns rows 21 to 30
                 // in ClassSetID order.
                 listEnd = (page.CurrentPage + 1) * page.PageSize;
-                var m = (from p in DBContext.ClassSet select p).Distinct().Take(listEnd);
-                // The ordering is applied after the first Take, so which rows fall inside the page
-                // depends on the row set the database picks for that Take.
+                var m = (from p in DBContext.ClassSet select p).Distinct().OrderBy(p => p.ClassSetID).Take(listEnd);
+                // The ordering is applied before the first Take, so the page is taken from the
+                // lowest ClassSetID rows.
                 m = m.OrderBy(p => p.ClassSetID).Skip(page.CurrentPage * page.PageSize).Take(page.PageSize);
                 return m;
             }
@@ -243,9 +243,8 @@ namespace WriteSysDao.WriteUser
             {
                 //先获取所有该套习题的学生
                 var userIdList = (from m in DBContext.StuExer where m.TeachExerID == ExerId select m.SysUserID).ToList();
-                // A class is returned once for each matching student, so the same class can appear
-                // many times in the result.
-                var classSet = (from m in DBContext.Student where userIdList.Contains(m.SysUserID) select m.ClassSet);
+                // Each class of a matching student is returned once.
+                var classSet = (from m in DBContext.Student where userIdList.Contains(m.SysUserID) select m.ClassSet).Distinct();
                 return classSet;
             }
             catch (Exception e)
