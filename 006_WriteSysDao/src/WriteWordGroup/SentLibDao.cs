@@ -117,7 +117,7 @@ namespace WriteSysDao.WriteWordGroup
                     sentIndexs.Add(model);
                 }
                 //把拆分单词保存起来
-                this.insertSentIndex(sentIndexs);
+                if (!this.insertSentIndex(sentIndexs)) return false;
 
                 return true;
 
@@ -455,15 +455,15 @@ namespace WriteSysDao.WriteWordGroup
                 rtn = this.insertSentence(sent, out returnMessage);
 
                 //然后保存单词索引
-
+                if (rtn == 0)
+                {
                     List<SentIndexWord> sentIndx = SplitterSentWord(sent.SrcSent, pattern2);
 
                     List<SentLibIndex> sentIndexs = new List<SentLibIndex>();
                     for (int i = 0; i < sentIndx.Count; i++)
                     {
                         SentLibIndex model = new SentLibIndex();
-                        // SentLibID holds the stored key only if the SaveChanges inside
-                        // insertSentence added this sentence.
+                        // insertSentence returned 0, so SentLibID holds the stored key.
                         model.SentLibId = sent.SentLibID;
                         model.WordName = sentIndx[i].word.Trim();
                         model.SentLength = sentIndx.Count;
@@ -473,7 +473,8 @@ namespace WriteSysDao.WriteWordGroup
                     }
                     //把拆分单词保存起来
 
-                    this.insertSentIndex(sentIndexs);
+                    rtnResult = this.insertSentIndex(sentIndexs);
+                }
 
                 
 
@@ -640,8 +641,10 @@ namespace WriteSysDao.WriteWordGroup
                     // Lower is passed both as the minimum number of matching index rows and as the
                     // minimum sentence length. Upper is passed as the maximum length.
                     IQueryable<MatchSent> sentList = getSentceByWordListEx(arrayWord.ToList(), Lower, Upper, Lower, Upper);
+                    HashSet<int> seenIds = new HashSet<int>();
                     foreach (var sent in sentList)
                     {                      
+                            if (!seenIds.Add(Convert.ToInt32(sent.sentId))) continue;
                             // A sentence whose trimmed text is identical to the query is reported
                             // at 100 without computing the distance, and its text is left
                             // unmarked.
@@ -1035,8 +1038,10 @@ namespace WriteSysDao.WriteWordGroup
                 try
                 {
                     IQueryable<MatchSent> sentList = getSentceByWordListSearch(arrayWord.ToList(), Lower, Upper, Lower, Upper);
+                    HashSet<int> seenIds = new HashSet<int>();
                     foreach (var sent in sentList)
                     {
+                        if (!seenIds.Add(Convert.ToInt32(sent.sentId))) continue;
                         if (sent.SrcSent.Trim().Equals(memSentence.Trim()))
                         {
                             MatchSent matchSent = new MatchSent();
@@ -1376,7 +1381,7 @@ namespace WriteSysDao.WriteWordGroup
 
                 sentIdList = (from sentId in groups
                               orderby sentId.sentence.SentLibID
-                              select sentId.sentence.SentLibID).Distinct().Take(sentCount);
+                              select sentId.sentence.SentLibID).Distinct().OrderBy(p => p).Take(sentCount);
 
 
                 sentIdList1 = (from p in sentIdList
