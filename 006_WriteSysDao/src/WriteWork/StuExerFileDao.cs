@@ -72,9 +72,8 @@ namespace WriteSysDao.WriteWork
         {
             try
             {
-                // The row is found by StuExerID, not by StuExerFileID, so when one assignment has
-                // several files only the first match the database returns is overwritten.
-                var oldExerFile = DBContext.StuExerFile.First(op => op.StuExerID == exerFile.StuExerID);
+                // The row is found by StuExerFileID, so only this file's own record is overwritten.
+                var oldExerFile = DBContext.StuExerFile.First(op => op.StuExerFileID == exerFile.StuExerFileID);
                 oldExerFile.StuExerID = exerFile.StuExerID;
                 oldExerFile.FileTypeId = exerFile.FileTypeId;
                 oldExerFile.ExerFileName = exerFile.ExerFileName;
