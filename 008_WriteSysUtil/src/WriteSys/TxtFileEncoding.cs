@@ -25,7 +25,7 @@ namespace WriteSys
         /// </summary>
         public static Encoding GetEncoding(string fileName, Encoding defaultEncoding)
         {
-            FileStream fs = new FileStream(fileName, FileMode.Open);
+            FileStream fs = new FileStream(fileName, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
             Encoding targetEncoding = GetEncoding(fs, defaultEncoding);
             fs.Close();
             return targetEncoding;
