@@ -1052,8 +1052,12 @@ namespace WriteWord
                 {
                     object missing = System.Reflection.Missing.Value;
                     object unit = System.Reflection.Missing.Value;
+                    int countBefore = m_WordDoc.Paragraphs.Count;
                     m_WordDoc.Paragraphs[item].Range.Delete(ref missing, ref unit);
-                    ClearNullParagraph(m_WordDoc);
+                    if (m_WordDoc.Paragraphs.Count < countBefore)
+                    {
+                        ClearNullParagraph(m_WordDoc);
+                    }
                 }
             }
         }
