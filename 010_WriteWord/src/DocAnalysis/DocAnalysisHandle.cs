@@ -51,12 +51,15 @@ namespace WriteWord.DocAnalysis
                 GetReadAnalysis(docText);
 
                 // Integer division truncates the share to a whole percent: 7 matches among 30
-                // words gives 700 / 30 = 23. An empty word list makes the division throw, and a
-                // group left null by a failed lookup throws here too.
-                entity.NegWord.PercentNegWord = (entity.NegWord.Words.Count * 100) / entity.Words.Count;
-                entity.AbstWord.PercentAbstWord = (entity.AbstWord.Words.Count * 100) / entity.Words.Count;
-                entity.VagueWord.PercentVagueWord = (entity.VagueWord.Words.Count * 100) / entity.Words.Count;
-                entity.ContentWord.PercentContentWord = (entity.ContentWord.Words.Count * 100) / entity.Words.Count;
+                // words gives 700 / 30 = 23. An empty word list skips the division, and a
+                // group left null by a failed lookup throws here.
+                if (entity.Words.Count > 0)
+                {
+                    entity.NegWord.PercentNegWord = (entity.NegWord.Words.Count * 100) / entity.Words.Count;
+                    entity.AbstWord.PercentAbstWord = (entity.AbstWord.Words.Count * 100) / entity.Words.Count;
+                    entity.VagueWord.PercentVagueWord = (entity.VagueWord.Words.Count * 100) / entity.Words.Count;
+                    entity.ContentWord.PercentContentWord = (entity.ContentWord.Words.Count * 100) / entity.Words.Count;
+                }
 
             }
             return entity;
