@@ -60,10 +60,10 @@ namespace WriteWord
                     myDocInfo.TotalComplexWord = myDocInfo.Paragraphs.Select((p) => p.TotalComplexWord).Sum();
                     myDocInfo.TotalWord = myDocInfo.Paragraphs.Select((p) => p.TotalWord).Sum();
                     // Integer division: averages and percentages are truncated. A text with no
-                    // tokenised words or no sentences throws here or in the divisions below.
-                    myDocInfo.AvgWordLenght = myDocInfo.Paragraphs.Select((p) => p.TotalCharactersLength).Sum() / myDocInfo.TotalWord;
+                    // tokenised words or no sentences gets zero for these averages and percentages.
+                    myDocInfo.AvgWordLenght = myDocInfo.TotalWord == 0 ? 0 : myDocInfo.Paragraphs.Select((p) => p.TotalCharactersLength).Sum() / myDocInfo.TotalWord;
                     myDocInfo.TotalSent = myDocInfo.Paragraphs.Select((p) => p.TotalSent).Sum();
-                    myDocInfo.AvgSentLength = myDocInfo.TotalWord / myDocInfo.TotalSent;
+                    myDocInfo.AvgSentLength = myDocInfo.TotalSent == 0 ? 0 : myDocInfo.TotalWord / myDocInfo.TotalSent;
                     myDocInfo.TotalParagraph = paragArray.Count();
                     myDocInfo.AvgParagraphLenght = myDocInfo.TotalSent / myDocInfo.TotalParagraph;
                     myDocInfo.TotalIngWord = myDocInfo.Paragraphs.Select((p) => p.TotalIngWord).Sum();
@@ -72,8 +72,8 @@ namespace WriteWord
                     myDocInfo.TotalSpellError = myDocInfo.Paragraphs.Select((p) => p.TotalSpellError).Sum();
                     myDocInfo.SpellErrorList = myDocInfo.Paragraphs.Select((p) => p.SpellErrorList).SelectMany(p => p).ToList();
                     // Whole-number percentage, e.g. 7 prepositions in 40 words gives 700/40 = 17.
-                    myDocInfo.PercentPreposition = 100 * myDocInfo.TotalPreposition / myDocInfo.TotalWord;
-                    myDocInfo.PercentContentWord = 100 * myDocInfo.TotalContentWord / myDocInfo.TotalWord;
+                    myDocInfo.PercentPreposition = myDocInfo.TotalWord == 0 ? 0 : 100 * myDocInfo.TotalPreposition / myDocInfo.TotalWord;
+                    myDocInfo.PercentContentWord = myDocInfo.TotalWord == 0 ? 0 : 100 * myDocInfo.TotalContentWord / myDocInfo.TotalWord;
                     //flesch_ease
                     double flesch_ease = 206.835 - 1.015 * ((double)myDocInfo.TotalWord / (double)myDocInfo.TotalSent) - 84.6 * ((double)myDocInfo.TotalSyllables / (double)myDocInfo.TotalWord);
                     myDocInfo.FleschEase = flesch_ease;
@@ -175,9 +175,8 @@ namespace WriteWord
             {
                 string patternPro = @"/IN ";
                 string patternCon = @"/VB |/VBD |/JJ |/VBG |/JJR |/VBN |/JJS |/VBP |/VBZ |/NN |/WP |/NNP |/WP\$ |/NNPS |/WRB |/NNS |/PRP |/PRP\$ |/RB |/RBR |/RBS ";
-                // Counted as punctuation, this pattern matches the personal pronoun tags, which
-                // are also in the content-word pattern.
-                string patternPun = @"/PRP |/PRP\$ ";
+                // Counted as punctuation, this pattern matches the punctuation tags.
+                string patternPun = @"/\. |/, |/: |/`` |/'' ";
                 string docPOS = myEnHelp.btnPOSTag_Click(docText);
                 docInfo.TotalPreposition = Regex.Matches(docPOS, patternPro).Count;
                 docInfo.TotalContentWord = Regex.Matches(docPOS, patternCon).Count;
