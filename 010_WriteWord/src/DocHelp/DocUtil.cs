@@ -89,7 +89,8 @@ namespace WriteWord.DocHelp
             // syllable is added back.
             if (newWord.EndsWith("ing") || newWord.EndsWith("ings"))
             {
-                if (newWord.Length > 4 && DocUtil.isVowel(newWord[newWord.Length - 4])) noOfSyllables++;
+                int pre = newWord.EndsWith("ings") ? 5 : 4;
+                if (newWord.Length > pre && DocUtil.isVowel(newWord[newWord.Length - pre])) noOfSyllables++;
             }
             if (newWord.EndsWith("e") && !newWord.EndsWith("le"))
             {
