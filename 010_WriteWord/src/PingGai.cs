@@ -774,7 +774,7 @@ namespace WriteWord
                             {
                                 if (wordsCount > 0)
                                 {
-                                    if (wordsCount < StaOrEndLength) { paragErrorCount = paragErrorCount + 1; EndWordsCount = EndWordsCount + wordsCount; }
+                                    if (wordsCount < StaOrEndLength) { paragErrorCount = paragErrorCount + 1; }
                                 }
                             }
                         }
@@ -785,7 +785,6 @@ namespace WriteWord
                                 if (wordsCount < ContextLength)
                                 {
                                     paragErrorCount = paragErrorCount + 1;
-                                    CenWordsCount = CenWordsCount + wordsCount;
                                 }
                             }
                         }
