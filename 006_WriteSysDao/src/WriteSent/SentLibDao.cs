@@ -112,7 +112,7 @@ namespace WriteSysDao.WriteSent
                     wordItem.NowDate = System.DateTime.Now;
                     sentLibIndexlist.Add(wordItem);
                 }
-                insertSentIndex(sentLibIndexlist);
+                if (!insertSentIndex(sentLibIndexlist)) return false;
                 return true;
             }
             catch (Exception ex)
@@ -516,8 +516,10 @@ namespace WriteSysDao.WriteSent
                     // minSentLen is passed both as the least number of matching index rows and as
                     // the lower length bound.
                     IQueryable<MatchSent> resultList = getSentceByWordListEx(arrayWord.ToList(), minSentLen, maxSentLen, minSentLen, maxSentLen);
+                    HashSet<int> seenIds = new HashSet<int>();
                     foreach (MatchSent m in resultList)
                     {
+                        if (!seenIds.Add(m.sentId)) continue;
                         // A trimmed exact match scores 100 without computing the edit distance.
                         if (m.SrcSent.Trim().Equals(memSentence.Trim()))
                         {
@@ -876,8 +878,10 @@ namespace WriteSysDao.WriteSent
                 try
                 {
                     IQueryable<MatchSent> resultList = getSentceByWordListSearch(arrayWord.ToList(), minSentLen, maxSentLen, minSentLen, maxSentLen);
+                    HashSet<int> seenIds = new HashSet<int>();
                     foreach (MatchSent m in resultList)
                     {
+                        if (!seenIds.Add(m.sentId)) continue;
                         if (m.SrcSent.Trim().Equals(memSentence.Trim()))
                         {
                             MatchSent ss1 = new MatchSent();
@@ -1141,7 +1145,7 @@ namespace WriteSysDao.WriteSent
                 var sentMessage = (from sentence in sentences join sentIndex in sentIndexes on sentence.SentLibID equals sentIndex.SentLibId
                             where sentence.SrcSent.Contains(m_SrcSent) && ThemeList.Contains(sentence.ThemeId) 
                             orderby sentence.SentLibID
-                            select sentence.SentLibID).Distinct().Take(rowCount);
+                            select sentence.SentLibID).Distinct().OrderBy(p => p).Take(rowCount);
 
                 // LINQ to Entities needs an explicit OrderBy before Skip, so the ids are sorted
                 // again here.
