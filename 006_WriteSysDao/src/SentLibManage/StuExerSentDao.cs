@@ -394,12 +394,13 @@ namespace WriteSysDao.SentLibManage
 
                 try
                 {
-                    // Rows come one per indexed word of each candidate, so the same sentence is
-                    // processed once for each of its words.
+                    // Rows come one per indexed word of each candidate; each sentence is
+                    // processed once.
                     IQueryable<MatchSent> matchSentList = getSentceByWordListEx(arrayWord.ToList(), minRecNum, maxRecNum, minSentLen, maxSentLen, stuExerId, compareStuExerIds);
-
+                    HashSet<int> seenIds = new HashSet<int>();
                     foreach (var oneSent in matchSentList)
                     {
+                        if (!seenIds.Add(oneSent.sentId)) continue;
                         // An identical text after trimming scores 100 without running the edit
                         // distance.
                         if (oneSent.SrcSent.Trim().Equals(memSentence.Trim()))
