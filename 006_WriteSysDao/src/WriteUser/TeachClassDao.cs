@@ -159,7 +159,7 @@ namespace WriteSysDao.WriteUser
         {
             try
             {
-                return DBContext.TeachClass.Where(m => m.ClassSetID == m_TeachClassId).First();
+                return DBContext.TeachClass.Where(m => m.TeachClassId == m_TeachClassId).First();
             }
             catch (Exception ex)
             {
@@ -207,11 +207,10 @@ namespace WriteSysDao.WriteUser
         {
             try
             {
-                // CurrentPage counts from zero, so PageSize 10 and CurrentPage 2 give startIndex
-                // 30, skip 20 and take 10, returning records 21 to 30.
-                int startIndex = page.PageSize * (page.CurrentPage + 1);
-                var classCount = (from m in DBContext.TeachClass select m).Distinct().Take(startIndex);
-                classCount = classCount.OrderBy(m => m.ClassSetID).Skip(page.PageSize * page.CurrentPage).Take(page.PageSize);
+                // CurrentPage counts from zero, so PageSize 10 and CurrentPage 2 skip 20 and take
+                // 10, returning records 21 to 30.
+                var classCount = (from m in DBContext.TeachClass select m).Distinct();
+                classCount = classCount.OrderBy(m => m.ClassSetID).ThenBy(m => m.TeachClassId).Skip(page.PageSize * page.CurrentPage).Take(page.PageSize);
 
                 return classCount;
             }
