@@ -597,7 +597,7 @@ namespace WriteSysDao.WriteExercise
                                   where (m.SysUserID == teaId || teaId == null)
                                   && m.ExerType == exerType
                                   select m;
-                mTeachExers = mTeachExers.Take(iTotalCount); 
+                mTeachExers = mTeachExers.OrderBy(p => p.TeachExerID).Take(iTotalCount); 
                 // Rows are ordered by TeachExerID before skipping, so page n (zero-based) covers
                 // positions n*PageSize up to (n+1)*PageSize; with CurrentPage 2 and PageSize 10
                 // that is rows 20 to 29.
