@@ -64,10 +64,11 @@ namespace WriteSysDao.WriteExercise
         /// <returns>bool</returns>
         public bool UpdateTeachExerTheme(TeachExerTheme m_TeachExerTheme)
         {
-            // The argument is never read. The entity must already be tracked and modified by this
-            // same context, or nothing is written and false is returned.
+            // The argument's values are copied onto the stored row with the same id, as in ThemeDao.
             try
             {
+                DBContext.TeachExerTheme.First(p => p.TeachExerThemeId == m_TeachExerTheme.TeachExerThemeId);
+                DBContext.TeachExerTheme.ApplyCurrentValues(m_TeachExerTheme);
                 int i = DBContext.SaveChanges();
                 if (i >= 1)
                     return true;
