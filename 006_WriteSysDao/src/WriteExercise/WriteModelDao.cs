@@ -273,15 +273,14 @@ namespace WriteSysDao.WriteExercise
                 IQueryable<WriteModel> result = null;
                 result = from m in DBContext.WriteModel
                          select m;
-                // Only the empty string skips the filter; a null argument is still passed to
-                // Contains and is not treated as "any".
-                if (modelContent != string.Empty)
+                // A null or empty argument skips the filter.
+                if (!string.IsNullOrEmpty(modelContent))
                 {
                     // Contains becomes a SQL LIKE '%text%' match, so both filters together narrow
                     // results with AND.
                     result = result.Where(myResult => myResult.ModelContent.Contains(modelContent));
                 }
-                if (modelMeaning != string.Empty )
+                if (!string.IsNullOrEmpty(modelMeaning))
                 {
                     result = result.Where(myResult => myResult.ModelMeaning.Contains(modelMeaning));
                 }
@@ -311,11 +310,11 @@ namespace WriteSysDao.WriteExercise
                 {
                     result = result.Where(myResult => myResult.ThemeID == CategoryID);
                 }
-                if (modelContent != string.Empty)
+                if (!string.IsNullOrEmpty(modelContent))
                 {
                     result = result.Where(myResult => myResult.ModelContent.Contains(modelContent));
                 }
-                if (modelMeaning != string.Empty)
+                if (!string.IsNullOrEmpty(modelMeaning))
                 {
                     result = result.Where(myResult => myResult.ModelMeaning.Contains(modelMeaning));
                 }
