@@ -198,14 +198,13 @@ namespace WriteSysDao.WriteSent
                 IQueryable<PatternSent> iResult = null;
                 iResult = (from m in DBContext.PatternSent
                            select m);
-                // Only string.Empty skips a filter; a null argument is compared as not empty and
-                // gets passed to Contains. Both filters are ANDed, so ("go", "") matches sentences
-                // containing "go" with any meaning.
-                if (modelContent != string.Empty)
+                // A null or empty argument skips a filter. Both filters are ANDed, so ("go", "")
+                // matches sentences containing "go" with any meaning.
+                if (!string.IsNullOrEmpty(modelContent))
                 {
                     iResult = iResult.Where(myResult => myResult.Sent.Contains(modelContent));
                 }
-                if (modelMeaning != string.Empty)
+                if (!string.IsNullOrEmpty(modelMeaning))
                 {
                     iResult = iResult.Where(myResult => myResult.Meaning.Contains(modelMeaning));
                 }
