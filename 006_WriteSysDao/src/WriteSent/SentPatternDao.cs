@@ -212,16 +212,15 @@ namespace WriteSysDao.WriteSent
                  mResultSentPattern=from m in DBContext.SentPattern
                                     select m;
 
-                 // Only the empty string skips this filter; a null argument is not equal to
-                 // string.Empty and still adds a Contains filter.
-                 if (modelContent != string.Empty)
+                 // A null or empty argument skips this filter.
+                 if (!string.IsNullOrEmpty(modelContent))
                  {
                      mResultSentPattern = mResultSentPattern.Where(myResult => myResult.SentPatternContent.Contains(modelContent));
 
                  }
                  // Both filters are combined with AND when both strings are non-empty; with both
                  // empty the full table is returned.
-                 if (modelMeaning != string.Empty)
+                 if (!string.IsNullOrEmpty(modelMeaning))
                  {
                      mResultSentPattern = mResultSentPattern.Where(myResult => myResult.Meaning.Contains(modelMeaning));
                  }
