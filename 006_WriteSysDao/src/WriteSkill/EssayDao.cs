@@ -244,11 +244,11 @@ namespace WriteSysDao.WriteSkill
                     select r;
                 // An empty title adds no filter, so two empty strings return every essay. Two
                 // non-empty titles must both match.
-                if (ETitle != string.Empty)
+                if (!string.IsNullOrEmpty(ETitle))
                 {
                     m = m.Where(myResult => myResult.EssayEngTitle.Contains(ETitle));
                 }
-                if (CTitle != string.Empty)
+                if (!string.IsNullOrEmpty(CTitle))
                 {
                     m = m.Where(myResult => myResult.EssayChnTitle.Contains(CTitle));
                 }
@@ -303,11 +303,11 @@ namespace WriteSysDao.WriteSkill
                     select r;
                 // Each extra Where narrows the themed set, so both titles must match when both are
                 // given.
-                if (ETitle != string.Empty)
+                if (!string.IsNullOrEmpty(ETitle))
                 {
                     m = m.Where(myResult => myResult.EssayEngTitle.Contains(ETitle));
                 }
-                if (CTitle != string.Empty)
+                if (!string.IsNullOrEmpty(CTitle))
                 {
                     m = m.Where(myResult => myResult.EssayChnTitle.Contains(CTitle));
                 }
