@@ -174,14 +174,14 @@ namespace WriteSysDao.WriteSkill
                 myResult = temp;
                 
 
-                if (m_Content != string.Empty)
+                if (!string.IsNullOrEmpty(m_Content))
                 { 
                     // An empty string skips this filter, so with both arguments empty every format
                     // is returned. When both are set, the two filters must both match.
                     myResult = myResult.Where(myResultLocal=> myResultLocal.WriteFormatContent.Contains(m_Content));
                 }
 
-                if (m_Desc != string.Empty)
+                if (!string.IsNullOrEmpty(m_Desc))
                 {
                      myResult = myResult.Where(myResultLocal=> myResultLocal.WriteFormatDesc.Contains(m_Desc));
                 }
