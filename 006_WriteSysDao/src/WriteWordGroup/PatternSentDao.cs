@@ -221,15 +221,14 @@ namespace WriteSysDao.WriteWordGroup
                 Pattern = from m in DBContext.PatternSent
                       select m;
 
-                // Only an empty string skips this filter; a null argument is not equal to
-                // string.Empty, so its filter is still added.
-                if (modelContent != string.Empty)
+                // A null or empty argument skips this filter.
+                if (!string.IsNullOrEmpty(modelContent))
                 {
                     Pattern = Pattern.Where(myResult => myResult.Sent.Contains(modelContent));
                 }
 
                 // The two filters combine with AND, so a row must match both when both are given.
-                if (modelMeaning != string.Empty)
+                if (!string.IsNullOrEmpty(modelMeaning))
                 {
                     Pattern = Pattern.Where(myResult => myResult.Meaning.Contains(modelMeaning));
                 }
