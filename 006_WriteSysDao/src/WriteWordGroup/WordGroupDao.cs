@@ -277,9 +277,8 @@ namespace WriteSysDao.WriteWordGroup
                     LM_IQ = LM_IQ.Where(myResult => myResult.WordGroupTypeId == m_WordGroupTypeID);
                 }
 
-                // Only an empty string skips this filter; a null value is not equal to
-                // string.Empty, so it still adds a Contains condition.
-                if (wordGroupFilter.WordGroupContent != string.Empty)
+                // A null or empty value skips this filter.
+                if (!string.IsNullOrEmpty(wordGroupFilter.WordGroupContent))
                 {
                     var modelContent = wordGroupFilter.WordGroupContent;
                     // The filters are ANDed, so content "go" with type 3 keeps only type-3 groups
@@ -287,7 +286,7 @@ namespace WriteSysDao.WriteWordGroup
                     LM_IQ = LM_IQ.Where(myResult => myResult.WordGroupContent.Contains(modelContent));
                 }
 
-                if (wordGroupFilter.Meaning != string.Empty)
+                if (!string.IsNullOrEmpty(wordGroupFilter.Meaning))
                 {
                     var modelMeaning = wordGroupFilter.Meaning;
                     LM_IQ = LM_IQ.Where(myResult => myResult.WordGroupMeaning.Contains(modelMeaning));
