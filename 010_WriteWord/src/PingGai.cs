@@ -152,10 +152,14 @@ namespace WriteWord
                     // Leaving Unit and Count missing makes Delete remove the whole range.
                     object iTrue = System.Reflection.Missing.Value;
                     //删除
+                    int countBefore = m_WordDoc.Paragraphs.Count;
                     m_WordDoc.Paragraphs[i].Range.Delete(ref missing, ref iTrue);
                     // Each deletion recurses and rescans from the first paragraph, so recursion
                     // depth grows with the number of empty paragraphs.
-                    ClearNullParagraph(m_WordDoc);
+                    if (m_WordDoc.Paragraphs.Count < countBefore)
+                    {
+                        ClearNullParagraph(m_WordDoc);
+                    }
                 }
             }
         }
