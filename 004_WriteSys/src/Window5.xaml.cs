@@ -72,7 +72,8 @@ namespace WriteSys
             // one gives 2.
             if (x.EndsWith("ing") || x.EndsWith("ings"))
             {
-                if (x.Length > 4 && isVowel(x[x.Length - 4]))
+                int pre = x.EndsWith("ings") ? 5 : 4;
+                if (x.Length > pre && isVowel(x[x.Length - pre]))
                     n++;
             }
             // A final silent "e" is dropped, but not in "-le": "make" gives 2 runs minus 1, so 1.
