@@ -230,6 +230,7 @@ public class Area5Tests
         Assert.Equal(new[] { "the cattle ran" }, texts(Search(3, "cat+le", theme)));
         Assert.Equal(new[] { "the cat sat", "the dog ran" }, texts(Search(4, "ca?/dog", theme)));
         Assert.Equal(new[] { "the cat sat", "the cattle ran" }, texts(Search(4, "cat*", theme)));
+        Assert.Equal(new[] { "the cat sat" }, texts(Search(4, "\"cat sat\"", theme)));
         Assert.Equal(new[] { "price 1.5 dollars" }, texts(Search(1, "1.5", theme)));
     }
 
