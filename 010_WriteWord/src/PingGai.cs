@@ -152,10 +152,14 @@ namespace WriteWord
                     // Leaving Unit and Count missing makes Delete remove the whole range.
                     object iTrue = System.Reflection.Missing.Value;
                     //删除
+                    int countBefore = m_WordDoc.Paragraphs.Count;
                     m_WordDoc.Paragraphs[i].Range.Delete(ref missing, ref iTrue);
                     // Each deletion recurses and rescans from the first paragraph, so recursion
                     // depth grows with the number of empty paragraphs.
-                    ClearNullParagraph(m_WordDoc);
+                    if (m_WordDoc.Paragraphs.Count < countBefore)
+                    {
+                        ClearNullParagraph(m_WordDoc);
+                    }
                 }
             }
         }
@@ -774,7 +778,7 @@ namespace WriteWord
                             {
                                 if (wordsCount > 0)
                                 {
-                                    if (wordsCount < StaOrEndLength) { paragErrorCount = paragErrorCount + 1; EndWordsCount = EndWordsCount + wordsCount; }
+                                    if (wordsCount < StaOrEndLength) { paragErrorCount = paragErrorCount + 1; }
                                 }
                             }
                         }
@@ -785,7 +789,6 @@ namespace WriteWord
                                 if (wordsCount < ContextLength)
                                 {
                                     paragErrorCount = paragErrorCount + 1;
-                                    CenWordsCount = CenWordsCount + wordsCount;
                                 }
                             }
                         }
