@@ -1,10 +1,10 @@
 #!/usr/bin/env python3
-"""Writes the EF4 model metadata of WriteSysEntities (007_WriteSysEntityDB/src/Model/WriteSysModel.csdl, .ssdl,
+"""Writes the EF4 model metadata of WriteSysEntities (WriteSysEntity/src/Model/WriteSysModel.csdl, .ssdl,
 .msl) from the entity classes' attributes: EdmEntityType, EdmScalarProperty, EdmRelationshipNavigationProperty,
 the [assembly: EdmRelationship] declarations and the context's CreateObjectSet calls. The store side is SQL
 Server's (dbo, one table per entity set, named like the set). Run it after changing an entity class."""
 import glob, os, re
-ROOT = os.path.join(os.path.dirname(os.path.abspath(__file__)), '..', '007_WriteSysEntityDB', 'src')
+ROOT = os.path.join(os.path.dirname(os.path.abspath(__file__)), '..', 'WriteSysEntity', 'src')
 NS, CONTAINER = 'WriteSysUnDBModel', 'WriteSysEntities'
 # CLR type: (CSDL type, SSDL type)
 TYPES = {'int': ('Int32', 'int'), 'long': ('Int64', 'bigint'), 'short': ('Int16', 'smallint'), 'byte': ('Byte', 'tinyint'),

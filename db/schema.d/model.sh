@@ -3,9 +3,9 @@
 # in the rows the program expects (db/data.sql).
 set -euo pipefail
 root="$(cd "$(dirname "$0")/../.." && pwd)"
-exe="$root/011_WriteSysService/Service/bin/Debug/WriteSysService.exe"
+exe="$root/WriteSysService/Service/bin/Debug/WriteSysService.exe"
 if [ ! -f "$exe" ]; then
-  echo "db/schema.d/model.sh: build 011_WriteSysService/Service first to make the model's tables" >&2
+  echo "db/schema.d/model.sh: build WriteSysService/Service first to make the model's tables" >&2
   exit 0
 fi
 mono "$exe" --tables

@@ -3,7 +3,7 @@
 // Where Excel's type library gives a Variant the member is typed dynamic, which is what C# makes of
 // it when interop types are embedded, as the callers were built (`ws = wb.Worksheets[1]`,
 // `ws.Cells[i, 1].Text.Trim()`, `string s = range.Text`). 005's own embedded copies of Range,
-// Sheets, Workbooks and _Workbook (005_WriteSysBll/src/Microsoft/Office/Interop/Excel) declare those
+// Sheets, Workbooks and _Workbook (WriteSysBll/src/Microsoft/Office/Interop/Excel) declare those
 // Variants as object and lack members the client calls (Range.Value2, Workbooks.Add),
 // so these declarations, which hold their members, take their place.
 using System.Runtime.CompilerServices;

@@ -1,6 +1,6 @@
 // Stands in for Word's interop assembly (Microsoft.Office.Interop.Word): the interfaces that 010
 // and the client call beyond the ones 010 declares itself in
-// 010_WriteWord/src/Microsoft/Office/Interop/Word/PublicDoc.cs, which this project compiles from
+// WriteWord/src/Microsoft/Office/Interop/Word/PublicDoc.cs, which this project compiles from
 // where it is. A plain managed Word stands behind `new Application()` (WordApp.cs).
 using System;
 using System.Collections;
