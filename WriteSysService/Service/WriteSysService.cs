@@ -7,8 +7,9 @@ namespace WriteSysService
 {
     /// <summary>
     /// The implementation of IWriteSysService; its operations are split by area into
-    /// WriteSysService.Area1.cs ... Area6.cs, each handing on to the business (005) or data (006) classes,
-    /// or to 010/002, with results materialised (arrays) before they leave.
+    /// WriteSysService.Accounts.cs, .Assignments.cs, .Statistics.cs, .Resources.cs, .SentencesAndCorpus.cs and
+    /// .Community.cs, each handing on to the business (WriteSysBll) or data (WriteSysDao) classes,
+    /// or to WriteWord/LangAnalysis, with results materialised (arrays) before they leave.
     /// </summary>
     [ServiceBehavior(InstanceContextMode = InstanceContextMode.PerCall, IncludeExceptionDetailInFaults = true)]
     public partial class WriteSysService : IWriteSysService

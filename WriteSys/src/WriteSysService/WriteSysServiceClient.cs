@@ -14,7 +14,7 @@ namespace WriteSys.WriteSysService
     {
         public WriteSysServiceClient(string endpointConfigurationName, EndpointAddress remoteAddress) : base(endpointConfigurationName, remoteAddress) { }
 
-        // Area 1
+        // Accounts and admin
         public void AddHistoryExer(int stuExerID) => base.Channel.AddHistoryExer(stuExerID);
         public bool AddStudentInfo(Student student) => base.Channel.AddStudentInfo(student);
         public bool AddStuExer(StuExer stuExer) => base.Channel.AddStuExer(stuExer);
@@ -70,7 +70,7 @@ namespace WriteSys.WriteSysService
         public bool UpdateTeachClass(TeachClass teachClass) => base.Channel.UpdateTeachClass(teachClass);
         public bool UpdateTeacherInfo(Teacher teacher) => base.Channel.UpdateTeacherInfo(teacher);
         public bool UpdateTerms(Terms terms) => base.Channel.UpdateTerms(terms);
-        // Area 2
+        // Assignments and marking
         public int AddTeachExer(TeachExer teachExer) => base.Channel.AddTeachExer(teachExer);
         public bool AddTeachExerSection(TeachExerSection teachExerSection) => base.Channel.AddTeachExerSection(teachExerSection);
         public bool AddTeachExerTheme(TeachExerTheme teachExerTheme) => base.Channel.AddTeachExerTheme(teachExerTheme);
@@ -182,7 +182,7 @@ namespace WriteSys.WriteSysService
         public bool UpdateUserCheckType(UserCheckType userCheckType) => base.Channel.UpdateUserCheckType(userCheckType);
         public FileUploadMessage UploadFile(FileUploadMessage file, string fileCategory) => base.Channel.UploadFile(file, fileCategory);
         public FileUploadMessage UploadVoiceRecordFile(FileUploadMessage message, string fileCategory, int teaId, int teaExerId) => base.Channel.UploadVoiceRecordFile(message, fileCategory, teaId, teaExerId);
-        // Area 3
+        // Statistics and analysis
         public int convertLimitResult(out string str, int type, string sentContent, string searchKey, string leftWord, string rightWord, int leftDistance, int rightDistance) => base.Channel.convertLimitResult(out str, type, sentContent, searchKey, leftWord, rightWord, leftDistance, rightDistance);
         public int GetAdvanceWordCount(int stuExerId) => base.Channel.GetAdvanceWordCount(stuExerId);
         public Endowed[] GetAllEndowed() => base.Channel.GetAllEndowed();
@@ -223,7 +223,7 @@ namespace WriteSys.WriteSysService
         public TeachExerStatistic[] GetTeachExerStatisticByTerms(int sysUserID) => base.Channel.GetTeachExerStatisticByTerms(sysUserID);
         public int GetThirdCount(int stuExerId) => base.Channel.GetThirdCount(stuExerId);
         public int StuExerCorpusLimitSearch(out global::WriteSysLinq.DB.StuExerSent[] returnstuExerList, out string msg, out string patten, int type, string keyWord, string leftWord, string rightWord, int leftDistance, int rightDistance, int startCount, int themeId) => base.Channel.StuExerCorpusLimitSearch(out returnstuExerList, out msg, out patten, type, keyWord, leftWord, rightWord, leftDistance, rightDistance, startCount, themeId);
-        // Area 4
+        // Teaching resources
         public bool AddClauseExample(ClauseExample clauseExample) => base.Channel.AddClauseExample(clauseExample);
         public bool AddClauseSentWord(ClauseSentWord clauseSentWord) => base.Channel.AddClauseSentWord(clauseSentWord);
         public bool AddEssay(Essay essay) => base.Channel.AddEssay(essay);
@@ -358,7 +358,7 @@ namespace WriteSys.WriteSysService
         public bool UpdateWriteKnowledge(WriteKnowledge writeKnowledge) => base.Channel.UpdateWriteKnowledge(writeKnowledge);
         public bool UpdateWriteModel(WriteModel writeModel) => base.Channel.UpdateWriteModel(writeModel);
         public bool UpdateWriteSkill(WriteSkill writeSkill) => base.Channel.UpdateWriteSkill(writeSkill);
-        // Area 5
+        // Sentence library, topics, functions, courseware, corpus search
         public bool AddCourseType(CourseWareType mCourseType) => base.Channel.AddCourseType(mCourseType);
         public bool AddCourseWare(CourseWare courseWare) => base.Channel.AddCourseWare(courseWare);
         public int convertAdvanceResult(out string strSentLib, int type, string srcSent, string strKeyWord, string strIncludeWord, string strExcludeWord, int leftDistance, int rightDistance) => base.Channel.convertAdvanceResult(out strSentLib, type, srcSent, strKeyWord, strIncludeWord, strExcludeWord, leftDistance, rightDistance);
@@ -423,7 +423,7 @@ namespace WriteSys.WriteSysService
         public bool UpdateFunThemeType(ThemeType funThemeType) => base.Channel.UpdateFunThemeType(funThemeType);
         public bool UpdateFunThemeWord(ThemeWord funThemeWord) => base.Channel.UpdateFunThemeWord(funThemeWord);
         public bool UpdateSentLib(SentLib sentLib) => base.Channel.UpdateSentLib(sentLib);
-        // Area 6
+        // Questions, blog, BBS, chat, classes, weekly reports, settings
         public bool AddExerNorm(ExerNorm exerNorm) => base.Channel.AddExerNorm(exerNorm);
         public bool AddExerNotice(ExerNotice exerNotice) => base.Channel.AddExerNotice(exerNotice);
         public bool Deleteblock(int blockId) => base.Channel.Deleteblock(blockId);

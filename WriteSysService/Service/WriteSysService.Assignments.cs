@@ -28,7 +28,7 @@ using WriteWord.MachineScore;
 
 namespace WriteSysService
 {
-    // Area 2: assignments and marking (J13-J23).
+    // Assignments and marking.
     public partial class WriteSysService
     {
         public int AddTeachExer(TeachExer teachExer) { return new TeachExerBll(Db2).InsertTeachExer(teachExer); }

@@ -6,12 +6,12 @@ using WriteSysUtil;
 using Xunit;
 using static ServiceFixture;
 
-/// <summary>Area 1: sign-in, own account and the administrator's windows (J01-J12), called as the client calls them.</summary>
+/// <summary>Sign-in, own account and the administrator's windows, called as the client calls them.</summary>
 [Collection("service")]
-public class Area1Tests
+public class AccountsTests
 {
     private readonly ServiceFixture fx;
-    public Area1Tests(ServiceFixture fx) { this.fx = fx; }
+    public AccountsTests(ServiceFixture fx) { this.fx = fx; }
 
     private static readonly DateTime Day = new DateTime(2077, 3, 10);
 
@@ -35,9 +35,9 @@ public class Area1Tests
 
     private static TeacherExerFilter Range() { return new TeacherExerFilter { DStart = Day.AddDays(-1), DEnd = Day.AddDays(30), exerType = "0" }; }
 
-    // J01: the licence check refuses (no registration scheme exists); the look-ups and the MD5 rule the client signs in with.
+    // The licence check refuses (no registration scheme exists); the look-ups and the MD5 rule the client signs in with.
     [Fact]
-    public void J01_SignIn()
+    public void SignIn()
     {
         Assert.Equal("03", fx.Service.CheckReg());
         var t = fx.MakeTeacher();
@@ -55,9 +55,9 @@ public class Area1Tests
         Assert.Null(fx.Service.GetSysAdminByName(ServiceFixture.Unique("none")));
     }
 
-    // J02: a teacher edits the own profile.
+    // A teacher edits the own profile.
     [Fact]
-    public void J02_EditProfile()
+    public void EditProfile()
     {
         var t = fx.MakeTeacher();
         Teacher me = fx.Service.GetTeacherById(t.SysUserID);
@@ -70,9 +70,9 @@ public class Area1Tests
         Assert.Equal(t.Pwd, again.Pwd);
     }
 
-    // J03: the administrator changes the own password.
+    // The administrator changes the own password.
     [Fact]
-    public void J03_ChangePassword()
+    public void ChangePassword()
     {
         var a = fx.Add(new SysAdmin { SysUserName = ServiceFixture.Unique("adm"), RealName = "A", Pwd = PassWordToMd5.GetPassWord("old") });
         SysAdmin me = fx.Service.GetSysAdminById(a.SysUserID);
@@ -84,9 +84,9 @@ public class Area1Tests
         Assert.Equal("A", again.RealName);
     }
 
-    // J04: class records: duplicate check by name, add, rename, list by page, delete.
+    // Class records: duplicate check by name, add, rename, list by page, delete.
     [Fact]
-    public void J04_ClassRecords()
+    public void ClassRecords()
     {
         string name = ServiceFixture.Unique("class");
         Assert.Empty(fx.Service.GetClassSetByClassSetName(name));
@@ -103,9 +103,9 @@ public class Area1Tests
         Assert.DoesNotContain(fx.Service.GetAllClassSet(), c => c.ClassSetID == mine.ClassSetID);
     }
 
-    // J05: a teacher is assigned to a class (once), shown by page with names, re-dated and removed.
+    // A teacher is assigned to a class (once), shown by page with names, re-dated and removed.
     [Fact]
-    public void J05_TeachersToClasses()
+    public void TeachersToClasses()
     {
         var t = fx.MakeTeacher();
         var c = fx.MakeClass();
@@ -130,9 +130,9 @@ public class Area1Tests
         Assert.Empty(fx.Service.GetTeachClassByCondition(c.ClassSetID, t.SysUserID));
     }
 
-    // J06: departments: duplicate check by name, add, edit, delete.
+    // Departments: duplicate check by name, add, edit, delete.
     [Fact]
-    public void J06_Departments()
+    public void Departments()
     {
         string name = ServiceFixture.Unique("dep");
         Assert.Empty(fx.Service.GetDepartmentByDepartmentName(name));
@@ -145,9 +145,9 @@ public class Area1Tests
         Assert.Empty(fx.Service.GetDepartmentByDepartmentName(name));
     }
 
-    // J07: students: add (after the name check), find by class and by conditions page by page, reset the password, delete.
+    // Students: add (after the name check), find by class and by conditions page by page, reset the password, delete.
     [Fact]
-    public void J07_Students()
+    public void Students()
     {
         var c = fx.MakeClass();
         string name = ServiceFixture.Unique("stu");
@@ -174,9 +174,9 @@ public class Area1Tests
         Assert.Null(fx.Service.GetStudentByName(name));
     }
 
-    // J08: teachers: add (after the name check), list by department and by conditions, edit, delete with their weekly reports.
+    // Teachers: add (after the name check), list by department and by conditions, edit, delete with their weekly reports.
     [Fact]
-    public void J08_Teachers()
+    public void Teachers()
     {
         var d = fx.Add(new Department { DepartmentName = ServiceFixture.Unique("dep") });
         string name = ServiceFixture.Unique("tea");
@@ -198,10 +198,10 @@ public class Area1Tests
         Assert.DoesNotContain(fx.Service.GetAllWeekly(), w => w.WeeklyUserId == t.SysUserID);
     }
 
-    // J08, J04: as the client announces, a teacher goes with his exercises (and their class links and the students' essays),
+    // As the client announces, a teacher goes with his exercises (and their class links and the students' essays),
     // course-ware types, model texts and class links, a class with its students (and their essays); an essay with its history.
     [Fact]
-    public void J08_DeletesTakeRelatedRows()
+    public void DeletesTakeRelatedRows()
     {
         var t = fx.MakeTeacher();
         var c = fx.MakeClass();
@@ -229,9 +229,9 @@ public class Area1Tests
         }
     }
 
-    // J09: terms: add, list, edit, delete.
+    // Terms: add, list, edit, delete.
     [Fact]
-    public void J09_Terms()
+    public void Terms()
     {
         string name = ServiceFixture.Unique("term");
         Assert.True(fx.Service.InsertTerms(new Terms { TermName = name, TermStartDate = Day, TermEndDate = Day.AddMonths(4) }));
@@ -243,9 +243,9 @@ public class Area1Tests
         Assert.DoesNotContain(fx.Service.GetAllTerms(), x => x.TermId == term.TermId);
     }
 
-    // J10: weekly reports: per teacher, and all of them with the author's name.
+    // Weekly reports: per teacher, and all of them with the author's name.
     [Fact]
-    public void J10_WeeklyReports()
+    public void WeeklyReports()
     {
         var t = fx.MakeTeacher();
         using (var db = fx.Db())
@@ -262,9 +262,9 @@ public class Area1Tests
         Assert.Equal("c", mine[0].WeeklyContent);
     }
 
-    // J11: a student's usage: the works made for the class's exercises, their history, and the statistics by exercise, student and month.
+    // A student's usage: the works made for the class's exercises, their history, and the statistics by exercise, student and month.
     [Fact]
-    public void J11_StudentUsage()
+    public void StudentUsage()
     {
         var t = fx.MakeTeacher();
         var c = fx.MakeClass();
@@ -315,9 +315,9 @@ public class Area1Tests
         Assert.Equal(Tuple.Create(1, 1), Tuple.Create(comments.NoCommentCount, comments.AllCommentCount));
     }
 
-    // J12: teachers' usage by department: exercises per teacher, comment states, months, and exercises per term of a year.
+    // Teachers' usage by department: exercises per teacher, comment states, months, and exercises per term of a year.
     [Fact]
-    public void J12_TeacherUsage()
+    public void TeacherUsage()
     {
         var d = fx.Add(new Department { DepartmentName = ServiceFixture.Unique("dep") });
         var t = fx.MakeTeacher(d.DepartmentID);

@@ -6,14 +6,14 @@ using WriteSysEntity.DB;
 using WriteSysUtil;
 using Xunit;
 
-/// <summary>Area 2: assignments and marking (J13-J23), called as the client's windows call them.</summary>
+/// <summary>Assignments and marking, called as the client's windows call them.</summary>
 [Collection("service")]
-public class Area2Tests
+public class AssignmentsTests
 {
     private readonly ServiceFixture fx;
-    public Area2Tests(ServiceFixture fx) { this.fx = fx; }
+    public AssignmentsTests(ServiceFixture fx) { this.fx = fx; }
 
-    // J13: AddExerPractice saves the assignment, gives it to a class, uploads its file and records it, adds an outline.
+    // AddExerPractice saves the assignment, gives it to a class, uploads its file and records it, adds an outline.
     [Fact]
     public void CreateAnExercise()
     {
@@ -30,7 +30,7 @@ public class Area2Tests
         Assert.Equal("Intro", fx.Service.GetTeachExerSectionByTeachExerId(id).Single().SectionKey);
     }
 
-    // J14: TeachExerManage lists the teacher's assignments with their class and the counts of students, essays and marked essays, edits one, deletes one.
+    // TeachExerManage lists the teacher's assignments with their class and the counts of students, essays and marked essays, edits one, deletes one.
     [Fact]
     public void ManageAssignments()
     {
@@ -54,7 +54,7 @@ public class Area2Tests
         Assert.Null(fx.Service.GetTeachExerByID(w.Exer.TeachExerID));
     }
 
-    // J14: AlterExerPracticeAllocate deletes the assignment's category and theme links, then adds the checked ones.
+    // AlterExerPracticeAllocate deletes the assignment's category and theme links, then adds the checked ones.
     [Fact]
     public void ReallocateCategoriesAndThemes()
     {
@@ -72,7 +72,7 @@ public class Area2Tests
         Assert.Equal(themes[1].ThemeId, fx.Service.GetAllTeachExerThemeByExerId(id).Single().ThemeId);
     }
 
-    // J14 rule: deleting an assignment takes its own category links only, not those of other assignments of that category.
+    // Rule: deleting an assignment takes its own category links only, not those of other assignments of that category.
     [Fact]
     public void DeleteAssignmentKeepsOthersCategoryLinks()
     {
@@ -84,7 +84,7 @@ public class Area2Tests
         Assert.Single(fx.Service.GetAllTheachExerCategoryByExerId(a.Exer.TeachExerID));
     }
 
-    // J15: the marking list of an assignment, of one class, and of one student.
+    // The marking list of an assignment, of one class, and of one student.
     [Fact]
     public void PickSubmissionsToMark()
     {
@@ -98,7 +98,7 @@ public class Area2Tests
         Assert.Equal(w.Class.ClassSetID, fx.Service.GetClassSetbyExerId(w.Exer.TeachExerID).Single().ClassSetID);
     }
 
-    // J16: Annotation scores an essay, then replaces its voice comment (delete, upload, record the path) and plays it back.
+    // Annotation scores an essay, then replaces its voice comment (delete, upload, record the path) and plays it back.
     [Fact]
     public void MarkAnEssayWithAVoiceComment()
     {
@@ -128,7 +128,7 @@ public class Area2Tests
         Assert.Equal("", rel);
     }
 
-    // J17: SentMark splits the essay, tags a sentence, finds a verb's extended words from its -es form, and keeps the
+    // SentMark splits the essay, tags a sentence, finds a verb's extended words from its -es form, and keeps the
     // teacher's own error tags by sentence.
     [Fact]
     public void MarkSentencesWithErrorTags()
@@ -159,7 +159,7 @@ public class Area2Tests
         Assert.Empty(fx.Service.GetAllCheckTypeAndContentByStuExerId(w.Essays[0].StuExerID));
     }
 
-    // J18: MachineMark scores an essay by its exercise's level (weights, norm, grade score) and word count: a long,
+    // MachineMark scores an essay by its exercise's level (weights, norm, grade score) and word count: a long,
     // well-spelt essay in 4 paragraphs keeps full organisation and conventions; a short one-paragraph essay with
     // misspellings loses them and is told why.
     [Fact]
@@ -200,7 +200,7 @@ public class Area2Tests
         Assert.Equal(good.DouFD + good.DourAFW + good.DourGS + good.DouTAT + good.DourSSo, good.douAll);
     }
 
-    // J19: the history windows list an essay's earlier versions and open one.
+    // The history windows list an essay's earlier versions and open one.
     [Fact]
     public void ReviewSubmissionHistory()
     {
@@ -220,7 +220,7 @@ public class Area2Tests
         Assert.Equal(w.Exer.TeachExerID, fx.Service.GetTeachExerByStuExer(w.Essays[0].StuExerID).TeachExerID);
     }
 
-    // J20: an essay is handed to another teacher for proofreading, listed, and the hand-over cancelled.
+    // An essay is handed to another teacher for proofreading, listed, and the hand-over cancelled.
     [Fact]
     public void HandOverForProofreading()
     {
@@ -234,7 +234,7 @@ public class Area2Tests
         Assert.Empty(fx.Service.GetProofContentWordByStuExerId(stuExerId));
     }
 
-    // J21: MatchSentWindow checks each sentence of an essay; a sentence copied from another essay matches fully.
+    // MatchSentWindow checks each sentence of an essay; a sentence copied from another essay matches fully.
     [Fact]
     public void SimilarSentenceCheckFindsACopiedSentence()
     {
@@ -250,7 +250,7 @@ public class Area2Tests
         Assert.Empty(found);
     }
 
-    // J22: MarkTemplateWindow adds a template (refusing a repeat), edits and deletes it.
+    // MarkTemplateWindow adds a template (refusing a repeat), edits and deletes it.
     [Fact]
     public void ManageMarkingTemplates()
     {
@@ -267,7 +267,7 @@ public class Area2Tests
         Assert.Empty(fx.Service.GetMarkingTemplateByTeaId(w.Teacher.SysUserID));
     }
 
-    // J23: SharedInformation lists the assignment's classes, then its works with the class, state and share type
+    // SharedInformation lists the assignment's classes, then its works with the class, state and share type
     // (1 excellent, 2 typical errors) that it keeps a class's finished, shared works by, and opens one.
     [Fact]
     public void BrowseSharedEssays()
@@ -341,7 +341,7 @@ public class Area2Tests
         Assert.Single(fx.Service.GetClassSetByNoCheckClassTeaExer(w.Exer.TeachExerID));
     }
 
-    // J13: ExamWindow lists the exam questions of an article type to set an exam from.
+    // ExamWindow lists the exam questions of an article type to set an exam from.
     [Fact]
     public void ExamQuestionsByType()
     {

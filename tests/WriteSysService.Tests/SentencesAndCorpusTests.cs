@@ -8,12 +8,12 @@ using WriteSysUtil;
 using Xunit;
 using LinqSentLib = WriteSysLinq.DB.SentLib;
 
-// Area 5: sentence library (J48), topics (J49), language functions (J50), courseware (J51), corpus search (J52).
+// Sentence library, topics, language functions, courseware, corpus search.
 [Collection("service")]
-public class Area5Tests
+public class SentencesAndCorpusTests
 {
     private readonly ServiceFixture fx;
-    public Area5Tests(ServiceFixture fx)
+    public SentencesAndCorpusTests(ServiceFixture fx)
     {
         this.fx = fx;
     }
@@ -38,7 +38,7 @@ public class Area5Tests
         return fx.Service.getSentLibByPageOrTheme(out info, new SentLibFilter { SrcSent = word, Meaning = word, ThemeList = new List<int?> { theme } }, new PageInfo { PageSize = size, CurrentPage = pageNo });
     }
 
-    // J48: AddSentWin adds a sentence under a theme, lists it by theme and word, changes and deletes it.
+    // AddSentWin adds a sentence under a theme, lists it by theme and word, changes and deletes it.
     [Fact]
     public void SentenceLibrary()
     {
@@ -55,7 +55,7 @@ public class Area5Tests
         Assert.Empty(Page(theme, "library", 0, 18, out info));
     }
 
-    // J48 rules: a sentence already in the theme is refused; the list keeps to its themes and word.
+    // Rules: a sentence already in the theme is refused; the list keeps to its themes and word.
     [Fact]
     public void SentenceLibraryDuplicatesAndFilter()
     {
@@ -68,7 +68,7 @@ public class Area5Tests
         Assert.Equal(new[] { "one apple", "three apples", "two apples" }, Page(theme, "apple", 0, 18, out info).Select(x => x.SrcSent).OrderBy(x => x));
     }
 
-    // J48: SentenceManage imports sentences by category and article type.
+    // SentenceManage imports sentences by category and article type.
     [Fact]
     public void SentencesByCategoryAndArticleType()
     {
@@ -80,7 +80,7 @@ public class Area5Tests
         Assert.Empty(fx.Service.GetAllSentByCataOrArtic(cat, art));
     }
 
-    // J49: ThemeWindow builds a topic, its type, a word with its similar and contrasting words, then removes them children first.
+    // ThemeWindow builds a topic, its type, a word with its similar and contrasting words, then removes them children first.
     [Fact]
     public void FunctionalTopics()
     {
@@ -114,7 +114,7 @@ public class Area5Tests
         Assert.DoesNotContain(fx.Service.GetAllFunTheme(), t => t.ThemeId == topic.ThemeId);
     }
 
-    // J50: FunctionWindow builds a function and its type; AddFunctionWord adds a word with its 相同/不同 words attached
+    // FunctionWindow builds a function and its type; AddFunctionWord adds a word with its 相同/不同 words attached
     // (they are stored with it), and one more is added to it; all are edited and removed.
     [Fact]
     public void LanguageFunctions()
@@ -152,7 +152,7 @@ public class Area5Tests
         return new CourseWare { SysUserID = tea, FileTypeId = fileType, CourseTypeID = courseType, CourseWareTitle = title, RelativeAddress = "/x/" + title, InputDate = DateTime.Now };
     }
 
-    // J51: a teacher makes a courseware type, uploads courseware under it, lists it by page with its type names,
+    // A teacher makes a courseware type, uploads courseware under it, lists it by page with its type names,
     // downloads it in chunks as CourseWareManage does, and deletes it.
     [Fact]
     public void Courseware()
@@ -182,7 +182,7 @@ public class Area5Tests
         Assert.Empty(fx.Service.GetCourseWareEx(new int?[] { tea }));
     }
 
-    // J51 rule: deleting a type keeps its courseware, untyped.
+    // Rule: deleting a type keeps its courseware, untyped.
     [Fact]
     public void CoursewareTypeDelete()
     {
@@ -205,7 +205,7 @@ public class Area5Tests
         return list;
     }
 
-    // J52: SimpleSearchWin counts the theme's sentences, searches a whole word in the theme and marks it up.
+    // SimpleSearchWin counts the theme's sentences, searches a whole word in the theme and marks it up.
     [Fact]
     public void CorpusSimpleSearch()
     {
@@ -219,7 +219,7 @@ public class Area5Tests
         Assert.Equal("The <fontcolor=red>cat</font> sat.", shown);
     }
 
-    // J52 rules: each search type finds and leaves out the right sentences (regex patterns built by RegConvertUtility for rules).
+    // Rules: each search type finds and leaves out the right sentences (regex patterns built by RegConvertUtility for rules).
     [Fact]
     public void CorpusSearchTypes()
     {
@@ -234,7 +234,7 @@ public class Area5Tests
         Assert.Equal(new[] { "price 1.5 dollars" }, texts(Search(1, "1.5", theme)));
     }
 
-    // J52: LimitSearchWin and AdvanceSearchWin look around the key word within the given distances.
+    // LimitSearchWin and AdvanceSearchWin look around the key word within the given distances.
     [Fact]
     public void CorpusLimitAndAdvanceSearch()
     {
@@ -252,7 +252,7 @@ public class Area5Tests
         Assert.Contains("<fontcolor=red>cat</font>", shown);
     }
 
-    // J52 rule: the vague (type 2) advanced search finds an include word a few words right of the key.
+    // Rule: the vague (type 2) advanced search finds an include word a few words right of the key.
     [Fact]
     public void CorpusVagueAdvanceSearchRightOfKey()
     {
@@ -263,7 +263,7 @@ public class Area5Tests
         Assert.Single(list);
     }
 
-    // J52: FileSearchWin searches the theme for the words of a word-list file (one a line) or of a list; a file it
+    // FileSearchWin searches the theme for the words of a word-list file (one a line) or of a list; a file it
     // cannot open gives 2 and no sentences.
     [Fact]
     public void CorpusFileSearch()
@@ -287,7 +287,7 @@ public class Area5Tests
         Assert.Null(list);
     }
 
-    // J52 rule: StartCount picks the range of 1000 sentences of the theme that is searched.
+    // Rule: StartCount picks the range of 1000 sentences of the theme that is searched.
     [Fact]
     public void CorpusSearchPagesByStartCount()
     {
@@ -299,7 +299,7 @@ public class Area5Tests
         Assert.Equal(1000, Search(2, "filler", theme, 1).Length);
     }
 
-    // J52: the student-sentence searches (all students' sentences, 1000 to a range in id order).
+    // The student-sentence searches (all students' sentences, 1000 to a range in id order).
     [Fact]
     public void StudentSentenceSearch()
     {

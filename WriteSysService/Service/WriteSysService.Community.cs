@@ -24,7 +24,7 @@ using WeeklyBll = WriteSysBll.WriteUser.WeeklyBll;
 
 namespace WriteSysService
 {
-    // Area 6: questions, blog, forum, chat, classes, weekly reports, settings (J53-J60).
+    // Questions, blog, forum, chat, classes, weekly reports, settings.
     public partial class WriteSysService
     {
         public bool AddExerNorm(ExerNorm exerNorm) { return new ExerNormBll().InsertExerNorm(exerNorm); }
@@ -35,25 +35,25 @@ namespace WriteSysService
         public bool DeleteQuestion(int questionId) { return new QuestionBll().DeleteQuestion(questionId); }
         public bool DeleteTitlelist(int titlelistId) { return new TitlelistBll().DeleteTitlelist(titlelistId); }
         public bool DeleteWeeklys(int weeklysId) { return new WeeklyBll().DeleteWeeklys(weeklysId); }
-        public blockEntity[] GetAllblock(BlockFilter urRef) { return new BlockBll().GetAllblock(urRef).ToArray().Select(Block6).ToArray(); }
+        public blockEntity[] GetAllblock(BlockFilter urRef) { return new BlockBll().GetAllblock(urRef).ToArray().Select(ToBlockEntity).ToArray(); }
         public kind[] GetAllkind(KindFilter urRef) { return new KindBll().GetAllkind(urRef).ToArray(); }
         public blockEntity[] Getblock(out PageInfo pagerinfo, BlockFilter filter, PageInfo page)
         {
-            return Page(new BlockBll().GetAllblock(filter).OrderBy(b => b.block_id), page, out pagerinfo).Select(Block6).ToArray();
+            return Page(new BlockBll().GetAllblock(filter).OrderBy(b => b.block_id), page, out pagerinfo).Select(ToBlockEntity).ToArray();
         }
         public BlogEntity[] GetBlog(out PageInfo pg, BlogFilter filter, PageInfo page)
         {
-            return Page(new BlogBll().GetAllBlog(filter).OrderByDescending(b => b.CreateDate).ThenByDescending(b => b.BlogId), page, out pg).Select(Blog6).ToArray();
+            return Page(new BlogBll().GetAllBlog(filter).OrderByDescending(b => b.CreateDate).ThenByDescending(b => b.BlogId), page, out pg).Select(ToBlogEntity).ToArray();
         }
         public BlogAttentionEntity[] GetBlogAttentions(BlogAttentionFilter filter)
         {
             return new BlogAttentionBll().GetBlogAttentions(filter).Select(a => new BlogAttentionEntity
             {
-                srcUserId = a.SrcSysUserID ?? 0, srcRoleId = a.SrcRoleId ?? 0, srcUserName = UserName6(a.SrcRoleId, a.SrcSysUserID),
-                attUserId = a.AttentionSysUserID ?? 0, attRoleId = a.AttentionRoleId ?? 0, attUserName = UserName6(a.AttentionRoleId, a.AttentionSysUserID)
+                srcUserId = a.SrcSysUserID ?? 0, srcRoleId = a.SrcRoleId ?? 0, srcUserName = UserRealName(a.SrcRoleId, a.SrcSysUserID),
+                attUserId = a.AttentionSysUserID ?? 0, attRoleId = a.AttentionRoleId ?? 0, attUserName = UserRealName(a.AttentionRoleId, a.AttentionSysUserID)
             }).ToArray();
         }
-        public BlogEntity GetBlogById(int blogId) { Blog b = new BlogBll().GetBlogById(blogId); return b == null ? null : Blog6(b); }
+        public BlogEntity GetBlogById(int blogId) { Blog b = new BlogBll().GetBlogById(blogId); return b == null ? null : ToBlogEntity(b); }
         public BlogCategory[] GetBlogCategory(BlogCategoryFilter urRef) { return new BlogCategoryDao().GetAllBlogCategory(urRef).ToArray(); }
         public BlogReplyEntity[] GetBlogReplys(out PageInfo pageinfo, int blogid, PageInfo page)
         {
@@ -61,7 +61,7 @@ namespace WriteSysService
             return Page(replies, page, out pageinfo).Select(r => new BlogReplyEntity
             {
                 BlogReplyId = r.BlogReplyId, BlogId = r.BlogId, replyContent = r.BlogReplyContent, ReplyTime = r.ReplyTime,
-                userId = r.SysUserId, roleId = r.RoleId, userName = UserName6(r.RoleId, r.SysUserId), roleName = r.Role == null ? null : r.Role.RoleName
+                userId = r.SysUserId, roleId = r.RoleId, userName = UserRealName(r.RoleId, r.SysUserId), roleName = r.Role == null ? null : r.Role.RoleName
             }).ToArray();
         }
         public Chat getChatById(int chatId) { return new ChatDao().GetChatById(chatId); }
@@ -71,12 +71,12 @@ namespace WriteSysService
             var msgs = myChatFilter.isPublic == 1 ? bll.getPublicChatMsg(myChatFilter.classId) : bll.getPrivateChatMsg(myChatFilter.roleId, myChatFilter.userId, myChatFilter.classId);
             return msgs.ToArray().Select(m => new ChatMsgEntity
             {
-                senderName = m.Chat == null ? null : UserName6(m.Chat.RoleId, m.Chat.UserId),
-                reperName = m.Chat1 == null ? null : UserName6(m.Chat1.RoleId, m.Chat1.UserId),
+                senderName = m.Chat == null ? null : UserRealName(m.Chat.RoleId, m.Chat.UserId),
+                reperName = m.Chat1 == null ? null : UserRealName(m.Chat1.RoleId, m.Chat1.UserId),
                 ChatMsgContent = m.ChatMsgContent, SentMsgTime = m.SentMsgTime
             }).ToArray();
         }
-        public ClassInfoEntity[] GetClassInfoByTeaID(int teaId) { return new TeachClassBll().GetTeachClassByTeaId(teaId).ToArray().Select(ClassInfo6).ToArray(); }
+        public ClassInfoEntity[] GetClassInfoByTeaID(int teaId) { return new TeachClassBll().GetTeachClassByTeaId(teaId).ToArray().Select(ToClassInfoEntity).ToArray(); }
         public ClassSet GetClassSetById(int classSetId) { return new ClassSetBll().GetClassSetById(classSetId); }
         public ClassSet GetClassSetBySetName(string classSetName) { return new ClassSetBll().GetClassSetBySetName(classSetName); }
         public ExerNorm[] GetExerNormByCategoryIDOrSysUserId(int categoryID, int sysUserId) { return new ExerNormBll().GetExerNormByCategoryIDOrSysUserId(categoryID, sysUserId).ToArray(); }
@@ -88,7 +88,7 @@ namespace WriteSysService
                 return new kindEntity
                 {
                     kindId = (int)k.kind_id, kindName = k.kind_name, LastTitleId = last == null ? 0 : (int)last.title_id, LastTitle = last == null ? null : last.title,
-                    TitleUser = last == null ? null : UserName6(last.RoleId, last.SysUserId), TitleUserId = last == null ? 0 : last.SysUserId ?? 0, roleid = last == null ? 0 : last.RoleId ?? 0
+                    TitleUser = last == null ? null : UserRealName(last.RoleId, last.SysUserId), TitleUserId = last == null ? 0 : last.SysUserId ?? 0, roleid = last == null ? 0 : last.RoleId ?? 0
                 };
             }).ToArray();
         }
@@ -104,16 +104,16 @@ namespace WriteSysService
         {
             return new ChatDao().getOnlineUser(chat).ToArray().Select(c => new UserEntity
             {
-                chatid = c.ChatId, userName = UserName6(c.RoleId, c.UserId) + (c.RoleId == 2 ? "(教师)" : "(学生)"), roleid = c.RoleId, classSetId = c.ClassSetId, userId = c.UserId
+                chatid = c.ChatId, userName = UserRealName(c.RoleId, c.UserId) + (c.RoleId == 2 ? "(教师)" : "(学生)"), roleid = c.RoleId, classSetId = c.ClassSetId, userId = c.UserId
             }).ToArray();
         }
         public Question GetQuestionById(int questionId) { return new QuestionBll().GetQuestionById(questionId); }
         /// <summary>The students' shared questions.</summary>
-        public Question[] getQuestionByPage(out PageInfo backinfo, int[] stuList, PageInfo pageinfo) { return Questions6(stuList, pageinfo, out backinfo, q => q.ShareStatus == 1); }
+        public Question[] getQuestionByPage(out PageInfo backinfo, int[] stuList, PageInfo pageinfo) { return QuestionPage(stuList, pageinfo, out backinfo, q => q.ShareStatus == 1); }
         /// <summary>The students' answered questions.</summary>
-        public Question[] GetQuestionByPageYes(out PageInfo pageAnswer, int[] stuList, PageInfo pageInfo) { return Questions6(stuList, pageInfo, out pageAnswer, q => q.Answer != null && q.Answer != ""); }
+        public Question[] GetQuestionByPageYes(out PageInfo pageAnswer, int[] stuList, PageInfo pageInfo) { return QuestionPage(stuList, pageInfo, out pageAnswer, q => q.Answer != null && q.Answer != ""); }
         /// <summary>The students' questions not yet answered.</summary>
-        public Question[] GetQuestionByStuPageNo(out PageInfo pageInfo2, int[] stuList, PageInfo pageInfo) { return Questions6(stuList, pageInfo, out pageInfo2, q => q.Answer == null || q.Answer == ""); }
+        public Question[] GetQuestionByStuPageNo(out PageInfo pageInfo2, int[] stuList, PageInfo pageInfo) { return QuestionPage(stuList, pageInfo, out pageInfo2, q => q.Answer == null || q.Answer == ""); }
         /// <summary>A title's replies (filter.titleid), else a user's (userid, roleid).</summary>
         public ReplylistEntity[] GetReplylist(out PageInfo pageinfo, ReplylistFilter filter, PageInfo page)
         {
@@ -125,7 +125,7 @@ namespace WriteSysService
                 return new ReplylistEntity
                 {
                     reply_id = (int)r.reply_id, title_id = (int)r.title_id, titleTitle = t.title, reply_content = r.reply_content, reply_time = r.reply_time ?? default(DateTime),
-                    SysUserID = r.SysUserId ?? 0, RoleId = r.RoleId ?? 0, SysUserName = UserName6(r.RoleId, r.SysUserId), RoleName = r.Role == null ? null : r.Role.RoleName,
+                    SysUserID = r.SysUserId ?? 0, RoleId = r.RoleId ?? 0, SysUserName = UserRealName(r.RoleId, r.SysUserId), RoleName = r.Role == null ? null : r.Role.RoleName,
                     kindId = (int)t.kind_id, kindName = t.kind.kind_name, blockId = t.kind.block_id, blockName = t.kind.block.block_name
                 };
             }).ToArray();
@@ -141,7 +141,7 @@ namespace WriteSysService
         public string GetStuNameByQuestionId(int questionId)
         {
             Question q = new QuestionBll().GetQuestionById(questionId);
-            return q == null ? null : UserName6(0, q.Stu_SysUserID);
+            return q == null ? null : UserRealName(0, q.Stu_SysUserID);
         }
         public TeachClass[] GetTeachClassByTeaID(int teaId) { return new TeachClassBll().GetTeachClassByTeaId(teaId).ToArray(); }
         public TeachClass[] GetTeachClassByTeaIdByClassName(int sysUserId, string className) { return new TeachClassBll().GetTeachClassByTeaIdByClassName(sysUserId, className).ToArray(); }
@@ -155,7 +155,7 @@ namespace WriteSysService
             {
                 TitleId = (int)t.title_id, TitleTitle = t.title, TitleContent = t.title_content, kindName = t.kind.kind_name, blockName = t.kind.block.block_name,
                 ReplyCount = (t.reply_count ?? 0).ToString(), ReadCount = (int)(t.click_count ?? 0), CreateDate = t.title_uptime ?? default(DateTime), ReplyTime = t.reply_endtime,
-                userId = t.SysUserId ?? 0, roleId = t.RoleId ?? 0, userName = UserName6(t.RoleId, t.SysUserId), roleName = t.Role == null ? null : t.Role.RoleName
+                userId = t.SysUserId ?? 0, roleId = t.RoleId ?? 0, userName = UserRealName(t.RoleId, t.SysUserId), roleName = t.Role == null ? null : t.Role.RoleName
             }).ToArray();
         }
         public Titlelist GetTitlelistById(int titlelistId) { return new TitlelistBll().GetTitlelistById(titlelistId); }
@@ -185,7 +185,7 @@ namespace WriteSysService
 
 
         /// <summary>A user's real name: role 2 is a teacher, any other a student (the client's convention).</summary>
-        private static string UserName6(int? roleId, int? userId)
+        private static string UserRealName(int? roleId, int? userId)
         {
             try
             {
@@ -194,42 +194,42 @@ namespace WriteSysService
             catch (Exception) { return null; }
         }
 
-        private static Question[] Questions6(int[] stuList, PageInfo page, out PageInfo info, Expression<Func<Question, bool>> which)
+        private static Question[] QuestionPage(int[] stuList, PageInfo page, out PageInfo info, Expression<Func<Question, bool>> which)
         {
             var questions = new QuestionBll().GetAllQuestionByStuList(stuList.ToList()).Where(which);
             return Page(questions.OrderByDescending(q => q.QuestionTime).ThenByDescending(q => q.QuestionID), page, out info);
         }
 
         /// <summary>A teacher-class link with its class and the teacher's real name.</summary>
-        private static ClassInfoEntity ClassInfo6(TeachClass t)
+        private static ClassInfoEntity ToClassInfoEntity(TeachClass t)
         {
             return new ClassInfoEntity
             {
-                SysUserId = t.SysUserID, ClassSetId = t.ClassSetID, TeachClassId = t.TeachClassId, UserName = UserName6(2, t.SysUserID),
+                SysUserId = t.SysUserID, ClassSetId = t.ClassSetID, TeachClassId = t.TeachClassId, UserName = UserRealName(2, t.SysUserID),
                 ClassName = t.ClassSet == null ? null : t.ClassSet.ClassName, ClassDes = t.ClassSet == null ? null : t.ClassSet.ClassDes,
                 StartDate = t.StartDate ?? default(DateTime), EndDate = t.EndDate ?? default(DateTime)
             };
         }
 
-        private static BlogEntity Blog6(Blog b)
+        private static BlogEntity ToBlogEntity(Blog b)
         {
             return new BlogEntity
             {
                 BlogId = (int)b.BlogId, BlogTitle = b.BlogTitle, BlogContent = b.BlogContent, CategoryName = b.BlogCategory == null ? null : b.BlogCategory.CategoryName,
                 ReplyCount = b.BlogReply.Count, ReadCount = b.BlogReadInfo.Count, CreateDate = b.CreateDate ?? default(DateTime),
-                userId = b.SysUserId ?? 0, roleId = b.RoleId ?? 0, userName = UserName6(b.RoleId, b.SysUserId), roleName = b.Role == null ? null : b.Role.RoleName
+                userId = b.SysUserId ?? 0, roleId = b.RoleId ?? 0, userName = UserRealName(b.RoleId, b.SysUserId), roleName = b.Role == null ? null : b.Role.RoleName
             };
         }
 
         /// <summary>A board with its kind and title counts and its newest title.</summary>
-        private static blockEntity Block6(block b)
+        private static blockEntity ToBlockEntity(block b)
         {
             var bll = new BlockBll();
             Titlelist last = bll.GetLastTitle(b.block_id);
             var e = new blockEntity { blockId = b.block_id, blockName = b.block_name, block_Visible = b.block_Visible, kindCount = b.kind.Count, titleCount = bll.GetTitleCount(b.block_id) };
             if (last == null) return e;
             e.LastTitleId = (int)last.title_id; e.LastTitle = last.title; e.TitleCreateDate = last.title_uptime ?? default(DateTime);
-            e.TitleUserId = last.SysUserId ?? 0; e.roleid = last.RoleId ?? 0; e.TitleUser = UserName6(last.RoleId, last.SysUserId); e.TitleReplyCount = (last.reply_count ?? 0).ToString();
+            e.TitleUserId = last.SysUserId ?? 0; e.roleid = last.RoleId ?? 0; e.TitleUser = UserRealName(last.RoleId, last.SysUserId); e.TitleReplyCount = (last.reply_count ?? 0).ToString();
             return e;
         }
     }

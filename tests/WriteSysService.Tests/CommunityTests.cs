@@ -5,12 +5,12 @@ using WriteSysUtil;
 using Xunit;
 using static ServiceFixture;
 
-// Area 6 (J53-J60): questions, blog, forum, chat, classes, weekly reports, norms, notices.
+// Questions, blog, forum, chat, classes, weekly reports, norms, notices.
 [Collection("service")]
-public class Area6Tests
+public class CommunityTests
 {
     private readonly ServiceFixture fx;
-    public Area6Tests(ServiceFixture fx)
+    public CommunityTests(ServiceFixture fx)
     {
         this.fx = fx;
     }
@@ -30,7 +30,7 @@ public class Area6Tests
         return fx.Add(new Question { Stu_SysUserID = stuId, QuestionContent = text, QuestionTime = DateTime.Now, Answer = answer, ShareStatus = share }).QuestionID;
     }
 
-    // J53: the teacher's students' unanswered question is answered, shared, then deleted.
+    // The teacher's students' unanswered question is answered, shared, then deleted.
     [Fact]
     public void AnswerQuestion()
     {
@@ -74,7 +74,7 @@ public class Area6Tests
         Assert.Equal(new[] { shared }, fx.Service.getQuestionByPage(out info, list, Page(4, 0)).Select(q => q.QuestionID));
     }
 
-    // J54: a teacher makes a category and writes a blog in it; another teacher follows, reads and replies; the writer deletes it.
+    // A teacher makes a category and writes a blog in it; another teacher follows, reads and replies; the writer deletes it.
     [Fact]
     public void Blog()
     {
@@ -123,7 +123,7 @@ public class Area6Tests
         Assert.Equal(new[] { "r2", "r1", "r0" }, fx.Service.GetBlogReplys(out info, (int)blogId, Page(4, 0)).Select(r => r.replyContent));
     }
 
-    // J55: a teacher opens a board and a kind, posts a title, replies to it, then removes title and board.
+    // A teacher opens a board and a kind, posts a title, replies to it, then removes title and board.
     [Fact]
     public void Forum()
     {
@@ -188,7 +188,7 @@ public class Area6Tests
         Assert.Equal(new[] { "a1", "a2" }, titles(new TitlelistFilter { roleid = 2, userid = a }).OrderBy(t => t));
     }
 
-    // J56: teacher and student enter the class room, talk in public and in private, the teacher leaves.
+    // Teacher and student enter the class room, talk in public and in private, the teacher leaves.
     [Fact]
     public void Chat()
     {
@@ -231,7 +231,7 @@ public class Area6Tests
         Assert.Empty(fx.Service.getChatMsgByChatFilter(new ChatFilter { isPublic = 1, classId = cls }));
     }
 
-    // J57: a teacher adds a class (the window's duplicate check, then a look-up by name) and lists their classes;
+    // A teacher adds a class (the window's duplicate check, then a look-up by name) and lists their classes;
     // another teacher's older class of the same name is not the one found.
     [Fact]
     public void TeacherClasses()
@@ -249,7 +249,7 @@ public class Area6Tests
         Assert.Equal(new[] { name, "d", tea.RealName }, new[] { info.ClassName, info.ClassDes, info.UserName });
     }
 
-    // J58: one weekly report a teacher a week: added, found for that week, changed, deleted.
+    // One weekly report a teacher a week: added, found for that week, changed, deleted.
     [Fact]
     public void WeeklyReport()
     {
@@ -281,7 +281,7 @@ public class Area6Tests
         Assert.Equal("this", fx.Service.GetWeeklyByTeaIdByDate(tea, start, start.AddDays(6)).Single().WeeklyTitle);
     }
 
-    // J59: a teacher's norm for a category is added the first time and changed after; other categories and teachers keep theirs.
+    // A teacher's norm for a category is added the first time and changed after; other categories and teachers keep theirs.
     [Fact]
     public void ExerNorms()
     {
@@ -297,7 +297,7 @@ public class Area6Tests
         Assert.Equal(30, fx.Service.GetExerNormByCategoryIDOrSysUserId(cat, other).Single().Standard_SentCount);
     }
 
-    // J60: a notice to the teacher's class is listed with its class ids in the form the window splits, and deleted.
+    // A notice to the teacher's class is listed with its class ids in the form the window splits, and deleted.
     [Fact]
     public void ExerNotices()
     {

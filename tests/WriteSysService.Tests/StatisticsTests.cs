@@ -8,13 +8,13 @@ using Xunit;
 /// One teacher's published exercise E (type "0") set to class A (students S1, S2, both submitted) and class B
 /// (student S3, still writing), plus an exam X (type "1") that S1 submitted.
 /// </summary>
-class Area3World
+class StatisticsWorld
 {
     public readonly string Tag = ServiceFixture.Unique("a3");
     public Teacher Teacher; public ClassSet A, B; public Student S1, S2, S3;
     public TeachExer E, X; public StuExer E1, E2, E3, X1;
 
-    public Area3World(ServiceFixture fx)
+    public StatisticsWorld(ServiceFixture fx)
     {
         using (var db = fx.Db())
         {
@@ -83,16 +83,16 @@ class Area3World
 }
 
 [Collection("service")]
-public class Area3Tests
+public class StatisticsTests
 {
     private readonly ServiceFixture fx;
-    public Area3Tests(ServiceFixture fx) { this.fx = fx; }
+    public StatisticsTests(ServiceFixture fx) { this.fx = fx; }
 
-    // J24: the teacher's published exercises, then the submitted works of one class for one of them.
+    // The teacher's published exercises, then the submitted works of one class for one of them.
     [Fact]
-    public void J24_ScoreStatisticsPerAssignment()
+    public void ScoreStatisticsPerAssignment()
     {
-        var w = new Area3World(fx);
+        var w = new StatisticsWorld(fx);
         var exers = fx.Service.GetTeachExerByTeachIdAndExerTypeOrPubState(w.Teacher.SysUserID, "1", "0");
         Assert.Equal(new[] { w.E.TeachExerID }, exers.Select(e => e.TeachExerID));
         Assert.Contains(fx.Service.GetExerByCIdOrPublishState(w.A.ClassSetID, "1", "0"), e => e.TeachExerID == w.E.TeachExerID);
@@ -102,11 +102,11 @@ public class Area3Tests
         Assert.Equal(3, fx.Service.GetAllStuExerByExerType("0").Count(p => p.TeachExerID == w.E.TeachExerID));
     }
 
-    // J25: a student's submitted works of one type, with the exercise's title and the student's name.
+    // A student's submitted works of one type, with the exercise's title and the student's name.
     [Fact]
-    public void J25_ScoreStatisticsPerStudent()
+    public void ScoreStatisticsPerStudent()
     {
-        var w = new Area3World(fx);
+        var w = new StatisticsWorld(fx);
         var works = fx.Service.GetStuExerEntityByFilterAndStuId(w.S1.SysUserID, new StuExerFilter { ExerState = "2", ExerType = "0" });
         var one = Assert.Single(works);
         Assert.Equal(80, one.TeacherScore);
@@ -114,11 +114,11 @@ public class Area3Tests
         Assert.Equal(w.S1.RealName, one.RealName);
     }
 
-    // J26: a work's trend over its rewrites.
+    // A work's trend over its rewrites.
     [Fact]
-    public void J26_ScoreTrend()
+    public void ScoreTrend()
     {
-        var w = new Area3World(fx);
+        var w = new StatisticsWorld(fx);
         using (var db = fx.Db())
         {
             db.AddToStuHistoryExer(new StuHistoryExer { StuExerID = w.E1.StuExerID, WriteCount = 1, TeacherScore = 50, ExerState = "2", CommentState = "2" });
@@ -129,11 +129,11 @@ public class Area3Tests
         Assert.Equal(new double?[] { 50, 75 }, his.Select(h => h.TeacherScore));
     }
 
-    // J27: writing features of the submitted works of an exercise, and of a work's earlier version.
+    // Writing features of the submitted works of an exercise, and of a work's earlier version.
     [Fact]
-    public void J27_WritingFeatureCounts()
+    public void WritingFeatureCounts()
     {
-        var w = new Area3World(fx);
+        var w = new StatisticsWorld(fx);
         string adv = "zq" + w.Tag.Substring(2).Replace('0', 'o').Replace('1', 'l');
         StuHistoryExer his = new StuHistoryExer { StuExerID = w.E1.StuExerID, WriteCount = 1, ExerState = "2", CommentState = "2" };
         using (var db = fx.Db())
@@ -159,11 +159,11 @@ public class Area3Tests
         Assert.Equal(2, fx.Service.GetHisDemproCount(Assert.Single(hisList).StuHistoryExerID));
     }
 
-    // J27: the indefinite-pronoun and proverb counts of a work and of its earlier version count the rows.
+    // The indefinite-pronoun and proverb counts of a work and of its earlier version count the rows.
     [Fact]
-    public void J27_PronounAndProverbCountsCountRows()
+    public void PronounAndProverbCountsCountRows()
     {
-        var w = new Area3World(fx);
+        var w = new StatisticsWorld(fx);
         var his = new StuHistoryExer { StuExerID = w.E1.StuExerID, WriteCount = 1, ExerState = "2", CommentState = "2" };
         using (var db = fx.Db())
         {
@@ -180,11 +180,11 @@ public class Area3Tests
         Assert.Equal(new[] { 3, 2, 4, 2 }, new[] { fx.Service.GetHisThirdCount(hid), fx.Service.GetHisRelativeCount(hid), fx.Service.GetHisSignIndexCount(hid), fx.Service.GetHisProverbCount(hid) });
     }
 
-    // J28: the teacher's exercises in a term with their marking states, and the exercises set per term.
+    // The teacher's exercises in a term with their marking states, and the exercises set per term.
     [Fact]
-    public void J28_UsageStatisticsByTerm()
+    public void UsageStatisticsByTerm()
     {
-        var w = new Area3World(fx);
+        var w = new StatisticsWorld(fx);
         using (var db = fx.Db())
         {
             db.AddToTerms(new Terms { TermName = w.Tag + "in", TermStartDate = new DateTime(2031, 3, 1), TermEndDate = new DateTime(2031, 3, 31) });
@@ -199,12 +199,12 @@ public class Area3Tests
         Assert.Equal(new[] { w.E.TeachExerID, 1, 2, 3 }, new[] { row.TeachExerID.Value, row.NoCommentCount, row.CompleteCommentCount, row.AllCommentCount });
     }
 
-    // J29: a class's submitted works, their readability (one row each, then average, maximum, minimum) and
+    // A class's submitted works, their readability (one row each, then average, maximum, minimum) and
     // how often each word of the exercise's sentences is used per student.
     [Fact]
-    public void J29_ClassTextAnalysis()
+    public void ClassTextAnalysis()
     {
-        var w = new Area3World(fx);
+        var w = new StatisticsWorld(fx);
         w.Sentences(fx);
         Assert.Contains(fx.Service.GetTeachExerByClassSetId(w.A.ClassSetID), e => e.TeachExerID == w.E.TeachExerID);
         Assert.Equal(new[] { w.S1.SysUserID, w.S2.SysUserID }, fx.Service.GetStudentByClassAndTeaExer(w.A.ClassSetID, w.E.TeachExerID).Select(s => s.SysUserID).OrderBy(i => i));
@@ -226,11 +226,11 @@ public class Area3Tests
         Assert.Equal(new[] { w.E2.StuExerID }, fx.Service.getStuExerInfoByStuList(w.E.TeachExerID, new[] { w.S2.SysUserID }).Select(m => m.StuExerID));
     }
 
-    // J30: part-of-speech shares per student, over the words (not the punctuation) of the submitted works.
+    // Part-of-speech shares per student, over the words (not the punctuation) of the submitted works.
     [Fact]
-    public void J30_PartOfSpeechAnalysis()
+    public void PartOfSpeechAnalysis()
     {
-        var w = new Area3World(fx);
+        var w = new StatisticsWorld(fx);
         w.Sentences(fx);
         var rows = fx.Service.getStuExerWordClassAnalysis(w.E.TeachExerID, "2");
         var s1 = rows.Single(r => r.stuid == w.S1.SysUserID);
@@ -240,11 +240,11 @@ public class Area3Tests
         Assert.Equal(2, rows.Length);
     }
 
-    // J30: the base-verb share takes the VB, VBZ and VBP words together.
+    // The base-verb share takes the VB, VBZ and VBP words together.
     [Fact]
-    public void J30_BaseVerbsOfAllThreeTags()
+    public void BaseVerbsOfAllThreeTags()
     {
-        var w = new Area3World(fx);
+        var w = new StatisticsWorld(fx);
         using (var db = fx.Db())
         {
             var sent = new StuExerSent { StuExerID = w.E1.StuExerID, SentContent = "They go and he goes to swim." };
@@ -258,11 +258,11 @@ public class Area3Tests
         Assert.Equal(new[] { 3.0, 0.6 }, new[] { s1.wordNum[0], s1.wordClassNum[0] });
     }
 
-    // J31: a student sentence found in the corpus by a limited search, then marked up for display.
+    // A student sentence found in the corpus by a limited search, then marked up for display.
     [Fact]
-    public void J31_MatchAgainstCorpus()
+    public void MatchAgainstCorpus()
     {
-        var w = new Area3World(fx);
+        var w = new StatisticsWorld(fx);
         var sent = w.Sentences(fx);
         Assert.True(fx.Service.GetAllStuExerSentLibCount() >= 2);
         WriteSysLinq.DB.StuExerSent[] found; string msg, pattern;
@@ -273,12 +273,12 @@ public class Area3Tests
         Assert.Contains("<fontcolor=red>", str);
     }
 
-    // J32: the marking checks of an exercise by check type (students counted once), per class, and one
+    // The marking checks of an exercise by check type (students counted once), per class, and one
     // student's checks of a type.
     [Fact]
-    public void J32_ErrorAnalysisByTag()
+    public void ErrorAnalysisByTag()
     {
-        var w = new Area3World(fx);
+        var w = new StatisticsWorld(fx);
         var type = new UserCheckType { UserCheckTypeName = w.Tag };
         using (var db = fx.Db())
         {
@@ -299,12 +299,12 @@ public class Area3Tests
         Assert.Equal(new[] { "a", "b" }, details.Select(d => d.CheckContent));
     }
 
-    // J33: ContrastStuExerWin lists the teacher's published exercises, an exercise's classes, and a class's students
+    // ContrastStuExerWin lists the teacher's published exercises, an exercise's classes, and a class's students
     // beside their finished works; ContrastContentWin splits the two chosen works into words and compares their use.
     [Fact]
-    public void J33_CompareTwoEssays()
+    public void CompareTwoEssays()
     {
-        var w = new Area3World(fx);
+        var w = new StatisticsWorld(fx);
         int exer = Assert.Single(fx.Service.GetTeachExerByTeachIdAndExerTypeOrPubState(w.Teacher.SysUserID, "1", "0")).TeachExerID;
         Assert.Equal(new[] { w.A.ClassSetID, w.B.ClassSetID }, fx.Service.GetClassSetbyExerId(exer).Select(c => c.ClassSetID).OrderBy(i => i));
         var works = fx.Service.GetStuExerByExerIdOrClassId(exer, w.A.ClassSetID);
@@ -317,13 +317,13 @@ public class Area3Tests
         Assert.Equal(3, signs);
     }
 
-    // J34: EndowedWin lists an exercise's classes and a class's works; EndowedContentWin tags each word of a work
+    // EndowedWin lists an exercise's classes and a class's works; EndowedContentWin tags each word of a work
     // with its part of speech (POSTag) beside the tag list (GetAllEndowed), splitting the tagged text at its
     // sentence breaks "\r\n\r\n".
     [Fact]
-    public void J34_VocabularyScoring()
+    public void VocabularyScoring()
     {
-        var w = new Area3World(fx);
+        var w = new StatisticsWorld(fx);
         string content = ServiceFixture.Unique("endowed");
         using (var db = fx.Db()) { db.AddToEndowed(new Endowed { EndowedContent = content }); db.SaveChanges(); }
         Assert.Contains(fx.Service.GetAllEndowed(), e => e.EndowedContent == content);
@@ -336,16 +336,16 @@ public class Area3Tests
 }
 
 [Collection("service")]
-public class Area3RulesTests
+public class StatisticsRulesTests
 {
     private readonly ServiceFixture fx;
-    public Area3RulesTests(ServiceFixture fx) { this.fx = fx; }
+    public StatisticsRulesTests(ServiceFixture fx) { this.fx = fx; }
 
     // The analysis windows list published exercises of any type (type null); unpublished ones stay out.
     [Fact]
     public void PublishStateAndTypeFilters()
     {
-        var w = new Area3World(fx);
+        var w = new StatisticsWorld(fx);
         using (var db = fx.Db())
         {
             var draft = db.TeachExer.Single(e => e.TeachExerID == w.X.TeachExerID);
@@ -360,7 +360,7 @@ public class Area3RulesTests
     [Fact]
     public void UsageStatisticsDateRange()
     {
-        var w = new Area3World(fx);
+        var w = new StatisticsWorld(fx);
         var filter = new TeacherExerFilter { teaId = w.Teacher.SysUserID, DStart = new DateTime(2031, 3, 1), DEnd = new DateTime(2031, 3, 19), exerType = "0", publishState = "1" };
         Assert.Empty(fx.Service.GetTeachExerFilterByTea(filter));
         filter.DStart = new DateTime(2031, 3, 11); filter.DEnd = new DateTime(2031, 3, 31);

@@ -5,23 +5,23 @@ using WriteSysUtil;
 using Xunit;
 using static ServiceFixture;
 
-// Area 4: teaching resources (J35-J47), called as the corpus and resource windows call them.
+// Teaching resources, called as the corpus and resource windows call them.
 [Collection("service")]
-public class Area4Tests
+public class ResourcesTests
 {
     private readonly ServiceFixture fx;
-    public Area4Tests(ServiceFixture fx)
+    public ResourcesTests(ServiceFixture fx)
     {
         this.fx = fx;
     }
 
     private IWriteSysService S { get { return fx.Service; } }
 
-    // J35: VocabularyManage adds a word and its meanings and finds it by word and level; addvocabulary edits the row
+    // VocabularyManage adds a word and its meanings and finds it by word and level; addvocabulary edits the row
     // the list gave it (deletes that row's meanings, adds the new ones); AddExtendVocabulary adds, lists by type, edits
     // and deletes its extended words; the word is deleted.
     [Fact]
-    public void J35_Vocabulary()
+    public void Vocabulary()
     {
         var level = fx.MakeCategory();
         string w = Unique("w");
@@ -52,9 +52,9 @@ public class Area4Tests
         Assert.Empty(S.GetWordDict(w));
     }
 
-    // J36: WordGroupTypeManage keeps the types; AddWordGroup checks for a duplicate, adds; WordGroupManage edits, deletes.
+    // WordGroupTypeManage keeps the types; AddWordGroup checks for a duplicate, adds; WordGroupManage edits, deletes.
     [Fact]
-    public void J36_WordGroups()
+    public void WordGroups()
     {
         string tn = Unique("wgt");
         Assert.True(S.InsertWordGroupType(new WordGroupType { WordGroupTypeName = tn }));
@@ -77,9 +77,9 @@ public class Area4Tests
         Assert.DoesNotContain(S.GetWordGroupType(), t => t.WordGroupTypeId == type.WordGroupTypeId);
     }
 
-    // J37: TopicWordTypeManage, AddTopicWord (duplicate check, add), TopicWordManage (search, edit, delete).
+    // TopicWordTypeManage, AddTopicWord (duplicate check, add), TopicWordManage (search, edit, delete).
     [Fact]
-    public void J37_TopicWords()
+    public void TopicWords()
     {
         string tn = Unique("twt");
         Assert.True(S.InsertTopicWordType(new TopicWordType { TopicWordTypeName = tn }));
@@ -101,9 +101,9 @@ public class Area4Tests
         Assert.True(S.DeleteTopicWordType(type.TopicWordTypeId));
     }
 
-    // J38: ClauseSentManage (types by name, paged), clause words by word and level, their examples.
+    // ClauseSentManage (types by name, paged), clause words by word and level, their examples.
     [Fact]
-    public void J38_Clauses()
+    public void Clauses()
     {
         string tn = Unique("ct");
         Assert.True(S.InsertClauseSentType(new ClauseSentType { ClauseTypeName = tn }));
@@ -127,9 +127,9 @@ public class Area4Tests
         Assert.True(S.DeleteClauseSentType(type.ClauseTypeId));
     }
 
-    // J39: WordConjunctionTypeManage and WordConjunctionManage (paged by word and type, edit, delete).
+    // WordConjunctionTypeManage and WordConjunctionManage (paged by word and type, edit, delete).
     [Fact]
-    public void J39_Conjunctions()
+    public void Conjunctions()
     {
         string tn = Unique("jt");
         Assert.True(S.InsertWordConjunctionType(new WordConjunctionType { ConjunctionTypeName = tn }));
@@ -146,9 +146,9 @@ public class Area4Tests
         Assert.Empty(S.GetAllWordconjunctionTypeByWord(tn));
     }
 
-    // J40: SentPatternCategoryManage, SentPatternManage (search, then by category) and the patterns' sentences.
+    // SentPatternCategoryManage, SentPatternManage (search, then by category) and the patterns' sentences.
     [Fact]
-    public void J40_SentPatterns()
+    public void SentPatterns()
     {
         string cn = Unique("pc");
         Assert.True(S.InsertSentPatternCategory(new SentPatternCategory { SentPatternCategoryName = cn }));
@@ -172,9 +172,9 @@ public class Area4Tests
         Assert.True(S.DeleteSentPatternCategory(cat.SentPatternCategoryID));
     }
 
-    // J41: ProverbTypeManage and ProverbManage (paged by text and type, edit, delete).
+    // ProverbTypeManage and ProverbManage (paged by text and type, edit, delete).
     [Fact]
-    public void J41_Proverbs()
+    public void Proverbs()
     {
         string tn = Unique("pt");
         Assert.True(S.InsertProverbType(new ProverbType { ProverbTypeName = tn }));
@@ -192,9 +192,9 @@ public class Area4Tests
         Assert.True(S.DeleteProverbType(type.ProverbTypeId));
     }
 
-    // J42: ModelManage lists model texts by theme and text, AddModel adds and edits them.
+    // ModelManage lists model texts by theme and text, AddModel adds and edits them.
     [Fact]
-    public void J42_ModelTexts()
+    public void ModelTexts()
     {
         var theme = fx.Add(new Theme { ThemeName = Unique("th") });
         string content = Unique("mt");
@@ -209,9 +209,9 @@ public class Area4Tests
         Assert.Empty(S.GetWriteModelByCategoryID(theme.ThemeId));
     }
 
-    // J43: EssayManage pages essays by title and theme, AddEssay adds and edits them.
+    // EssayManage pages essays by title and theme, AddEssay adds and edits them.
     [Fact]
-    public void J43_Essays()
+    public void Essays()
     {
         var theme = fx.Add(new Theme { ThemeName = Unique("th") });
         string title = Unique("e");
@@ -226,11 +226,11 @@ public class Area4Tests
         Assert.Empty(S.GetEssayByStringCondition(title, ""));
     }
 
-    // J44: AddExamQuestion adds and edits (dropping the old sections first); ExamQuestionManage pages by title and
+    // AddExamQuestion adds and edits (dropping the old sections first); ExamQuestionManage pages by title and
     // article type (SeeExamQuestion shows the row's type and category names), exports with the type's name and
     // deletes with the sections.
     [Fact]
-    public void J44_ExamQuestions()
+    public void ExamQuestions()
     {
         var at = fx.Add(new ArticleType { ArticleTypeName = Unique("at") });
         var cat = fx.MakeCategory();
@@ -259,9 +259,9 @@ public class Area4Tests
         Assert.Empty(S.GetExamQuestionByFilter(title, 0));
     }
 
-    // J45: WriteSkillManage pages by title; AddWriteSkill adds and edits.
+    // WriteSkillManage pages by title; AddWriteSkill adds and edits.
     [Fact]
-    public void J45_WriteSkills()
+    public void WriteSkills()
     {
         string title = Unique("ws");
         Assert.True(S.AddWriteSkill(new WriteSkill { WriteSkillTitle = title, WriteSkillContent = "c" }));
@@ -274,9 +274,9 @@ public class Area4Tests
         Assert.Empty(S.getWriteSkillByPage(out info, new WriteSkillFilter { Title = title, content = "" }, Page(17)));
     }
 
-    // J46: WriteFormatManage pages by content and description, exports with the article type's name; AddWriteFormat.
+    // WriteFormatManage pages by content and description, exports with the article type's name; AddWriteFormat.
     [Fact]
-    public void J46_WriteFormats()
+    public void WriteFormats()
     {
         var at = fx.Add(new ArticleType { ArticleTypeName = Unique("at") });
         string content = Unique("wf");
@@ -292,9 +292,9 @@ public class Area4Tests
         Assert.True(S.DeleteWriteFormat(format.WriteFormatID));
     }
 
-    // J47: WriteKnowledgeManage pages by title and content; AddWriteKnowledge adds and edits.
+    // WriteKnowledgeManage pages by title and content; AddWriteKnowledge adds and edits.
     [Fact]
-    public void J47_WriteKnowledge()
+    public void WriteKnowledge()
     {
         string title = Unique("wk");
         Assert.True(S.AddWriteKnowledge(new WriteKnowledge { WriteKnowledgeTitle = title, WriteKnowledgeContent = "c" }));

@@ -10,7 +10,7 @@ using WriteSysUtil;
 
 namespace WriteSysService
 {
-    // Area 1: accounts and admin (J01-J12).
+    // Accounts and admin.
     public partial class WriteSysService
     {
         public void AddHistoryExer(int stuExerID) { new StuHistoryExerDao().AddHistoryExer(stuExerID); }
@@ -41,7 +41,7 @@ namespace WriteSysService
         public ClassInfoEntity[] GetAllTeachClassInfoByPage(out PageInfo retPage, PageInfo page)
         {
             retPage = Served(page, new TeachClassBll().GetAllTeachClassCount());
-            return new TeachClassBll().GetAllTeachClassByPage(retPage).ToArray().Select(ClassInfo6).ToArray();
+            return new TeachClassBll().GetAllTeachClassByPage(retPage).ToArray().Select(ToClassInfoEntity).ToArray();
         }
         public Teacher[] GetAllTeachInfo() { return new TeacherDao().GetAllTeacher().ToArray(); }
         public Terms[] GetAllTerms() { return new TermDao().GetAllTerms().ToArray(); }

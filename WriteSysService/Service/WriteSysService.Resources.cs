@@ -16,7 +16,7 @@ using WriteSysUtil;
 
 namespace WriteSysService
 {
-    // Area 4: teaching resources (J35-J47).
+    // Teaching resources.
     public partial class WriteSysService
     {
         public bool AddClauseExample(ClauseExample clauseExample) { return new ClauseExampleBll().InsertClauseExample(clauseExample); }
@@ -68,7 +68,7 @@ namespace WriteSysService
         public ClauseSentWord[] GetAllClauseSentWord() { return new ClauseSentWordBll().GetAllClauseSentWord().ToArray(); }
         public Essay[] GetAllEssay() { return new EssayBll().GetAllEssay().ToArray(); }
         public ExamQuestion[] GetAllExamQuestion() { return new ExamQuestionBll().GetAllExamQuestion().ToArray(); }
-        public ExendsEntity[] GetAllExendsByLevelId(int wordDicId, int categoryId) { return new ExendsBll().GetAllExendsByLevelId(wordDicId, categoryId).ToArray().Select(Area4Exends).ToArray(); }
+        public ExendsEntity[] GetAllExendsByLevelId(int wordDicId, int categoryId) { return new ExendsBll().GetAllExendsByLevelId(wordDicId, categoryId).ToArray().Select(ToExendsEntity).ToArray(); }
         public PatternSent[] GetAllPatternSent() { return new PatternSentBll().GetAllPatternSent().ToArray(); }
         public Proverb[] GetAllProverb() { return new ProverbBll().GetAllProverb().ToArray(); }
         public ProverbType[] GetAllProverbType() { return new ProverbTypeBll().GetAllProverbType().ToArray(); }
@@ -91,16 +91,16 @@ namespace WriteSysService
             ArticleType type = new ArticleTypeBll().GetArticleTypeById(articleTypeID);
             return type == null ? null : type.ArticleTypeName;
         }
-        public ClauseSentType[] getClauseSentTypeByPage(out PageInfo page2, ClauseSentTypeFilter filter, PageInfo page) { return Area4Page(new ClauseSentTypeBll().GetClauseSentTypeByWord(filter.WordKey), page, out page2); }
+        public ClauseSentType[] getClauseSentTypeByPage(out PageInfo page2, ClauseSentTypeFilter filter, PageInfo page) { return ListPage(new ClauseSentTypeBll().GetClauseSentTypeByWord(filter.WordKey), page, out page2); }
         public ClauseSentType[] GetClauseSentTypeByWord(string wordKey) { return new ClauseSentTypeBll().GetClauseSentTypeByWord(wordKey).ToArray(); }
-        public ClauseSentWord[] getClauseSentWordByPage(out PageInfo pageinfo, ClauseSentWordFilter filter, PageInfo page) { return Area4Page(new ClauseSentWordBll().GetClauseSentWordByWordAndLevel(filter.WordKey, filter.CmbLevel), page, out pageinfo); }
+        public ClauseSentWord[] getClauseSentWordByPage(out PageInfo pageinfo, ClauseSentWordFilter filter, PageInfo page) { return ListPage(new ClauseSentWordBll().GetClauseSentWordByWordAndLevel(filter.WordKey, filter.CmbLevel), page, out pageinfo); }
         public ClauseSentWord[] GetClauseSentWordByWord(string wordKey) { return new ClauseSentWordBll().GetClauseSentWordByWord(wordKey).ToArray(); }
         public ClauseSentWord[] GetClauseSentWordByWordAndLevel(string keyWord, int wordLevelId) { return new ClauseSentWordBll().GetClauseSentWordByWordAndLevel(keyWord, wordLevelId).ToArray(); }
         public Essay GetEssayByEssayId(int essayId) { return new EssayBll().GetEssayById(essayId); }
         public Essay[] GetEssayByStringCondition(string eTitle, string cTitle) { return new EssayBll().GetEssayByStringCondition(eTitle, cTitle).ToArray(); }
         public EssayEntity[] getEssayEntityByPageManage(out PageInfo myPage, EssayFilter filter, PageInfo page)
         {
-            return Area4Page(new EssayBll().GetEssayByStringConditionManage(filter.ETitle, filter.CTitle, filter.ThemeId), page, out myPage).Select(e => new EssayEntity
+            return ListPage(new EssayBll().GetEssayByStringConditionManage(filter.ETitle, filter.CTitle, filter.ThemeId), page, out myPage).Select(e => new EssayEntity
             {
                 EssayId = e.EssayID, ArticleTypeId = e.ArticleTypeID, ThemeId = e.ThemeId, RecTime = e.RecTime, EssayEngTitle = e.EssayEngTitle, EssayEngContent = e.EssayEngContent,
                 EssayChnTitle = e.EssayChnTitle, EssayChnContent = e.EssayChnContent, EssayDesc = e.EssayDesc, Mem = e.Mem
@@ -116,7 +116,7 @@ namespace WriteSysService
         /// <summary>A page of exam questions for the manage grid, each with its type's name and its section ids.</summary>
         public ExamQuestionEntity[] getExamQuestionEntityByPage(out PageInfo get_page, string filter, int articletypeid, PageInfo page)
         {
-            return Area4Page(new ExamQuestionDao().GetExamQuestionByFilter(filter, articletypeid), page, out get_page).Select(q => new ExamQuestionEntity
+            return ListPage(new ExamQuestionDao().GetExamQuestionByFilter(filter, articletypeid), page, out get_page).Select(q => new ExamQuestionEntity
             {
                 ExamQuestionID = q.ExamQuestionID, ArticleTypeID = q.ArticleTypeID, ExamWordNum = q.ExamWordNum, ExamTitle = q.ExamTitle, ExamDesc = q.ExamDesc,
                 CategoryID = q.CategoryID ?? 0, ArticleTypeName = q.ArticleType == null ? null : q.ArticleType.ArticleTypeName,
@@ -124,11 +124,11 @@ namespace WriteSysService
                 SectionId = q.ExamQuestionSection.Select(s => s.SectionId).ToList()
             }).ToArray();
         }
-        public ExendsEntity[] GetExends(int wordDicId) { return new ExendsBll().GetExendsByWordDicId(wordDicId).ToArray().Select(Area4Exends).ToArray(); }
+        public ExendsEntity[] GetExends(int wordDicId) { return new ExendsBll().GetExendsByWordDicId(wordDicId).ToArray().Select(ToExendsEntity).ToArray(); }
         public PatternSent[] GetPatternSent(int sentPatternID) { return new PatternSentBll().GetPatternSentBySpId(sentPatternID).ToArray(); }
         public PatternSent GetPatternSentById(int sentPatternSentID) { return new PatternSentBll().GetPatternSentById(sentPatternSentID); }
         public PatternSent[] GetPatternSentByStringCondition(string modelContent, string modelMeaning) { return new PatternSentBll().GetPatternSentByStringCondition(modelContent, modelMeaning).ToArray(); }
-        public Proverb[] GetProverbByPage(out PageInfo p, ProverbFilter filter, PageInfo page) { return Area4Page(new ProverbBll().GetProverbByStringCondition1(filter.content, filter.meaning, filter.cmbLevel), page, out p); }
+        public Proverb[] GetProverbByPage(out PageInfo p, ProverbFilter filter, PageInfo page) { return ListPage(new ProverbBll().GetProverbByStringCondition1(filter.content, filter.meaning, filter.cmbLevel), page, out p); }
         public Proverb[] GetProverbByStringCondition(string modelContent, string modelMeaning) { return new ProverbBll().GetProverbByStringCondition(modelContent, modelMeaning).ToArray(); }
         public Proverb[] GetProverbByStringCondition1(string modelContent, string modelMeaning, int cmbLevel) { return new ProverbBll().GetProverbByStringCondition1(modelContent, modelMeaning, cmbLevel).ToArray(); }
         public SentPattern[] GetSentPatternByStringCondition(string modelContent, string modelMeaning) { return new SentPatternBll().GetSentPatternByStringCondition(modelContent, modelMeaning).ToArray(); }
@@ -144,7 +144,7 @@ namespace WriteSysService
         public TopicWord GetTopicWordById(int topicWordId) { return new TopicWordBll().GetTopicWordById(topicWordId); }
         public TopicWordEntity[] GetTopicWordByStringConditionEx(out PageInfo pageInfoPara, TopicWordFilter filter, PageInfo pageInfo)
         {
-            return Area4Page(new TopicWordBll().GetTopicWordByStringCondition(filter), pageInfo, out pageInfoPara).Select(t => new TopicWordEntity
+            return ListPage(new TopicWordBll().GetTopicWordByStringCondition(filter), pageInfo, out pageInfoPara).Select(t => new TopicWordEntity
             {
                 TopicWordId = t.TopicWordId, TopicWordTypeId = t.TopicWordTypeId, TopicWordContent = t.TopicWordContent, TopicWordMeaning = t.TopicWordMeaning,
                 Comment = t.Commen, NowDate = t.NowDate ?? default(DateTime)
@@ -153,15 +153,15 @@ namespace WriteSysService
         public TopicWordType[] GetTopicWordType() { return new TopicWordTypeBll().GetAllTopicWordType().ToArray(); }
         public TopicWordType GetTopicWordTypeById(int topicWordTypeId) { return new TopicWordTypeBll().GetTopicWordTypeById(topicWordTypeId); }
         public WordDict[] GetVocabularyByWordAndLevel(string keyWord, int wordLevelId) { return new WordDictBll().GetVocabularyByWordAndLevel(keyWord, wordLevelId).ToArray(); }
-        public WordDict[] getVocabularyManageByPage(out PageInfo pageInfo, WordDictFilter filter, PageInfo page) { return Area4Page(new WordDictBll().GetVocabularyByWordAndLevel(filter.WordKey, filter.CmbLevel), page, out pageInfo); }
-        public WordConjunction[] getWordConjunctionByPage(out PageInfo info, WordConjunctionFilter filter, PageInfo page) { return Area4Page(new WordConjunctionBll().GetWordConjunctionByWordAndLevel(filter.WordKey, filter.CmbLevel), page, out info); }
+        public WordDict[] getVocabularyManageByPage(out PageInfo pageInfo, WordDictFilter filter, PageInfo page) { return ListPage(new WordDictBll().GetVocabularyByWordAndLevel(filter.WordKey, filter.CmbLevel), page, out pageInfo); }
+        public WordConjunction[] getWordConjunctionByPage(out PageInfo info, WordConjunctionFilter filter, PageInfo page) { return ListPage(new WordConjunctionBll().GetWordConjunctionByWordAndLevel(filter.WordKey, filter.CmbLevel), page, out info); }
         public WordConjunction[] GetWordConjunctionByWord(string wordKey) { return new WordConjunctionBll().GetWordConjunctionByWord(wordKey).ToArray(); }
         public WordConjunction[] GetWordConjunctionByWordAndLevel(string keyWord, int wordLevelId) { return new WordConjunctionBll().GetWordConjunctionByWordAndLevel(keyWord, wordLevelId).ToArray(); }
         public WordDict[] GetWordDict(string wordKey) { return new WordDictBll().GetWordDictByWord(wordKey).ToArray(); }
         public WordGroup GetWordGroupById(int wordGroupId) { return new WordGroupBll().GetWordGroupById(wordGroupId); }
         public WordGroupEntity[] GetWordGroupByStringConditionEx(out PageInfo page1, WordGroupFilter tmpWordFilter, PageInfo page)
         {
-            return Area4Page(new WordGroupBll().GetWordGroupByStringCondition(tmpWordFilter), page, out page1).Select(w => new WordGroupEntity
+            return ListPage(new WordGroupBll().GetWordGroupByStringCondition(tmpWordFilter), page, out page1).Select(w => new WordGroupEntity
             {
                 WordGroupId = w.WordGroupId, WordGroupTypeId = w.WordGroupTypeId, WordGroupContent = w.WordGroupContent, WordGroupMeaning = w.WordGroupMeaning
             }).ToArray();
@@ -171,16 +171,16 @@ namespace WriteSysService
         public WriteFormat[] GetWriteFormatByStringCondition(string content, string desc) { return new WriteFormatBll().GetWriteFormatByStringCondition(content, desc).ToArray(); }
         public WriteFormatEntity[] getWriteFormatEntityByPage(out PageInfo pPage, WriteFormatFilter filter, PageInfo page)
         {
-            return Area4Page(new WriteFormatBll().GetWriteFormatByStringCondition(filter.content, filter.desc), page, out pPage).Select(f => new WriteFormatEntity
+            return ListPage(new WriteFormatBll().GetWriteFormatByStringCondition(filter.content, filter.desc), page, out pPage).Select(f => new WriteFormatEntity
             {
                 WriteFormatId = f.WriteFormatID, ArticleTypeId = f.ArticleTypeID, CategoryId = f.CategoryID, WriteFormatContent = f.WriteFormatContent, WriteFormatDesc = f.WriteFormatDesc
             }).ToArray();
         }
-        public WriteKnowledge[] getWriteKnowledgeByPage(out PageInfo page1, WriteKnowledgeFilter filter, PageInfo page) { return Area4Page(new WriteKnowledgeBll().GetWriteKnowledgeByStringCondition(filter.title, filter.content), page, out page1); }
+        public WriteKnowledge[] getWriteKnowledgeByPage(out PageInfo page1, WriteKnowledgeFilter filter, PageInfo page) { return ListPage(new WriteKnowledgeBll().GetWriteKnowledgeByStringCondition(filter.title, filter.content), page, out page1); }
         public WriteModel[] GetWriteModelByCategoryID(int themeId) { return new WriteModelBll().GetAllWriteModelByCategoryID(themeId).ToArray(); }
-        public WriteModel[] getWriteModelByPageOrCategoryID(out PageInfo pageInfo, WriteModelFilter filter, PageInfo page) { return Area4Page(new WriteModelBll().GetWriteModelByConditionOrCategoryID(filter.themeId, filter.content, filter.meaning), page, out pageInfo); }
+        public WriteModel[] getWriteModelByPageOrCategoryID(out PageInfo pageInfo, WriteModelFilter filter, PageInfo page) { return ListPage(new WriteModelBll().GetWriteModelByConditionOrCategoryID(filter.themeId, filter.content, filter.meaning), page, out pageInfo); }
         public WriteModel[] GetWriteModelByStringCondition(string modelContent, string modelMeaning) { return new WriteModelBll().GetWriteModelByStringCondition(modelContent, modelMeaning).ToArray(); }
-        public WriteSkill[] getWriteSkillByPage(out PageInfo p, WriteSkillFilter filter, PageInfo page) { return Area4Page(new WriteSkillBll().GetWriteSkillByStringCondition(filter.Title, filter.content), page, out p); }
+        public WriteSkill[] getWriteSkillByPage(out PageInfo p, WriteSkillFilter filter, PageInfo page) { return ListPage(new WriteSkillBll().GetWriteSkillByStringCondition(filter.Title, filter.content), page, out p); }
         public bool InsertClauseSentType(ClauseSentType clauseSentType) { return new ClauseSentTypeBll().InsertClauseSentType(clauseSentType); }
         public bool InsertExends(Exends exends) { return new ExendsBll().InsertExends(exends); }
         public bool InsertProverbType(ProverbType proverbType) { return new ProverbTypeBll().InsertProverbType(proverbType); }
@@ -222,13 +222,13 @@ namespace WriteSysService
         /// before the first or past the last is brought back to it; the PageInfo handed back tells the
         /// window which page it got, how many rows and pages there are.
         /// </summary>
-        private static T[] Area4Page<T>(IEnumerable<T> rows, PageInfo page, out PageInfo info)
+        private static T[] ListPage<T>(IEnumerable<T> rows, PageInfo page, out PageInfo info)
         {
             return Page(rows.ToList().AsQueryable(), page, out info);
         }
 
         /// <summary>An extended word as the vocabulary window's grid shows it, with its word type's name.</summary>
-        private static ExendsEntity Area4Exends(Exends e)
+        private static ExendsEntity ToExendsEntity(Exends e)
         {
             return new ExendsEntity
             {

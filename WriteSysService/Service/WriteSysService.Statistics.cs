@@ -16,7 +16,7 @@ using WriteSysUtil;
 
 namespace WriteSysService
 {
-    // Area 3: statistics and text analysis (J24-J34).
+    // Statistics and text analysis.
     public partial class WriteSysService
     {
         /// <summary>Students' works (a student's, or any student's for 0) matching the filter, in the order they were made.</summary>

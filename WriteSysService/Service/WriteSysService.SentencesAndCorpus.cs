@@ -15,7 +15,7 @@ using LinqStuExerSent = WriteSysLinq.DB.StuExerSent;
 
 namespace WriteSysService
 {
-    // Area 5: sentence library, topics, functions, courseware, corpus search (J48-J52).
+    // Sentence library, topics, functions, courseware, corpus search.
     public partial class WriteSysService
     {
         public bool AddCourseType(CourseWareType mCourseType) { return new CourseWareTypeBll().AddCourseType(mCourseType); }
