@@ -288,7 +288,7 @@ namespace WriteSysDao.SentLibManage
             {
                 // Deferred like the others. The catch only sees errors from building the query.
                 return (from selSent in DBContext.StuExerSent
-                        where selSent.StuExerID == (int?)stuExerId &&
+                        where selSent.StuExerID == stuExerId &&
                          selSent.SentContent == srcSent
                         select selSent).Distinct();
             }

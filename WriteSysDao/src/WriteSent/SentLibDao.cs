@@ -1058,7 +1058,7 @@ namespace WriteSysDao.WriteSent
                 {
                     testSentList.Add(Convert.ToInt32(c.sentId));
                 }
-                var realSentList = DBContext.SentLib.Where(sent => testSentList.Contains((int)sent.SentLibID)).OrderBy(sent => sent.SentLibID).Select(sent => new MatchSent()
+                var realSentList = DBContext.SentLib.Where(sent => testSentList.Contains(sent.SentLibID)).OrderBy(sent => sent.SentLibID).Select(sent => new MatchSent()
                 {
                     sentId = sent.SentLibID,
                     SrcSent = sent.SrcSent,
