@@ -153,7 +153,7 @@ namespace WriteSysDao.ExerAnalysis
                 var StuWord = DBContext.StuExerWordInfo.Where(m => m.StuExerId == StuExerId);
                 // Only dictionary entries at level 2 count as advanced words. The query runs once,
                 // in the database, when Count is called.
-                var myWord = DBContext.WordDict.Where(m => m.WordLevelID == 2);
+                var myWord = DBContext.WordDict.Where(m => m.WordLevelID == WriteEnum.AdvWordLevel);
                 // The dictionary side is trimmed and lower-cased, but the essay side is only
                 // lower-cased. A stored "Word " with a trailing space does not match dictionary
                 // "word".

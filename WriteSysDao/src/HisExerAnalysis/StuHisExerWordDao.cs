@@ -127,7 +127,7 @@ namespace WriteSysDao.HisExerAnalysis
         {
             // Level 2 entries in WordDict count as advanced words.
             var advanceWordList = DBContext.StuHisExerWordInfo.Where(m => m.StuHisExerId == StuHisExerId);
-            var myWord = DBContext.WordDict.Where(m=>m.WordLevelID==2);
+            var myWord = DBContext.WordDict.Where(m=>m.WordLevelID==WriteEnum.AdvWordLevel);
             // Dictionary words are trimmed and lowercased, but the exercise word is only
             // lowercased, so " Apple" in the exercise does not match "apple". Each matching row
             // counts, so a word used three times counts three.
