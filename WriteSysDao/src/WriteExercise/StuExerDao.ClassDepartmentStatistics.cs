@@ -43,9 +43,9 @@ namespace WriteSysDao.WriteExercise
                                 StudentId = g.Key.SysUserID,//学生ID
                                 classSetId=classSetId,
                                 UserName = g.Key.RealName,//学生姓名
-                                NoDoCount = g.Count(m => m.ExerState == "0"),//未做数量
-                                DoingCount = g.Count(m => m.ExerState == "1"),//进行中数量
-                                CompleteCount = g.Count(m => m.ExerState == "2"),//已完成数量（提交）
+                                NoDoCount = g.Count(m => m.ExerState == WriteEnum.Exer_UnSubmit),//未做数量
+                                DoingCount = g.Count(m => m.ExerState == WriteEnum.Exer_DoSubmit),//进行中数量
+                                CompleteCount = g.Count(m => m.ExerState == WriteEnum.Exer_Submit),//已完成数量（提交）
                                 AllCount = g.Count()//总数量
                             });
                     return list;

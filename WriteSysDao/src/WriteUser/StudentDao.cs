@@ -363,7 +363,7 @@ namespace WriteSysDao.WriteUser
             try
             {
                 IQueryable<Student> query = from t in DBContext.StuExer
-                                            where t.TeachExerID == TeachExerId && t.ExerState == "2"
+                                            where t.TeachExerID == TeachExerId && t.ExerState == WriteEnum.Exer_Submit
                                             select t.Student;
                 if (ClassId != 0)
                 {
