@@ -34,7 +34,7 @@ namespace WriteSysDao.WriteSearch
         /// <param name="msg">返回的消息</param>
         /// <param name="Pattern">查询的正则匹配表达式</param>
         /// <returns>返回的代码，1表示查找成功，2表示查找失败</returns>
-        int CorpusLimitSearch(string keyWord, string includeWord, string excludeWord, int leftDistance, int rightDistance, int StartCount, int themeId, out List<SentLib> returnstuExerList, out string msg, out string Pattern);
+        int CorpusLimitSearch(string keyWord, string leftWord, string rightWord, int leftDistance, int rightDistance, int StartCount, int themeId, out List<SentLib> returnstuExerList, out string msg, out string Pattern);
 
 
         /// <summary>
@@ -102,7 +102,7 @@ namespace WriteSysDao.WriteSearch
         /// <param name="msg">返回的消息</param>
         /// <param name="Pattern">查询的正则匹配表达式</param>
         /// <returns>返回的代码，1表示查找成功，2表示查找失败</returns>
-        int CorpusLimitSearch(string keyWord, string includeWord, string excludeWord, int leftDistance, int rightDistance, int StartCount, int themeId, out List<StuExerSent> returnstuExerList, out string msg, out string Pattern);
+        int CorpusLimitSearch(string keyWord, string leftWord, string rightWord, int leftDistance, int rightDistance, int StartCount, int themeId, out List<StuExerSent> returnstuExerList, out string msg, out string Pattern);
 
         /// <summary>
         /// 有限长度限制高级查询
