@@ -100,15 +100,15 @@ namespace WriteSysDao.WriteUser
         /// <summary>
         ///  删除数据库中的一条信息记录
         /// </summary>
-        /// <param name="classSetId"></param>
-        public bool DeleteDepartment(int classSetId)
+        /// <param name="departmentId"></param>
+        public bool DeleteDepartment(int departmentId)
         {
             try
             {
-                Department classSet = DBContext.Department.First(op => op.DepartmentID == classSetId);
+                Department department = DBContext.Department.First(op => op.DepartmentID == departmentId);
                 // Rows that reference this department are not removed here, so a database
                 // constraint may make SaveChanges throw.
-                DBContext.Department.DeleteObject(classSet);
+                DBContext.Department.DeleteObject(department);
                 int iCount = DBContext.SaveChanges();
                 if (iCount >= 1)
                 {
@@ -126,13 +126,13 @@ namespace WriteSysDao.WriteUser
         /// <summary>
         /// 根据编号Id获取数据库中对应编号Id的信息记录
         /// </summary>
-        /// <param name="classSetId"></param>
+        /// <param name="departmentId"></param>
         /// <returns></returns>
-        public Department GetDepartmentById(int classSetId)
+        public Department GetDepartmentById(int departmentId)
         {
             try
             {
-                var query = from cSet in DBContext.Department where cSet.DepartmentID == classSetId select cSet;
+                var query = from cSet in DBContext.Department where cSet.DepartmentID == departmentId select cSet;
                 // Throws instead of returning null when the id is absent.
                 Department finalResult = query.First();
                 return finalResult;
@@ -147,14 +147,14 @@ namespace WriteSysDao.WriteUser
         /// <summary>
         /// 根据部门名获取数据库中的信息记录
         /// </summary>
-        /// <param name="classSetName"></param>
+        /// <param name="departmentName"></param>
         /// <returns></returns>
-        public IQueryable<Department> GetDepartmentByDepartmentName(string classSetName)
+        public IQueryable<Department> GetDepartmentByDepartmentName(string departmentName)
         {
             try
             {
                 // An exact, deferred match; a duplicated name yields several rows.
-                var query = from cSet in DBContext.Department where cSet.DepartmentName == classSetName select cSet;
+                var query = from cSet in DBContext.Department where cSet.DepartmentName == departmentName select cSet;
                 return query;
             }
             catch (Exception ex)
@@ -167,15 +167,15 @@ namespace WriteSysDao.WriteUser
         /// <summary>
         /// 根据部门名从数据库中模糊匹配查询所有部门记录
         /// </summary>
-        /// <param name="classSetName"></param>
+        /// <param name="departmentName"></param>
         /// <returns></returns>
-        public IQueryable<Department> GetVagueDepartmentByDepartmentName(String classSetName)
+        public IQueryable<Department> GetVagueDepartmentByDepartmentName(String departmentName)
         {
             try
             {
                 // Contains becomes a SQL LIKE with the term anywhere in the name; an empty term
                 // matches every department.
-                var query = from cSet in DBContext.Department where cSet.DepartmentName.Contains(classSetName) select cSet;
+                var query = from cSet in DBContext.Department where cSet.DepartmentName.Contains(departmentName) select cSet;
                 return query;
             }
             catch (Exception ex)
