@@ -54,7 +54,7 @@ namespace WriteSysBll.FunThemeManage
         /// <summary>
         /// This method forwards to the Dao's UpdateFunctionWordType and logs under that name.
         /// </summary>
-        public bool UpdateFunctiUpdateFunctionWordTypeonWord(FunctionWordType m_ThemeWord)
+        public bool UpdateFunctionWordType(FunctionWordType m_ThemeWord)
         {
             try
             {
