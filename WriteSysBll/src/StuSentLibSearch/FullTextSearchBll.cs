@@ -60,7 +60,7 @@ namespace WriteSysBll.StuSentLibSearch
             if (page.CurrentPage < 0) { page.CurrentPage = 0; pageTemp.CurrentPage = page.CurrentPage; }
             // A page at or past the last page is clamped to PageNum - 1, where PageNum comes from
             // getAllPageNum on the copy. Page 0 is never moved by this step.
-            if (page.CurrentPage >= pageTemp.PageNum - 1 && page.CurrentPage > 0) { page.CurrentPage = (int)pageTemp.PageNum - 1; pageTemp.CurrentPage = page.CurrentPage; }
+            if (page.CurrentPage >= pageTemp.PageNum - 1 && page.CurrentPage > 0) { page.CurrentPage = pageTemp.PageNum - 1; pageTemp.CurrentPage = page.CurrentPage; }
 
             int wSkip = 0;
             wSkip = page.CurrentPage;
