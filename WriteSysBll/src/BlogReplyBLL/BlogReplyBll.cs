@@ -40,7 +40,7 @@ namespace WriteSysBll.BlogReplyBLL
         public BlogReplyBll(WriteSysEntities mDBContext)
         {
             // Caller-supplied context, shared with any other object built over it.
-            DBContext = mDBContext as WriteSysEntities;
+            DBContext = mDBContext;
         }
 
 

@@ -33,7 +33,7 @@ namespace WriteSysBll.ProofContentDocument
         public ProofContentBll(WriteSysEntities mDBContext)
         {
             // Caller-supplied context, shared with other objects built over it.
-            DBContext = mDBContext as WriteSysEntities;
+            DBContext = mDBContext;
         }
 
 

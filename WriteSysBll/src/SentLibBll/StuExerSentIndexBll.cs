@@ -34,7 +34,7 @@ namespace WriteSysBll.SentLibBll
         public StuExerSentIndexBll(WriteSysEntities mDBContext)
         {
             // Caller-supplied context, shared with other objects built over it.
-            DBContext = mDBContext as WriteSysEntities;
+            DBContext = mDBContext;
         }
 
 

@@ -41,7 +41,7 @@ namespace WriteSysBll.UserReplyListBll
         {
             // Takes a caller-supplied context so several business objects can share one unit of
             // work.
-            DBContext = mDBContext as WriteSysEntities;
+            DBContext = mDBContext;
         }
 
 

@@ -36,7 +36,7 @@ namespace WriteSysBll.WriteDict
         public WordConjunctionBll(WriteSysEntities mDBContext)
         {
             // Caller-supplied context, shared with other objects built over it.
-            DBContext = mDBContext as WriteSysEntities;
+            DBContext = mDBContext;
         }        
          
 

@@ -38,7 +38,7 @@ namespace WriteSysBll.WriteDict
         public WordDictBll(WriteSysEntities mDBContext)
         {
             // Caller-supplied context, shared with other objects built over it.
-            DBContext = mDBContext as WriteSysEntities;
+            DBContext = mDBContext;
         }        
          
 

@@ -37,7 +37,7 @@ namespace WriteSysBll.WriteSent
         public PatternSentBll(WriteSysEntities mDBContext)
         {
             // Lets a caller share one context across several business objects.
-            DBContext = mDBContext as WriteSysEntities;
+            DBContext = mDBContext;
         }        
          
 
