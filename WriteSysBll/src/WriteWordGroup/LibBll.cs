@@ -344,9 +344,9 @@ namespace WriteSysBll.WriteWordGroup
                 SentLibDao SentLibDao = new SentLibDao(DBContext);
                 // pMsg and memSentList are filled by the Dao. matchSum and TopCount are passed to
                 // it unchanged.
-                int num = SentLibDao.SentCheck(sent, matchSum, TopCount, out pMsg, out memSentList);
+                int status = SentLibDao.SentCheck(sent, matchSum, TopCount, out pMsg, out memSentList);
 
-                return num;
+                return status;
             }
             catch (Exception ex)
             {
