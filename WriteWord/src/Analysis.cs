@@ -1234,7 +1234,7 @@ namespace WriteWord
                                                 }).ToList();
 
                 //分组操作
-                var group1 = myWordInfos.GroupBy(myWord => myWord.wordStr).Select(g => new j<string>(g.Key)); ;
+                var group1 = myWordInfos.GroupBy(myWord => myWord.wordStr).Select(g => new DistinctWord<string>(g.Key)); ;
 
                 //转换对象
                 List<string> tempWordList = myWordInfos.Select(p => p.wordConvertStr).ToList();
@@ -1247,7 +1247,7 @@ namespace WriteWord
                                   wordStr = myWord,
                                   wordConvertStr = myWord
                               };
-                var group = access1.GroupBy(myWord => myWord.wordStr).Select(g => new j<string>(g.Key)); ;
+                var group = access1.GroupBy(myWord => myWord.wordStr).Select(g => new DistinctWord<string>(g.Key)); ;
 
                 int disCount = group1.Count() + group.Count();
                 // Floating-point division, so an empty word list gives NaN rather than throwing.

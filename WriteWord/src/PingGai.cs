@@ -572,11 +572,11 @@ namespace WriteWord
             IQueryable<TokenConvertWord> ListdbWord = bll.GetAllTokenConvertWord();
 
             IQueryable<WordInfo> tempWord = ListdbWord.Where(myWord => StuContent.Contains(myWord.WordStr)).Select(myWord => new WordInfo() { wordId = myWord.TokenConvertWordId, wordStr = myWord.TokenSrcWord.WordStr, wordConvertStr = myWord.WordStr });
-            // Grouped in memory: LINQ to Entities cannot construct j<T> from an argument.
-            IEnumerable<j<string>> tempWord1 = tempWord.AsEnumerable().GroupBy(myWord => myWord.wordStr).Select(g => new j<string>(g.Key));
+            // Grouped in memory: LINQ to Entities cannot construct DistinctWord<T> from an argument.
+            IEnumerable<DistinctWord<string>> tempWord1 = tempWord.AsEnumerable().GroupBy(myWord => myWord.wordStr).Select(g => new DistinctWord<string>(g.Key));
             List<string> tempWordList = tempWord.Select(p => p.wordConvertStr).ToList();
             IEnumerable<WordInfo> tb_RandomWord = StuContent.Where(myWord => !tempWordList.Contains(myWord)).Select(myWord => new WordInfo() { wordId = 0, wordStr = myWord, wordConvertStr = myWord });
-            IEnumerable<j<string>> tb_RandomWord1 = tb_RandomWord.GroupBy(myWord => myWord.wordStr).Select(g => new j<string>(g.Key));
+            IEnumerable<DistinctWord<string>> tb_RandomWord1 = tb_RandomWord.GroupBy(myWord => myWord.wordStr).Select(g => new DistinctWord<string>(g.Key));
             int notFoundCount = tempWord1.Count() + tb_RandomWord1.Count();
             // notFoundCount is the number of distinct source words that have a conversion plus the
             // number of distinct words without one, taken as a percentage of all tokens. For

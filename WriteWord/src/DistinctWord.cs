@@ -4,9 +4,9 @@ namespace WriteWord
     /// One group key of the distinct-word counts (GetRemoveLast): the queries select one row per
     /// distinct word and only count the rows.
     /// </summary>
-    public class j<T>
+    public class DistinctWord<T>
     {
-        public j(T wordStr)
+        public DistinctWord(T wordStr)
         {
             WordStr = wordStr;
         }
