@@ -246,7 +246,7 @@ namespace WriteWord
                 List<string> fenciWithContent = GetWords(strContent);//得到作文中的单词
                 foreach (string zhongDuan in fenciWithContent)
                 {
-                    bool conResult = W.DemproArray.Contains(zhongDuan.ToLower());
+                    bool conResult = WordLists.DemproArray.Contains(zhongDuan.ToLower());
                     if (conResult)
                     {
                         result.Add(zhongDuan);
@@ -273,7 +273,7 @@ namespace WriteWord
                 List<string> fenciWithContent = GetWords(ExerContent);
                 foreach (string zhongDuan in fenciWithContent)
                 {
-                    bool conResult = W.ThirdpersonArray.Contains(zhongDuan.ToLower());
+                    bool conResult = WordLists.ThirdpersonArray.Contains(zhongDuan.ToLower());
                     if (conResult)
                     {
                         result.Add(zhongDuan);
@@ -300,7 +300,7 @@ namespace WriteWord
                 List<string> fenciWithContent = GetWords(ExerContent);
                 foreach (string zhongDuan in fenciWithContent)
                 {
-                    bool conResult = W.RelativeArray.Contains(zhongDuan.ToLower());
+                    bool conResult = WordLists.RelativeArray.Contains(zhongDuan.ToLower());
                     if (conResult)
                     {
                         result.Add(zhongDuan);
@@ -425,7 +425,7 @@ namespace WriteWord
                 List<string> fenciWithContent = GetWords(ExerContent);
                 foreach (string zhongDuan in fenciWithContent)
                 {
-                    bool conResult = W.notInt.Contains(zhongDuan);
+                    bool conResult = WordLists.notInt.Contains(zhongDuan);
                     if (conResult)
                     {
                         continue;

@@ -4,7 +4,7 @@ namespace WriteWord
     /// The arrays are public static and mutable, so a change made by one caller is seen by every
     /// other caller.
     /// </summary>
-    public static class W
+    public static class WordLists
     {
         public static string[] DemproArray = new string[]  
             {"this", "these", "those"};
