@@ -425,7 +425,7 @@ namespace WriteWord
                 List<string> fenciWithContent = GetWords(ExerContent);
                 foreach (string zhongDuan in fenciWithContent)
                 {
-                    bool conResult = WordLists.notInt.Contains(zhongDuan);
+                    bool conResult = WordLists.notIng.Contains(zhongDuan);
                     if (conResult)
                     {
                         continue;

@@ -191,7 +191,7 @@ namespace WriteWord
 
         /// <summary>
         /// A word counts as -ing when it ends in "ing" (case-insensitive) and is not in
-        /// WordLists.notInt; that list lookup is case-sensitive on the trimmed word.
+        /// WordLists.notIng; that list lookup is case-sensitive on the trimmed word.
         /// </summary>
         public bool CheckIng(string word)
         {
@@ -199,7 +199,7 @@ namespace WriteWord
             try
             {
 
-                if (WordLists.notInt.Contains(word) == false)
+                if (WordLists.notIng.Contains(word) == false)
                 {
                     if (word.ToLower().EndsWith("ing"))
                     {

@@ -22,7 +22,7 @@ namespace WriteWord
         /// Every entry ends in "ing". Capitalised forms such as "King" are separate entries, so an
         /// exact-case lookup finds only the spellings listed.
         /// </summary>
-        public static string[] notInt = new string[]
+        public static string[] notIng = new string[]
         {"bing",
 "ding",
 "ging",
