@@ -1319,7 +1319,7 @@ namespace WriteWord
         public AnalysisResult GetAdvancedWord(List<string> words, AnalysisResult myAnalysisResult)
         {
             WriteSysBll.WriteDict.WordDictBll myWordDictBll = new WriteSysBll.WriteDict.WordDictBll();
-            var myWordDicts = myWordDictBll.GetAdvWords(2);
+            var myWordDicts = myWordDictBll.GetAdvWords(WriteEnum.AdvWordLevel);
 
             // The dictionary words are lower-cased again for every input word.
             List<string> myWordList = words.Where(w => myWordDicts.Select(p => p.Word.ToLower()).Contains(w.ToLower())).ToList();
