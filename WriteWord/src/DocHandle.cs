@@ -75,23 +75,23 @@ namespace WriteWord
                     myDocInfo.PercentPreposition = myDocInfo.TotalWord == 0 ? 0 : 100 * myDocInfo.TotalPreposition / myDocInfo.TotalWord;
                     myDocInfo.PercentContentWord = myDocInfo.TotalWord == 0 ? 0 : 100 * myDocInfo.TotalContentWord / myDocInfo.TotalWord;
                     //flesch_ease
-                    double flesch_ease = 206.835 - 1.015 * ((double)myDocInfo.TotalWord / (double)myDocInfo.TotalSent) - 84.6 * ((double)myDocInfo.TotalSyllables / (double)myDocInfo.TotalWord);
+                    double flesch_ease = 206.835 - 1.015 * ((double)myDocInfo.TotalWord / myDocInfo.TotalSent) - 84.6 * ((double)myDocInfo.TotalSyllables / (double)myDocInfo.TotalWord);
                     myDocInfo.FleschEase = flesch_ease;
                     //flesch_level
-                    double flesch_level = 0.39 * ((double)myDocInfo.TotalWord / (double)myDocInfo.TotalSent) + 11.8 * ((double)myDocInfo.TotalSyllables / (double)myDocInfo.TotalWord) - 15.59;
+                    double flesch_level = 0.39 * ((double)myDocInfo.TotalWord / myDocInfo.TotalSent) + 11.8 * ((double)myDocInfo.TotalSyllables / (double)myDocInfo.TotalWord) - 15.59;
                     myDocInfo.FleschLevel = flesch_level;
                     //ari
-                    double ari = 4.71 * (double)myDocInfo.TotalCharacters / (double)myDocInfo.TotalWord + 0.5 * (double)myDocInfo.TotalWord / (double)myDocInfo.TotalSent - 21.43;
+                    double ari = 4.71 * (double)myDocInfo.TotalCharacters / (double)myDocInfo.TotalWord + 0.5 * (double)myDocInfo.TotalWord / myDocInfo.TotalSent - 21.43;
                     myDocInfo.ari = ari;
                     //cl
-                    double cl = 5.89 * (double)myDocInfo.TotalCharacters / (double)myDocInfo.TotalWord - 30 * (double)myDocInfo.TotalSent / (double)myDocInfo.TotalWord - 15.8;
+                    double cl = 5.89 * (double)myDocInfo.TotalCharacters / (double)myDocInfo.TotalWord - 30 * myDocInfo.TotalSent / (double)myDocInfo.TotalWord - 15.8;
                     myDocInfo.cl = cl;
                     //fog
-                    double fog = 0.4 * ((double)myDocInfo.TotalWord / (double)myDocInfo.TotalSent + 100.0 * (double)myDocInfo.TotalComplexWord / (double)myDocInfo.TotalWord);
+                    double fog = 0.4 * ((double)myDocInfo.TotalWord / myDocInfo.TotalSent + 100.0 * (double)myDocInfo.TotalComplexWord / (double)myDocInfo.TotalWord);
                     myDocInfo.fog = fog;
 
                     //smog
-                    double smog = Math.Sqrt((double)myDocInfo.TotalComplexWord * 30.0 / (double)myDocInfo.TotalSent) + 3;
+                    double smog = Math.Sqrt((double)myDocInfo.TotalComplexWord * 30.0 / myDocInfo.TotalSent) + 3;
                     myDocInfo.smog = smog;
 
 

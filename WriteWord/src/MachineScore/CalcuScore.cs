@@ -126,7 +126,7 @@ namespace WriteWord.MachineScore
 
                 // f1 * 100 / Scores is 1 for any nonzero Scores, so douAll is the sum of the five
                 // rounded parts; e.g. Scores 15 and OldSum 12 give 0.15 * 12 * 100 / 15 = 12.
-                us.douAll = (double)f1 * OldSum * 100 / Scores;
+                us.douAll = f1 * OldSum * 100 / Scores;
             }
             catch (Exception e)
             {
