@@ -352,10 +352,9 @@ namespace WriteWord.MachineScore
                 // "is," never equals a to-be entry.
                 string[] myWords = myPunctuation.Split(new char[]
 						{ ' ' });
-                string[] array = myWords;
-                for (int i = 0; i < array.Length; i++)
+                for (int i = 0; i < myWords.Length; i++)
                 {
-                    string myWord = array[i];
+                    string myWord = myWords[i];
                     if (toBeBll.GetToBeByContent(myWord.ToLower()) == null)
                     {
                         foreach (ToBe myToBe in tobeList)
@@ -372,10 +371,9 @@ namespace WriteWord.MachineScore
                 string myPunctuation = myPunctuations[i];
                 string[] myWords = myPunctuation.Split(new char[]
 						{ ' ' });
-                string[] array = myWords;
-                for (int i2 = 0; i2 < array.Length; i2++)
+                for (int j = 0; j < myWords.Length; j++)
                 {
-                    string myWord = array[i2];
+                    string myWord = myWords[j];
                     foreach (ToBe myToBe in tobeList)
                     {
                         // Only the word is lowercased, so ToBeContent entries must be stored in
