@@ -59,7 +59,7 @@ namespace WriteWord
 
             double TotolsesCoreX = totalScores / 100;
 
-            int ps = 0 % 2 == 0 ? 0 : 0;
+            int ps = 0;
 
             double FDScores = 0.25;
             double aFWScores = 0.2;
