@@ -148,14 +148,14 @@ namespace LangAnalysis
 
             MatchCollection matches = re.Matches(sentContent);
             // Every 13th space marks a break, so each written line holds about 13 words.
-            int zero = 13;
+            int spacesPerLine = 13;
 
             List<int> strIndex = new List<int>();
             // Uses the positions of spaces 13, 26, and so on (i*13 < count), with the index
             // starting at zero.
-            for (int i = 1; i * zero < matches.Count; i++)
+            for (int i = 1; i * spacesPerLine < matches.Count; i++)
             {
-                int j = i * zero;
+                int j = i * spacesPerLine;
                 Match match = matches[j];
                 strIndex.Add(match.Index);
             }
@@ -292,7 +292,7 @@ namespace LangAnalysis
             StreamWriter swInput = new StreamWriter(strpath + "\\WWBInput.tmp", true);
 
             Regex re = new Regex(@" ");
-            int zero = 13;
+            int spacesPerLine = 13;
 
             List<int> strIndex = new List<int>();
 
@@ -302,13 +302,13 @@ namespace LangAnalysis
             while (true)
             {
                 MatchCollection matches = re.Matches(sentContent);
-                if (matches.Count <= zero)
+                if (matches.Count <= spacesPerLine)
                 {
                     swInput.WriteLine(sentContent);
                     break;
                 }
-                string str = sentContent.Substring(0, matches[zero].Index);
-                string str2 = sentContent.Substring(matches[zero].Index);
+                string str = sentContent.Substring(0, matches[spacesPerLine].Index);
+                string str2 = sentContent.Substring(matches[spacesPerLine].Index);
 
                 swInput.WriteLine(str);
                 sentContent = str2;
