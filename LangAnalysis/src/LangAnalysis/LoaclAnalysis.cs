@@ -308,10 +308,10 @@ namespace LangAnalysis
                     break;
                 }
                 string str = sentContent.Substring(0, matches[spacesPerLine].Index);
-                string str2 = sentContent.Substring(matches[spacesPerLine].Index);
+                string rest = sentContent.Substring(matches[spacesPerLine].Index);
 
                 swInput.WriteLine(str);
-                sentContent = str2;
+                sentContent = rest;
 
             }
 
