@@ -246,7 +246,7 @@ namespace WriteWord
                 List<string> fenciWithContent = GetWords(strContent);//得到作文中的单词
                 foreach (string zhongDuan in fenciWithContent)
                 {
-                    bool conResult = W.DemproArray.Contains(zhongDuan.ToLower());
+                    bool conResult = WordLists.DemproArray.Contains(zhongDuan.ToLower());
                     if (conResult)
                     {
                         result.Add(zhongDuan);
@@ -273,7 +273,7 @@ namespace WriteWord
                 List<string> fenciWithContent = GetWords(ExerContent);
                 foreach (string zhongDuan in fenciWithContent)
                 {
-                    bool conResult = W.ThirdpersonArray.Contains(zhongDuan.ToLower());
+                    bool conResult = WordLists.ThirdpersonArray.Contains(zhongDuan.ToLower());
                     if (conResult)
                     {
                         result.Add(zhongDuan);
@@ -300,7 +300,7 @@ namespace WriteWord
                 List<string> fenciWithContent = GetWords(ExerContent);
                 foreach (string zhongDuan in fenciWithContent)
                 {
-                    bool conResult = W.RelativeArray.Contains(zhongDuan.ToLower());
+                    bool conResult = WordLists.RelativeArray.Contains(zhongDuan.ToLower());
                     if (conResult)
                     {
                         result.Add(zhongDuan);
@@ -425,7 +425,7 @@ namespace WriteWord
                 List<string> fenciWithContent = GetWords(ExerContent);
                 foreach (string zhongDuan in fenciWithContent)
                 {
-                    bool conResult = W.notInt.Contains(zhongDuan);
+                    bool conResult = WordLists.notIng.Contains(zhongDuan);
                     if (conResult)
                     {
                         continue;
@@ -1234,7 +1234,7 @@ namespace WriteWord
                                                 }).ToList();
 
                 //分组操作
-                var group1 = myWordInfos.GroupBy(myWord => myWord.wordStr).Select(g => new j<string>(g.Key)); ;
+                var group1 = myWordInfos.GroupBy(myWord => myWord.wordStr).Select(g => new DistinctWord<string>(g.Key)); ;
 
                 //转换对象
                 List<string> tempWordList = myWordInfos.Select(p => p.wordConvertStr).ToList();
@@ -1247,7 +1247,7 @@ namespace WriteWord
                                   wordStr = myWord,
                                   wordConvertStr = myWord
                               };
-                var group = access1.GroupBy(myWord => myWord.wordStr).Select(g => new j<string>(g.Key)); ;
+                var group = access1.GroupBy(myWord => myWord.wordStr).Select(g => new DistinctWord<string>(g.Key)); ;
 
                 int disCount = group1.Count() + group.Count();
                 // Floating-point division, so an empty word list gives NaN rather than throwing.
@@ -1319,7 +1319,7 @@ namespace WriteWord
         public AnalysisResult GetAdvancedWord(List<string> words, AnalysisResult myAnalysisResult)
         {
             WriteSysBll.WriteDict.WordDictBll myWordDictBll = new WriteSysBll.WriteDict.WordDictBll();
-            var myWordDicts = myWordDictBll.GetAdvWords(2);
+            var myWordDicts = myWordDictBll.GetAdvWords(WriteEnum.AdvWordLevel);
 
             // The dictionary words are lower-cased again for every input word.
             List<string> myWordList = words.Where(w => myWordDicts.Select(p => p.Word.ToLower()).Contains(w.ToLower())).ToList();
