@@ -392,18 +392,18 @@ namespace WriteWord
             WriteSysBll.WriteDocument.SpeDictLibBll mySpeDictLibBll = new WriteSysBll.WriteDocument.SpeDictLibBll();
             IQueryable<SpeDictLib> mySpeDictLibs = mySpeDictLibBll.GetAllSpeDictLib();
             //转换对象
-            List<S> ss = (from obj in mySpeDictLibs
-                          select new S()
+            List<SpeDictWord> ss = (from obj in mySpeDictLibs
+                          select new SpeDictWord()
                           {
-                              S1 = obj.SpeDictLibId,
-                              S2 = obj.SourceDict
+                              SpeDictLibId = obj.SpeDictLibId,
+                              SourceDict = obj.SourceDict
                           }).ToList();
             List<string> fenciWithContent = GetWords(stringCount);
             foreach (string zhong in fenciWithContent)
             {
-                foreach (S item in ss)
+                foreach (SpeDictWord item in ss)
                 {
-                    if (zhong.ToLower().Equals(item.S2.ToLower()))
+                    if (zhong.ToLower().Equals(item.SourceDict.ToLower()))
                     {
                         result.Add(zhong);
                     }

@@ -433,7 +433,7 @@ namespace WriteWord
         protected int GetSpeDictLib(string inputStr)
         {
             SpeDictLibBll bll = new SpeDictLibBll();
-            List<WriteSysEntity.DBEntity.S> templist = bll.SelectAllSpeDictLib();
+            List<WriteSysEntity.DBEntity.SpeDictWord> templist = bll.SelectAllSpeDictLib();
             string wordFoayPattern = getWordFoayPattern();
 
             string tempV = inputStr;
@@ -447,11 +447,11 @@ namespace WriteWord
             foreach (string items in tempWordList)
             {
                 //循环匹配字典库里面常用匹配词典库
-                foreach (WriteSysEntity.DBEntity.S item in templist)
+                foreach (WriteSysEntity.DBEntity.SpeDictWord item in templist)
                 {
                     //如果匹配相等则
 
-                    if (item.S2.ToLower().Trim().Equals(items.ToLower().Trim()))
+                    if (item.SourceDict.ToLower().Trim().Equals(items.ToLower().Trim()))
                     {
                         //得分加1
                         SpastingScore++;

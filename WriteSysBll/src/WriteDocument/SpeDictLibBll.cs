@@ -172,7 +172,7 @@ namespace WriteSysBll.WriteDocument
 
         }
 
-        public List<WriteSysEntity.DBEntity.S> SelectAllSpeDictLib()
+        public List<WriteSysEntity.DBEntity.SpeDictWord> SelectAllSpeDictLib()
         {
             try
             {

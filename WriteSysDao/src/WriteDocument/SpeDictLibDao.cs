@@ -176,16 +176,16 @@ namespace WriteSysDao.WriteDocument
         /// <summary>
         /// 查询所有特定词汇表，并返回编号和词汇
         /// </summary>
-        public List<DBEntity.S> SelectAllSpeDictLib()
+        public List<DBEntity.SpeDictWord> SelectAllSpeDictLib()
         {
             try
             {
                 // Projects to id and word only, so full entities are never materialized for this
                 // list.
-                IQueryable<DBEntity.S> list = from obj in DBContext.SpeDictLib
-                                              select new DBEntity.S { 
-                                              S1 = obj.SpeDictLibId,
-                                              S2 = obj.SourceDict
+                IQueryable<DBEntity.SpeDictWord> list = from obj in DBContext.SpeDictLib
+                                              select new DBEntity.SpeDictWord { 
+                                              SpeDictLibId = obj.SpeDictLibId,
+                                              SourceDict = obj.SourceDict
                                               };
                 return list.ToList();
             }

@@ -498,7 +498,7 @@ namespace WriteWord.MachineScore
         protected int GetSpeDictLib(string inputStr)
         {
             SpeDictLibBll speBll = new SpeDictLibBll();
-            List<S> speList = speBll.SelectAllSpeDictLib();
+            List<SpeDictWord> speList = speBll.SelectAllSpeDictLib();
             string pattern = this.getWordFoayPattern();
             string sourceContent = inputStr;
             CommonDao myWordSplit = new CommonDao();
@@ -509,9 +509,9 @@ namespace WriteWord.MachineScore
             // counts twice.
             foreach (string myword in myWords)
             {
-                foreach (S myspe in speList)
+                foreach (SpeDictWord myspe in speList)
                 {
-                    if (myspe.S2.ToLower().Trim().Equals(myword.ToLower().Trim()))
+                    if (myspe.SourceDict.ToLower().Trim().Equals(myword.ToLower().Trim()))
                     {
                         NegativeCount = NegativeCount + 1;
                     }

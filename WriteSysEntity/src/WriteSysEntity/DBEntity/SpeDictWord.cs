@@ -2,10 +2,10 @@ using System.Data.Objects.DataClasses;
 
 namespace WriteSysEntity.DBEntity
 {
-    public class S
+    public class SpeDictWord
     {
-        public int S1;
-        public string S2;
+        public int SpeDictLibId;
+        public string SourceDict;
         public string S3;
         public string S4;
     }
