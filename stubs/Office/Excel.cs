@@ -1,8 +1,8 @@
 // Stands in for Excel's interop assembly (Microsoft.Office.Interop.Excel): the interfaces and enums
-// that 005 and the client call, with a plain managed Excel behind `new Application()` (ExcelApp.cs).
+// that WriteSysBll and the client call, with a plain managed Excel behind `new Application()` (ExcelApp.cs).
 // Where Excel's type library gives a Variant the member is typed dynamic, which is what C# makes of
 // it when interop types are embedded, as the callers were built (`ws = wb.Worksheets[1]`,
-// `ws.Cells[i, 1].Text.Trim()`, `string s = range.Text`). 005's own embedded copies of Range,
+// `ws.Cells[i, 1].Text.Trim()`, `string s = range.Text`). WriteSysBll's own embedded copies of Range,
 // Sheets, Workbooks and _Workbook (WriteSysBll/src/Microsoft/Office/Interop/Excel) declare those
 // Variants as object and lack members the client calls (Range.Value2, Workbooks.Add),
 // so these declarations, which hold their members, take their place.

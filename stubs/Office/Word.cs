@@ -1,5 +1,5 @@
-// Stands in for Word's interop assembly (Microsoft.Office.Interop.Word): the interfaces that 010
-// and the client call beyond the ones 010 declares itself in
+// Stands in for Word's interop assembly (Microsoft.Office.Interop.Word): the interfaces that WriteWord
+// and the client call beyond the ones WriteWord declares itself in
 // WriteWord/src/Microsoft/Office/Interop/Word/PublicDoc.cs, which this project compiles from
 // where it is. A plain managed Word stands behind `new Application()` (WordApp.cs).
 using System;
@@ -11,7 +11,7 @@ namespace Microsoft.Office.Interop.Word
     /// <summary>
     /// PublicDoc.cs marks its declarations [TypeIdentifier], as embedded copies of Word's types are.
     /// The compiler hides such types of a referenced assembly from its users (it takes them for local
-    /// copies of a primary interop assembly), so 010 and the client could not name them. Inside this
+    /// copies of a primary interop assembly), so WriteWord and the client could not name them. Inside this
     /// project the name binds to this attribute, which means nothing.
     /// </summary>
     [AttributeUsage(AttributeTargets.All)]
@@ -121,7 +121,7 @@ namespace Microsoft.Office.Interop.Word
 public static class WordDocumentsExtensions
 {
     /// <summary>
-    /// Documents.Open, which 010's Documents declaration lacks: opens a .txt, .docx or Word 97
+    /// Documents.Open, which WriteWord's Documents declaration lacks: opens a .txt, .docx or Word 97
     /// .doc file.
     /// </summary>
     public static Microsoft.Office.Interop.Word.Document Open(this Microsoft.Office.Interop.Word.Documents documents, ref object FileName, ref object ConfirmConversions, ref object ReadOnly, ref object AddToRecentFiles, ref object PasswordDocument, ref object PasswordTemplate, ref object Revert, ref object WritePasswordDocument, ref object WritePasswordTemplate, ref object Format, ref object Encoding, ref object Visible, ref object OpenAndRepair, ref object DocumentDirection, ref object NoEncodingDialog, ref object XMLTransform)

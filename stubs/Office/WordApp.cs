@@ -1,4 +1,4 @@
-// Stands in for the Word program behind the interop interfaces of Word.cs and 010's PublicDoc.cs:
+// Stands in for the Word program behind the interop interfaces of Word.cs and WriteWord's PublicDoc.cs:
 // a managed document of plain text (paragraphs end with "\r") that hands its paragraphs, sentences
 // and words to the code, finds spelling errors with the SpellCheck stand-in (Hunspell), opens .txt,
 // .docx and Word 97-2003 .doc files and saves .docx (through NPOI).
