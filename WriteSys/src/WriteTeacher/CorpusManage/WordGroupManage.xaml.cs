@@ -967,65 +967,63 @@ namespace WriteSys.WriteTeacher.CorpusManage
         {
             string pattern1 = @"/";
             Regex regex = new Regex(pattern1);
-            List<string> list = new List<string>();
-            List<string> list1 = new List<string>();
+            List<string> variants = new List<string>();
+            List<string> results = new List<string>();
             int index = wordStr.IndexOf("/");
             if (index != -1)
             {
-                string str1 = wordStr.Substring(0, index);
-                // index1 is the space before the slashed word. A value of 0 means the word starts
+                string beforeSlash = wordStr.Substring(0, index);
+                // wordStart is the space before the slashed word. A value of 0 means the word starts
                 // the string, and the prefix taken below then carries no separator.
-                int index1 = str1.LastIndexOf(' ');
-                if (index1 == -1)
+                int wordStart = beforeSlash.LastIndexOf(' ');
+                if (wordStart == -1)
                 {
-                    index1 = 0;
+                    wordStart = 0;
                 }
-                // index2 is the space after the slashed word, or the end of the string if it is
+                // wordEnd is the space after the slashed word, or the end of the string if it is
                 // the last word. The suffix cut from here keeps that space.
-                int index2 = wordStr.IndexOf(' ', index + 1);
-                if (index2 == -1)
+                int wordEnd = wordStr.IndexOf(' ', index + 1);
+                if (wordEnd == -1)
                 {
-                    index2 = wordStr.Length;
+                    wordEnd = wordStr.Length;
                 }
-                string str = "";
-                if (index1 != 0)
+                string slashedWord = "";
+                if (wordStart != 0)
                 {
-                    str = wordStr.Substring(index1 + 1, index2 - index1 - 1);
+                    slashedWord = wordStr.Substring(wordStart + 1, wordEnd - wordStart - 1);
                 }
                 else
                 {
-                    str = wordStr.Substring(index1, index2 - index1);
+                    slashedWord = wordStr.Substring(wordStart, wordEnd - wordStart);
                 }
-                string[] array1 = str.Split(new char[] { '/' });
-                foreach (string str2 in array1)
+                string[] alternatives = slashedWord.Split(new char[] { '/' });
+                foreach (string alternative in alternatives)
                 {
-                    string str3 = str2;
-                    string str4 = "";
-                    if (index1 == 0)
+                    string variant = "";
+                    if (wordStart == 0)
                     {
-                        str4 = wordStr.Substring(0, index1);
+                        variant = wordStr.Substring(0, wordStart);
                     }
                     else
                     {
-                        str4 = wordStr.Substring(0, index1 + 1);
+                        variant = wordStr.Substring(0, wordStart + 1);
                     }
-                    str4 = str4 + str3;
-                    str4 = str4 + wordStr.Substring(index2);
-                    list.Add(str4);
+                    variant = variant + alternative;
+                    variant = variant + wordStr.Substring(wordEnd);
+                    variants.Add(variant);
                 }
-                if (list.Count() != 0)
+                if (variants.Count() != 0)
                 {
-                    foreach (string str7 in list)
+                    foreach (string candidate in variants)
                     {
-                        string str5 = str7;
-                        List<string> list2 = getWordList(str5);
-                        list1.AddRange(list2);
+                        List<string> expanded = getWordList(candidate);
+                        results.AddRange(expanded);
                     }
                 }
-                return list1;
+                return results;
             }
-            list1.Add(wordStr);
-            return list1;
+            results.Add(wordStr);
+            return results;
         }
         /// <summary>
         /// Treats each "(...)" as optional text. One variant drops the group, the other keeps its
@@ -1039,29 +1037,29 @@ namespace WriteSys.WriteTeacher.CorpusManage
             // across both.
             string pattern1 = @"\(.+?\)";
             Regex regex = new Regex(pattern1);
-            List<string> list = new List<string>();
-            List<string> list1 = new List<string>();
+            List<string> variants = new List<string>();
+            List<string> results = new List<string>();
             MatchCollection mchs = regex.Matches(wordStr);
             if (mchs.Count > 0)
             {
                 // Each call handles only the first match; the recursion picks up the rest.
                 Match mch = mchs[0];
-                string str1 = wordStr.Substring(0, mch.Index) + wordStr.Substring(mch.Index + mch.Length);
-                list.Add(str1);
-                str1 = wordStr.Substring(0, mch.Index) + mch.Value.Substring(1, mch.Length - 2) + wordStr.Substring(mch.Index + mch.Length);
-                list.Add(str1);
-                if (list.Count() != 0)
+                string variant = wordStr.Substring(0, mch.Index) + wordStr.Substring(mch.Index + mch.Length);
+                variants.Add(variant);
+                variant = wordStr.Substring(0, mch.Index) + mch.Value.Substring(1, mch.Length - 2) + wordStr.Substring(mch.Index + mch.Length);
+                variants.Add(variant);
+                if (variants.Count() != 0)
                 {
-                    foreach (string str7 in list)
+                    foreach (string candidate in variants)
                     {
-                        List<string> list2 = getWordListEx(str7);
-                        list1.AddRange(list2);
+                        List<string> expanded = getWordListEx(candidate);
+                        results.AddRange(expanded);
                     }
                 }
-                return list1;
+                return results;
             }
-            list1.Add(wordStr);
-            return list1;
+            results.Add(wordStr);
+            return results;
         }
         #endregion
         private void Button_Click(object sender, RoutedEventArgs e)
