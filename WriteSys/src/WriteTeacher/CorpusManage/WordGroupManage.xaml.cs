@@ -95,8 +95,8 @@ namespace WriteSys.WriteTeacher.CorpusManage
             try
             {
                 WordGroupFilter wordGroupfilter = new WordGroupFilter();
-                wordGroupfilter.WordGroupContent = txtContent.Text as string;
-                wordGroupfilter.Meaning = txtMeaning.Text as string;
+                wordGroupfilter.WordGroupContent = txtContent.Text;
+                wordGroupfilter.Meaning = txtMeaning.Text;
                 QueryMethod(1, wordGroupfilter);
 
             }
@@ -159,8 +159,8 @@ namespace WriteSys.WriteTeacher.CorpusManage
                     if (isSuccess)
                     {
                         WordGroupFilter wordGroupfilter = new WordGroupFilter();
-                        wordGroupfilter.WordGroupContent = txtContent.Text as string;
-                        wordGroupfilter.Meaning = txtMeaning.Text as string;
+                        wordGroupfilter.WordGroupContent = txtContent.Text;
+                        wordGroupfilter.Meaning = txtMeaning.Text;
                         // Reloads the current page with the same filter before the message
                         // appears.
                         QueryMethod(1,wordGroupfilter);
@@ -197,8 +197,8 @@ namespace WriteSys.WriteTeacher.CorpusManage
                         Title = "修改词组",
                         WordGDict = myWriteSysService.GetWordGroupById(wordgEntity.WordGroupId),
                         vm = this,
-                        wordGroupContent = txtContent.Text as string,
-                        wordGroupMeaning = txtMeaning.Text as string,
+                        wordGroupContent = txtContent.Text,
+                        wordGroupMeaning = txtMeaning.Text,
                         IsModify = 1,
                         Owner = this
                     };
@@ -306,8 +306,8 @@ namespace WriteSys.WriteTeacher.CorpusManage
                 page.CurrentPage = CURRENT;
 
                 WordGroupFilter wordGroupfilter = new WordGroupFilter();
-                wordGroupfilter.WordGroupContent = txtContent.Text as string;
-                wordGroupfilter.Meaning = txtMeaning.Text as string;
+                wordGroupfilter.WordGroupContent = txtContent.Text;
+                wordGroupfilter.Meaning = txtMeaning.Text;
                 QueryMethod(1, wordGroupfilter);
             }
             catch (Exception ex)
@@ -333,8 +333,8 @@ namespace WriteSys.WriteTeacher.CorpusManage
                 }
 
                 WordGroupFilter wordGroupfilter = new WordGroupFilter();
-                wordGroupfilter.WordGroupContent = txtContent.Text as string;
-                wordGroupfilter.Meaning = txtMeaning.Text as string;
+                wordGroupfilter.WordGroupContent = txtContent.Text;
+                wordGroupfilter.Meaning = txtMeaning.Text;
                 QueryMethod(1, wordGroupfilter);
             }
             catch (Exception ex)
@@ -358,8 +358,8 @@ namespace WriteSys.WriteTeacher.CorpusManage
                     CURRENT++;
                 }
                 WordGroupFilter wordGroupfilter = new WordGroupFilter();
-                wordGroupfilter.WordGroupContent = txtContent.Text as string;
-                wordGroupfilter.Meaning = txtMeaning.Text as string;
+                wordGroupfilter.WordGroupContent = txtContent.Text;
+                wordGroupfilter.Meaning = txtMeaning.Text;
                 QueryMethod(1, wordGroupfilter);
             }
             catch (Exception ex)
@@ -387,8 +387,8 @@ namespace WriteSys.WriteTeacher.CorpusManage
         {
             string content = "";
             string meaning = "";
-            content = txtContent.Text as string;
-            meaning = txtMeaning.Text as string;
+            content = txtContent.Text;
+            meaning = txtMeaning.Text;
             WordGroupType spc = cmbPCategory.SelectedItem as WordGroupType;
 
             if (spc != null)
