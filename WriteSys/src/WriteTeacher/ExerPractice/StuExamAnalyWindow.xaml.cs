@@ -68,7 +68,7 @@ namespace WriteSys.WriteTeacher.ExerPractice
             {
                 List<ClassSet> myClassSetList = myWriteSysService.GetClassSetByTeaID(SysUserId).ToList<ClassSet>();
                
-                this.cmbClassSet.ItemsSource = (System.Collections.IEnumerable)myClassSetList;
+                this.cmbClassSet.ItemsSource = myClassSetList;
                 if (myClassSetList.Count > 0)
                 {
                     // Setting SelectedIndex also raises cmbClassSet_SelectionChanged, which loads
@@ -94,7 +94,7 @@ namespace WriteSys.WriteTeacher.ExerPractice
                 ClassSet mySelectedClassSet =this.cmbClassSet.SelectedItem as ClassSet;
 
                 TeachExer[] myExerLists = myWriteSysService.GetExerByCIdOrPublishState(mySelectedClassSet.ClassSetID, "1",exerType);
-                this.lbTeachExer.ItemsSource = (System.Collections.IEnumerable)myExerLists;
+                this.lbTeachExer.ItemsSource = myExerLists;
 
             }
             catch (Exception)
@@ -158,7 +158,7 @@ namespace WriteSys.WriteTeacher.ExerPractice
                             myInfo.ProverbWordCount = myWriteSysService.GetProverbCount(item.StuExerID);
                             myAnalyInfo.Add(myInfo);
                         }
-                        this.dgForm.ItemsSource = (System.Collections.IEnumerable)myAnalyInfo;
+                        this.dgForm.ItemsSource = myAnalyInfo;
                         
                     }
                 }
@@ -181,7 +181,7 @@ namespace WriteSys.WriteTeacher.ExerPractice
             list.Add("关系代词");
             list.Add("不定代词");
             list.Add("谚语");
-            this.cmbAnaly.ItemsSource = (System.Collections.IEnumerable)list;
+            this.cmbAnaly.ItemsSource = list;
             if (this.cmbAnaly.Items.Count > 0)
             {
                 this.cmbAnaly.SelectedIndex = 0;
@@ -254,7 +254,7 @@ namespace WriteSys.WriteTeacher.ExerPractice
                         }
 
                     }
-                    lbStu.ItemsSource = (System.Collections.IEnumerable)myNameList;
+                    lbStu.ItemsSource = myNameList;
                     
                     ObservableCollection<KeyValuePair<int, double?>> collection1 = new ObservableCollection<KeyValuePair<int, double?>>();
                     ObservableCollection<KeyValuePair<int, double?>> collection2 = new ObservableCollection<KeyValuePair<int, double?>>();
@@ -267,9 +267,9 @@ namespace WriteSys.WriteTeacher.ExerPractice
                     // Assigning the empty collection replaces any points left from the previous
                     // exercise or count.
                     if (collection2.Count > 0)
-                        this.OverallScore.ItemsSource = (System.Collections.IEnumerable)collection2;
+                        this.OverallScore.ItemsSource = collection2;
                     else
-                        this.OverallScore.ItemsSource = (System.Collections.IEnumerable)collection1;
+                        this.OverallScore.ItemsSource = collection1;
 
              }
             }
