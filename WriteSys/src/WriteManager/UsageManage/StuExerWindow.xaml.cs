@@ -440,7 +440,7 @@ namespace WriteSys.WriteManager.UsageManage
                 //调用方法，由服务器取得数据
                 WriteSysUtil.PageInfo pageInfo = new WriteSysUtil.PageInfo();
 
-                WriteSysUtil.StuExerEntity[] stuExer = myWriteSysService.GetStuExerByFilterAndPageAndStuId(out pageInfo, (int)SysUserId, filter, page);
+                WriteSysUtil.StuExerEntity[] stuExer = myWriteSysService.GetStuExerByFilterAndPageAndStuId(out pageInfo, SysUserId, filter, page);
 
                 CURRENT = pageInfo.CurrentPage;
                 tbkTotal.Text = pageInfo.PageNum.ToString();
@@ -588,7 +588,7 @@ namespace WriteSys.WriteManager.UsageManage
             //调用方法，由服务器取得数据
             WriteSysUtil.PageInfo pageInfo = new WriteSysUtil.PageInfo();
 
-            WriteSysUtil.StuExerEntity[] stuExer = myWriteSysService.GetStuExerByFilterAndPageAndStuId(out pageInfo, (int)SysUserId, filter, page);
+            WriteSysUtil.StuExerEntity[] stuExer = myWriteSysService.GetStuExerByFilterAndPageAndStuId(out pageInfo, SysUserId, filter, page);
 
             CURRENT = pageInfo.CurrentPage;
             tbkTotal.Text = pageInfo.PageNum.ToString();

@@ -158,7 +158,7 @@ namespace WriteSys.WriteTeacher.WriteStuExer
                 int otherCount = OtherMatches.Count();
 
                 //历史作文所有词的集合
-                StuExerSentIndex[] stuSent = myWriteSysService.GetStuExerSentIndexByTeaExerId((int)myStuExerEntity.TeachExerID.Value);
+                StuExerSentIndex[] stuSent = myWriteSysService.GetStuExerSentIndexByTeaExerId(myStuExerEntity.TeachExerID.Value);
 
                 List<string> wordstr = stuSent.Where(m => m.PartOfSpeech != null && (m.PartOfSpeech.StartsWith("NN") || m.PartOfSpeech.StartsWith("VB") || m.PartOfSpeech.StartsWith("JJ") || m.PartOfSpeech.StartsWith("RB") || m.PartOfSpeech.StartsWith("CC"))).Select(M => M.WordName).Distinct().ToList();
 
@@ -1390,7 +1390,7 @@ namespace WriteSys.WriteTeacher.WriteStuExer
                     TextRange txtRange = new TextRange(doc.ContentStart, doc.ContentEnd);//拷贝     
                     SentMark.stuContent = txtRange.Text;
                     SentMark.stuTitle = tbTitle.Text;
-                    SentMark.myStuExerId = (int)myStuExerEntity.StuExerID;
+                    SentMark.myStuExerId = myStuExerEntity.StuExerID;
                     SentMark.WindowStartupLocation = System.Windows.WindowStartupLocation.CenterScreen;
                     SentMark.ShowDialog();
                 }
@@ -1403,7 +1403,7 @@ namespace WriteSys.WriteTeacher.WriteStuExer
                     TextRange txtRange = new TextRange(doc.ContentStart, doc.ContentEnd);//拷贝     
                     SentMark.stuContent = txtRange.Text;
                     SentMark.stuTitle = tbTitle.Text;
-                    SentMark.myStuExerId = (int)myStuExerEntity.StuExerID;
+                    SentMark.myStuExerId = myStuExerEntity.StuExerID;
                     SentMark.WindowStartupLocation = System.Windows.WindowStartupLocation.CenterScreen;
                     SentMark.ShowDialog();
                 }
@@ -1427,7 +1427,7 @@ namespace WriteSys.WriteTeacher.WriteStuExer
             {
                 StuExerHistoryWindow StuExerHistory = new StuExerHistoryWindow();
                 StuExerHistory.WindowStartupLocation = System.Windows.WindowStartupLocation.CenterScreen;
-                StuExerHistory.StuExerId = (int)myStuExerEntity.StuExerID;
+                StuExerHistory.StuExerId = myStuExerEntity.StuExerID;
                 StuExerHistory.ShowDialog();
             }
         }

@@ -509,7 +509,7 @@ namespace WriteSys.WriteTeacher.WriteStuExer
                 for (int j = 1; j < this.lbAnalysis.Columns.Count - 1; j++)
                 {
                     WordClassAnalysis wordClassAnalysis = new WordClassAnalysis();
-                    IEnumerable<WriteSysUtil.WordClassAnalysis> wordRead = stuexers.Where(m => m.stuid == Y_data1[(Int32)j - 1].SysUserID);
+                    IEnumerable<WriteSysUtil.WordClassAnalysis> wordRead = stuexers.Where(m => m.stuid == Y_data1[j - 1].SysUserID);
 
                     // A student with no analysis record gets 0.00% in every row instead of being
                     // skipped.
@@ -522,10 +522,10 @@ namespace WriteSys.WriteTeacher.WriteStuExer
                         for (int i = 0; i < lbAnalysis.Items.Count; i++)
                         {
                             this.lbAnalysis.UpdateLayout();
-                            this.lbAnalysis.ScrollIntoView(this.lbAnalysis.Items[((Int32)j)]);
+                            this.lbAnalysis.ScrollIntoView(this.lbAnalysis.Items[j]);
                             // wordClassNum holds the fraction for row i and is written without
                             // rounding, so 0.125 appears as 12.5%.
-                            if (this.lbAnalysis.Columns[((Int32)j)].GetCellContent(this.lbAnalysis.Items[i]) != null)
+                            if (this.lbAnalysis.Columns[j].GetCellContent(this.lbAnalysis.Items[i]) != null)
                             {
                                 (this.lbAnalysis.Columns[j].GetCellContent(lbAnalysis.Items[i]) as TextBlock).Text = wordClassAnalysis.wordClassNum[i] * 100 + "%";
                             };
@@ -536,8 +536,8 @@ namespace WriteSys.WriteTeacher.WriteStuExer
                         for (int i = 0; i < lbAnalysis.Items.Count; i++)
                         {
                             this.lbAnalysis.UpdateLayout();
-                            this.lbAnalysis.ScrollIntoView(this.lbAnalysis.Items[((Int32)j)]);
-                            if (this.lbAnalysis.Columns[((Int32)j)].GetCellContent(this.lbAnalysis.Items[i]) != null)
+                            this.lbAnalysis.ScrollIntoView(this.lbAnalysis.Items[j]);
+                            if (this.lbAnalysis.Columns[j].GetCellContent(this.lbAnalysis.Items[i]) != null)
                             {
                                 (this.lbAnalysis.Columns[j].GetCellContent(lbAnalysis.Items[i]) as TextBlock).Text = "0.00%";
                             };

@@ -139,7 +139,7 @@ namespace WriteSys.WriteTeacher.WriteStuExer
                 // before the exams are replaced.
                 lbExerStu.ItemsSource = null;
                 dgExer.ItemsSource = null;
-                StuExerEntity[] aExerInfo = myWriteSysService.GetExerByConditionByPublishState((int)selClassSet.ClassSetID, SysUserID, "1", exerType);
+                StuExerEntity[] aExerInfo = myWriteSysService.GetExerByConditionByPublishState(selClassSet.ClassSetID, SysUserID, "1", exerType);
                 dgExer.ItemsSource = aExerInfo;
             }
             if (btnType == "stu")
@@ -148,7 +148,7 @@ namespace WriteSys.WriteTeacher.WriteStuExer
                 // case because ItemsSource is null.
                 lbStu.ItemsSource = null;
                 dgStuExer.ItemsSource = null;
-                Student[] aStuInfo = myWriteSysService.GetStudentByClassSet((int)selClassSet.ClassSetID);
+                Student[] aStuInfo = myWriteSysService.GetStudentByClassSet(selClassSet.ClassSetID);
                 // Drops repeated entries as judged by Student's own equality.
                 aStuInfo = aStuInfo.Distinct().ToArray();
                 lbStu.ItemsSource = aStuInfo;

@@ -209,7 +209,7 @@ namespace WriteSys.WriteTeacher.WriteStuExer
                 StuExer stuexer = myWriteSysService.GetStuExerById((int)tb.Tag);
                 StuExerEntity studentEntity = tb.DataContext as StuExerEntity; //TeachExer 可为空
                 Annotation annotation = new Annotation();
-                annotation.myStuExerId = (int)studentEntity.StuExerID;
+                annotation.myStuExerId = studentEntity.StuExerID;
                 annotation.myTeachExerId = studentEntity.TeachExerID == null ? 0 : (int)studentEntity.TeachExerID;
                 // Voice controls stay visible only when IntPrepareTwo is 1 and StringPrepareOne is
                 // not empty. A null StringPrepareOne is not equal to string.Empty, so it counts as
