@@ -39,7 +39,7 @@ namespace WriteSys
                 string theme = e.AddedItems[0].ToString();
                 // The theme is applied to this window and then to the application, so other
                 // windows take it too.
-                ThemeManager.ApplyTheme((ContentControl)this, theme);
+                ThemeManager.ApplyTheme(this, theme);
                 ThemeManager.ApplyTheme(Application.Current, theme);
             }
         }

@@ -498,7 +498,7 @@ namespace WriteSys.WriteTeacher.CorpusResearch
             // Files go up in 10240-byte chunks. A 25000-byte file is sent as 10240, 10240 and 4520
             // bytes.
             int chunkSize = 10240;
-            fileToUpload = (Stream)dialog.OpenFile();
+            fileToUpload = dialog.OpenFile();
             file = new FileUploadMessage();
             string fileName = dialog.SafeFileName;
             int index = fileName.LastIndexOf(".");

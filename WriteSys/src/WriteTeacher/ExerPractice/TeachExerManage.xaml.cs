@@ -501,7 +501,7 @@ namespace WriteSys.WriteTeacher.ExerPractice
         private void SaveFileDialog()
         {
             Microsoft.Win32.SaveFileDialog saveFile = new Microsoft.Win32.SaveFileDialog();
-            saveFile.Filter = ((string)("Excel (*.XLS)|*.xls"));
+            saveFile.Filter = "Excel (*.XLS)|*.xls";
             saveFile.RestoreDirectory = true;
             if (saveFile.ShowDialog().GetValueOrDefault())
             {

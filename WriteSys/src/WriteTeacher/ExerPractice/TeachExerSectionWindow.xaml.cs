@@ -216,7 +216,7 @@ namespace WriteSys.WriteTeacher.ExerPractice
                     }
                     // Columns[0] and Columns[1], and the names txtSectionText and txtSel, must
                     // match the XAML cell templates.
-                    FrameworkElement myElement = (FrameworkElement)dataGrid.Columns[0].GetCellContent(dataGrid.Items[i]);
+                    FrameworkElement myElement = dataGrid.Columns[0].GetCellContent(dataGrid.Items[i]);
                     DataGridTemplateColumn dataTemplate = dataGrid.Columns[0] as DataGridTemplateColumn;
                     string templateName = "txtSectionText";
 
@@ -229,7 +229,7 @@ namespace WriteSys.WriteTeacher.ExerPractice
                     myElement = null;
                     dataTemplate = null;
 
-                    myElement = (FrameworkElement)dataGrid.Columns[1].GetCellContent(dataGrid.Items[i]);
+                    myElement = dataGrid.Columns[1].GetCellContent(dataGrid.Items[i]);
                     dataTemplate = dataGrid.Columns[1] as DataGridTemplateColumn;
                     templateName = "txtSel";
 
@@ -358,13 +358,13 @@ namespace WriteSys.WriteTeacher.ExerPractice
                     row = (DataGridRow)dataGrid.ItemContainerGenerator.ContainerFromIndex(id);
                 }
                 /*第一列*/
-                FrameworkElement myElement = (FrameworkElement)dataGrid.Columns[0].GetCellContent(dataGrid.Items[id]);
+                FrameworkElement myElement = dataGrid.Columns[0].GetCellContent(dataGrid.Items[id]);
                 DataGridTemplateColumn dataTemplate = dataGrid.Columns[0] as DataGridTemplateColumn;
                 string templateName = "txtSectionText";
                 TextBox myTextBox = dataTemplate.CellTemplate.FindName(templateName, myElement) as TextBox;
 
                 /*第二列*/
-                FrameworkElement myElement1 = (FrameworkElement)dataGrid.Columns[1].GetCellContent(dataGrid.Items[id]);
+                FrameworkElement myElement1 = dataGrid.Columns[1].GetCellContent(dataGrid.Items[id]);
                 DataGridTemplateColumn dataTemplate1 = dataGrid.Columns[1] as DataGridTemplateColumn;
                 string templateName1 = "txtSel";
                 TextBox myTextBox1 = dataTemplate1.CellTemplate.FindName(templateName1, myElement1) as TextBox;

@@ -166,13 +166,13 @@ namespace WriteSys.WriteTeacher.FunctionDocument
 
                             foreach (var mySame in mySameType)
                             {
-                                FunctionWordType myType = (FunctionWordType)mySame;
+                                FunctionWordType myType = mySame;
                                 myBuilderSame.Append(myType.FunctionWordTypeText + "/");
                             }
 
                             foreach (var myDiff in myDiffType)
                             {
-                                FunctionWordType myType = (FunctionWordType)myDiff;
+                                FunctionWordType myType = myDiff;
                                 myBuilderDiff.Append(myType.FunctionWordTypeText + "/");
                             }
 

@@ -272,7 +272,7 @@ namespace WriteSys.WriteTeacher.WriteStuExer
             StyleMetaData data = (StyleMetaData)but.SelectedItem;
 
             Style style = new Style(typeof(StickyNoteControl));
-            style.BasedOn = (Style)data.Value;
+            style.BasedOn = data.Value;
 
             Type type = typeof(StickyNoteControl);
             if (this.Viewer.Resources.Contains(type))
