@@ -188,11 +188,11 @@ namespace WriteSys.WriteExer
                 ann.textBlock3.Visibility = Visibility.Collapsed;
                 // IfShared 1 is labelled as a model essay and 2 as a typical error. Any other
                 // value is labelled as not shared.
-                if (StuExer.IfShared == 1)
+                if (StuExer.IfShared == (int)ShareState.Acute)
                 {
                     ann.textBlock3.Text = "优秀范文";
                 }
-                else if (StuExer.IfShared == 2)
+                else if (StuExer.IfShared == (int)ShareState.Poor)
                 {
                     ann.textBlock3.Text = "典型错误";
                 }
@@ -216,11 +216,11 @@ namespace WriteSys.WriteExer
             ann.IsView = "view";
             #region 共享界面处理
             ann.textBlock3.Visibility = Visibility.Collapsed;
-            if (myStuHistoryExer.IfShared == 1)
+            if (myStuHistoryExer.IfShared == (int)ShareState.Acute)
             {
                 ann.textBlock3.Text = "优秀范文";
             }
-            else if (myStuHistoryExer.IfShared == 2)
+            else if (myStuHistoryExer.IfShared == (int)ShareState.Poor)
             {
                 ann.textBlock3.Text = "典型错误";
             }

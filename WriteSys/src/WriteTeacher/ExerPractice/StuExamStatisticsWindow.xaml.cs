@@ -494,11 +494,11 @@ namespace WriteSys.WriteTeacher.ExerPractice
                     stuExerDetail.textBlock3.Visibility = Visibility.Visible;
 
                 }
-                if (stuEntity.IfShared == 1)
+                if (stuEntity.IfShared == (int)ShareState.Acute)
                 {
                     stuExerDetail.textBlock3.Text = "优秀范文";
                 }
-                else if (stuEntity.IfShared == 2)
+                else if (stuEntity.IfShared == (int)ShareState.Poor)
                 {
                     stuExerDetail.textBlock3.Text = "典型错误";
                 }

@@ -425,11 +425,11 @@ namespace WriteSys.WriteTeacher.ExerPractice
                 }
                 // IfShared 1 is shown as an excellent model essay, 2 as a typical error; any other
                 // value as not shared.
-                if (stuExerInfo.IfShared == 1)
+                if (stuExerInfo.IfShared == (int)ShareState.Acute)
                 {
                     annotion.textBlock3.Text = "优秀范文";
                 }
-                else if (stuExerInfo.IfShared == 2)
+                else if (stuExerInfo.IfShared == (int)ShareState.Poor)
                 {
                     annotion.textBlock3.Text = "典型错误";
                 }

@@ -216,12 +216,12 @@ namespace WriteSys.WriteTeacher.ExerPractice
             }
             // IfShared 1 marks a model essay, 2 a typical error, and any other value means not
             // shared.
-            if (myStuExerEntity.IfShared == 1)
+            if (myStuExerEntity.IfShared == (int)ShareState.Acute)
             {
                 myWindow.textBlock3.Text = "优秀范文";
 
             }
-            else if (myStuExerEntity.IfShared == 2)
+            else if (myStuExerEntity.IfShared == (int)ShareState.Poor)
             {
                 myWindow.textBlock3.Text = "典型错误";
             }
@@ -252,11 +252,11 @@ namespace WriteSys.WriteTeacher.ExerPractice
             {
                 myWindow.textBlock3.Visibility = Visibility.Visible;
             }
-            if (myStuHistoryExerEntity.IfShared == 1)
+            if (myStuHistoryExerEntity.IfShared == (int)ShareState.Acute)
             {
                 myWindow.textBlock3.Text = "优秀范文";
             }
-            else if (myStuHistoryExerEntity.IfShared == 2)
+            else if (myStuHistoryExerEntity.IfShared == (int)ShareState.Poor)
             {
                 myWindow.textBlock3.Text = "典型错误";
             }

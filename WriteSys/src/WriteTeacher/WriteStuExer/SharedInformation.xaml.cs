@@ -87,13 +87,13 @@ namespace WriteSys.WriteTeacher.WriteStuExer
                 switch (condition)
                 {
                     case "1"://优秀
-                        myStuExerEntities = sharedWorks.Where(op => op.IfShared == 1).ToArray();
+                        myStuExerEntities = sharedWorks.Where(op => op.IfShared == (int)ShareState.Acute).ToArray();
 
                         dgShared.ItemsSource = myStuExerEntities;
                         break;
 
                     case "2"://典型错误
-                        myStuExerEntities = sharedWorks.Where(op => op.IfShared == 2).ToArray();
+                        myStuExerEntities = sharedWorks.Where(op => op.IfShared == (int)ShareState.Poor).ToArray();
 
                         dgShared.ItemsSource = myStuExerEntities;
                         break;
@@ -129,11 +129,11 @@ namespace WriteSys.WriteTeacher.WriteStuExer
 
                 Annotation myAnnotation = new Annotation();
                 myAnnotation.myStuExerEntity = myAnnotationEntity;
-                if (myAnnotationEntity.IfShared == 1)//优秀范文的批注和点评结果
+                if (myAnnotationEntity.IfShared == (int)ShareState.Acute)//优秀范文的批注和点评结果
                 {
                     myAnnotation.textBlock3.Text = "优秀范文";
                 }
-                else if (myAnnotationEntity.IfShared == 2)//典型错误范文的批注和点评结果
+                else if (myAnnotationEntity.IfShared == (int)ShareState.Poor)//典型错误范文的批注和点评结果
                 {
                     myAnnotation.textBlock3.Text = "典型错误";
                 }

@@ -118,11 +118,11 @@ namespace WriteSys.WriteTeacher.WriteStuExer
 
                     // IfShared values 1 and 2 have their own labels; any other value is shown as
                     // not shared.
-                    if (myStuHistoryExerEntity.IfShared == 1)
+                    if (myStuHistoryExerEntity.IfShared == (int)ShareState.Acute)
                     {
                         myAnnotationWindow.textBlock3.Text = "优秀范文";
                     }
-                    else if (myStuHistoryExerEntity.IfShared == 2)
+                    else if (myStuHistoryExerEntity.IfShared == (int)ShareState.Poor)
                     {
                         myAnnotationWindow.textBlock3.Text = "典型错误";
                     }

@@ -147,11 +147,11 @@ namespace WriteSys.WriteTeacher.WriteStuExer
                 myAnnotation.button1.Visibility = System.Windows.Visibility.Collapsed;
 
                 myAnnotation.ChangeTextEvent += FuncSettingClosed;
-                if (myStuExer.IfShared == 1)
+                if (myStuExer.IfShared == (int)ShareState.Acute)
                 {
                     myAnnotation.textBlock3.Text = "优秀范文";
                 }
-                else if (myStuExer.IfShared == 2)
+                else if (myStuExer.IfShared == (int)ShareState.Poor)
                 {
                     myAnnotation.textBlock3.Text = "典型错误";
                 }
@@ -264,11 +264,11 @@ namespace WriteSys.WriteTeacher.WriteStuExer
                     myAnnotation.Pause.Visibility = System.Windows.Visibility.Hidden;
                     myAnnotation.Stop.Visibility = System.Windows.Visibility.Hidden;
                 }
-                if (SE.IfShared == 1)
+                if (SE.IfShared == (int)ShareState.Acute)
                 {
                     myAnnotation.textBlock3.Text = "优秀范文";
                 }
-                else if (SE.IfShared == 2)
+                else if (SE.IfShared == (int)ShareState.Poor)
                 {
                     myAnnotation.textBlock3.Text = "典型错误";
                 }

@@ -184,11 +184,11 @@ namespace WriteSys.WriteTeacher.WriteStuExer
                 annotate.ChangeTextEvent += new ChangeTextHandler(FuncSettingClosed);
                 annotate.button1.Visibility = Visibility.Hidden;
                 annotate.ChangeTextEvent += new ChangeTextHandler(FuncSettingClosed);
-                if (stuexer.IfShared == 1)
+                if (stuexer.IfShared == (int)ShareState.Acute)
                 {
                     annotate.textBlock3.Text = "优秀范文";
                 }
-                else if (stuexer.IfShared == 2)
+                else if (stuexer.IfShared == (int)ShareState.Poor)
                 {
                     annotate.textBlock3.Text = "典型错误";
                 }
@@ -278,11 +278,11 @@ namespace WriteSys.WriteTeacher.WriteStuExer
                     annotate.Pause.Visibility = Visibility.Collapsed;
                     annotate.Stop.Visibility = Visibility.Collapsed;
                 }
-                if (sd.IfShared == 1)
+                if (sd.IfShared == (int)ShareState.Acute)
                 {
                     annotate.textBlock3.Text = "优秀范文";
                 }
-                else if (sd.IfShared == 2)
+                else if (sd.IfShared == (int)ShareState.Poor)
                 {
                     annotate.textBlock3.Text = "典型错误";
                 }

@@ -109,9 +109,9 @@ namespace WriteSys.WriteTeacher.WriteStuExer
                     // A shared value of 1 (excellent sample) is shown green and 2 (typical error)
                     // red. Other values keep the entity's own bgColor, which the row style binds
                     // to.
-                    if (d.IfShared == 1)
+                    if (d.IfShared == (int)ShareState.Acute)
                         d.bgColor = Brushes.SpringGreen;
-                    else if (d.IfShared == 2)
+                    else if (d.IfShared == (int)ShareState.Poor)
                         d.bgColor = Brushes.Red;
                 }
                 lbExerStu.ItemsSource = stuExerData;
@@ -167,11 +167,11 @@ namespace WriteSys.WriteTeacher.WriteStuExer
                 // The annotation window raises this event to make the list reload. The read-only
                 // view opened from tbBtnView does not subscribe to it.
                 annotation.ChangeTextEvent += new ChangeTextHandler(FuncSettingClosed);
-                if (stuexer.IfShared == 1)
+                if (stuexer.IfShared == (int)ShareState.Acute)
                 {
                     annotation.textBlock3.Text = "优秀范文";
                 }
-                else if (stuexer.IfShared == 2)
+                else if (stuexer.IfShared == (int)ShareState.Poor)
                 {
                     annotation.textBlock3.Text = "典型错误";
                 }
@@ -221,11 +221,11 @@ namespace WriteSys.WriteTeacher.WriteStuExer
                     annotation.Pause.Visibility = Visibility.Hidden;
                     annotation.Stop.Visibility = Visibility.Hidden;
                 }
-                if (studentEntity.IfShared == 1)
+                if (studentEntity.IfShared == (int)ShareState.Acute)
                 {
                     annotation.textBlock3.Text = "优秀范文";
                 }
-                else if (studentEntity.IfShared == 2)
+                else if (studentEntity.IfShared == (int)ShareState.Poor)
                 {
                     annotation.textBlock3.Text = "典型错误";
                 }

@@ -202,9 +202,9 @@ namespace WriteSys.WriteTeacher.WriteStuExer {
                 info.textBlock3.Visibility = Visibility.Visible;
             }
             // IfShared 1 and 2 get their own labels. Any other value is shown as not shared.
-            if (myStuExerEntity.IfShared == 1) {
+            if (myStuExerEntity.IfShared == (int)ShareState.Acute) {
                 info.textBlock3.Text = "优秀范文";
-            } else if (myStuExerEntity.IfShared == 2) {
+            } else if (myStuExerEntity.IfShared == (int)ShareState.Poor) {
                 info.textBlock3.Text = "典型错误";
             } else {
                 info.textBlock3.Text = "未共享";
@@ -223,9 +223,9 @@ namespace WriteSys.WriteTeacher.WriteStuExer {
             } else {
                 info.textBlock3.Visibility = Visibility.Visible;
             }
-            if (myStuHistoryExerEntity.IfShared == 1) {
+            if (myStuHistoryExerEntity.IfShared == (int)ShareState.Acute) {
                 info.textBlock3.Text = "优秀范文";
-            } else if (myStuHistoryExerEntity.IfShared == 2) {
+            } else if (myStuHistoryExerEntity.IfShared == (int)ShareState.Poor) {
                 info.textBlock3.Text = "典型错误";
             } else {
                 info.textBlock3.Text = "未共享";

@@ -138,12 +138,12 @@ namespace WriteSys.WriteTeacher.WriteStuExer
                     annotation.Stop.Visibility = Visibility.Hidden;
 
                 }
-                if (stu.IfShared == 1)
+                if (stu.IfShared == (int)ShareState.Acute)
                 {
                     annotation.textBlock3.Text = "优秀范文";
 
                 }
-                else if (stu.IfShared == 2)
+                else if (stu.IfShared == (int)ShareState.Poor)
                 {
 
                     annotation.textBlock3.Text = "典型错误";
