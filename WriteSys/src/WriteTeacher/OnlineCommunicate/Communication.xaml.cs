@@ -61,7 +61,7 @@ namespace WriteSys.WriteTeacher.OnlineCommunicate
             Chat myChat = new Chat();
             myChat.ClassSetId = classSetId;
             // Role 2 here matches the roleId of the private-message filter in BindPrivateRichText.
-            myChat.RoleId = 2;
+            myChat.RoleId = (int)RoleEnum.老师;
             myChat.UserId = SysUserID;
             myChat.IsChatInRoom = 1;
             myChat.InRoomTime = DateTime.Now;
@@ -220,7 +220,7 @@ namespace WriteSys.WriteTeacher.OnlineCommunicate
                     {
                         #region
                         ChatFilter myChatFilter = new ChatFilter();
-                        myChatFilter.roleId = 2;
+                        myChatFilter.roleId = (int)RoleEnum.老师;
                         myChatFilter.isPublic = 0;//私聊的
                         myChatFilter.classId = classSetId;
                         // Role 2 and this teacher's id select the private messages addressed to this

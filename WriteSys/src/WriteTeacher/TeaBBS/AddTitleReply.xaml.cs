@@ -64,7 +64,7 @@ namespace WriteSys.WriteTeacher.TeaBBS
                     replylist.reply_content = textRange.Text.Trim();
                     replylist.reply_time = DateTime.Now;
                     replylist.SysUserId = teaID;
-                    replylist.RoleId = 2;
+                    replylist.RoleId = (int)RoleEnum.老师;
 
                     bool b = myWriteSysService.InsertReplylist(replylist);
 

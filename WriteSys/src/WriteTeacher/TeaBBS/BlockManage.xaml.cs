@@ -40,7 +40,7 @@ namespace WriteSys.WriteTeacher.TeaBBS
             {
                 WriteSysUtil.BlockFilter bf = new WriteSysUtil.BlockFilter();
                 bf.isVisible = "";
-                bf.roleid = 2;
+                bf.roleid = (int)RoleEnum.老师;
                 bf.userid = teaID;
                 bf.block_name = "";
                 WriteSysUtil.blockEntity[] testnews = myWriteSysService.GetAllblock(bf);
@@ -72,7 +72,7 @@ namespace WriteSys.WriteTeacher.TeaBBS
                 // stops the insert.
                 WriteSysUtil.BlockFilter bf = new WriteSysUtil.BlockFilter();
                 bf.isVisible = "";
-                bf.roleid = 2;
+                bf.roleid = (int)RoleEnum.老师;
                 bf.userid = teaID;
                 bf.block_name = txtKeyName.Text.Trim();
                 WriteSysUtil.blockEntity[] testnews = myWriteSysService.GetAllblock(bf);
@@ -84,7 +84,7 @@ namespace WriteSys.WriteTeacher.TeaBBS
                 block myblock = new block();
                 myblock.block_name = txtKeyName.Text.Trim();
                 myblock.SysUserId = teaID;
-                myblock.RoleId = 2;
+                myblock.RoleId = (int)RoleEnum.老师;
                 // IsChecked is bool?, and Convert.ToBoolean turns null into false, so an unset
                 // choice is stored as "0". Visibility is kept as the string "1" or "0".
                 bool isVisible = Convert.ToBoolean(Yes.IsChecked);
@@ -144,7 +144,7 @@ namespace WriteSys.WriteTeacher.TeaBBS
                 WriteSysEntity.DB.block myblock1 = new WriteSysEntity.DB.block();
                 myblock1.block_id = myblock.blockId;
                 myblock1.block_name = txtKeyName.Text.Trim();
-                myblock1.RoleId = 2;
+                myblock1.RoleId = (int)RoleEnum.老师;
                 myblock1.SysUserId = teaID;
                 bool isVisible = Convert.ToBoolean(Yes.IsChecked);
                 myblock1.block_Visible = isVisible ? "1" : "0";

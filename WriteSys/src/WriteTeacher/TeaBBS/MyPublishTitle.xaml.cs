@@ -51,7 +51,7 @@ namespace WriteSys.WriteTeacher.TeaBBS
                     }
                 }
                 page.CurrentPage = CURRENT;
-                filter.roleid = 2;
+                filter.roleid = (int)RoleEnum.老师;
                 filter.userid = SysUserID;
                 this.QueryMethod(filter, page);
             }

@@ -86,7 +86,7 @@ namespace WriteSys.WriteTeacher.TeaBBS
 
                 // tbuserName_MouseLeftButtonDown treats role 2 as a teacher; together with
                 // SysUserID this asks for this teacher's replies.
-                filter.roleid = 2;
+                filter.roleid = (int)RoleEnum.老师;
 
                 filter.userid = SysUserID;
 
@@ -282,7 +282,7 @@ namespace WriteSys.WriteTeacher.TeaBBS
 
                     // Role 2 is looked up as a teacher and every other role as a student; the
                     // window title is the trimmed name plus 的论坛.
-                    if (searchbbs.roleId == 2)
+                    if (searchbbs.roleId == (int)RoleEnum.老师)
                     {
                         searchbbs.Title = myWriteSysService.GetTeacherById(searchbbs.userId).RealName.Trim()+"的论坛";
                     }

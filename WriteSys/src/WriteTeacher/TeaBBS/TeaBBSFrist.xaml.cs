@@ -50,7 +50,7 @@ namespace WriteSys.WriteTeacher.TeaBBS
                  BlockFilter filter = new BlockFilter();
                  // Role 2 is the value tbTitleUser_MouseLeftButtonDown looks up as a teacher; all
                  // others as a student.
-                 filter.roleid = 2;
+                 filter.roleid = (int)RoleEnum.老师;
                  filter.userid = SysUserID;
                  // Passed as the string "1", not a bool.
                  filter.isVisible = "1";
@@ -228,7 +228,7 @@ namespace WriteSys.WriteTeacher.TeaBBS
                      searchBBS.userId = blockEntity.TitleUserId;
                      // Role 2 uses the teacher lookup and every other role uses the student one. A
                      // null record or name throws here, and no dialog opens.
-                     if (searchBBS.roleId == 2)
+                     if (searchBBS.roleId == (int)RoleEnum.老师)
                      {
                          searchBBS.Title = myWriteSysService.GetTeacherById(searchBBS.userId).RealName.Trim() + "的论坛";
                      }

@@ -413,7 +413,7 @@ namespace WriteSys.WriteTeacher.TeaBBS
                     SearchBBS sb = new SearchBBS();
                     sb.roleId = entity.roleId;
                     sb.userId = entity.userId;
-                    if (sb.roleId == 2)
+                    if (sb.roleId == (int)RoleEnum.老师)
                     {
                         // Role 2 is looked up as a teacher, and every other role as a student. If
                         // the lookup throws or returns null, the catch swallows it and no window

@@ -215,7 +215,7 @@ namespace WriteSys.WriteTeacher.TeaBBS
                     wind.userId = k.TitleUserId;
                     // roleId 2 looks the user up as a teacher; any other value looks them up as a
                     // student.
-                    if (wind.roleId == 2)
+                    if (wind.roleId == (int)RoleEnum.老师)
                     {
                         wind.Title = myWriteSysService.GetTeacherById(wind.userId).RealName.Trim() + "的论坛";
                     }

@@ -34,7 +34,7 @@ namespace WriteSys.WriteTeacher.TeaBBS
                 // filters. The first board is preselected so that adding has a target.
                 BlockFilter blockfilter = new BlockFilter();
                 blockfilter.isVisible = "";
-                blockfilter.roleid = 2;
+                blockfilter.roleid = (int)RoleEnum.老师;
                 blockfilter.userid = teaID;
                 blockfilter.block_name = "";
                 blockEntity[] blockentity = myWriteSysService.GetAllblock(blockfilter);

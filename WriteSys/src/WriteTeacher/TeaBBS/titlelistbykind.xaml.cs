@@ -187,7 +187,7 @@ namespace WriteSys.WriteTeacher.TeaBBS
                     sbbs.userId = entity.userId;
                     // roleId 2 is looked up as a teacher and any other role as a student. The
                     // window title is the trimmed real name followed by "的论坛".
-                    if (sbbs.roleId == 2)
+                    if (sbbs.roleId == (int)RoleEnum.老师)
                     {
                         sbbs.Title = myWriteSysService.GetTeacherById(sbbs.userId).RealName.Trim() + "的论坛";
                     }

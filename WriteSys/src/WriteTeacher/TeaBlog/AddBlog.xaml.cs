@@ -35,7 +35,7 @@ namespace WriteSys.WriteTeacher.TeaBlog
             // Only categories for role 2 and this teacher are offered. The first one is
             // preselected when any exist.
             BlogCategoryFilter cateogryFilter = new BlogCategoryFilter();
-            cateogryFilter.RoleId = 2;
+            cateogryFilter.RoleId = (int)RoleEnum.老师;
             cateogryFilter.UserId = teaID;
             WriteSysEntity.DB.BlogCategory[] blogCategories = myWriteSysService.GetBlogCategory(cateogryFilter);
             cboTheme.ItemsSource = blogCategories;
@@ -123,7 +123,7 @@ namespace WriteSys.WriteTeacher.TeaBlog
                     blog.BlogTitle = txtBlogTitle.Text;
                     blog.BlogCategoryId = bc.BlogCategoryId;
                     blog.BlogContent = textRange.Text.Trim();
-                    blog.RoleId = 2;
+                    blog.RoleId = (int)RoleEnum.老师;
                     blog.SysUserId = teaID;
                     blog.IsTop = 0;
                     blog.IfShare = (Yes.IsChecked == true) ? 1 : 0;

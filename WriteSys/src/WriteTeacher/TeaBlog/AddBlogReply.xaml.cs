@@ -81,7 +81,7 @@ namespace WriteSys.WriteTeacher.TeaBlog
                 br.ReplyTime = DateTime.Now;
                 // Replies are always stored as the signed-in teacher with role 2.
                 br.SysUserId = this.teaID;
-                br.RoleId = 2;
+                br.RoleId = (int)RoleEnum.老师;
                 bool bl = myWriteSysService.InsertBlogReply(br);
                 if (bl)
                 {

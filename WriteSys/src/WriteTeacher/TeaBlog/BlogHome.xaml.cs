@@ -40,11 +40,11 @@ namespace WriteSys.WriteTeacher.TeaBlog
         /// </summary>
         private void Window_Loaded(object sender, RoutedEventArgs e)
         {
-            if(userId!=0&&!(userId==teaID&&roleid==2))
+            if(userId!=0&&!(userId==teaID&&roleid==(int)RoleEnum.老师))
             {
                 string name="";
                 // Role 2 is a teacher. Every other role is looked up as a student.
-                if(roleid==2)
+                if(roleid==(int)RoleEnum.老师)
                 {
                      name = myWriteSysService.GetTeacherById(userId).SysUserName;
                 }
@@ -86,7 +86,7 @@ namespace WriteSys.WriteTeacher.TeaBlog
             BlogAttentionFilter filter = new BlogAttentionFilter();
             // Only the source side is filled, so the list holds the users this user follows. It is
             // bound to attUserName.
-            if(roleid!=0&&!(userId==teaID&&roleid==2))
+            if(roleid!=0&&!(userId==teaID&&roleid==(int)RoleEnum.老师))
             {
                 filter.srcRoleId = roleid;
                 filter.srcUserId = userId;
@@ -95,7 +95,7 @@ namespace WriteSys.WriteTeacher.TeaBlog
             }
             else
             {
-                filter.srcRoleId = 2;
+                filter.srcRoleId = (int)RoleEnum.老师;
                 filter.srcUserId = teaID;
                 filter.attRoleId = 0;
                 filter.attUserId = 0;
@@ -113,7 +113,7 @@ namespace WriteSys.WriteTeacher.TeaBlog
             BlogAttentionFilter filter = new BlogAttentionFilter();
             // Mirror of BlogAttens: only the followed side is filled, which gives this user's
             // followers. It is bound to srcUserName.
-            if (roleid != 0 && !(userId == teaID && roleid == 2))
+            if (roleid != 0 && !(userId == teaID && roleid == (int)RoleEnum.老师))
             {
                 filter.srcRoleId = 0;
                 filter.srcUserId = 0;
@@ -124,7 +124,7 @@ namespace WriteSys.WriteTeacher.TeaBlog
             {
                 filter.srcRoleId = 0;
                 filter.srcUserId = 0;
-                filter.attRoleId = 2;
+                filter.attRoleId = (int)RoleEnum.老师;
                 filter.attUserId = teaID;
             }
             List<BlogAttentionEntity> faces = myWriteSysService.GetBlogAttentions(filter).ToList();
@@ -146,7 +146,7 @@ namespace WriteSys.WriteTeacher.TeaBlog
             else
             {
                 filter.UserId = teaID;
-                filter.RoleId = 2;
+                filter.RoleId = (int)RoleEnum.老师;
             }
 
             BlogCategory[] Categories = myWriteSysService.GetBlogCategory(filter);
@@ -173,7 +173,7 @@ namespace WriteSys.WriteTeacher.TeaBlog
                 BlogCategory category = lbCatagory.SelectedItem as BlogCategory;
 
                 BlogFilter filter = new BlogFilter();
-                if(userId!=0&&!(userId==teaID&&roleid==2))
+                if(userId!=0&&!(userId==teaID&&roleid==(int)RoleEnum.老师))
                 {
                     filter.UserId = userId;
                     // Another user's blog is queried with ifShare 1 (shared only). The teacher's
@@ -186,7 +186,7 @@ namespace WriteSys.WriteTeacher.TeaBlog
                 {
                     filter.UserId = teaID;
                     filter.ifShare = 2;//非共享
-                    filter.RoleId = 2;
+                    filter.RoleId = (int)RoleEnum.老师;
                     filter.CategoryId = category.BlogCategoryId;
                 }
                
@@ -267,7 +267,7 @@ namespace WriteSys.WriteTeacher.TeaBlog
             BlogAttention att = new BlogAttention();
             att.AttentionRoleId = this.roleid;
             att.AttentionSysUserID = this.userId;
-            att.SrcRoleId = 2;
+            att.SrcRoleId = (int)RoleEnum.老师;
             att.SrcSysUserID = this.teaID;
             att.CreateDate = DateTime.Now;
 
@@ -307,7 +307,7 @@ namespace WriteSys.WriteTeacher.TeaBlog
             BlogReadInfo ri = new BlogReadInfo();
             ri.BlogId = be.BlogId;
             ri.BlogReadTime = DateTime.Now;
-            ri.RoleId = 2;
+            ri.RoleId = (int)RoleEnum.老师;
             ri.SysUserId = teaID;
             myWriteSysService.InsertBlogReadInfo(ri);
             bd.bh = this;
@@ -362,7 +362,7 @@ namespace WriteSys.WriteTeacher.TeaBlog
             BlogReadInfo ri = new BlogReadInfo();
             ri.BlogId = be.BlogId;
             ri.BlogReadTime = DateTime.Now;
-            ri.RoleId = 2;
+            ri.RoleId = (int)RoleEnum.老师;
             ri.SysUserId = teaID;
             myWriteSysService.InsertBlogReadInfo(ri);
             AddBlogReply ar = new AddBlogReply();

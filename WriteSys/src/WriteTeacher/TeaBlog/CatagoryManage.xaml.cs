@@ -33,7 +33,7 @@ namespace WriteSys.WriteTeacher.TeaBlog
             {
                 BlogCategoryFilter filter = new BlogCategoryFilter();
                 filter.UserId = WriteSys.Properties.Settings.Default.teaId;
-                filter.RoleId = 2;
+                filter.RoleId = (int)RoleEnum.老师;
                 filter.CategoryName = txtCategoryName.Text.Trim();
                 dgCategory.ItemsSource = myWriteSysService.GetBlogCategory(filter);
             }
@@ -59,7 +59,7 @@ namespace WriteSys.WriteTeacher.TeaBlog
                 }
                 BlogCategory bc = new BlogCategory();
                 bc.CategoryName = txtNewCategory.Text.Trim();
-                bc.RoleId = 2;
+                bc.RoleId = (int)RoleEnum.老师;
                 bc.SysUserId = WriteSys.Properties.Settings.Default.teaId;
                 bc.CreateDate = DateTime.Now;
                 if (myWriteSysService.InsertBlogCategory(bc))

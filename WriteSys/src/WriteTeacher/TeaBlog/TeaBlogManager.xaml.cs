@@ -87,7 +87,7 @@ namespace WriteSys.WriteTeacher.TeaBlog
             BlogReadInfo ri = new BlogReadInfo();
             ri.BlogId = be.BlogId;
             ri.BlogReadTime = DateTime.Now;
-            ri.RoleId = 2;
+            ri.RoleId = (int)RoleEnum.老师;
             ri.SysUserId = teaID;
             myWriteSysService.InsertBlogReadInfo(ri);
             BlogDetails bd = new BlogDetails();
