@@ -785,48 +785,48 @@ namespace WriteSys.WriteTeacher.CorpusManage
             Regex regex = new Regex(szPattent);
             List<string> wordList = new List<string>();
             List<string> retializeList = new List<string>();
-            int lastSmash = wordStr.IndexOf("/");
-            if (lastSmash != -1)
+            int slashIndex = wordStr.IndexOf("/");
+            if (slashIndex != -1)
             {
 
 
-                string tempStr = wordStr.Substring(0, lastSmash);
-                int nextSpace = tempStr.LastIndexOf(' ');
+                string tempStr = wordStr.Substring(0, slashIndex);
+                int wordStart = tempStr.LastIndexOf(' ');
                 // With no space before the slash, the token starts at index 0 and the prefix added
                 // back is empty.
-                if(nextSpace==-1)
+                if(wordStart==-1)
                 {
-                    nextSpace=0;
+                    wordStart=0;
                 }
-                int nextSpace1 = wordStr.IndexOf(' ', lastSmash + 1);
-                if (nextSpace1 == -1)
+                int wordEnd = wordStr.IndexOf(' ', slashIndex + 1);
+                if (wordEnd == -1)
                 {
-                    nextSpace1 = wordStr.Length;
+                    wordEnd = wordStr.Length;
                 }
-                string wordList2 = "";
-                if (nextSpace != 0)
+                string slashedWord = "";
+                if (wordStart != 0)
                 {
-                    wordList2 = wordStr.Substring(nextSpace + 1, nextSpace1 - nextSpace - 1);
+                    slashedWord = wordStr.Substring(wordStart + 1, wordEnd - wordStart - 1);
                 }
                 else
                 {
-                    wordList2 = wordStr.Substring(nextSpace, nextSpace1 - nextSpace);
+                    slashedWord = wordStr.Substring(wordStart, wordEnd - wordStart);
                 }
-               string[] wordList3=wordList2.Split('/');
-                foreach (var item in wordList3)
+               string[] alternatives=slashedWord.Split('/');
+                foreach (var item in alternatives)
                 {
                     string tempstr = item;
                     string wordItem = "";
-                    if (nextSpace == 0)
+                    if (wordStart == 0)
                     {
-                        wordItem = wordStr.Substring(0, nextSpace);
+                        wordItem = wordStr.Substring(0, wordStart);
                     }
                     else
                     {
-                        wordItem = wordStr.Substring(0, nextSpace + 1);
+                        wordItem = wordStr.Substring(0, wordStart + 1);
                     }
                     wordItem += tempstr;
-                    wordItem += wordStr.Substring(nextSpace1);
+                    wordItem += wordStr.Substring(wordEnd);
                     wordList.Add(wordItem);
                 }
                if(wordList.Count()!=0)
