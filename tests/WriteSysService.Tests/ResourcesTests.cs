@@ -17,7 +17,7 @@ public class ResourcesTests
 
     private IWriteSysService S { get { return fx.Service; } }
 
-    // VocabularyManage adds a word and its meanings and finds it by word and level; addvocabulary edits the row
+    // VocabularyManage adds a word and its meanings and finds it by word and level; AddVocabulary edits the row
     // the list gave it (deletes that row's meanings, adds the new ones); AddExtendVocabulary adds, lists by type, edits
     // and deletes its extended words; the word is deleted.
     [Fact]
