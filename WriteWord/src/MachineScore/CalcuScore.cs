@@ -126,7 +126,7 @@ namespace WriteWord.MachineScore
 
                 // f1 * 100 / Scores is 1 for any nonzero Scores, so douAll is the sum of the five
                 // rounded parts; e.g. Scores 15 and OldSum 12 give 0.15 * 12 * 100 / 15 = 12.
-                us.douAll = (double)f1 * OldSum * 100 / Scores;
+                us.douAll = f1 * OldSum * 100 / Scores;
             }
             catch (Exception e)
             {
@@ -352,10 +352,9 @@ namespace WriteWord.MachineScore
                 // "is," never equals a to-be entry.
                 string[] myWords = myPunctuation.Split(new char[]
 						{ ' ' });
-                string[] array = myWords;
-                for (int i = 0; i < array.Length; i++)
+                for (int i = 0; i < myWords.Length; i++)
                 {
-                    string myWord = array[i];
+                    string myWord = myWords[i];
                     if (toBeBll.GetToBeByContent(myWord.ToLower()) == null)
                     {
                         foreach (ToBe myToBe in tobeList)
@@ -372,10 +371,9 @@ namespace WriteWord.MachineScore
                 string myPunctuation = myPunctuations[i];
                 string[] myWords = myPunctuation.Split(new char[]
 						{ ' ' });
-                string[] array = myWords;
-                for (int i2 = 0; i2 < array.Length; i2++)
+                for (int j = 0; j < myWords.Length; j++)
                 {
-                    string myWord = array[i2];
+                    string myWord = myWords[j];
                     foreach (ToBe myToBe in tobeList)
                     {
                         // Only the word is lowercased, so ToBeContent entries must be stored in
@@ -500,7 +498,7 @@ namespace WriteWord.MachineScore
         protected int GetSpeDictLib(string inputStr)
         {
             SpeDictLibBll speBll = new SpeDictLibBll();
-            List<S> speList = speBll.SelectAllSpeDictLib();
+            List<SpeDictWord> speList = speBll.SelectAllSpeDictLib();
             string pattern = this.getWordFoayPattern();
             string sourceContent = inputStr;
             CommonDao myWordSplit = new CommonDao();
@@ -511,9 +509,9 @@ namespace WriteWord.MachineScore
             // counts twice.
             foreach (string myword in myWords)
             {
-                foreach (S myspe in speList)
+                foreach (SpeDictWord myspe in speList)
                 {
-                    if (myspe.S2.ToLower().Trim().Equals(myword.ToLower().Trim()))
+                    if (myspe.SourceDict.ToLower().Trim().Equals(myword.ToLower().Trim()))
                     {
                         NegativeCount = NegativeCount + 1;
                     }

@@ -139,7 +139,7 @@ namespace WriteSys.WriteTeacher.WriteStuExer
                 // before the exams are replaced.
                 lbExerStu.ItemsSource = null;
                 dgExer.ItemsSource = null;
-                StuExerEntity[] aExerInfo = myWriteSysService.GetExerByConditionByPublishState((int)selClassSet.ClassSetID, SysUserID, "1", exerType);
+                StuExerEntity[] aExerInfo = myWriteSysService.GetExerByConditionByPublishState(selClassSet.ClassSetID, SysUserID, "1", exerType);
                 dgExer.ItemsSource = aExerInfo;
             }
             if (btnType == "stu")
@@ -148,7 +148,7 @@ namespace WriteSys.WriteTeacher.WriteStuExer
                 // case because ItemsSource is null.
                 lbStu.ItemsSource = null;
                 dgStuExer.ItemsSource = null;
-                Student[] aStuInfo = myWriteSysService.GetStudentByClassSet((int)selClassSet.ClassSetID);
+                Student[] aStuInfo = myWriteSysService.GetStudentByClassSet(selClassSet.ClassSetID);
                 // Drops repeated entries as judged by Student's own equality.
                 aStuInfo = aStuInfo.Distinct().ToArray();
                 lbStu.ItemsSource = aStuInfo;
@@ -184,11 +184,11 @@ namespace WriteSys.WriteTeacher.WriteStuExer
                 annotate.ChangeTextEvent += new ChangeTextHandler(FuncSettingClosed);
                 annotate.button1.Visibility = Visibility.Hidden;
                 annotate.ChangeTextEvent += new ChangeTextHandler(FuncSettingClosed);
-                if (stuexer.IfShared == 1)
+                if (stuexer.IfShared == (int)ShareState.Acute)
                 {
                     annotate.textBlock3.Text = "优秀范文";
                 }
-                else if (stuexer.IfShared == 2)
+                else if (stuexer.IfShared == (int)ShareState.Poor)
                 {
                     annotate.textBlock3.Text = "典型错误";
                 }
@@ -278,11 +278,11 @@ namespace WriteSys.WriteTeacher.WriteStuExer
                     annotate.Pause.Visibility = Visibility.Collapsed;
                     annotate.Stop.Visibility = Visibility.Collapsed;
                 }
-                if (sd.IfShared == 1)
+                if (sd.IfShared == (int)ShareState.Acute)
                 {
                     annotate.textBlock3.Text = "优秀范文";
                 }
-                else if (sd.IfShared == 2)
+                else if (sd.IfShared == (int)ShareState.Poor)
                 {
                     annotate.textBlock3.Text = "典型错误";
                 }

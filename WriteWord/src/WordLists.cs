@@ -4,7 +4,7 @@ namespace WriteWord
     /// The arrays are public static and mutable, so a change made by one caller is seen by every
     /// other caller.
     /// </summary>
-    public static class W
+    public static class WordLists
     {
         public static string[] DemproArray = new string[]  
             {"this", "these", "those"};
@@ -22,7 +22,7 @@ namespace WriteWord
         /// Every entry ends in "ing". Capitalised forms such as "King" are separate entries, so an
         /// exact-case lookup finds only the spellings listed.
         /// </summary>
-        public static string[] notInt = new string[]
+        public static string[] notIng = new string[]
         {"bing",
 "ding",
 "ging",
