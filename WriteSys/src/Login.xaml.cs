@@ -1,4 +1,6 @@
 using System;
+using System.Security.Cryptography;
+using System.Text;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
@@ -97,7 +99,7 @@ namespace WriteSys
                 ReadUserData.SetXmlElementValue("localUser/usr", "username", txtUserName.Text.Trim());
                 if (chkRememberPwd.IsChecked == true)
                 {
-                    ReadUserData.SetXmlElementValue("localUser/usr", "userPwd", txtUserPwd.Password.Trim());
+                    ReadUserData.SetXmlElementValue("localUser/usr", "userPwd", ProtectPwd(txtUserPwd.Password.Trim()));
                     ReadUserData.SetXmlElementValue("localUser/usr", "savePassword", "true");
                 }
                 ReadUserData.SetXmlElementValue("localUser", "IsIdentity", "tea");
@@ -108,13 +110,36 @@ namespace WriteSys
                 if (chkRememberPwd.IsChecked == true)
                 {
                     ReadUserData.SetXmlElementValue("localUser/admin", "savePassword", "true");
-                    ReadUserData.SetXmlElementValue("localUser/admin", "userPwd", txtUserPwd.Password.Trim());
+                    ReadUserData.SetXmlElementValue("localUser/admin", "userPwd", ProtectPwd(txtUserPwd.Password.Trim()));
                 }
 
                 ReadUserData.SetXmlElementValue("localUser", "IsIdentity", "admin");
             }
 
             ReadUserData.SetXmlElementValue("localUser", "ipService", txtAddress.Text.Trim());
+        }
+
+        /// <summary>
+        /// The remembered password is kept encrypted for the current Windows user, not in plain text.
+        /// </summary>
+        private static string ProtectPwd(string password)
+        {
+            return Convert.ToBase64String(ProtectedData.Protect(Encoding.UTF8.GetBytes(password), null, DataProtectionScope.CurrentUser));
+        }
+
+        /// <summary>
+        /// "" when the stored value can't be decrypted, e.g. one written in plain text before.
+        /// </summary>
+        private static string UnprotectPwd(string stored)
+        {
+            try
+            {
+                return Encoding.UTF8.GetString(ProtectedData.Unprotect(Convert.FromBase64String(stored), null, DataProtectionScope.CurrentUser));
+            }
+            catch (Exception)
+            {
+                return "";
+            }
         }
 
         private void ConfigLoad()
@@ -132,14 +157,14 @@ namespace WriteSys
                 {
                     rbtnRole_Teacher.IsChecked = true;
                     username = ReadUserData.GetXmlElementValue("localUser/usr", "username");
-                    password = ReadUserData.GetXmlElementValue("localUser/usr", "userPwd");
+                    password = UnprotectPwd(ReadUserData.GetXmlElementValue("localUser/usr", "userPwd"));
                     savePassWord = ReadUserData.GetXmlElementValue("localUser/usr", "savePassword");
                 }
                 if (type == "admin")
                 {
                     rbtnRole_Manager.IsChecked = true;
                     username = ReadUserData.GetXmlElementValue("localUser/admin", "username");
-                    password = ReadUserData.GetXmlElementValue("localUser/admin", "userPwd");
+                    password = UnprotectPwd(ReadUserData.GetXmlElementValue("localUser/admin", "userPwd"));
                     savePassWord = ReadUserData.GetXmlElementValue("localUser/admin", "savePassword");
                 }
 
