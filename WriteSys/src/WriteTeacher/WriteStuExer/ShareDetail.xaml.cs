@@ -40,6 +40,7 @@ namespace WriteSys.WriteTeacher.WriteStuExer
             {
                 if (MyStuExer != null)
                 {
+                    WordCount.EndowedContentWin.EnsureFlowDocumentMarkup(MyStuExer.StuExerContent);
                     StringReader stringReader = new StringReader(MyStuExer.StuExerContent);
                     XmlReader xmlReader = XmlReader.Create(stringReader);
                     lbStuExerDeatil.Content = (FlowDocument)XamlReader.Load(xmlReader);
