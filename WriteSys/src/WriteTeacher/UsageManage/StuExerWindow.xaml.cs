@@ -37,8 +37,8 @@ namespace WriteSys.WriteTeacher.UsageManage
         /// This is a zero-based page index, and the label shows it plus one.
         /// </summary>
         public int CURRENT = 0;
-        public string SCommentState = "0";
-        public string SExerState = "0";
+        public string SCommentState = "4";
+        public string SExerState = "4";
         StuExerEntity mysef = null;
 
 
@@ -337,7 +337,7 @@ namespace WriteSys.WriteTeacher.UsageManage
                 cmbExerState.ItemsSource = lst;
                 // The selection is read after ItemsSource has been replaced. If nothing is
                 // selected, no branch matches and SExerState keeps its last value, starting from
-                // the field's "0".
+                // the field's "4".
                 string stuExerState = cmbExerState.SelectedItem as string;
                 if (stuExerState == "未交")
                 {
