@@ -53,10 +53,6 @@ namespace WriteSys.WriteTeacher.UsageManage
             myWriteSysService = WcfManager.GetWriteSysService();
             cmbCommentState.SelectedIndex = 0;
             cmbExerState.SelectedIndex = 0;
-            // This runs inside the constructor, before any object initializer can assign SysUserId
-            // or classSetId, so the first query always uses 0 for both. StuExerData logs a failure
-            // here instead of letting it escape.
-            StuExerData();
         }
 
         private void StuExerData()
@@ -554,6 +550,8 @@ namespace WriteSys.WriteTeacher.UsageManage
 
         private void Window_Loaded(object sender, RoutedEventArgs e)
         {
+            // Loads the list once the opener has set SysUserId and classSetId.
+            StuExerData();
             // Exercises of type "1" hide the dictionary and example sentence rows.
             if (exerType=="1")
             {
