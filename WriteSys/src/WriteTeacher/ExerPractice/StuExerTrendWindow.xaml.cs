@@ -122,10 +122,12 @@ namespace WriteSys.WriteTeacher.ExerPractice
                 // This records that the detail button should open the current graded version
                 // rather than a history entry.
                 selectType = "1";
-                rtbTeaComment.AppendText(myStuExerEntity.TeacherComment);
 
                 StuHisExerEntity[] myStuHisExer = myWriteSysService.GetHisExerEntityByStuExerId(myStuExerEntity.StuExerID);
+                // Resetting the source deselects a history row, whose handler clears the comment
+                // box, so the comment is written after it.
                 dgStuExerHistory.ItemsSource = myStuHisExer;
+                rtbTeaComment.AppendText(myStuExerEntity.TeacherComment);
                 // The current version is plotted at its own WriteCount alongside each history
                 // version's WriteCount. Null scores become 0 here as well.
                 myStuComments.Add(new KeyValuePair<int, double?>(myStuExerEntity.WriteCount, myStuExerEntity.TeacherScore == null ? 0 : myStuExerEntity.TeacherScore));
