@@ -150,8 +150,10 @@ namespace WriteSys.WriteTeacher.WriteStuExer {
                     // the selected revision. The start value "0" matches neither case, so the
                     // button does nothing until something is picked.
                     selectType = "1";
-                    this.rtbTeaComment.AppendText(myStuExerEntity.TeacherComment);
+                    // Resetting the source deselects a revision row, whose handler clears the
+                    // comment box, so the comment is written after it.
                     dgStuExerHistory.ItemsSource = hisExerEntitys;
+                    this.rtbTeaComment.AppendText(myStuExerEntity.TeacherComment);
                     // The current composition is plotted at its own WriteCount. Each revision is
                     // plotted at the revision's WriteCount, so x is the write count, not a list
                     // position.
@@ -294,8 +296,8 @@ namespace WriteSys.WriteTeacher.WriteStuExer {
             if (myStuExerEntity != null) {
                 StuHisExerEntity[] hisExerEntitys = myWriteSysService.GetHisExerEntityByStuExerId(myStuExerEntity.StuExerID);
                 selectType = "1";
-                this.rtbTeaComment.AppendText(myStuExerEntity.TeacherComment);
                 dgStuExerHistory.ItemsSource = hisExerEntitys;
+                this.rtbTeaComment.AppendText(myStuExerEntity.TeacherComment);
 
                 dy2.Add(new KeyValuePair<int, double?>(myStuExerEntity.WriteCount, myStuExerEntity.TeacherScore == null ? 0 : myStuExerEntity.TeacherScore));
                 foreach (var item in hisExerEntitys) {

@@ -328,9 +328,11 @@ namespace WriteSys.WriteTeacher.WriteStuExer
                 if (myStuExer != null)
                 {
                     selectType = "1";
-                    rtbTeaComment.AppendText(myStuExer.TeacherComment);
                     var stuHis = myWriteSysService.GetHisExerEntityByStuExerId(myStuExer.StuExerID);
+                    // Resetting the source deselects a history row, whose handler clears the
+                    // comment box, so the comment is written after it.
                     dgStuExerHistory.ItemsSource = stuHis;
+                    rtbTeaComment.AppendText(myStuExer.TeacherComment);
                     // Points are keyed by WriteCount and listed highest first. Current work with
                     // WriteCount 3 and history entries 1 and 2 give keys 3, 2, 1. A null score is
                     // plotted as 0.
