@@ -37,8 +37,8 @@ namespace WriteSys.WriteTeacher.UsageManage
         /// This is a zero-based page index, and the label shows it plus one.
         /// </summary>
         public int CURRENT = 0;
-        public string SCommentState = "0";
-        public string SExerState = "0";
+        public string SCommentState = "4";
+        public string SExerState = "4";
         StuExerEntity mysef = null;
 
 
@@ -53,10 +53,6 @@ namespace WriteSys.WriteTeacher.UsageManage
             myWriteSysService = WcfManager.GetWriteSysService();
             cmbCommentState.SelectedIndex = 0;
             cmbExerState.SelectedIndex = 0;
-            // This runs inside the constructor, before any object initializer can assign SysUserId
-            // or classSetId, so the first query always uses 0 for both. StuExerData logs a failure
-            // here instead of letting it escape.
-            StuExerData();
         }
 
         private void StuExerData()
@@ -337,7 +333,7 @@ namespace WriteSys.WriteTeacher.UsageManage
                 cmbExerState.ItemsSource = lst;
                 // The selection is read after ItemsSource has been replaced. If nothing is
                 // selected, no branch matches and SExerState keeps its last value, starting from
-                // the field's "0".
+                // the field's "4".
                 string stuExerState = cmbExerState.SelectedItem as string;
                 if (stuExerState == "未交")
                 {
@@ -554,6 +550,8 @@ namespace WriteSys.WriteTeacher.UsageManage
 
         private void Window_Loaded(object sender, RoutedEventArgs e)
         {
+            // Loads the list once the opener has set SysUserId and classSetId.
+            StuExerData();
             // Exercises of type "1" hide the dictionary and example sentence rows.
             if (exerType=="1")
             {
