@@ -174,12 +174,11 @@ namespace WriteSys.WriteTeacher.CorpusManage
                 //添加句子
                 isok = myWriteSysService.InsertASent(sentence);
 
-                // The list is refreshed on a new SentenceManage instance, not on this dialog's
-                // Owner.
+                // The list is refreshed on this dialog's Owner when a SentenceManage opened it.
                 if (isok)
                 {
-                    SentenceManage parentpage = new SentenceManage();
-                    parentpage.SentLibData(10, 1, articletypeid, categoryid);
+                    SentenceManage parentpage = this.Owner as SentenceManage;
+                    parentpage?.SentLibData(10, 1, articletypeid, categoryid);
                     MessageBox.Show("添加句子成功！");
                 }
                 else

@@ -431,8 +431,8 @@ namespace WriteSys.WriteTeacher.CorpusManage
 
         private void btnAdd_Click(object sender, RoutedEventArgs e)
         {
-            // The dialog is modal and owned by this window. The list is not reloaded after it
-            // closes.
+            // The dialog is modal and owned by this window, and reloads the list when it adds a
+            // sentence.
             AddSentence addW = new AddSentence();
             addW.WindowStartupLocation = WindowStartupLocation.CenterScreen;
             addW.Owner = this;
