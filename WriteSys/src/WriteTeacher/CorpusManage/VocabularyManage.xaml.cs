@@ -978,7 +978,7 @@ namespace WriteSys.WriteTeacher.CorpusManage
                             word1.Word = str.Trim();
                             word1.Meaning = "";
                             int wordDictId1 = myWriteSysService.InsertWordDict(word1);
-                            if (wordDictId1 > 0)
+                            if (wordDictId1 == 0)
                             {
                                 MessageBox.Show(str);
                                 return;
@@ -1275,7 +1275,7 @@ namespace WriteSys.WriteTeacher.CorpusManage
                             }
                             word1.Meaning = "";
                             int wordDictId1 = myWriteSysService.InsertWordDict(word1);
-                            if (wordDictId1 > 0)
+                            if (wordDictId1 == 0)
                             {
                                 MessageBox.Show(str);
                                 return;
@@ -1601,7 +1601,7 @@ namespace WriteSys.WriteTeacher.CorpusManage
                             }
                             word1.Meaning = "";
                             int wordDictId1 = myWriteSysService.InsertWordDict(word1);
-                            if (wordDictId1 > 0)
+                            if (wordDictId1 == 0)
                             {
                                 MessageBox.Show(str);
                                 return;

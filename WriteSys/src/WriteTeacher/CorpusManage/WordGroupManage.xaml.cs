@@ -917,7 +917,7 @@ namespace WriteSys.WriteTeacher.CorpusManage
                         wgd.WordGroupMeaning = "";
                         int isAdd = 0;
                         isAdd = myWriteSysService.AddWordGroup(wgd);
-                        if (isAdd > 0)
+                        if (isAdd == 0)
                         {
                             MessageBox.Show(str);
                             return;
