@@ -513,7 +513,7 @@ namespace WriteSys.WriteManager.PersonnelManage
 					}
 				}
 				catch (Exception ex)
-				{ }
+				{ throw; }
 			}
 			finally
 			{
