@@ -219,6 +219,15 @@ public class SentencesAndCorpusTests
         Assert.Equal("The <fontcolor=red>cat</font> sat.", shown);
     }
 
+    // Rule: the exact mark-up takes the key as plain text, so "1.5" marks 1.5 and not 105.
+    [Fact]
+    public void ExactMarkupTakesTheKeyAsText()
+    {
+        string shown;
+        Assert.Equal(1, fx.Service.convertSimpleResult(out shown, 1, "price 105 or 1.5 dollars", "1.5"));
+        Assert.Equal("price 105 or <fontcolor=red>1.5</font> dollars", shown);
+    }
+
     // Rules: each search type finds and leaves out the right sentences (regex patterns built by RegConvertUtility for rules).
     [Fact]
     public void CorpusSearchTypes()

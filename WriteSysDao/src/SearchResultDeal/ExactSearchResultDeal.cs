@@ -25,7 +25,7 @@ namespace WriteSysDao.SearchResultDeal
                 string tmpString = "";
                 tmpSearchKey = searchKey;
                 targetString = srcString;
-                searchKey = "\\b" + searchKey + "\\b";
+                searchKey = "\\b" + Regex.Escape(searchKey) + "\\b";
                 Regex regx = new Regex(searchKey);
                 MatchCollection matches = regx.Matches(srcString);
                 int count = matches.Count;
