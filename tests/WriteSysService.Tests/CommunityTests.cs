@@ -231,6 +231,18 @@ public class CommunityTests
         Assert.Empty(fx.Service.getChatMsgByChatFilter(new ChatFilter { isPublic = 1, classId = cls }));
     }
 
+    // Rule: updating a chat message changes its text; no second message is made.
+    [Fact]
+    public void UpdateChatMsgChangesTheMessage()
+    {
+        var s = School();
+        int cls = s.Item2.ClassSetID;
+        int tea = fx.Service.InsertChat(new Chat { ClassSetId = cls, RoleId = 2, UserId = s.Item1.SysUserID, IsChatInRoom = 1 });
+        ChatMsg msg = fx.Add(new ChatMsg { SenterId = tea, ChatMsgContent = "draft", SentMsgTime = DateTime.Now, IsPublic = 1 });
+        Assert.True(new WriteSysBll.ChatMsgBll.ChatMsgBll().UpdateChatMsg(new ChatMsg { ChatMsgId = msg.ChatMsgId, SenterId = tea, ChatMsgContent = "final", SentMsgTime = msg.SentMsgTime, IsPublic = 1 }));
+        Assert.Equal(new[] { "final" }, fx.Service.getChatMsgByChatFilter(new ChatFilter { isPublic = 1, classId = cls }).Select(m => m.ChatMsgContent));
+    }
+
     // A teacher adds a class (the window's duplicate check, then a look-up by name) and lists their classes;
     // another teacher's older class of the same name is not the one found.
     [Fact]

@@ -55,20 +55,16 @@ namespace WriteSysBll.ChatMsgBll
             }
         }
 
-       /// <summary>
-       /// This method calls the Dao's InsertChatMsg, and failures are logged under the name
-       /// InsertChatMsg.
-       /// </summary>
        public bool UpdateChatMsg(ChatMsg m_ChatMsg)
         {
             try
             {
                 ChatMsgDao cmd = new ChatMsgDao(DBContext);
-                return cmd.InsertChatMsg(m_ChatMsg);
+                return cmd.UpdateChatMsg(m_ChatMsg);
             }
             catch (Exception ex)
             {
-                WriteSysLog.PrintLog(ex.Message, "InsertChatMsg", className);
+                WriteSysLog.PrintLog(ex.Message, "UpdateChatMsg", className);
                 return false;
             }
         }
