@@ -122,18 +122,16 @@ namespace WriteSysBll.WriteUser
 
 
         /// <summary>
-        /// 通过SysUserId删除班级
+        /// 通过ClassSetId删除班级
         /// </summary>
-        /// <param name="classSetId">SysUserId</param>
+        /// <param name="classSetId">ClassSetId</param>
         /// <returns>操作是否成功</returns>
         public bool DeleteTeachClassByClassSetId(int classSetId)
         {
-            // Calls the same DAO method as DeleteTeachClassByUserId, so classSetId is treated as a
-            // user id.
             try
             {
                 TeachClassDao tcDao = new TeachClassDao(DBContext);
-                return tcDao.DeleteTeachClassByUserId(classSetId);
+                return tcDao.DeleteTeachClassByClassSetId(classSetId);
             }
             catch (Exception ex)
             {
