@@ -325,7 +325,7 @@ namespace WriteSysService
                     {
                         string msg;
                         List<MatchSent> matches;
-                        new StuExerSentDao(Db2).SentCheck(sent.SentContent, matchSum, 1, out msg, out matches, exer.StuExerID, others);
+                        new StuExerSentDao(Db2).SentCheck(sent.SentContent, matchSum, int.MaxValue, out msg, out matches, exer.StuExerID, others);
                         foreach (MatchSent m in matches ?? new List<MatchSent>()) if (writer.ContainsKey(m.sentId)) similar.Add(writer[m.sentId]);
                     }
                     exer.SinmilarExer = string.Join(",", similar);

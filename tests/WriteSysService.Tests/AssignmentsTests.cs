@@ -250,6 +250,18 @@ public class AssignmentsTests
         Assert.Empty(found);
     }
 
+    // Rule: the sentence check returns at most topCount matches, the most similar first.
+    [Fact]
+    public void SentCheckKeepsTheTopMatches()
+    {
+        string u = ServiceFixture.Unique("w"), sent = "Our teacher " + u + " likes long walks by the river.";
+        var w = World.Make(fx, sent, sent, "Our teacher " + u + " likes long walks by the lake.");
+        string msg;
+        MatchSent[] found;
+        fx.Service.SentCheck(out msg, out found, sent, 70, 1, w.Essays[0].StuExerID);
+        Assert.Equal(100, Assert.Single(found).Similarity);
+    }
+
     // MarkTemplateWindow adds a template (refusing a repeat), edits and deletes it.
     [Fact]
     public void ManageMarkingTemplates()

@@ -461,7 +461,7 @@ namespace WriteSysDao.SentLibManage
                 {
                     pMsg = e.Message.ToString();
                 }
-                strReturn.OrderBy(s => s.Similarity).Take(TopCount);
+                strReturn = strReturn.OrderByDescending(s => s.Similarity).Take(TopCount).ToList();
 
                 pMsg = "获取匹配句成功";
                 return strReturn;
