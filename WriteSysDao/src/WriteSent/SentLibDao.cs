@@ -582,10 +582,10 @@ namespace WriteSysDao.WriteSent
                 {
                     pMsg = ex.Message.ToString();
                 }
-                var v1 = from s in sentList orderby s.Similarity select s;
+                var v1 = from s in sentList orderby s.Similarity descending select s;
                 var v = v1.Take(TopCount);
                 pMsg = "获取匹配句成功";
-                return sentList;
+                return v.ToList();
             }
             else
             {
@@ -937,10 +937,10 @@ namespace WriteSysDao.WriteSent
                 {
                     pMsg = ex.Message.ToString();
                 }
-                var v1 = from s in sentList orderby s.Similarity select s;
+                var v1 = from s in sentList orderby s.Similarity descending select s;
                 var v = v1.Take(TopCount);
                 pMsg = "获取匹配句成功";
-                return sentList;
+                return v.ToList();
             }
             else
             {
