@@ -217,13 +217,7 @@ public class SentencesAndCorpusTests
         string shown;
         fx.Service.convertSimpleResult(out shown, 1, s.SrcSent, "cat");
         Assert.Equal("The <fontcolor=red>cat</font> sat.", shown);
-    }
-
-    // Rule: the exact mark-up takes the key as plain text, so "1.5" marks 1.5 and not 105.
-    [Fact]
-    public void ExactMarkupTakesTheKeyAsText()
-    {
-        string shown;
+        // The key is marked as plain text, so "1.5" marks 1.5 and not 105.
         Assert.Equal(1, fx.Service.convertSimpleResult(out shown, 1, "price 105 or 1.5 dollars", "1.5"));
         Assert.Equal("price 105 or <fontcolor=red>1.5</font> dollars", shown);
     }
