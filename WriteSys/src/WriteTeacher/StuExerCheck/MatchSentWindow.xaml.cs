@@ -29,16 +29,16 @@ namespace WriteSys.WriteTeacher.StuExerCheck
         {
             try
             {   
-                // stuExerId has to be set before the window loads. If this call throws, mySents
-                // stays null and the worker adds no rows.
-                mySents = myWriteSysService.GetStuExerSentByStuExerId(stuExerId).ToList();
-            
                 bgWorker = new BackgroundWorker();
                 bgWorker.WorkerReportsProgress = true;
                 bgWorker.WorkerSupportsCancellation = true;
                 bgWorker.DoWork += bgWorker_DoWork;
                 bgWorker.RunWorkerCompleted += bgWorker_RunWorkerCompleted;
                 bgWorker.ProgressChanged += bgWorker_ProgressChanged;
+
+                // stuExerId has to be set before the window loads. If this call throws, mySents
+                // stays null and the worker, already made, adds no rows.
+                mySents = myWriteSysService.GetStuExerSentByStuExerId(stuExerId).ToList();
             }
             catch (Exception)
             {
