@@ -145,10 +145,10 @@ namespace WriteSys.WriteTeacher.StuExerCheck
                                 matchSent.Similarity = 0;
                             }
 
-                            // The worker thread cannot touch the grid, so each row is queued to
-                            // the UI thread at SystemIdle priority, and the loop goes on without
-                            // waiting for it to be added.
-                            this.Dispatcher.BeginInvoke(DispatcherPriority.SystemIdle, new AnsycMethod(UpdateDataGrid), matchSent);    //更异步。
+                            // The worker thread cannot touch the grid, so each row is handed to
+                            // the UI thread at SystemIdle priority, and the loop waits for it to be
+                            // added, so every row is in the grid when RunWorkerCompleted runs.
+                            this.Dispatcher.Invoke(DispatcherPriority.SystemIdle, new AnsycMethod(UpdateDataGrid), matchSent);    //等该行加入后再继续。
                             Thread.Sleep(150);
                             i = i + 1;
                             // i is a double so the division keeps its fraction before the cast.
@@ -217,7 +217,7 @@ namespace WriteSys.WriteTeacher.StuExerCheck
                                 matchSent.Similarity = 0;
                             }
 
-                            this.Dispatcher.BeginInvoke(DispatcherPriority.SystemIdle, new AnsycMethod(UpdateDataGrid), matchSent);    //更异步。
+                            this.Dispatcher.Invoke(DispatcherPriority.SystemIdle, new AnsycMethod(UpdateDataGrid), matchSent);    //等该行加入后再继续。
                             Thread.Sleep(150);
                             i = i + 1;
                             int progressPercentage = (int)(i * 100 / SentCount);

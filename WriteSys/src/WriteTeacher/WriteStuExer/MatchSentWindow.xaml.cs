@@ -154,9 +154,10 @@ namespace WriteSys.WriteTeacher.WriteStuExer
                                 entity.matchContent = "";
                                 entity.Similarity = 0;
                             }
-                            // DoWork runs off the UI thread, so each row is queued to the
-                            // Dispatcher and not added to the DataGrid directly.
-                            this.Dispatcher.BeginInvoke(DispatcherPriority.SystemIdle, new AnsycMethod(UpdateDataGrid), entity);
+                            // DoWork runs off the UI thread, so each row is handed to the
+                            // Dispatcher and not added to the DataGrid directly. Invoke waits for
+                            // the row, so all rows are in when RunWorkerCompleted runs.
+                            this.Dispatcher.Invoke(DispatcherPriority.SystemIdle, new AnsycMethod(UpdateDataGrid), entity);
 
                             // Each sentence adds at least 150 ms, so 40 sentences take 6 s or
                             // more.
