@@ -59,6 +59,13 @@ namespace WriteSys.WriteTeacher.WriteStuExer
         {
             try
             {
+                // The running worker reads stu and bgWorker, so while it runs the list keeps its
+                // student (the overlay stops the mouse, but the arrow keys still move the list).
+                if (bgWorker != null && bgWorker.IsBusy)
+                {
+                    lbStu.SelectedItem = stu;
+                    return;
+                }
                 tbCheckState.Text = "文章匹配度：0%";
                 textBlock1.Text = "匹配度越高，抄袭可能性越大！";
                 // Rows are added through Items, which only works while ItemsSource stays null.
