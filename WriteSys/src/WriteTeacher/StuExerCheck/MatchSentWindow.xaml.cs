@@ -235,6 +235,10 @@ namespace WriteSys.WriteTeacher.StuExerCheck
         }
         private void btnSubmitModify_Click(object sender, RoutedEventArgs e)
         {
+            // The overlay stops the mouse, but Space or Enter on the focused button still clicks
+            // it; a running check is left to finish, as RunWorkerAsync throws while busy.
+            if (bgWorker.IsBusy)
+                return;
             tbCheckState.Text = "文章匹配度：0%";
             textBlock1.Text = "匹配度越高，抄袭可能性越大！";
             // The grid is filled through Items, not a bound source, so clearing it removes the
