@@ -522,7 +522,7 @@ namespace WriteSys.WriteTeacher.WriteStuExer
                         for (int i = 0; i < lbAnalysis.Items.Count; i++)
                         {
                             this.lbAnalysis.UpdateLayout();
-                            this.lbAnalysis.ScrollIntoView(this.lbAnalysis.Items[j]);
+                            this.lbAnalysis.ScrollIntoView(this.lbAnalysis.Items[i]);
                             // wordClassNum holds the fraction for row i and is written without
                             // rounding, so 0.125 appears as 12.5%.
                             if (this.lbAnalysis.Columns[j].GetCellContent(this.lbAnalysis.Items[i]) != null)
@@ -536,7 +536,7 @@ namespace WriteSys.WriteTeacher.WriteStuExer
                         for (int i = 0; i < lbAnalysis.Items.Count; i++)
                         {
                             this.lbAnalysis.UpdateLayout();
-                            this.lbAnalysis.ScrollIntoView(this.lbAnalysis.Items[j]);
+                            this.lbAnalysis.ScrollIntoView(this.lbAnalysis.Items[i]);
                             if (this.lbAnalysis.Columns[j].GetCellContent(this.lbAnalysis.Items[i]) != null)
                             {
                                 (this.lbAnalysis.Columns[j].GetCellContent(lbAnalysis.Items[i]) as TextBlock).Text = "0.00%";
