@@ -71,8 +71,8 @@ namespace WriteSys.WriteTeacher.ExerPractice
         /// <summary>
         /// Reads the text back from the cell text boxes, because a TextBox binding updates its
         /// source only on lost focus, so text still being typed is not yet in Member. The rebuilt
-        /// items carry no SectionId. If reading a row throws, the rows read so far are returned.
-        /// Row virtualization is off in the XAML, so every row has cells to read.
+        /// items carry no SectionId. If reading a row throws, the working list is returned
+        /// unchanged. Row virtualization is off in the XAML, so every row has cells to read.
         /// </summary>
         private List<Member> RefreshMember()
         {
@@ -111,7 +111,7 @@ namespace WriteSys.WriteTeacher.ExerPractice
             }
             catch (Exception)
             {
-                return newData;
+                return memberData;
             }
             return newData;
         }
