@@ -270,6 +270,7 @@ namespace WriteSys.WriteTeacher.ExerPractice
                     }
                     if (isDelete)
                     {
+                        isSubmit = true;
                         foreach (Member mem in memberData)
                         {
                             TeachExerSection te = new TeachExerSection();
@@ -277,8 +278,8 @@ namespace WriteSys.WriteTeacher.ExerPractice
                             te.SectionText = mem.SectionText;
                             te.SectionKey = mem.SectionKey;
                             te.TeachExerId = TeachExerId;
-                            // Success is judged from the result of the last add only.
-                            isSubmit = myWriteSysService.AddTeachExerSection(te);
+                            // Any failed add makes the whole submit fail below.
+                            isSubmit = myWriteSysService.AddTeachExerSection(te) && isSubmit;
                             i++;
                         }
                         i = 1;
