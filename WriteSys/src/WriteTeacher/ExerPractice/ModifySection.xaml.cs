@@ -307,6 +307,7 @@ namespace WriteSys.WriteTeacher.ExerPractice
             }
             catch (Exception)
             {
+                System.Windows.MessageBox.Show("修改失败！");
             }
         }
 
