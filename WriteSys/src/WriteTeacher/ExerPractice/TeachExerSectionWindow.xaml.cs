@@ -201,7 +201,7 @@ namespace WriteSys.WriteTeacher.ExerPractice
             // Reads text from each row's cell text boxes rather than from the bound Member
             // objects, trimming both fields. Returns new Member objects, so SectionId is not
             // carried over, and a field whose text box is not found stays unset. If a row throws,
-            // the rows read so far are returned.
+            // the working list is returned unchanged.
             List<Member> myModuleSettingList = new List<Member>();
             try
             {
@@ -244,7 +244,7 @@ namespace WriteSys.WriteTeacher.ExerPractice
             }
             catch (Exception)
             {
-                return myModuleSettingList;
+                return memberData;
             }
             return myModuleSettingList;
         }
