@@ -330,7 +330,9 @@ namespace WriteSys.WriteTeacher.ExerPractice
                 }
             }
             catch (Exception)
-            { }
+            {
+                MessageBox.Show("添加失败！");
+            }
         }
         /// <summary>
         /// 写入关键词
