@@ -167,9 +167,8 @@ namespace WriteSys.WriteTeacher.TeaBBS
         {
             try
             {
-                // The target is the grid's selected item, not the row that holds the clicked
-                // button. With no selection the click does nothing.
-                TitleEntity tilteEntity = lbTeaTitle.SelectedItem as TitleEntity;
+                // The target is the row that holds the clicked button, whichever row is selected.
+                TitleEntity tilteEntity = (sender as FrameworkElement).DataContext as TitleEntity;
                 if (tilteEntity != null)
                 {
                     MessageBoxResult message = MessageBox.Show(this.mother, "确定删除?", "删除？", MessageBoxButton.YesNo, MessageBoxImage.Asterisk, MessageBoxResult.Yes);
@@ -201,8 +200,8 @@ namespace WriteSys.WriteTeacher.TeaBBS
         {
             try
             {
-                // Details are shown for the selected row, fetched again by TitleId.
-                TitleEntity titleEntity = lbTeaTitle.SelectedItem as TitleEntity;
+                // Details are shown for the clicked button's row, fetched again by TitleId.
+                TitleEntity titleEntity = (sender as FrameworkElement).DataContext as TitleEntity;
                 if (titleEntity != null)
                 {
                     TitleDetails details = new TitleDetails();

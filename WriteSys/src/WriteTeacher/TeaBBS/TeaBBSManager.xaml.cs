@@ -279,8 +279,7 @@ namespace WriteSys.WriteTeacher.TeaBBS
             {
                 TextBlock tb = sender as TextBlock;
                 // The clicked cell's DataContext is the row's entity, so this works without the
-                // row being selected. btnDetail_Click and btnDelete_Click read the grid's
-                // SelectedItem instead.
+                // row being selected.
                 TitleEntity entity = tb.DataContext as TitleEntity;
                 if (entity != null)
                 {
@@ -346,7 +345,7 @@ namespace WriteSys.WriteTeacher.TeaBBS
         {
             try
             {
-                TitleEntity titleEntity = lbTeaTitle.SelectedItem as TitleEntity;
+                TitleEntity titleEntity = (sender as FrameworkElement).DataContext as TitleEntity;
                 if (titleEntity != null)
                 {
                     // The confirmation is owned by mother and defaults to Yes. Nothing is deleted
@@ -384,7 +383,7 @@ namespace WriteSys.WriteTeacher.TeaBBS
         {
             try
             {
-                TitleEntity titleEntity = lbTeaTitle.SelectedItem as TitleEntity;
+                TitleEntity titleEntity = (sender as FrameworkElement).DataContext as TitleEntity;
                 if (titleEntity != null)
                 {
                     TitleDetails tld = new TitleDetails();
