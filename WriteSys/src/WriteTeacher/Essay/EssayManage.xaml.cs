@@ -303,7 +303,7 @@ namespace WriteSys.WriteTeacher.Essay
                         if (essayResults.Count > 0)
                         {
                             // The full list is fetched again after every row, so the return
-                            // matches the server even if the loop stops early.
+                            // matches the server.
                             tempEssayList = myWriteSysService.GetAllEssay().ToList();
                             continue;
                         }
@@ -318,8 +318,8 @@ namespace WriteSys.WriteTeacher.Essay
                 }
                 catch (Exception ex)
                 {
-                    // Rows added before the failure remain; the caller still gets the full list.
-                    tempEssayList = myWriteSysService.GetAllEssay().ToList();
+                    // Rows added before the failure remain; the error is passed on to the caller.
+                    throw;
                 }
             }
             finally
