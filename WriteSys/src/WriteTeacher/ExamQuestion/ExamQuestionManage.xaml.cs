@@ -545,7 +545,9 @@ namespace WriteSys.WriteTeacher.ExamQuestion
                 }
                 catch (Exception ex)
                 {
-                    retVal = myWriteSysService.GetAllExamQuestion().ToList();
+                    // Rows added before the failure stay stored; the error is passed on to the
+                    // caller.
+                    throw;
                 }
             }
             finally
@@ -581,8 +583,7 @@ namespace WriteSys.WriteTeacher.ExamQuestion
                     GC.Collect();   //垃圾回收    
                 }               
             }
-            // Conversion runs after cleanup, so the grid list is built even when the loop ended
-            // early.
+            // Conversion runs after cleanup.
             arrEntitys = ConvertToEntity(retVal);
             return arrEntitys;
         }
