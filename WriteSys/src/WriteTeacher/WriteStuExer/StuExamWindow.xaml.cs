@@ -465,8 +465,9 @@ namespace WriteSys.WriteTeacher.WriteStuExer
             }
         }
         /// <summary>
-        /// Returns "OK" on success and null on any exception. If the file already exists it shows
-        /// and returns the message below before Excel is started, so an existing file is never overwritten.
+        /// Returns "OK" on success and null on any exception, which it shows. If the file already
+        /// exists it shows and returns the message below before Excel is started, so an existing
+        /// file is never overwritten.
         /// </summary>
         private string SaveToEx(string path, List<StuExerEntity> stuExerList)//方法保存为Excel
         {
@@ -538,6 +539,7 @@ namespace WriteSys.WriteTeacher.WriteStuExer
             catch (System.Exception ex)
             {
                 state = null;
+                MessageBox.Show("导出失败！" + ex.Message);
             }
             try
             {
