@@ -57,8 +57,8 @@ namespace WriteSys.WriteManager.UsageManage
 
             try
             {
-                // Binding has its own catch. Only exceptions thrown inside that catch reach this
-                // one and get logged.
+                // Binding has its own catch, and the service calls repeated inside it are guarded
+                // as well.
                 Binding();
             }
             catch (System.Exception ex)
@@ -469,21 +469,27 @@ namespace WriteSys.WriteManager.UsageManage
             {
 
                 
-                //将老师端添加后的作业 逐条遍历添加到数据库中
-                WriteSysEntity.DB.TeachExer[] teachexerdata = myWriteSysService.GetExerByClassSetId(classSetId, exerType, SysUserId);
-                foreach (WriteSysEntity.DB.TeachExer datanew in teachexerdata)  //老师端所发的作业
+                try
                 {
+                    //将老师端添加后的作业 逐条遍历添加到数据库中
+                    WriteSysEntity.DB.TeachExer[] teachexerdata = myWriteSysService.GetExerByClassSetId(classSetId, exerType, SysUserId);
+                    foreach (WriteSysEntity.DB.TeachExer datanew in teachexerdata)  //老师端所发的作业
+                    {
 
 
-                    WriteSysEntity.DB.StuExer entity = new WriteSysEntity.DB.StuExer();
+                        WriteSysEntity.DB.StuExer entity = new WriteSysEntity.DB.StuExer();
 
-                    entity.TeachExerID = datanew.TeachExerID;
-                    entity.SysUserID = SysUserId;
-                    entity.CommentState = "0";
-                    entity.ExerState = "0";
-                    entity.WriteCount = 0;
+                        entity.TeachExerID = datanew.TeachExerID;
+                        entity.SysUserID = SysUserId;
+                        entity.CommentState = "0";
+                        entity.ExerState = "0";
+                        entity.WriteCount = 0;
 
-                    myWriteSysService.AddStuExer(entity);
+                        myWriteSysService.AddStuExer(entity);
+                    }
+                }
+                catch (System.Exception)
+                {
                 }
 
                 dgStuExer.ItemsSource = null;

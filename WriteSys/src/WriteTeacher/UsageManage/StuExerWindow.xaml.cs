@@ -417,19 +417,25 @@ namespace WriteSys.WriteTeacher.UsageManage
             {
 
                 // The catch block posts the same blank records again without a deadline and
-                // empties the grid. An exception raised here leaves Binding and reaches the
-                // caller.
-                TeachExer[] myte = myWriteSysService.GetExerByClassSetId(classSetId, exerType, SysUserId);
-                foreach (TeachExer te in myte)
+                // empties the grid. A failure of that second post is dropped, so Binding does not
+                // throw.
+                try
                 {
-                    StuExer se = new StuExer();
-                    se.TeachExerID = te.TeachExerID;
+                    TeachExer[] myte = myWriteSysService.GetExerByClassSetId(classSetId, exerType, SysUserId);
+                    foreach (TeachExer te in myte)
+                    {
+                        StuExer se = new StuExer();
+                        se.TeachExerID = te.TeachExerID;
 
-                    se.SysUserID = SysUserId;
-                    se.CommentState = "0";
-                    se.ExerState = "0";
-                    se.WriteCount = 0;
-                    myWriteSysService.AddStuExer(se);
+                        se.SysUserID = SysUserId;
+                        se.CommentState = "0";
+                        se.ExerState = "0";
+                        se.WriteCount = 0;
+                        myWriteSysService.AddStuExer(se);
+                    }
+                }
+                catch (System.Exception)
+                {
                 }
                 dgStuExer.ItemsSource = null;
             }
