@@ -225,7 +225,7 @@ namespace WriteSys.WriteTeacher.CorpusManage
                        List<WordMeaning> lists = this.PWordDict.WordMeaning.ToList<WordMeaning>();
                        foreach (WordMeaning meaning in lists)
                        {
-                           myWriteSysService.DeleteWordMeaning(meaning.MeaningId);
+                           result &= myWriteSysService.DeleteWordMeaning(meaning.MeaningId);
                        }
                        //添加多个
                        string[] wordMeans = this.PWordDict.Meaning.Split(new char[] { ',', '，', ';', '；' }, StringSplitOptions.RemoveEmptyEntries);
@@ -237,14 +237,14 @@ namespace WriteSys.WriteTeacher.CorpusManage
                            meaning.WordDictID = this.PWordDict.WordDictID;
                            meaning.Meaning = meanStr;
                            meaning.Mem = textRange.Text.Trim();
-                           myWriteSysService.AddWordMeaning(meaning);
+                           result &= myWriteSysService.AddWordMeaning(meaning);
                        }
                        // The owner must be a VocabularyManage. Otherwise the cast throws after the
                        // update has already been saved, and the error is only logged.
                        VocabularyManage vm = (VocabularyManage)this.Owner;
                        vm.cmbLevel = this.cmbLevel;
                        vm.Search(1);
-                       MessageBox.Show("修改成功！");
+                       MessageBox.Show(result ? "修改成功！" : "修改失败！");
                    }
                    else
                    {
