@@ -305,7 +305,7 @@ namespace WriteSys.WriteManager.PersonnelManage
                 {
                     CURRENT = 0;
                 }
-                else if (tbkCurrentsize.Text.Trim() == tbkTotal.Text)
+                else if (tbkCurrentsize.Text.Trim() == tbkTotal.Text && string.IsNullOrEmpty(tbxPageNum.Text))
                 {
                     CURRENT = int.Parse(tbkTotal.Text.Trim()) - 1;
                 }

@@ -300,7 +300,7 @@ namespace WriteSys.WriteManager.PersonnelManage
 				{
 					CURRENT = 0;
 				}
-				else if (this.tbkCurrentsize.Text.Trim() == this.tbkTotal.Text)
+				else if (this.tbkCurrentsize.Text.Trim() == this.tbkTotal.Text && string.IsNullOrEmpty(this.tbxPageNum.Text))
 				{
 					//当前为最大页
 					CURRENT = int.Parse(this.tbkTotal.Text.Trim()) - 1;
