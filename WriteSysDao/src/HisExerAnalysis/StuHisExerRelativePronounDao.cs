@@ -119,7 +119,7 @@ namespace WriteSysDao.HisExerAnalysis
         }
 
         /// <summary>
-        /// 获取指代记录的分组数
+        /// 获取指代记录的条数
         /// </summary>
         /// <param name="StuHisExerId"></param>
         /// <returns></returns>
