@@ -248,6 +248,9 @@ public class AssignmentsTests
         Assert.Contains(found, m => m.SrcSent.Trim() == copied && m.Similarity == 100);
         fx.Service.SentCheckBySimilarStu(out msg, out found, "I also swim on Sundays.", 70, 1, w.Essays[0].StuExerID, w.Essays[1].SysUserID.Value, w.Exer.TeachExerID);
         Assert.Empty(found);
+        // The copied sentence is listed once, not once per word.
+        fx.Service.SentCheckBySimilarStu(out msg, out found, copied, 70, 10, w.Essays[0].StuExerID, w.Essays[1].SysUserID.Value, w.Exer.TeachExerID);
+        Assert.Equal(100, Assert.Single(found).Similarity);
     }
 
     // Rule: the sentence check returns at most topCount matches, the most similar first.

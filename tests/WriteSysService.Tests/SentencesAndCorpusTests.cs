@@ -48,6 +48,11 @@ public class SentencesAndCorpusTests
         PageInfo info;
         SentLib s = Assert.Single(Page(theme, "library", 0, 18, out info));
         Assert.Equal(text, s.SrcSent);
+        // The sentence check finds it once, not once per word.
+        string msg;
+        MatchSent[] found;
+        fx.Service.SentLibSentCheck(out msg, out found, text, 70, 10);
+        Assert.Equal(100, Assert.Single(found, m => m.sentId == s.SentLibID).Similarity);
         s.SrcSent = text + " changed";
         Assert.True(fx.Service.UpdateSentLib(s));
         Assert.Equal(text + " changed", Assert.Single(Page(theme, "changed", 0, 18, out info)).SrcSent);
