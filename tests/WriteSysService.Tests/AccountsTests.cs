@@ -130,17 +130,20 @@ public class AccountsTests
         Assert.Empty(fx.Service.GetTeachClassByCondition(c.ClassSetID, t.SysUserID));
     }
 
-    // Rule: deleting by class set removes that class's teacher links and leaves the teacher's other classes.
+    // Rule: deleting by class set removes that class's links of all its teachers and leaves the teacher's other classes.
     [Fact]
     public void DeleteTeachClassByClassSet()
     {
         var t = fx.MakeTeacher();
+        var t2 = fx.MakeTeacher();
         var c = fx.MakeClass();
         var c2 = fx.MakeClass();
         fx.Add(new TeachClass { ClassSetID = c.ClassSetID, SysUserID = t.SysUserID, StartDate = Day });
+        fx.Add(new TeachClass { ClassSetID = c.ClassSetID, SysUserID = t2.SysUserID, StartDate = Day });
         fx.Add(new TeachClass { ClassSetID = c2.ClassSetID, SysUserID = t.SysUserID, StartDate = Day });
         using (var db = fx.Db()) Assert.True(new WriteSysBll.WriteUser.TeachClassBll(db).DeleteTeachClassByClassSetId(c.ClassSetID));
         Assert.Empty(fx.Service.GetTeachClassByCondition(c.ClassSetID, t.SysUserID));
+        Assert.Empty(fx.Service.GetTeachClassByCondition(c.ClassSetID, t2.SysUserID));
         Assert.Single(fx.Service.GetTeachClassByCondition(c2.ClassSetID, t.SysUserID));
     }
 
