@@ -803,11 +803,11 @@ namespace WriteWord
                         #region 初始参数
 
                         aSentCount = enHelp.btnSplit_Click(inputStr).Count;
-                        // These are integer divisions, so fractions are dropped, e.g. 7 sentences
-                        // over 2 paragraphs gives 3.0. A zero sentence or word count throws
-                        // DivideByZeroException, and the catch leaves the outputs computed so far.
-                        aParaLength = aSentCount / paragraphsCount;
-                        aSentAvgLength = aWordsCount / aSentCount;
+                        // The averages keep their fractions, e.g. 7 sentences over 2 paragraphs
+                        // gives 3.5. A zero sentence or word count gives an infinite or NaN
+                        // average; GetSourceEx stops at a zero word count.
+                        aParaLength = (double)aSentCount / paragraphsCount;
+                        aSentAvgLength = (double)aWordsCount / aSentCount;
                         #endregion
 
                         #region 统计字数,单词平均长度
@@ -816,7 +816,7 @@ namespace WriteWord
                         {
                             wordsSum += item.Length;
                         }
-                        aWordAvgLength = wordsSum / aWordsCount;
+                        aWordAvgLength = (double)wordsSum / aWordsCount;
                         #endregion
 
                         #region 计算分数

@@ -26,5 +26,20 @@ public class AnalysisTests
         Assert.Equal(206.835 - 1.015 * 20 / 3 - 84.6 * 32 / 20, info.FleschEase, 6);
         Assert.Equal(0.39 * 20 / 3 + 11.8 * 32 / 20 - 15.59, info.FleschLevel, 6);
         Assert.Equal(Math.Sqrt(1 * 30.0 / 3) + 3, info.smog, 6);
+        // Machine scoring counts the same essay: 3 sentences over 2 paragraphs average 1.5.
+        Assert.Equal(1.5, new CountingPingGai().ParagraphAverage(text));
+    }
+
+    // Reaches PingGai's protected counting for machine scoring.
+    class CountingPingGai : PingGai
+    {
+        public double ParagraphAverage(string text)
+        {
+            int sents, words, spell, grammar, startKeys, staWords, endKeys, endWords, centerKeys, cenWords, paragraphs, paragErrors;
+            double sentAvg, wordAvg, fish, fishkin, paraLength;
+            GetWordStatisticsExEx(text, "", 30, 60, out sents, out sentAvg, out words, out wordAvg, out spell, out grammar, out startKeys,
+                out staWords, out endKeys, out endWords, out centerKeys, out cenWords, out fish, out fishkin, out paragraphs, out paraLength, out paragErrors);
+            return paraLength;
+        }
     }
 }
