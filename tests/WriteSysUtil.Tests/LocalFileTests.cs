@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Linq;
 using WriteSysUtil;
+using WriteSysUtil.FileOperation;
 using Xunit;
 
 // ReadUserData and ReadXml keep their files relative to the current directory, so each test runs in a fresh one.
@@ -46,5 +47,12 @@ public class LocalFileTests : IDisposable
         Assert.Equal(@"C:\c.doc", ReadXml.GetXmlElementValue("localStu", "7"));
         Assert.Equal(@"C:\b.doc", ReadXml.GetXmlElementValue("localStu", "8"));
         Assert.Equal("", ReadXml.GetXmlElementValue("localStu", "9"));
+    }
+
+    [Fact]
+    public void UpLoadPathTakesANameWithoutADot()
+    {
+        Assert.Equal("", FileUpLoad.GetUpLoadPath("a.b.docx", "Upload"));
+        Assert.Equal("", FileUpLoad.GetUpLoadPath("README", "Upload"));
     }
 }

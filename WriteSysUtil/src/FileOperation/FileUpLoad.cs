@@ -8,11 +8,10 @@ namespace WriteSysUtil.FileOperation
         {
             string basePath = AppDomain.CurrentDomain.BaseDirectory;
 
-            // With no dot in fileName, index is -1 and Substring throws
-            // ArgumentOutOfRangeException.
+            // With no dot in fileName, index is -1 and the file type is empty.
             int index = fileName.LastIndexOf(".");
             // The last dot wins, so "a.b.docx" gives ".docx", dot included.
-            string fileType = fileName.Substring(index, fileName.Length - index);
+            string fileType = index < 0 ? "" : fileName.Substring(index, fileName.Length - index);
             string fileNameStr = DateTime.Now.ToString("yyyyMMddhhmmss") + fileType;//文件名
             return "";
         }
