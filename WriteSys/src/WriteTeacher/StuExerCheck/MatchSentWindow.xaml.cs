@@ -29,16 +29,16 @@ namespace WriteSys.WriteTeacher.StuExerCheck
         {
             try
             {   
-                // stuExerId has to be set before the window loads. If this call throws, mySents
-                // stays null and the worker adds no rows.
-                mySents = myWriteSysService.GetStuExerSentByStuExerId(stuExerId).ToList();
-            
                 bgWorker = new BackgroundWorker();
                 bgWorker.WorkerReportsProgress = true;
                 bgWorker.WorkerSupportsCancellation = true;
                 bgWorker.DoWork += bgWorker_DoWork;
                 bgWorker.RunWorkerCompleted += bgWorker_RunWorkerCompleted;
                 bgWorker.ProgressChanged += bgWorker_ProgressChanged;
+
+                // stuExerId has to be set before the window loads. If this call throws, mySents
+                // stays null and the worker, already made, adds no rows.
+                mySents = myWriteSysService.GetStuExerSentByStuExerId(stuExerId).ToList();
             }
             catch (Exception)
             {
@@ -145,10 +145,10 @@ namespace WriteSys.WriteTeacher.StuExerCheck
                                 matchSent.Similarity = 0;
                             }
 
-                            // The worker thread cannot touch the grid, so each row is queued to
-                            // the UI thread at SystemIdle priority, and the loop goes on without
-                            // waiting for it to be added.
-                            this.Dispatcher.BeginInvoke(DispatcherPriority.SystemIdle, new AnsycMethod(UpdateDataGrid), matchSent);    //更异步。
+                            // The worker thread cannot touch the grid, so each row is handed to
+                            // the UI thread at SystemIdle priority, and the loop waits for it to be
+                            // added, so every row is in the grid when RunWorkerCompleted runs.
+                            this.Dispatcher.Invoke(DispatcherPriority.SystemIdle, new AnsycMethod(UpdateDataGrid), matchSent);    //等该行加入后再继续。
                             Thread.Sleep(150);
                             i = i + 1;
                             // i is a double so the division keeps its fraction before the cast.
@@ -217,7 +217,7 @@ namespace WriteSys.WriteTeacher.StuExerCheck
                                 matchSent.Similarity = 0;
                             }
 
-                            this.Dispatcher.BeginInvoke(DispatcherPriority.SystemIdle, new AnsycMethod(UpdateDataGrid), matchSent);    //更异步。
+                            this.Dispatcher.Invoke(DispatcherPriority.SystemIdle, new AnsycMethod(UpdateDataGrid), matchSent);    //等该行加入后再继续。
                             Thread.Sleep(150);
                             i = i + 1;
                             int progressPercentage = (int)(i * 100 / SentCount);
@@ -235,6 +235,10 @@ namespace WriteSys.WriteTeacher.StuExerCheck
         }
         private void btnSubmitModify_Click(object sender, RoutedEventArgs e)
         {
+            // The overlay stops the mouse, but Space or Enter on the focused button still clicks
+            // it; a running check is left to finish, as RunWorkerAsync throws while busy.
+            if (bgWorker.IsBusy)
+                return;
             tbCheckState.Text = "文章匹配度：0%";
             textBlock1.Text = "匹配度越高，抄袭可能性越大！";
             // The grid is filled through Items, not a bound source, so clearing it removes the

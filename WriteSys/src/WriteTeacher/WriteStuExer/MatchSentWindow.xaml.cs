@@ -59,6 +59,13 @@ namespace WriteSys.WriteTeacher.WriteStuExer
         {
             try
             {
+                // The running worker reads stu and bgWorker, so while it runs the list keeps its
+                // student (the overlay stops the mouse, but the arrow keys still move the list).
+                if (bgWorker != null && bgWorker.IsBusy)
+                {
+                    lbStu.SelectedItem = stu;
+                    return;
+                }
                 tbCheckState.Text = "文章匹配度：0%";
                 textBlock1.Text = "匹配度越高，抄袭可能性越大！";
                 // Rows are added through Items, which only works while ItemsSource stays null.
@@ -154,9 +161,10 @@ namespace WriteSys.WriteTeacher.WriteStuExer
                                 entity.matchContent = "";
                                 entity.Similarity = 0;
                             }
-                            // DoWork runs off the UI thread, so each row is queued to the
-                            // Dispatcher and not added to the DataGrid directly.
-                            this.Dispatcher.BeginInvoke(DispatcherPriority.SystemIdle, new AnsycMethod(UpdateDataGrid), entity);
+                            // DoWork runs off the UI thread, so each row is handed to the
+                            // Dispatcher and not added to the DataGrid directly. Invoke waits for
+                            // the row, so all rows are in when RunWorkerCompleted runs.
+                            this.Dispatcher.Invoke(DispatcherPriority.SystemIdle, new AnsycMethod(UpdateDataGrid), entity);
 
                             // Each sentence adds at least 150 ms, so 40 sentences take 6 s or
                             // more.
