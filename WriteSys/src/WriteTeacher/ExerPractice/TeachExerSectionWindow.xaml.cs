@@ -319,7 +319,7 @@ namespace WriteSys.WriteTeacher.ExerPractice
                     // exercises while this flag is false.
                     isAddOk = true;
                     // The owner must be a non-null AddExerPractice; otherwise the exception is
-                    // swallowed below and neither window closes.
+                    // caught below, which shows 添加失败！, and neither window closes.
                     AddExerPractice myAdd = (AddExerPractice)this.Owner;
                     myAdd.Close();
                     this.Close();
