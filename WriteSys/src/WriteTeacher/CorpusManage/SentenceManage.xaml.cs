@@ -266,13 +266,13 @@ namespace WriteSys.WriteTeacher.CorpusManage
 
         /// <summary>
         /// Reads the first sheet of the file. Row 1 is skipped as a header, and columns 1–3 hold
-        /// the sentence, translation and note. The result reflects only the last non-duplicate row's insert, and
-        /// a sheet with no data rows returns false. If a row fails, rows inserted before it stay
-        /// stored.
+        /// the sentence, translation and note. Duplicate rows are skipped. The result is false when
+        /// a row's insert fails or a row throws, and the import stops at that row; rows inserted
+        /// before it stay stored. A sheet with no new rows returns true.
         /// </summary>
         public bool ExcelModel(string fileName, int categoryID, int articleTypeID)
         {
-            bool isImport = false;
+            bool isImport = true;
             SentLib st = null;
 
             Excel.Application excel_app = null;
@@ -326,6 +326,7 @@ namespace WriteSys.WriteTeacher.CorpusManage
                         else
                         {
                             isImport = false;
+                            break;
                         }
                     }
 
@@ -412,6 +413,10 @@ namespace WriteSys.WriteTeacher.CorpusManage
                                 SentLibData(Num, total, currentArticleType.ArticleTypeID, category.CategoryID);
 
                                 MessageBox.Show("导入成功！");
+                            }
+                            else
+                            {
+                                MessageBox.Show("导入失败！");
                             }
                         }
                         catch (Exception ex)
