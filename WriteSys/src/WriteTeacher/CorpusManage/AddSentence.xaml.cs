@@ -172,7 +172,14 @@ namespace WriteSys.WriteTeacher.CorpusManage
                
 
                 //添加句子
-                isok = myWriteSysService.InsertASent(sentence);
+                // A failing service call leaves isok false, so "添加句子失败！" is shown.
+                try
+                {
+                    isok = myWriteSysService.InsertASent(sentence);
+                }
+                catch (Exception)
+                {
+                }
 
                 // The list is refreshed on this dialog's Owner when a SentenceManage opened it.
                 if (isok)
@@ -191,8 +198,7 @@ namespace WriteSys.WriteTeacher.CorpusManage
 
         /// <summary>
         /// The handler edits mySentLib in place and trims all three texts. No empty-sentence check
-        /// applies here. With no try/catch, a failing service call is not logged and propagates out
-        /// of the click handler.
+        /// applies here. A failing service call shows "更新句子失败！".
         /// </summary>
         private void btnModify_Click(object sender, RoutedEventArgs e)
         {
@@ -212,8 +218,15 @@ namespace WriteSys.WriteTeacher.CorpusManage
             bool isok = false;
 
             // The service is called even when mySentLib is null, since the null check above covers
-            // only the field copies.
-            isok = myWriteSysService.UpdateSentLib(mySentLib);
+            // only the field copies; the service then returns false. A failing call leaves isok
+            // false, so "更新句子失败！" is shown.
+            try
+            {
+                isok = myWriteSysService.UpdateSentLib(mySentLib);
+            }
+            catch (Exception)
+            {
+            }
 
             if (isok)
             {
