@@ -348,10 +348,10 @@ namespace WriteSys.WriteTeacher.CorpusManage
                         List<Theme> list_theme = myWriteSysService.GetAllTheme().ToList();
                         if(list_theme.Count>0)
                         {
-                            // The first theme whose name contains the cell text is taken. With no
-                            // match, ThemeID keeps its default value. Article types below are
-                            // matched the same way.
-                            Theme myTheme = list_theme.Where(c => c.ThemeName.Contains(categoryNameNew)).FirstOrDefault();
+                            // The theme whose name equals the cell text is taken. With no match,
+                            // including a blank cell, ThemeID keeps its default value. Article
+                            // types below are matched the same way.
+                            Theme myTheme = list_theme.Where(c => c.ThemeName == categoryNameNew).FirstOrDefault();
 
                             if (myTheme != null)
                             {
@@ -362,7 +362,7 @@ namespace WriteSys.WriteTeacher.CorpusManage
                         List<ArticleType> articleType_list = myWriteSysService.GetAllArticleType().ToList();
                         if (articleType_list.Count > 0)
                         {
-                            ArticleType myArticleType = articleType_list.Where(a => a.ArticleTypeName.Contains(articleTypeNameNew)).FirstOrDefault();
+                            ArticleType myArticleType = articleType_list.Where(a => a.ArticleTypeName == articleTypeNameNew).FirstOrDefault();
                             if (myArticleType != null)
                             {
                                 myModel.ArticleTypeID = myArticleType.ArticleTypeID;
@@ -373,7 +373,9 @@ namespace WriteSys.WriteTeacher.CorpusManage
 
 
                         List<WriteModel> Ylist1 = myWriteSysService.GetAllWriteModel().ToList();
-                        List<WriteModel> Ylist = Ylist1.Where(m => m.ModelContent.Contains(myModel.ModelContent)).ToList();
+                        // A row is skipped when a stored stem has the same content. Stored stems are
+                        // trimmed first, since AddModel keeps the trailing paragraph break.
+                        List<WriteModel> Ylist = Ylist1.Where(m => m.ModelContent.Trim().Equals(myModel.ModelContent)).ToList();
 
 
 
