@@ -812,13 +812,17 @@ namespace WriteSys.WriteManager.PersonnelManage
                 {
                     System.Windows.MessageBox.Show("删除成功！");
                 }
+                else
+                {
+                    System.Windows.MessageBox.Show("删除失败！");
+                }
 
                 this.InitStudentsInfo(Num, 1, "", "", "", Convert.ToInt32(cmbClassSet.SelectedValue.ToString()));
 
             }
             catch (Exception ex)
             {
-
+                System.Windows.MessageBox.Show("删除失败！");
             }
         }
         #endregion

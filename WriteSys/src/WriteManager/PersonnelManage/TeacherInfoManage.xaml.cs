@@ -728,23 +728,34 @@ namespace WriteSys.WriteManager.PersonnelManage
 				return;
 			}
 
-			int selectCount = dgTeacherInfo.SelectedItems.Count;
-			int success = 0;
-			for (int i = 0; i < selectCount; i++)
+			try
 			{
-				var selItem = this.dgTeacherInfo.SelectedItems[i] as WriteSysEntity.DB.Teacher;
-				bool bSel = myWriteSysService.DelTeacherInfo(selItem.SysUserID);
-				if (bSel)
+				int selectCount = dgTeacherInfo.SelectedItems.Count;
+				int success = 0;
+				for (int i = 0; i < selectCount; i++)
 				{
-					success += 1;
+					var selItem = this.dgTeacherInfo.SelectedItems[i] as WriteSysEntity.DB.Teacher;
+					bool bSel = myWriteSysService.DelTeacherInfo(selItem.SysUserID);
+					if (bSel)
+					{
+						success += 1;
+					}
 				}
+				if (success == selectCount)
+				{
+					MessageBox.Show("删除成功！");
+				}
+				else
+				{
+					MessageBox.Show("删除失败！");
+				}
+				int curentsizeValue = int.Parse(tbkCurrentsize.Text);
+				this.Binding(Num, curentsizeValue, "", "", "");
 			}
-			if (success == selectCount)
+			catch (Exception)
 			{
-				MessageBox.Show("删除成功！");
+				MessageBox.Show("删除失败！");
 			}
-			int curentsizeValue = int.Parse(tbkCurrentsize.Text);
-			this.Binding(Num, curentsizeValue, "", "", "");
 		}
 
 		/// <summary>
